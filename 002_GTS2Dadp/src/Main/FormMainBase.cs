@@ -1,0 +1,124 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using MLib;
+using gdbAdapter;
+
+namespace GTS2D_adp
+{
+    /// <summary>
+    /// The main window: the model view and the command line into which the user types a command tag.
+    /// The model view is a renderer, which is not rebuilt: a blank form stands for it. The program that
+    /// starts this window hands each allowed tag on through <see cref="Dispatch"/>.
+    /// </summary>
+    public class FormMainBase : Form
+    {
+        private readonly Form cadView = new Form();
+        private bool cadMode;
+
+        public MCommandLine CommandLine { get; } = new MCommandLine();
+
+        public FormMainBase()
+        {
+            Text = DBAdapter.GetProductName();
+            ClientSize = new Size(1000, 680);
+            cadView.TopLevel = false;
+            cadView.FormBorderStyle = FormBorderStyle.None;
+            cadView.Dock = DockStyle.Fill;
+            cadView.BackColor = Color.White;
+            cadView.Visible = true;
+            CommandLine.Dock = DockStyle.Bottom;
+            CommandLine.PromptText = "Command: ";
+            Controls.Add(cadView);
+            Controls.Add(CommandLine);
+            CommandLine.CommandEntered += (s, e) => OnCommandLine(e.Line);
+            DBAdapter.GetDocPoint().CtrlManager.FormMain = this;
+        }
+
+        // A typed line is keys for an active selection, else a command tag.
+        private void OnCommandLine(string line)
+        {
+            if (line.Length == 0) return;
+            if (DBAdapter.GetDocPoint().SelectControl.HandleTypedKeys(line)) return;
+            ExecuteCommand(line.ToUpperInvariant());
+        }
+
+        /// <summary>
+        /// Runs a command tag: the current module's allow-list decides, then the dispatcher opens its
+        /// dialog. A refused or unknown tag is answered on the command line.
+        /// </summary>
+        public void ExecuteCommand(string command)
+        {
+            DBAdapter db = DBAdapter.GetDocPoint();
+            if (!CommandManager.IsExecuteCommandWithoutDB(command))
+            {
+                uint module = 0, type = 0;
+                if (!db.isConnectDB() || !db.mainAdapter.GetCurProjModule(ref module, ref type))
+                {
+                    CommandLine.PrintAnswer(command + ": no project is open.");
+                    return;
+                }
+                if (!IsModuleCommand(module, type, db.mainAdapter.IsPostMode(), command))
+                {
+                    CommandLine.PrintAnswer(command + ": not available in this module.");
+                    return;
+                }
+            }
+            if (CommandManager.IsNotExecuteCommandWithViewProp(command))
+            {
+                CommandLine.PrintAnswer(command + ": close the view properties first.");
+                return;
+            }
+            if (!Dispatch(command)) CommandLine.PrintAnswer(command + ": unknown command.");
+        }
+
+        /// <summary>The allow-list of CommandManager for a module (pre or post mode).</summary>
+        public static bool IsModuleCommand(uint module, uint type, bool post, string command)
+        {
+            switch (module)
+            {
+                case (uint)D_PGM_MODULE_TYPE._TUNNEL: return post ? CommandManager.IsPostTunnelCommand(command) : CommandManager.IsPreTunnelCommand(command);
+                case (uint)D_PGM_MODULE_TYPE._SLOPE: return post ? CommandManager.IsPostSlopeCommand(command) : CommandManager.IsPreSlopeCommand(command);
+                case (uint)D_PGM_MODULE_TYPE._SEEPAGE: return post ? CommandManager.IsPostSeepageCommand(command) : CommandManager.IsPreSeepageCommand(command);
+                case (uint)D_PGM_MODULE_TYPE._CONSOLIDATION: return post ? CommandManager.IsPostConsolidationCommand(command) : CommandManager.IsPreConsolidationCommand(command);
+                case (uint)D_PGM_MODULE_TYPE._PILE: return post ? CommandManager.IsPostFoundationCommand(command) : CommandManager.IsPreFoundationCommand(command);
+                case (uint)D_PGM_MODULE_TYPE._DYNAMIC: return post ? CommandManager.IsPostDynamicCommand(command) : CommandManager.IsPreDynamicCommand(command);
+                case (uint)D_PGM_MODULE_TYPE._SLFK: return post ? CommandManager.IsPostSoliFlukCommand(command) : CommandManager.IsPreSoliFlukCommand(command);
+                case (uint)D_PGM_MODULE_TYPE._SLFD: return post ? CommandManager.IsPostSoliDgnCommand(command) : CommandManager.IsPreSoliDgnCommand(command);
+                case (uint)D_PGM_MODULE_TYPE._NDYNA:
+                    if (type == (uint)D_SUBPMDL_NDYN._FLIP) return post ? CommandManager.IsPostFLIPCommand(command) : CommandManager.IsPreFLIPCommand(command);
+                    if (type == (uint)D_SUBPMDL_NDYN._LIQC) return post ? CommandManager.IsPostLIQCACommand(command) : CommandManager.IsPreLIQCACommand(command);
+                    return false;
+            }
+            return false;
+        }
+
+        /// <summary>Opens the command's dialog; false when no dispatcher knows the tag.</summary>
+        protected virtual bool Dispatch(string command)
+        {
+            return false;
+        }
+
+        public Form GetCadViewForm() { return cadView; }
+
+        public bool IsCadMode() { return cadMode; }
+
+        public bool CancelCadMode()
+        {
+            bool was = cadMode;
+            cadMode = false;
+            return was;
+        }
+
+        public void ExecuteOnlineHelp(object sender, HelpEventArgs hlpevent)
+        {
+            CommandLine.PrintAnswer("No online help is installed.");
+            if (hlpevent != null) hlpevent.Handled = true;
+        }
+
+        public void UpdateFdnPre_BackgroundColor(Color color)
+        {
+            cadView.BackColor = color;
+        }
+    }
+}

@@ -1,0 +1,62 @@
+using System;
+using System.Windows.Forms;
+using GTS2D_adp;
+using gdbAdapter;
+
+namespace GTS2D
+{
+    /// <summary>
+    /// The start: opens a new, empty project for the module named on the command line and shows the
+    /// main window, whose command line takes command tags.
+    /// </summary>
+    public static class Program
+    {
+        /// <summary>Module names the start takes, with the module and sub-module codes of the project.</summary>
+        public static readonly Tuple<string, D_PGM_MODULE_TYPE, D_SUBPMDL_NDYN>[] Modules =
+        {
+            Tuple.Create("TUNNEL", D_PGM_MODULE_TYPE._TUNNEL, D_SUBPMDL_NDYN._ALL),
+            Tuple.Create("SLOPE", D_PGM_MODULE_TYPE._SLOPE, D_SUBPMDL_NDYN._ALL),
+            Tuple.Create("SEEPAGE", D_PGM_MODULE_TYPE._SEEPAGE, D_SUBPMDL_NDYN._ALL),
+            Tuple.Create("CONSOLIDATION", D_PGM_MODULE_TYPE._CONSOLIDATION, D_SUBPMDL_NDYN._ALL),
+            Tuple.Create("FOUNDATION", D_PGM_MODULE_TYPE._PILE, D_SUBPMDL_NDYN._ALL),
+            Tuple.Create("DYNAMIC", D_PGM_MODULE_TYPE._DYNAMIC, D_SUBPMDL_NDYN._ALL),
+            Tuple.Create("FLIP", D_PGM_MODULE_TYPE._NDYNA, D_SUBPMDL_NDYN._FLIP),
+            Tuple.Create("LIQCA", D_PGM_MODULE_TYPE._NDYNA, D_SUBPMDL_NDYN._LIQC),
+            Tuple.Create("SOILFLUK", D_PGM_MODULE_TYPE._SLFK, D_SUBPMDL_NDYN._ALL),
+            Tuple.Create("SOILDESIGN", D_PGM_MODULE_TYPE._SLFD, D_SUBPMDL_NDYN._ALL),
+        };
+
+        /// <summary>Opens a new, empty project for the named module; false for an unknown name.</summary>
+        public static bool OpenProject(string name)
+        {
+            foreach (var m in Modules)
+                if (string.Equals(m.Item1, name, StringComparison.OrdinalIgnoreCase))
+                    return DBAdapter.GetDocPoint().NewProject((uint)m.Item2, (uint)m.Item3);
+            return false;
+        }
+
+        [STAThread]
+        public static int Main(string[] args)
+        {
+            string name = args.Length > 0 ? args[0] : "SLOPE";
+            if (!OpenProject(name))
+            {
+                Console.Error.WriteLine("Unknown module " + name + ". Modules: TUNNEL SLOPE SEEPAGE CONSOLIDATION FOUNDATION DYNAMIC FLIP LIQCA SOILFLUK SOILDESIGN");
+                return 1;
+            }
+            Application.EnableVisualStyles();
+            Application.Run(new MainWindow());
+            return 0;
+        }
+    }
+
+    /// <summary>The main window of the start: hands allowed tags to the program's dispatchers.</summary>
+    public class MainWindow : FormMainBase
+    {
+        protected override bool Dispatch(string command)
+        {
+            CommandLine.PrintAnswer(command + ": not available yet.");
+            return true;
+        }
+    }
+}
