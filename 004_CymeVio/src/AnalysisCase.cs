@@ -313,7 +313,7 @@ namespace CymeVio
         {
             // Opens the detail editor through the command dispatcher. Add passes 0 and Modify
             // passes the selected case key.
-            EventHandler.OnPrivateCommand(this, "ANALYSISCASEDETAIL", MLib.MFormBaseInitPos.CENTER_OWNER, selKey, null);
+            CommandHandler.OnPrivateCommand(this, "ANALYSISCASEDETAIL", MLib.MFormBaseInitPos.CENTER_OWNER, selKey, null);
         }
 
         /// DBUpdateConnector ///////////////////////////////

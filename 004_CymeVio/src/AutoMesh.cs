@@ -371,10 +371,10 @@ namespace CymeVio {
 
 		private void btnAttribute_Click(object sender, EventArgs e) {
 			if (rdoEdge.Checked) {
-				EventHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY");
+				CommandHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY");
 			}
 			else {
-				EventHandler.OnPrivateCommand(this, "GROUNDMATERIAL");
+				CommandHandler.OnPrivateCommand(this, "GROUNDMATERIAL");
 			}
 		}
 

@@ -466,9 +466,9 @@ namespace CymeVio
         void btnAttr_Clicked(object sender, EventArgs e)
         {
             if (this.rdoGround.Checked)
-                EventHandler.OnPrivateCommand(this, "GROUNDMATERIAL", MFormBaseInitPos.UpperRight, null, null);
+                CommandHandler.OnPrivateCommand(this, "GROUNDMATERIAL", MFormBaseInitPos.UpperRight, null, null);
             else
-                EventHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MFormBaseInitPos.UpperRight, null, null);
+                CommandHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MFormBaseInitPos.UpperRight, null, null);
         }
 
         /// <summary>

@@ -192,7 +192,7 @@ namespace CymeVio
 
         private void btnSpro_Click(object sender, EventArgs e)
         {
-            EventHandler.OnPrivateCommand( _ParentForm, "SLFKPROPERTYFORM",
+            CommandHandler.OnPrivateCommand( _ParentForm, "SLFKPROPERTYFORM",
                 MLib.MFormBaseInitPos.ABSOLUTE, null, _ParentForm.Prev.iPrevType );
         }
         #endregion

@@ -567,7 +567,7 @@ namespace CymeVio
         {
             // The property dialog may add or change properties, so the lists are reloaded
             // afterwards.
-            EventHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MFormBaseInitPos.CenterParent, null, D_SPRO_TYPE.SPRO_TYPE_NODE_CS);
+            CommandHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MFormBaseInitPos.CenterParent, null, D_SPRO_TYPE.SPRO_TYPE_NODE_CS);
             this.InitCtrls();
         }
 

@@ -220,7 +220,7 @@ namespace CymeVio {
 
         private void btnAttribute_Click(object sender, EventArgs e)
         {
-            EventHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MFormBaseInitPos.TOP, null, gdbAdapter.D_SPRO_TYPE.D_SPRO_LINK);
+            CommandHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MFormBaseInitPos.TOP, null, gdbAdapter.D_SPRO_TYPE.D_SPRO_LINK);
            
         }
 

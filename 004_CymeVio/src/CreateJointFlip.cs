@@ -372,7 +372,7 @@ namespace CymeVio
         {
             // Opens the structural property command filtered to joint properties at the cursor
             // position.
-            EventHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MFormBaseInitPos.CURSOR_POS, null, D_SPRO_TYPE.SPRO_JOINT);
+            CommandHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MFormBaseInitPos.CURSOR_POS, null, D_SPRO_TYPE.SPRO_JOINT);
         }
 
         /// <summary>

@@ -293,7 +293,7 @@ namespace CymeVio
         {
             // The property command is opened with the SP_LBC type, although the combo also lists
             // SP_JC properties.
-            EventHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MFormBaseInitPos.FIXED, null, gdbAdapter.D_SPRO_TYPE.SP_LBC);
+            CommandHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MFormBaseInitPos.FIXED, null, gdbAdapter.D_SPRO_TYPE.SP_LBC);
         }
         private void btnSelectElement_Click(object sender, EventArgs e)
         {

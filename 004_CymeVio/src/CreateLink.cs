@@ -232,7 +232,7 @@ namespace CymeVio
 			// The property dialog opens filtered to the same property type the combo shows for the
 			// current link type.
 			D_SPRO_TYPE proType = rdoRigidLink.Checked ? D_SPRO_TYPE.LNK : D_SPRO_TYPE.ELINK;
-			EventHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MFormBaseInitPos.BottomRight, null, proType);
+			CommandHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MFormBaseInitPos.BottomRight, null, proType);
 		}
 		#endregion
 

@@ -134,7 +134,7 @@ namespace CymeVio
             D_SPRO_TYPE type = D_SPRO_TYPE.D_SPRO_TYPE_NODEMASS;
             // The property editor is opened already filtered to nodal-mass properties, matching
             // the combo filter in InitCtrls.
-            EventHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MFormBaseInitPos.INITPOS_PARENT_CENTER, null, type);
+            CommandHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MFormBaseInitPos.INITPOS_PARENT_CENTER, null, type);
         }
 
         private void OnClickBtnMeshSet(object sender, System.EventArgs e)

@@ -167,7 +167,7 @@ namespace CymeVio
         private void btnAttr_Click(object sender, EventArgs e)
         {
             // Attribute Dialog
-            EventHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MLib.MFormBaseInitPos.MIDDLE_RIGHT, null, D_SPRO_TYPE.BEAM);
+            CommandHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MLib.MFormBaseInitPos.MIDDLE_RIGHT, null, D_SPRO_TYPE.BEAM);
         }
 
         private void OnClickBtnMeshSet(object sender, EventArgs e)

@@ -460,7 +460,7 @@ namespace CymeVio {
         }
 
         private void btnAttribute_Click(object sender, EventArgs e) {
-            EventHandler.OnPrivateCommand(
+            CommandHandler.OnPrivateCommand(
                 this,
                 "STRUCTURALPROPERTY",
                 MFormBaseInitPos.DOC_POINT,

@@ -149,7 +149,7 @@ namespace CymeVio
         private void btnAttribute_Click(object sender, EventArgs e)
         {
             // Opens the property editor filtered to the same gap type the combo lists.
-            EventHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MFormBaseInitPos.RIGHT, null, gdbAdapter.D_SPRO_TYPE.GAP);
+            CommandHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MFormBaseInitPos.RIGHT, null, gdbAdapter.D_SPRO_TYPE.GAP);
         }
 
         private void OnClickBtnMeshSet(object sender, EventArgs e)

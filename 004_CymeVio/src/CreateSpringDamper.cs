@@ -312,7 +312,7 @@ namespace CymeVio
             else if (rdoDamper.Checked)
                 sproType = D_SPRO_TYPE.DAMPER_LINEAR;
 
-            EventHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MFormBaseInitPos.kScreenCenter, null, sproType);
+            CommandHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MFormBaseInitPos.kScreenCenter, null, sproType);
         }
 
         private void OnClickBtnMeshSet(object sender, EventArgs e)

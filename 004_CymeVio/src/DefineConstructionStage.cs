@@ -1536,7 +1536,7 @@ namespace CymeVio
 
         private void btnActiveData_Click(object sender, EventArgs e)
         {
-            EventHandler.OnPrivateCommand(this, "STAGEMODEL", MFormBaseInitPos.CenterParent, null, cmbType.GetCurSelKey());
+            CommandHandler.OnPrivateCommand(this, "STAGEMODEL", MFormBaseInitPos.CenterParent, null, cmbType.GetCurSelKey());
         }
 
         private void trvStage_AfterSelect(object sender, EventArgs e)

@@ -876,7 +876,7 @@ namespace CymeVio
         private void btnActiveData_Click(object sender, EventArgs e)
         {
             // Send event request to main
-            EventHandler.OnPrivateCommand(this, "STAGEMODEL", MFormBaseInitPos.CENTER_SCREEN, null, cmbType.GetCurSelKey());
+            CommandHandler.OnPrivateCommand(this, "STAGEMODEL", MFormBaseInitPos.CENTER_SCREEN, null, cmbType.GetCurSelKey());
         }
         private void trvStage_AfterSelect(object sender, EventArgs e)
         {

@@ -11,7 +11,7 @@ namespace CymeVio
     /// Maps a command tag to its dialog. Modeless tool windows are looked up by name and reused;
     /// modal dialogs are created fresh each time.
     /// </summary>
-    public class EventHandler
+    public class CommandHandler
     {
         /// <summary>
         /// Vertical offset, in pixels, for windows docked to the parent's right edge, so they start

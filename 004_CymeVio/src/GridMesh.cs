@@ -524,7 +524,7 @@ namespace CymeVio
             MFormBaseInitPos initPos = MFormBaseInitPos.INIT_POS_FRAME;
             // Opens the ground material command framed in the main window, so new materials can be
             // made without leaving this dialog.
-            EventHandler.OnPrivateCommand(this, "GROUNDMATERIAL", initPos);
+            CommandHandler.OnPrivateCommand(this, "GROUNDMATERIAL", initPos);
         }
 
         /// <summary>

@@ -44,7 +44,7 @@ namespace CymeVio
         private GridPreManager GManager;
 
         private System.ComponentModel.IContainer components = null;
-        private NORBEVIAGridPreComponent ProbGrid;
+        private MIDASGridPreComponent ProbGrid;
       
         /// <summary>
         /// Shared scratch record. The insert and modify handlers fill it from a row,
@@ -2599,7 +2599,7 @@ namespace CymeVio
             GridBaseStyle gridBaseStyle3 = new GridBaseStyle();
             GridBaseStyle gridBaseStyle4 = new GridBaseStyle();
             GridBaseStyle gridBaseStyle5 = new GridBaseStyle();
-            this.ProbGrid = new NORBEVIAGridPreComponent();
+            this.ProbGrid = new MIDASGridPreComponent();
             this.SuspendLayout();
             // 
             // ProbGrid

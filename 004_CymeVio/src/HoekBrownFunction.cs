@@ -28,14 +28,14 @@ namespace CymeVio
         private System.Windows.Forms.ListView lstFunction;
         private System.Windows.Forms.ColumnHeader columnHeader;
         private System.Windows.Forms.Button btnAdd;
-        private MAF.UI.Forms.Chart.NORBEVIAChartComponent chtFunc;
+        private MAF.UI.Forms.Chart.MIDASChartComponent chtFunc;
         private System.Windows.Forms.TextBox txtName;
         private System.Windows.Forms.Label lblName;
         private System.Windows.Forms.Panel panelList;
 
         private T_HBFC_CS _hbfcData = new T_HBFC_CS();
         private System.Windows.Forms.Panel panelGrid;
-        private NORBEVIAGridPreComponent edgFuncGrid;
+        private MIDASGridPreComponent edgFuncGrid;
 
         private string sbValueTitle = "Value";
         private string sbXColumnTitle;
@@ -124,12 +124,12 @@ namespace CymeVio
             this.lstFunction = new System.Windows.Forms.ListView();
             this.columnHeader = new System.Windows.Forms.ColumnHeader();
             this.btnAdd = new System.Windows.Forms.Button();
-            this.chtFunc = new MAF.UI.Forms.Chart.NORBEVIAChartComponent();
+            this.chtFunc = new MAF.UI.Forms.Chart.MIDASChartComponent();
             this.txtName = new System.Windows.Forms.TextBox();
             this.lblName = new System.Windows.Forms.Label();
             this.panelList = new System.Windows.Forms.Panel();
             this.panelGrid = new System.Windows.Forms.Panel();
-            this.edgFuncGrid = new MAF.UI.Forms.Grid.NORBEVIAGridPreComponent();
+            this.edgFuncGrid = new MAF.UI.Forms.Grid.MIDASGridPreComponent();
             this.panelList.SuspendLayout();
             this.panelGrid.SuspendLayout();
             this.SuspendLayout();

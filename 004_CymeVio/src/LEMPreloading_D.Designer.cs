@@ -25,7 +25,7 @@ namespace CymeVio
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(LEMPreloading));
             this.cmbAnalCase = new GTS2D_adp.AcasComboBox(this.components);
             this.panel1 = new System.Windows.Forms.Panel();
-            this.heightGrid = new MAF.UI.Forms.Grid.NORBEVIAGridPreComponent();
+            this.heightGrid = new MAF.UI.Forms.Grid.MIDASGridPreComponent();
             this.grpHeight = new System.Windows.Forms.GroupBox();
             this.btnGenHeight = new System.Windows.Forms.Button();
             this.updownHeight = new System.Windows.Forms.NumericUpDown();
@@ -557,7 +557,7 @@ namespace CymeVio
 
         private AcasComboBox cmbAnalCase;
         private System.Windows.Forms.Panel panel1;
-        private MAF.UI.Forms.Grid.NORBEVIAGridPreComponent heightGrid;
+        private MAF.UI.Forms.Grid.MIDASGridPreComponent heightGrid;
         private System.Windows.Forms.GroupBox grpHeight;
         private System.Windows.Forms.Button btnGenHeight;
         private System.Windows.Forms.NumericUpDown updownHeight;

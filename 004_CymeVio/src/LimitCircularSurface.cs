@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using GTS2D_adp;
 
 namespace CymeVio {
-    public partial class LimitCircularSurface : MLib.LFormBase {
+    public partial class LimitCircularSurface : LFormBase {
         public uint SelKey { get { return _selKey; } set { _selKey = value; } }
         uint _selKey = 0;                                                       // 연계된 그림 키가 있으면 수정
         gdbAdapter.T_LCCS_CS _lccsD = new gdbAdapter.T_LCCS_CS();               // 입력에 필요한 데이터

@@ -13,7 +13,7 @@ namespace CymeVio
     /// and other data. Which rows are visible depends on member type, material, design code and
     /// analysis mode, and only user-defined materials are fully editable.
     /// </summary>
-    public class MaterialPropGrid : NORBEVIAGridEditComponent
+    public class MaterialPropGrid : MIDASGridEditComponent
     {
         private IContainer components;
         private StructuralPropertyMatlPage _parent;

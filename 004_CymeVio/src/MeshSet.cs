@@ -69,7 +69,7 @@ namespace CymeVio
         #region Controls
         private System.ComponentModel.IContainer components = null;
         private BCGSoft.Controls.Shared.PanelEx panelEx1;
-        private MAF.UI.Forms.Grid.NORBEVIAGridPreComponent edgMeshSetGrid;
+        private MAF.UI.Forms.Grid.MIDASGridPreComponent edgMeshSetGrid;
         private System.Windows.Forms.Button btnClose;
         private System.Windows.Forms.Button btnCreateMulty;
         private System.Windows.Forms.GroupBox grpSetName;
@@ -755,7 +755,7 @@ namespace CymeVio
             Syncfusion.Windows.Forms.Grid.GridBaseStyle gridBaseStyle4 = new Syncfusion.Windows.Forms.Grid.GridBaseStyle();
             Syncfusion.Windows.Forms.Grid.GridBaseStyle gridBaseStyle5 = new Syncfusion.Windows.Forms.Grid.GridBaseStyle();
             this.panelEx1 = new BCGSoft.Controls.Shared.PanelEx();
-            this.edgMeshSetGrid = new MAF.UI.Forms.Grid.NORBEVIAGridPreComponent();
+            this.edgMeshSetGrid = new MAF.UI.Forms.Grid.MIDASGridPreComponent();
             this.btnClose = new System.Windows.Forms.Button();
             this.btnCreateMulty = new System.Windows.Forms.Button();
             this.grpSetName = new System.Windows.Forms.GroupBox();

@@ -160,7 +160,7 @@ namespace CymeVio
 
         private void BtnAttr_Click(object sender, EventArgs e)
         {
-            EventHandler.OnPrivateCommand(_parentForm, "STRUCTURALPROPERTY", MFormBaseInitPos.CENTER, null, D_SPRO_TYPE.LINK);
+            CommandHandler.OnPrivateCommand(_parentForm, "STRUCTURALPROPERTY", MFormBaseInitPos.CENTER, null, D_SPRO_TYPE.LINK);
         }
 
         private void BtnMeshSet_Click(object sender, EventArgs e)

@@ -406,7 +406,7 @@ namespace CymeVio
 
         private void BtnAttr_Click(object sender, EventArgs e)
         {
-            EventHandler.OnPrivateCommand
+            CommandHandler.OnPrivateCommand
                 (
                 _parentForm,
                 "STRUCTURALPROPERTY",

@@ -647,7 +647,7 @@ namespace CymeVio
 
         private void btnAttribute_Click(object sender, EventArgs e)
         {
-            EventHandler.OnPrivateCommand(this, "GROUNDMATERIAL");
+            CommandHandler.OnPrivateCommand(this, "GROUNDMATERIAL");
         }
 
         private void rdoMSize_CheckedChanged(object sender, EventArgs e)

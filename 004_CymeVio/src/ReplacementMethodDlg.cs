@@ -367,7 +367,7 @@ namespace CymeVio
         {
             // The material editor is opened as a command rather than a modal dialog, so this
             // dialog stays usable.
-            EventHandler.OnPrivateCommand(this, "GROUNDMATERIAL", MLib.MFormBaseInitPos.TOPLEFT, null, null);
+            CommandHandler.OnPrivateCommand(this, "GROUNDMATERIAL", MLib.MFormBaseInitPos.TOPLEFT, null, null);
         }
         // 경계세트
         private void btnBndrSet_Click(object sender, EventArgs e)

@@ -4,7 +4,7 @@ using GTS;
 using GTS2D_adp;
 using MLib;
 using gdbAdapter;
-using Syncfusion.Grid.Windows;
+using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Drawing;
 
 namespace CymeVio

@@ -25,7 +25,7 @@ namespace CymeVio
 		private int _nRow;
 		private IContainer components;
 		private Panel panel1;
-		private NORBEVIAGridEditComponent editGrid;
+		private MIDASGridEditComponent editGrid;
 		private Button btnClose;
 		private Button btnOK;
 		string strGmat = string.Format("{0}\n{1}", TM._LS("IDS_GMAT"), TM._LS("IDS_SWX_COMM_NUMBER"));
@@ -481,7 +481,7 @@ namespace CymeVio
 			GridBaseStyle gridBaseStyle4 = new GridBaseStyle();
 			GridBaseStyle gridBaseStyle5 = new GridBaseStyle();
 			panel1 = new Panel();
-			editGrid = new NORBEVIAGridEditComponent();
+			editGrid = new MIDASGridEditComponent();
 			btnClose = new Button();
 			btnOK = new Button();
 			panel1.SuspendLayout();

@@ -15,7 +15,7 @@ namespace CymeVio
 	/// <summary>
 	/// Adds nothing to its base but a designer-set size of 234 by 214 with auto scaling off.
 	/// </summary>
-	public class UnsaturatedPropFuncGrid : MAF.UI.Forms.Grid.NORBEVIAGridPreComponent
+	public class UnsaturatedPropFuncGrid : MAF.UI.Forms.Grid.MIDASGridPreComponent
 	{
 		System.ComponentModel.IContainer components;
 		/// <summary>

@@ -6,10 +6,10 @@ namespace CymeVio
         /// 필수 디자이너 변수입니다.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private MAF.UI.Forms.Grid.NORBEVIAGridPreComponent edgUserGrid;
+        private MAF.UI.Forms.Grid.MIDASGridPreComponent edgUserGrid;
         private System.Windows.Forms.GroupBox grpFunc;
         private System.Windows.Forms.Panel panel1;
-        private MAF.UI.Forms.Chart.NORBEVIAChartComponent mdsChart;
+        private MAF.UI.Forms.Chart.MIDASChartComponent mdsChart;
         private System.Windows.Forms.Button btnRedraw;
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Button btnClose;
@@ -40,10 +40,10 @@ namespace CymeVio
             Syncfusion.Windows.Forms.Grid.GridBaseStyle gridBaseStyle3 = new Syncfusion.Windows.Forms.Grid.GridBaseStyle();
             Syncfusion.Windows.Forms.Grid.GridBaseStyle gridBaseStyle4 = new Syncfusion.Windows.Forms.Grid.GridBaseStyle();
             Syncfusion.Windows.Forms.Grid.GridBaseStyle gridBaseStyle5 = new Syncfusion.Windows.Forms.Grid.GridBaseStyle();
-            this.edgUserGrid = new MAF.UI.Forms.Grid.NORBEVIAGridPreComponent();
+            this.edgUserGrid = new MAF.UI.Forms.Grid.MIDASGridPreComponent();
             this.grpFunc = new System.Windows.Forms.GroupBox();
             this.btnRedraw = new System.Windows.Forms.Button();
-            this.mdsChart = new MAF.UI.Forms.Chart.NORBEVIAChartComponent();
+            this.mdsChart = new MAF.UI.Forms.Chart.MIDASChartComponent();
             this.panel1 = new System.Windows.Forms.Panel();
             this.btnOK = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();

@@ -474,7 +474,7 @@ namespace GTS2D_adp
                 return;
             }
 
-            CymeVio.PreGridMsg.GetInstance().DisplayErrorMessage(errorInfo, GridManager);
+            MAF.UI.Forms.Grid.PreGridMsg.GetInstance().DisplayErrorMessage(errorInfo, GridManager);
         }
 
         private bool OnInsertRecord(int rowIndex)
