@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using GTS2D_adp;
+using GC = GTS2D_adp.GC;
 using MLib;
 
 namespace CymeVio
