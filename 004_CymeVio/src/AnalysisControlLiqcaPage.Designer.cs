@@ -312,7 +312,7 @@ namespace CymeVio
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-            this.stepGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.TO_COLUMN_SINGLE;
+            this.stepGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.Down;
             this.stepGrid.HScrollBehavior = Syncfusion.Windows.Forms.Grid.GridScrollbarMode.Disabled;
             this.stepGrid.Location = new System.Drawing.Point(15, 50);
             this.stepGrid.Name = "stepGrid";

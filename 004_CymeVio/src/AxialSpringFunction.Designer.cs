@@ -216,7 +216,7 @@ namespace CymeVio
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 36),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-            this.SpringGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.EnabledTab;
+            this.SpringGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.RIGHT_DOWN;
             this.SpringGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.SpringGrid.HScrollBehavior = Syncfusion.Windows.Forms.Grid.GridScrollbarMode.Automatic;
             this.SpringGrid.Location = new System.Drawing.Point(0, 0);
@@ -481,7 +481,7 @@ namespace CymeVio
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-            this.EditGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.EnabledCellTab;
+            this.EditGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.RIGHT_DOWN;
             this.EditGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.EditGrid.Location = new System.Drawing.Point(0, 0);
             this.EditGrid.Name = "EditGrid";

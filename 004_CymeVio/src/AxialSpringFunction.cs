@@ -1081,7 +1081,7 @@ namespace CymeVio
         private bool OnInsertRecord(int rowIndex)
         {
             GridValidateErrorInfo rValue = _gPreManager.ValidateRowValues(rowIndex);
-            if (rValue.ErrorCode != GridValidateErrorCode.None)
+            if (rValue.ErrorCode != GridValidateErrorInfo.E_ERROR_CODE.NONE)
             {
                 PreGridMsg.GetInstance().DisplayErrorMessage(rValue, _gPreManager);
                 return false;
@@ -1093,7 +1093,7 @@ namespace CymeVio
         private bool OnModifyRecord(int rowIndex, object DBKeyPrevious)
         {
             GridValidateErrorInfo rValue = _gPreManager.ValidateRowValues(rowIndex);
-            if (rValue.ErrorCode != GridValidateErrorCode.None)
+            if (rValue.ErrorCode != GridValidateErrorInfo.E_ERROR_CODE.NONE)
             {
                 PreGridMsg.GetInstance().DisplayErrorMessage(rValue, _gPreManager);
                 return false;

@@ -749,7 +749,7 @@ namespace CymeVio
 
 			// A row that fails validation is rejected after the message and the chart is not
 			// redrawn.
-			if (errorInfo.ErrorCode != ErrorCode.NotError)
+			if (errorInfo.ErrorCode != GridValidateErrorInfo.E_ERROR_CODE.NONE)
 			{
 				// Display error message.
 				PreGridMsg.GetInstance().DisplayErrorMessage(errorInfo, GManager);
@@ -767,7 +767,7 @@ namespace CymeVio
 			// Validate the row for bad values.
 			GridValidateErrorInfo errorInfo = GManager.ValidateRowValues(rowIndex);
 
-			if (errorInfo.ErrorCode != ErrorCode.NotError)
+			if (errorInfo.ErrorCode != GridValidateErrorInfo.E_ERROR_CODE.NONE)
 			{
 				// Display error message.
 				PreGridMsg.GetInstance().DisplayErrorMessage(errorInfo, GManager);
@@ -1179,7 +1179,7 @@ namespace CymeVio
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-			this.edgFuncGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.END;
+			this.edgFuncGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.RIGHT_DOWN;
 			this.edgFuncGrid.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.edgFuncGrid.HScrollBehavior = Syncfusion.Windows.Forms.Grid.GridScrollbarMode.Disabled;
 			this.edgFuncGrid.Location = new System.Drawing.Point(0, 0);

@@ -125,7 +125,7 @@ namespace CymeVio {
             this.edgBndrSetGrid.ColWidthEntries.AddRange(new Syncfusion.Windows.Forms.Grid.GridColWidth[] {
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-            this.edgBndrSetGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.UPWARD_FIRST_Y;
+            this.edgBndrSetGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.RIGHT_DOWN;
             this.edgBndrSetGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.edgBndrSetGrid.HScrollBehavior = Syncfusion.Windows.Forms.Grid.GridScrollbarMode.Automatic;
             this.edgBndrSetGrid.Location = new System.Drawing.Point(0, 0);

@@ -9,7 +9,7 @@ using SDEV_t=System.Collections.Generic.List<gds_sdev.SDDOUBLE_t>;
 using VSDEV_t=System.Collections.Generic.List <System.Collections.Generic.List<gds_sdev.SDDOUBLE_t>>;
 using VVSDEV_t = System.Collections.Generic.List<System.Collections.Generic.List<System.Collections.Generic.List<gds_sdev.SDDOUBLE_t>>>;
 
-using MAFUIFORM = MAF.UI.Forms.Form;
+using MAFUIFORM = System.Windows.Forms.Form;
 using MAF.UI.Forms.Controls;
 using MAF.UI.Forms.Grid;
 using MAF.UI.Forms.TextBox;

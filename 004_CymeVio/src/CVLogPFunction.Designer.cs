@@ -310,7 +310,7 @@ namespace CymeVio
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-            this._edgFuncGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.MOVE_RIGHT_DOWN;
+            this._edgFuncGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.RIGHT_DOWN;
             this._edgFuncGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this._edgFuncGrid.HScrollBehavior = Syncfusion.Windows.Forms.Grid.GridScrollbarMode.Automatic;
             this._edgFuncGrid.Location = new System.Drawing.Point(0, 0);
@@ -843,8 +843,8 @@ namespace CymeVio
 
         private bool ChartRedraw( )
         {
-            this._chtManager.SetPrimaryXAxisValueType(MAFChartValueType.MCVT_DOUBLE, this._chtMinMaxInfoX);
-            this._chtManager.SetPrimaryYAxisValueType(MAFChartValueType.MCVT_DOUBLE, this._chtMinMaxInfoY);
+            this._chtManager.SetPrimaryXAxisValueType(MAFChartValueType.Double, this._chtMinMaxInfoX);
+            this._chtManager.SetPrimaryYAxisValueType(MAFChartValueType.Double, this._chtMinMaxInfoY);
 
             if (rdoVariable.Checked)
             {
@@ -919,8 +919,8 @@ namespace CymeVio
                 return false;
             }
             _chtManager.GetChartAxisMinMaxInfo(ref _chtMinMaxInfoX, ref _chtMinMaxInfoY);
-            _chtManager.SetPrimaryXAxisValueType(MAFChartValueType.MCVT_LOG10, this._chtMinMaxInfoX);
-            _chtManager.SetPrimaryYAxisValueType(MAFChartValueType.MCVT_LOG10, this._chtMinMaxInfoY);
+            _chtManager.SetPrimaryXAxisValueType(MAFChartValueType.LOG10, this._chtMinMaxInfoX);
+            _chtManager.SetPrimaryYAxisValueType(MAFChartValueType.LOG10, this._chtMinMaxInfoY);
 
             return true;
         }
@@ -1278,7 +1278,7 @@ namespace CymeVio
         private bool OnInsertRecord( int rowIndex )
         {
             GridValidateErrorInfo validReturn = this.GManager.ValidateRowValues(rowIndex);
-            if (validReturn.ErrorCode != GRID_VALIDATE_RESULT.OK)
+            if (validReturn.ErrorCode != GridValidateErrorInfo.E_ERROR_CODE.NONE)
             {
                 PreGridMsg.GetInstance().DisplayErrorMessage(validReturn, this.GManager);
                 return false;
@@ -1289,7 +1289,7 @@ namespace CymeVio
         private bool OnModifyRecord( int rowIndex , object DBKeyPrevious )
         {
             GridValidateErrorInfo validReturn = this.GManager.ValidateRowValues(rowIndex);
-            if (validReturn.ErrorCode != GRID_VALIDATE_RESULT.OK)
+            if (validReturn.ErrorCode != GridValidateErrorInfo.E_ERROR_CODE.NONE)
             {
                 PreGridMsg.GetInstance().DisplayErrorMessage(validReturn, this.GManager);
                 return false;

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Data;
 using GTS2D_adp;
 using gdbAdapter;
+using MAF.UI.Forms.Grid;
 
 namespace CymeVio
 {

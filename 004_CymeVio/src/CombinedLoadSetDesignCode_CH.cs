@@ -556,7 +556,7 @@ namespace CymeVio
 			// Validation runs against _curGridManager, which the tab handler keeps pointing at the
 			// visible grid. That is why a single set of callbacks is shared by all six grids.
 			GridValidateErrorInfo vErrorInfo = _curGridManager.ValidateRowValues(rowIndex);
-			if (vErrorInfo.ErrorCode != GridPreManager.VE_NOERROR)
+			if (vErrorInfo.ErrorCode != GridValidateErrorInfo.E_ERROR_CODE.NONE)
 			{
 				PreGridMsg.GetInstance().DisplayErrorMessage(vErrorInfo, _curGridManager);
 				return false;
@@ -567,7 +567,7 @@ namespace CymeVio
 		bool OnModifyRecord(int rowIndex, object DBKeyPrevious)
 		{
 			GridValidateErrorInfo vErrorInfo = _curGridManager.ValidateRowValues(rowIndex);
-			if (vErrorInfo.ErrorCode != GridPreManager.VE_NOERROR)
+			if (vErrorInfo.ErrorCode != GridValidateErrorInfo.E_ERROR_CODE.NONE)
 			{
 				PreGridMsg.GetInstance().DisplayErrorMessage(vErrorInfo, _curGridManager);
 				return false;
@@ -1042,7 +1042,7 @@ namespace CymeVio
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-			this.gridLBCM.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.Open;
+			this.gridLBCM.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.RIGHT_DOWN;
 			this.gridLBCM.HScrollBehavior = Syncfusion.Windows.Forms.Grid.GridScrollbarMode.Automatic | Syncfusion.Windows.Forms.Grid.GridScrollbarMode.DetectIfShared;
 			this.gridLBCM.Location = new System.Drawing.Point(3, 3);
 			this.gridLBCM.Name = "gridLBCM";
@@ -1124,7 +1124,7 @@ namespace CymeVio
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-			this.gridSUSM.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.Open;
+			this.gridSUSM.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.RIGHT_DOWN;
 			this.gridSUSM.HScrollBehavior = Syncfusion.Windows.Forms.Grid.GridScrollbarMode.Automatic | Syncfusion.Windows.Forms.Grid.GridScrollbarMode.DetectIfShared;
 			this.gridSUSM.Location = new System.Drawing.Point(3, 3);
 			this.gridSUSM.Name = "gridSUSM";
@@ -1206,7 +1206,7 @@ namespace CymeVio
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-			this.gridOPPM.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.Open;
+			this.gridOPPM.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.RIGHT_DOWN;
 			this.gridOPPM.HScrollBehavior = Syncfusion.Windows.Forms.Grid.GridScrollbarMode.Automatic | Syncfusion.Windows.Forms.Grid.GridScrollbarMode.DetectIfShared;
 			this.gridOPPM.Location = new System.Drawing.Point(3, 3);
 			this.gridOPPM.Name = "gridOPPM";
@@ -1288,7 +1288,7 @@ namespace CymeVio
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-			this.gridCHPM.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.Open;
+			this.gridCHPM.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.RIGHT_DOWN;
 			this.gridCHPM.HScrollBehavior = Syncfusion.Windows.Forms.Grid.GridScrollbarMode.Automatic | Syncfusion.Windows.Forms.Grid.GridScrollbarMode.DetectIfShared;
 			this.gridCHPM.Location = new System.Drawing.Point(3, 3);
 			this.gridCHPM.Name = "gridCHPM";
@@ -1370,7 +1370,7 @@ namespace CymeVio
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-			this.gridCSPM.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.Open;
+			this.gridCSPM.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.RIGHT_DOWN;
 			this.gridCSPM.HScrollBehavior = Syncfusion.Windows.Forms.Grid.GridScrollbarMode.Automatic | Syncfusion.Windows.Forms.Grid.GridScrollbarMode.DetectIfShared;
 			this.gridCSPM.Location = new System.Drawing.Point(3, 3);
 			this.gridCSPM.Name = "gridCSPM";
@@ -1452,7 +1452,7 @@ namespace CymeVio
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-			this.gridBSLM.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.Open;
+			this.gridBSLM.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.RIGHT_DOWN;
 			this.gridBSLM.HScrollBehavior = Syncfusion.Windows.Forms.Grid.GridScrollbarMode.Automatic | Syncfusion.Windows.Forms.Grid.GridScrollbarMode.DetectIfShared;
 			this.gridBSLM.Location = new System.Drawing.Point(3, 3);
 			this.gridBSLM.Name = "gridBSLM";
@@ -1531,7 +1531,7 @@ namespace CymeVio
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-			this.midasGridPreComponent1.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.Open;
+			this.midasGridPreComponent1.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.RIGHT_DOWN;
 			this.midasGridPreComponent1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.midasGridPreComponent1.HScrollBehavior = Syncfusion.Windows.Forms.Grid.GridScrollbarMode.Automatic | Syncfusion.Windows.Forms.Grid.GridScrollbarMode.DetectIfShared;
 			this.midasGridPreComponent1.Location = new System.Drawing.Point(0, 0);
@@ -1622,7 +1622,7 @@ namespace CymeVio
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-			this.midasGridPreComponent2.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.Open;
+			this.midasGridPreComponent2.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.RIGHT_DOWN;
 			this.midasGridPreComponent2.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.midasGridPreComponent2.HScrollBehavior = Syncfusion.Windows.Forms.Grid.GridScrollbarMode.Automatic | Syncfusion.Windows.Forms.Grid.GridScrollbarMode.DetectIfShared;
 			this.midasGridPreComponent2.Location = new System.Drawing.Point(0, 0);

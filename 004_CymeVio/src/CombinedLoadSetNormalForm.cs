@@ -969,7 +969,7 @@ namespace CymeVio
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-            this.preLComGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.CELL_MOVING_WHEN_ACCEPT;
+            this.preLComGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.RIGHT_DOWN;
             this.preLComGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.preLComGrid.HScrollBehavior = Syncfusion.Windows.Forms.Grid.GridScrollbarMode.Disabled;
             this.preLComGrid.Location = new System.Drawing.Point(5, 19);
@@ -1053,7 +1053,7 @@ namespace CymeVio
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-            this.preLComFactorGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.CELL_MOVING_WHEN_ACCEPT;
+            this.preLComFactorGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.RIGHT_DOWN;
             this.preLComFactorGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.preLComFactorGrid.HScrollBehavior = Syncfusion.Windows.Forms.Grid.GridScrollbarMode.Disabled;
             this.preLComFactorGrid.Location = new System.Drawing.Point(5, 19);

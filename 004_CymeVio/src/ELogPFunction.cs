@@ -572,7 +572,7 @@ namespace CymeVio
 			_chtManager.SetChartAxisMinMaxInfo(_chtMinMaxInfoX, _chtMinMaxInfoY);
 
 			// Only X uses the fixed range just set; Y is handed back to automatic scaling.
-			_chtManager.SetPrimaryXAxisValueType(MAFChartValueType.Custom, _chtMinMaxInfoX);
+			_chtManager.SetPrimaryXAxisValueType(MAFChartValueType.Double, _chtMinMaxInfoX);
 			_chtManager.SetPrimaryYAxisValueType(MAFChartValueType.Auto, _chtMinMaxInfoY);
 
 			return true;
@@ -969,7 +969,7 @@ namespace CymeVio
 		private bool OnInsertRecord(int rowIndex)
 		{
 			GridValidateErrorInfo val = GManager.ValidateRowValues(rowIndex);
-			if (val.ErrorCode != GridValidateNo.NoError)
+			if (val.ErrorCode != GridValidateErrorInfo.E_ERROR_CODE.NONE)
 			{
 				PreGridMsg.GetInstance().DisplayErrorMessage(val, this.GManager);
 				return false;
@@ -980,7 +980,7 @@ namespace CymeVio
 		private bool OnModifyRecord(int rowIndex, object DBKeyPrevious)
 		{
 			GridValidateErrorInfo val = GManager.ValidateRowValues(rowIndex);
-			if (val.ErrorCode != GridValidateNo.NoError)
+			if (val.ErrorCode != GridValidateErrorInfo.E_ERROR_CODE.NONE)
 			{
 				PreGridMsg.GetInstance().DisplayErrorMessage(val, this.GManager);
 				return false;
@@ -1448,7 +1448,7 @@ namespace CymeVio
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-            this._edgFuncGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.WAIT_CELL_TYPE;
+            this._edgFuncGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.RIGHT_DOWN;
             this._edgFuncGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this._edgFuncGrid.HScrollBehavior = Syncfusion.Windows.Forms.Grid.GridScrollbarMode.Automatic;
             this._edgFuncGrid.Location = new System.Drawing.Point(0, 0);

@@ -650,8 +650,8 @@ namespace CymeVio
 
             // The previous axis limits are applied first; the new ones are set at the end, after
             // the series is in place.
-            _chtManager.SetPrimaryXAxisValueType(MAFChartValueType.Linear, _chtMinMaxInfoX);
-            _chtManager.SetPrimaryYAxisValueType(MAFChartValueType.Linear, _chtMinMaxInfoY);
+            _chtManager.SetPrimaryXAxisValueType(MAFChartValueType.Double, _chtMinMaxInfoX);
+            _chtManager.SetPrimaryYAxisValueType(MAFChartValueType.Double, _chtMinMaxInfoY);
 
             ChartSeries series = new ChartSeries();
             series.Type = ChartSeriesType.Line;
@@ -991,7 +991,7 @@ namespace CymeVio
         private bool OnInsertRecord(int rowIndex)
         {
             GridValidateErrorInfo errorInfo = GManager.ValidateRowValues(rowIndex);
-            if (errorInfo.ErrorCode != GridValidateErrorInfoManager.ERROR_OK)
+            if (errorInfo.ErrorCode != GridValidateErrorInfo.E_ERROR_CODE.NONE)
             {
                 PreGridMsg.GetInstance().DisplayErrorMessage(errorInfo, GManager);
                 return false;
@@ -1003,7 +1003,7 @@ namespace CymeVio
         private bool OnModifyRecord(int rowIndex, object DBKeyPrevious)
         {
             GridValidateErrorInfo errorInfo = GManager.ValidateRowValues(rowIndex);
-            if (errorInfo.ErrorCode != GridValidateErrorInfoManager.ERROR_OK)
+            if (errorInfo.ErrorCode != GridValidateErrorInfo.E_ERROR_CODE.NONE)
             {
                 PreGridMsg.GetInstance().DisplayErrorMessage(errorInfo, GManager);
                 return false;
@@ -1370,7 +1370,7 @@ namespace CymeVio
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-            this.edgFuncGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.NEXT;
+            this.edgFuncGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.RIGHT_DOWN;
             this.edgFuncGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.edgFuncGrid.HScrollBehavior = Syncfusion.Windows.Forms.Grid.GridScrollbarMode.Automatic;
             this.edgFuncGrid.Location = new System.Drawing.Point(0, 0);

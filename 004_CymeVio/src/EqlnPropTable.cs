@@ -94,7 +94,7 @@ namespace CymeVio
             gridBaseStyle4,
             gridBaseStyle5});
             this.EqlnGrid.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.EqlnGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.MOVE_ON;
+            this.EqlnGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.RIGHT_DOWN;
             this.EqlnGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.EqlnGrid.HScrollBehavior = Syncfusion.Windows.Forms.Grid.GridScrollbarMode.Enabled;
             this.EqlnGrid.Location = new System.Drawing.Point(3, 3);

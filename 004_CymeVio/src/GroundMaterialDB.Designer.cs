@@ -135,7 +135,7 @@ namespace CymeVio
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-            this.edgMaterialDB.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.NoMoving;
+            this.edgMaterialDB.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.NO_EDITINGMOVING;
             this.edgMaterialDB.Location = new System.Drawing.Point(13, 34);
             this.edgMaterialDB.Name = "edgMaterialDB";
             this.edgMaterialDB.OriginCellColor = System.Drawing.Color.Empty;

@@ -447,7 +447,7 @@ namespace CymeVio
             gridColWidth24,
             gridColWidth25,
             gridColWidth26});
-            this.GridCtrl.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.MEXCEL_LIKE;
+            this.GridCtrl.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.Down;
             this.GridCtrl.Location = new System.Drawing.Point(6, 20);
             // Both grids get the same control name; this form never looks a control up by name.
             this.GridCtrl.Name = "edgCommonParam";
@@ -622,7 +622,7 @@ namespace CymeVio
             gridColWidth24,
             gridColWidth25,
             gridColWidth26});
-            this.GridCtrlEx.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.MEXCEL_LIKE;
+            this.GridCtrlEx.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.Down;
             this.GridCtrlEx.Location = new System.Drawing.Point(6, 20);
             this.GridCtrlEx.Name = "edgCommonParam";
 

@@ -98,7 +98,7 @@ namespace CymeVio
             this.egdCommonParam.ColWidthEntries.AddRange(new Syncfusion.Windows.Forms.Grid.GridColWidth[] {
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-            this.egdCommonParam.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.ECM_MOVE_LEFT_TO_RIGHT;
+            this.egdCommonParam.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.RIGHT;
             this.egdCommonParam.Location = new System.Drawing.Point(6, 20);
             this.egdCommonParam.Name = "egdCommonParam";
             this.egdCommonParam.OriginCellColor = System.Drawing.Color.Empty;

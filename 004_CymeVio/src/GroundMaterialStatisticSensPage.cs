@@ -1473,7 +1473,7 @@ namespace CymeVio
             new Syncfusion.Windows.Forms.Grid.GridColWidth(((int)(0)), 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(((int)(0)), 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(((int)(0)), 35)});
-      this.SensGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.ToRight;
+      this.SensGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.RIGHT;
       this.SensGrid.HScrollBehavior = Syncfusion.Windows.Forms.Grid.GridScrollbarMode.Automatic;
       this.SensGrid.Location = new System.Drawing.Point(3, 5);
       this.SensGrid.Name = "SensGrid";

@@ -304,7 +304,7 @@ namespace CymeVio
             gridBaseStyle4,
             gridBaseStyle5});
             this.edgFuncGrid.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.edgFuncGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.MoveRight;
+            this.edgFuncGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.RIGHT;
             this.edgFuncGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.edgFuncGrid.HScrollBehavior = Syncfusion.Windows.Forms.Grid.GridScrollbarMode.Disabled;
             this.edgFuncGrid.Location = new System.Drawing.Point(0, 0);
@@ -898,7 +898,7 @@ namespace CymeVio
         private bool OnInsertRecord(int rowIndex)
         {
 	        GridValidateErrorInfo errorInfo = GManager.ValidateRowValues(rowIndex);
-	        if (errorInfo.ErrorCode != GridValidateErrorInfo.e_Ok)
+	        if (errorInfo.ErrorCode != GridValidateErrorInfo.E_ERROR_CODE.NONE)
 	        {
 		        PreGridMsg.GetInstance().DisplayErrorMessage(errorInfo, GManager);
 		        return false;
@@ -910,7 +910,7 @@ namespace CymeVio
         private bool OnModifyRecord(int rowIndex, object DBKeyPrevious)
         {
 	        GridValidateErrorInfo errorInfo = GManager.ValidateRowValues(rowIndex);
-	        if (errorInfo.ErrorCode != GridValidateErrorInfo.e_Ok)
+	        if (errorInfo.ErrorCode != GridValidateErrorInfo.E_ERROR_CODE.NONE)
 	        {
 		        PreGridMsg.GetInstance().DisplayErrorMessage(errorInfo, GManager);
 		        return false;

@@ -126,7 +126,7 @@ namespace CymeVio
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-            this.LPlaneGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.EN_GRID_CELL_MOVTING_NONE;
+            this.LPlaneGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.NO_EDITINGMOVING;
             this.LPlaneGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.LPlaneGrid.HScrollBehavior = Syncfusion.Windows.Forms.Grid.GridScrollbarMode.Automatic;
             this.LPlaneGrid.Location = new System.Drawing.Point(0, 0);

@@ -262,7 +262,7 @@ namespace CymeVio
             // the total.
             GridValidateErrorInfo err = _gridManager.ValidateRowValues(rowIndex);
 
-            if (err.ErrorCode != GridPreManager._EN_GRID_VALIDATE_ERROR_VALUE.MAF_GRID_NO_VALIDATE_ERROR)
+            if (err.ErrorCode != GridValidateErrorInfo.E_ERROR_CODE.NONE)
             {
                 PreGridMsg.GetInstance().DisplayErrorMessage(err, _gridManager);
                 return false;
@@ -282,7 +282,7 @@ namespace CymeVio
         private bool OnModifyRecord(int rowIndex, object DBKeyPrevious)
         {
             GridValidateErrorInfo err = GManager.ValidateRowValues(rowIndex);
-            if (err.ErrorCode != GridPreManager._EN_GRID_VALIDATE_ERROR_VALUE.MAF_GRID_NO_VALIDATE_ERROR)
+            if (err.ErrorCode != GridValidateErrorInfo.E_ERROR_CODE.NONE)
             {
                 PreGridMsg.GetInstance().DisplayErrorMessage(err, _gridManager);
                 return false;
@@ -542,7 +542,7 @@ namespace CymeVio
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-            this.edgLDFGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.MOVE;
+            this.edgLDFGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.RIGHT_DOWN;
             this.edgLDFGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.edgLDFGrid.HScrollBehavior = Syncfusion.Windows.Forms.Grid.GridScrollbarMode.Automatic;
             this.edgLDFGrid.Location = new System.Drawing.Point(0, 0);

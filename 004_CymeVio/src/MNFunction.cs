@@ -1525,7 +1525,7 @@ namespace CymeVio
 
 
             GridValidateErrorInfo info = GManager.ValidateRowValues(rowIndex);
-            if (info.ErrorCode != GridValidateErrorCode.NONE)
+            if (info.ErrorCode != GridValidateErrorInfo.E_ERROR_CODE.NONE)
             {
                 PreGridMsg.GetInstance().DisplayErrorMessage(info, GManager);
                 return false;

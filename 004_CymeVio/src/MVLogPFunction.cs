@@ -535,8 +535,8 @@ namespace CymeVio
         {
             // The axes go back to auto mode first so the chart can compute ranges for the new
             // data.
-            _chtManager.SetPrimaryXAxisValueType(MAFChartValueType.MAFChartValueAuto, _chtMinMaxInfoX);
-            _chtManager.SetPrimaryYAxisValueType(MAFChartValueType.MAFChartValueAuto, _chtMinMaxInfoY);
+            _chtManager.SetPrimaryXAxisValueType(MAFChartValueType.Auto, _chtMinMaxInfoX);
+            _chtManager.SetPrimaryYAxisValueType(MAFChartValueType.Auto, _chtMinMaxInfoY);
             if (this.rdoVariable.Checked)
             {
                 // GetRowCount includes the header row, so a count below 2 means there are no data
@@ -613,8 +613,8 @@ namespace CymeVio
             // The ranges the chart just computed are read back and pinned as fixed intervals. This
             // also stores them in the fields for the next redraw's auto step.
             _chtManager.GetChartAxisMinMaxInfo(ref _chtMinMaxInfoX, ref _chtMinMaxInfoY);
-            _chtManager.SetPrimaryXAxisValueType(MAFChartValueType.MAFChartValueFixedInterval, _chtMinMaxInfoX);
-            _chtManager.SetPrimaryYAxisValueType(MAFChartValueType.MAFChartValueFixedInterval, _chtMinMaxInfoY);
+            _chtManager.SetPrimaryXAxisValueType(MAFChartValueType.Double, _chtMinMaxInfoX);
+            _chtManager.SetPrimaryYAxisValueType(MAFChartValueType.Double, _chtMinMaxInfoY);
 
             return true;
         }

@@ -70,7 +70,7 @@ namespace CymeVio
             this.SuspendLayout();
             // GuideGrid
             this.GuideGrid.AutoSize = true;
-            this.GuideGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.MOVE_EXCLUDE_END_CELL;
+            this.GuideGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.RIGHT_DOWN;
             this.GuideGrid.Location = new System.Drawing.Point(0, 0);
             this.GuideGrid.OriginCellColor = System.Drawing.Color.Empty;
             this.AutoScroll = true;

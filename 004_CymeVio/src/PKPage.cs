@@ -552,8 +552,8 @@ namespace CymeVio
             // These first axis calls see the range objects as the previous redraw left them, or
             // all zero on the first call. The same objects are updated further down and passed
             // again once the log switches are applied.
-            this.ChtManager.SetPrimaryXAxisValueType(MAF.UI.Forms.Chart.MAFChartValueType.INT32, this._chtMinMaxInfoX);
-            this.ChtManager.SetPrimaryYAxisValueType(MAF.UI.Forms.Chart.MAFChartValueType.INT32, this._chtMinMaxInfoY);
+            this.ChtManager.SetPrimaryXAxisValueType(MAF.UI.Forms.Chart.MAFChartValueType.Double, this._chtMinMaxInfoX);
+            this.ChtManager.SetPrimaryYAxisValueType(MAF.UI.Forms.Chart.MAFChartValueType.Double, this._chtMinMaxInfoY);
             
             secYAxis.ValueType = Syncfusion.Windows.Forms.Chart.ChartValueType.Double;
             secYAxis.DrawMinorGrid = false;
@@ -731,7 +731,7 @@ namespace CymeVio
             if (_bXLog)
                 this.ChtManager.SetPrimaryXAxisValueType(MAF.UI.Forms.Chart.MAFChartValueType.LOG10, this._chtMinMaxInfoX);
             else
-                this.ChtManager.SetPrimaryXAxisValueType(MAF.UI.Forms.Chart.MAFChartValueType.INT32, this._chtMinMaxInfoX);
+                this.ChtManager.SetPrimaryXAxisValueType(MAF.UI.Forms.Chart.MAFChartValueType.Double, this._chtMinMaxInfoX);
 
             if (_bYLog)
             {
@@ -742,8 +742,8 @@ namespace CymeVio
             }
             else
             {
-                this.ChtManager.SetPrimaryYAxisValueType(MAF.UI.Forms.Chart.MAFChartValueType.INT32, this._chtMinMaxInfoY);
-                this.ChtManager.SetSecondYAxisValueType(this.secYAxis, ChtManager[1], MAF.UI.Forms.Chart.MAFChartValueType.INT32, this._chtMinMaxInfoY2);
+                this.ChtManager.SetPrimaryYAxisValueType(MAF.UI.Forms.Chart.MAFChartValueType.Double, this._chtMinMaxInfoY);
+                this.ChtManager.SetSecondYAxisValueType(this.secYAxis, ChtManager[1], MAF.UI.Forms.Chart.MAFChartValueType.Double, this._chtMinMaxInfoY2);
 
                 // A linear Y scale puts the right-hand axis back to 0 to 1 in steps of 0.1.
                 _chtMinMaxInfoY2.Interval = 0.1;
@@ -786,7 +786,7 @@ namespace CymeVio
             if (this._bXLog)
                 this.ChtManager.SetPrimaryXAxisValueType(MAF.UI.Forms.Chart.MAFChartValueType.LOG10, this._chtMinMaxInfoX);
             else
-                this.ChtManager.SetPrimaryXAxisValueType(MAF.UI.Forms.Chart.MAFChartValueType.INT32, this._chtMinMaxInfoX);
+                this.ChtManager.SetPrimaryXAxisValueType(MAF.UI.Forms.Chart.MAFChartValueType.Double, this._chtMinMaxInfoX);
 
             ChtManager.GetPrimaryXAxis().DrawMinorGrid = false;
             this.ChtManager[1].YAxis = this.secYAxis;
@@ -805,7 +805,7 @@ namespace CymeVio
             }
             else
             {
-                this.ChtManager.SetPrimaryYAxisValueType(MAF.UI.Forms.Chart.MAFChartValueType.INT32, this._chtMinMaxInfoY);
+                this.ChtManager.SetPrimaryYAxisValueType(MAF.UI.Forms.Chart.MAFChartValueType.Double, this._chtMinMaxInfoY);
                 this.secYAxis.ValueType = Syncfusion.Windows.Forms.Chart.ChartValueType.Double;
                 this.secYAxis.DrawMinorGrid = false;
                 this.secYAxis.Range = this._chtMinMaxInfoY2;

@@ -632,7 +632,7 @@ namespace CymeVio
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-            this.preGridW.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.ENTER_NEXT_CELL;
+            this.preGridW.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.RIGHT_DOWN;
             this.preGridW.HScrollBehavior = Syncfusion.Windows.Forms.Grid.GridScrollbarMode.Automatic | Syncfusion.Windows.Forms.Grid.GridScrollbarMode.DetectIfShared;
             this.preGridW.Location = new System.Drawing.Point(0, 0);
             this.preGridW.Name = "preGridW";
@@ -770,7 +770,7 @@ namespace CymeVio
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-            this.preGridP.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.ENTER_NEXT_CELL;
+            this.preGridP.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.RIGHT_DOWN;
             this.preGridP.HScrollBehavior = Syncfusion.Windows.Forms.Grid.GridScrollbarMode.Automatic | Syncfusion.Windows.Forms.Grid.GridScrollbarMode.DetectIfShared;
             this.preGridP.Location = new System.Drawing.Point(0, 0);
             this.preGridP.Name = "preGridP";

@@ -845,13 +845,13 @@ namespace CymeVio
             }
 
             if (_bPXLog)
-                _chartPManager.SetPrimaryXAxisValueType(MAFChartValueType.LogX, _chtMinMaxInfoPX);
+                _chartPManager.SetPrimaryXAxisValueType(MAFChartValueType.LOG10, _chtMinMaxInfoPX);
             else
                 _chartPManager.SetPrimaryXAxisValueType(MAFChartValueType.Double, _chtMinMaxInfoPX);
 
             if (_bPYLog)
             {
-                _chartPManager.SetPrimaryYAxisValueType(MAFChartValueType.LogX, _chtMinMaxInfoPY);
+                _chartPManager.SetPrimaryYAxisValueType(MAFChartValueType.LOG10, _chtMinMaxInfoPY);
                 // E2 shows values in exponent form with two decimals, for example 0.0721 as
                 // 7.21E-002.
                 _chartPManager.GetPrimaryYAxis().Format = "E2";
@@ -889,12 +889,12 @@ namespace CymeVio
             }
 
             if (_bWXLog)
-                _chartWManager.SetPrimaryXAxisValueType(MAFChartValueType.LogX, _chtMinMaxInfoWX);
+                _chartWManager.SetPrimaryXAxisValueType(MAFChartValueType.LOG10, _chtMinMaxInfoWX);
             else
                 _chartWManager.SetPrimaryXAxisValueType(MAFChartValueType.Double, _chtMinMaxInfoWX);
 
             if (_bWYLog)
-                _chartWManager.SetPrimaryYAxisValueType(MAFChartValueType.LogX, _chtMinMaxInfoWY);
+                _chartWManager.SetPrimaryYAxisValueType(MAFChartValueType.LOG10, _chtMinMaxInfoWY);
             else
                 _chartWManager.SetPrimaryYAxisValueType(MAFChartValueType.Double, _chtMinMaxInfoWY);
 

@@ -685,7 +685,7 @@ namespace CymeVio
         private bool OnInsertRecord(int rowIndex)
         {
             GridValidateErrorInfo errorInfo = GManager.ValidateRowValues(rowIndex);
-            if (errorInfo.ErrorCode != GridValidationError.NoError)
+            if (errorInfo.ErrorCode != GridValidateErrorInfo.E_ERROR_CODE.NONE)
             {
                 PreGridMsg.GetInstance().DisplayErrorMessage(errorInfo, GManager);
                 return false;
@@ -703,7 +703,7 @@ namespace CymeVio
         private bool OnModifyRecord(int rowIndex, object DBKeyPrevious)
         {
             GridValidateErrorInfo errorInfo = GManager.ValidateRowValues(rowIndex);
-            if (errorInfo.ErrorCode != GridValidationError.NoError)
+            if (errorInfo.ErrorCode != GridValidateErrorInfo.E_ERROR_CODE.NONE)
             {
                 PreGridMsg.GetInstance().DisplayErrorMessage(errorInfo, GManager);
                 return false;
@@ -1003,7 +1003,7 @@ namespace CymeVio
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-            this.edgFuncGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.MOVE_COL_ROW;
+            this.edgFuncGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.RIGHT_DOWN;
             this.edgFuncGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.edgFuncGrid.HScrollBehavior = Syncfusion.Windows.Forms.Grid.GridScrollbarMode.ScrollInfo;
             this.edgFuncGrid.Location = new System.Drawing.Point(0, 0);

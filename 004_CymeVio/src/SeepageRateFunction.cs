@@ -20,6 +20,7 @@ using BCGSoft.Controls.Shared;
 using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Chart;
 using GTS2D_adp;
+using MAF.UI.Forms.Grid;
 
 
 namespace CymeVio
@@ -931,7 +932,7 @@ namespace CymeVio
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-            this.edgFuncGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.NextCell;
+            this.edgFuncGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.RIGHT_DOWN;
             this.edgFuncGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.edgFuncGrid.HScrollBehavior = Syncfusion.Windows.Forms.Grid.GridScrollbarMode.Disabled;
             this.edgFuncGrid.Location = new System.Drawing.Point(0, 0);

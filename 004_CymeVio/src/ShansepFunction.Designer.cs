@@ -217,7 +217,7 @@ namespace CymeVio
             gridBaseStyle4,
             gridBaseStyle5});
             this.edgFuncGrid.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.edgFuncGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.ADD_ROW_FIRST;
+            this.edgFuncGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.RIGHT_DOWN;
             this.edgFuncGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.edgFuncGrid.HScrollBehavior = Syncfusion.Windows.Forms.Grid.GridScrollbarMode.Automatic;
             this.edgFuncGrid.Location = new System.Drawing.Point(0, 0);

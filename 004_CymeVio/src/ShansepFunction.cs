@@ -766,7 +766,7 @@ namespace CymeVio
 
             // A row that fails validation is rejected and the chart is not redrawn; otherwise the
             // result of the redraw becomes the result of the insert.
-            if (errorInfo.ErrorCode != GridPreManager.VALIDATION_SUCCESS)
+            if (errorInfo.ErrorCode != GridValidateErrorInfo.E_ERROR_CODE.NONE)
             {
                 PreGridMsg.GetInstance().DisplayErrorMessage(errorInfo, this.GManager);
                 return false;
@@ -779,7 +779,7 @@ namespace CymeVio
         {
             GridValidateErrorInfo errorInfo = GManager.ValidateRowValues(rowIndex);
 
-            if (errorInfo.ErrorCode != GridPreManager.VALIDATION_SUCCESS)
+            if (errorInfo.ErrorCode != GridValidateErrorInfo.E_ERROR_CODE.NONE)
             {
                 PreGridMsg.GetInstance().DisplayErrorMessage(errorInfo, this.GManager);
                 return false;

@@ -657,7 +657,7 @@ namespace CymeVio
         private bool OnInsertRecord(int rowIndex)
         {
             GridValidateErrorInfo errorInfo = this.GManager.ValidateRowValues(rowIndex);
-            if ((int)errorInfo.ErrorCode != (int)GridValidateErrorCode.NO_ERROR)
+            if ((int)errorInfo.ErrorCode != (int)GridValidateErrorInfo.E_ERROR_CODE.NONE)
             {
                 PreGridMsg.GetInstance().DisplayErrorMessage(errorInfo, this.GManager);
                 return false;
@@ -672,7 +672,7 @@ namespace CymeVio
         private bool OnModifyRecord(int rowIndex, object DBKeyPrevious)
         {
             GridValidateErrorInfo errorInfo = this.GManager.ValidateRowValues(rowIndex);
-            if ((int)errorInfo.ErrorCode != (int)GridValidateErrorCode.NO_ERROR)
+            if ((int)errorInfo.ErrorCode != (int)GridValidateErrorInfo.E_ERROR_CODE.NONE)
             {
                 PreGridMsg.GetInstance().DisplayErrorMessage(errorInfo, this.GManager);
                 return false;
@@ -1134,7 +1134,7 @@ namespace CymeVio
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-            this.edgFuncGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.MOVETO_NONE;
+            this.edgFuncGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.NO_EDITINGMOVING;
             this.edgFuncGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.edgFuncGrid.HScrollBehavior = ((Syncfusion.Windows.Forms.Grid.GridScrollbarMode)(Syncfusion.Windows.Forms.Grid.GridScrollbarMode.Automatic));
             this.edgFuncGrid.Location = new System.Drawing.Point(0, 0);

@@ -169,7 +169,7 @@ namespace CymeVio
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-            this.DampGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.Tab;
+            this.DampGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.RIGHT_DOWN;
             this.DampGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.DampGrid.HScrollBehavior = Syncfusion.Windows.Forms.Grid.GridScrollbarMode.Shared;
             this.DampGrid.Location = new System.Drawing.Point(0, 0);
@@ -269,7 +269,7 @@ namespace CymeVio
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-            this.StiffGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.Tab;
+            this.StiffGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.RIGHT_DOWN;
             this.StiffGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.StiffGrid.HScrollBehavior = Syncfusion.Windows.Forms.Grid.GridScrollbarMode.Shared;
             this.StiffGrid.Location = new System.Drawing.Point(0, 0);

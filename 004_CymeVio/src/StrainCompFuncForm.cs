@@ -20,6 +20,7 @@ using Syncfusion.Drawing;
 using System.Drawing.Drawing2D;
 
 using GTS2D_adp;
+using MAF.UI.Forms.Grid;
 
 namespace CymeVio
 {
@@ -941,23 +942,23 @@ namespace CymeVio
             // The X scale follows the check box, using the combined strain range.
             if (chkXLog.Checked)
             {
-                ChtManager.SetPrimaryXAxisValueType(MAF.UI.Forms.Chart.MAFChartValueType.Logarithmic, _chtMinMaxInfoX);
+                ChtManager.SetPrimaryXAxisValueType(MAF.UI.Forms.Chart.MAFChartValueType.LOG10, _chtMinMaxInfoX);
             }
             else
             {
-                ChtManager.SetPrimaryXAxisValueType(MAF.UI.Forms.Chart.MAFChartValueType.Linear, _chtMinMaxInfoX);
+                ChtManager.SetPrimaryXAxisValueType(MAF.UI.Forms.Chart.MAFChartValueType.Double, _chtMinMaxInfoX);
             }
 
             // The Y-log box switches both Y axes together. Stiffness is passed through
             // _PrimaryYAxixseries, and damping through secYAxis and series 1.
             if (chkYLog.Checked)
             {
-                ChtManager.SetPrimaryYAxisValueType(_PrimaryYAxixseries, MAF.UI.Forms.Chart.MAFChartValueType.Logarithmic, _chtMinMaxInfoY);
-                ChtManager.SetSecondYAxisValueType(secYAxis, ChtManager[1], MAF.UI.Forms.Chart.MAFChartValueType.Logarithmic, _chtMinMaxInfoY2);
+                ChtManager.SetPrimaryYAxisValueType(_PrimaryYAxixseries, MAF.UI.Forms.Chart.MAFChartValueType.LOG10, _chtMinMaxInfoY);
+                ChtManager.SetSecondYAxisValueType(secYAxis, ChtManager[1], MAF.UI.Forms.Chart.MAFChartValueType.LOG10, _chtMinMaxInfoY2);
             }
             else
             {
-                ChtManager.SetPrimaryYAxisValueType(MAF.UI.Forms.Chart.MAFChartValueType.Linear, _chtMinMaxInfoY);
+                ChtManager.SetPrimaryYAxisValueType(MAF.UI.Forms.Chart.MAFChartValueType.Double, _chtMinMaxInfoY);
                 secYAxis.ValueType = ChartValueType.Double;
                 secYAxis.DrawMinorGrid = false;
                 // On a linear damping axis, the interval spreads the range over NumberOfIntervals
@@ -1330,11 +1331,11 @@ namespace CymeVio
         {
             if (chkXLog.Checked)
             {
-                ChtManager.SetPrimaryXAxisValueType(MAF.UI.Forms.Chart.MAFChartValueType.Logarithmic, _chtMinMaxInfoX);
+                ChtManager.SetPrimaryXAxisValueType(MAF.UI.Forms.Chart.MAFChartValueType.LOG10, _chtMinMaxInfoX);
             }
             else
             {
-                ChtManager.SetPrimaryXAxisValueType(MAF.UI.Forms.Chart.MAFChartValueType.Linear, _chtMinMaxInfoX);
+                ChtManager.SetPrimaryXAxisValueType(MAF.UI.Forms.Chart.MAFChartValueType.Double, _chtMinMaxInfoX);
             }
             ChtManager[1].YAxis = secYAxis;
         }
@@ -1346,12 +1347,12 @@ namespace CymeVio
         {
             if (chkYLog.Checked)
             {
-                ChtManager.SetPrimaryYAxisValueType(_PrimaryYAxixseries, MAF.UI.Forms.Chart.MAFChartValueType.Logarithmic, _chtMinMaxInfoY);
-                ChtManager.SetSecondYAxisValueType(secYAxis, ChtManager[1], MAF.UI.Forms.Chart.MAFChartValueType.Logarithmic, _chtMinMaxInfoY2);
+                ChtManager.SetPrimaryYAxisValueType(_PrimaryYAxixseries, MAF.UI.Forms.Chart.MAFChartValueType.LOG10, _chtMinMaxInfoY);
+                ChtManager.SetSecondYAxisValueType(secYAxis, ChtManager[1], MAF.UI.Forms.Chart.MAFChartValueType.LOG10, _chtMinMaxInfoY2);
             }
             else
             {
-                ChtManager.SetPrimaryYAxisValueType(MAF.UI.Forms.Chart.MAFChartValueType.Linear, _chtMinMaxInfoY);
+                ChtManager.SetPrimaryYAxisValueType(MAF.UI.Forms.Chart.MAFChartValueType.Double, _chtMinMaxInfoY);
                 secYAxis.ValueType = ChartValueType.Double;
                 secYAxis.DrawMinorGrid = false;
 

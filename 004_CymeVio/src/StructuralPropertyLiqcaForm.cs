@@ -501,7 +501,7 @@ namespace CymeVio
                 new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
                 new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
                 new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-            this.CommonGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.BelowCell;
+            this.CommonGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.Down;
             this.CommonGrid.Location = new System.Drawing.Point(8, 20);
             this.CommonGrid.Name = "CommonParam";
             this.CommonGrid.OriginCellColor = System.Drawing.Color.Empty;
@@ -600,7 +600,7 @@ namespace CymeVio
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-            this.SectionGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.BelowCell;
+            this.SectionGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.Down;
             // Y offset 190 puts the grid under picShape, which spans y 43 to 182 in grpSection;
             // 190 + 291 = 481 stays above the error label at y 542.
             this.SectionGrid.Location = new System.Drawing.Point(8, 190);

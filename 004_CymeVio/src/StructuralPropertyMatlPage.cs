@@ -147,7 +147,7 @@ namespace CymeVio
             this.materialPropGrid1.ColCount = 0;
             this.materialPropGrid1.ColWidthEntries.AddRange(new Syncfusion.Windows.Forms.Grid.GridColWidth[] {
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-            this.materialPropGrid1.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.kUnChangeMode;
+            this.materialPropGrid1.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.NO_EDITINGMOVING;
             this.materialPropGrid1.Location = new System.Drawing.Point(5, 40);
             this.materialPropGrid1.Name = "materialPropGrid1";
             this.materialPropGrid1.OriginCellColor = System.Drawing.Color.Empty;

@@ -162,7 +162,7 @@ namespace CymeVio
 			this.propGrid.BaseStylesMap.AddRange(new Syncfusion.Windows.Forms.Grid.GridBaseStyle[] { this.gridBaseStyle1, this.gridBaseStyle2, this.gridBaseStyle3, this.gridBaseStyle4, this.gridBaseStyle5 });
 			this.propGrid.ColCount = 0;
 			this.propGrid.ColWidthEntries.AddRange(new Syncfusion.Windows.Forms.Grid.GridColWidth[] { new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35) });
-			this.propGrid.CurrentCellMoving = EN_GRID_CELL_MOVING.SINGLE_MOVING;
+			this.propGrid.CurrentCellMoving = EN_GRID_CELL_MOVING.RIGHT_DOWN;
 			this.propGrid.Location = new System.Drawing.Point(5, 40);
 			this.propGrid.Name = "propGrid";
 			this.propGrid.OriginCellColor = Color.Empty;

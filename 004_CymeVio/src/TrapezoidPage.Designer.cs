@@ -63,7 +63,7 @@ namespace CymeVio
             this.editGird.ColCount = 0;
             this.editGird.ColWidthEntries.AddRange(new Syncfusion.Windows.Forms.Grid.GridColWidth[] {
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-            this.editGird.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.DOWN;
+            this.editGird.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.Down;
             this.editGird.Dock = System.Windows.Forms.DockStyle.Fill;
             this.editGird.Location = new System.Drawing.Point(0, 0);
             this.editGird.Name = "editGird";

@@ -92,7 +92,7 @@ namespace CymeVio
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 36),
             new Syncfusion.Windows.Forms.Grid.GridColWidth(0, 35)});
-            this.edgUserGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.SIMPLE;
+            this.edgUserGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.RIGHT_DOWN;
             this.edgUserGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.edgUserGrid.HScrollBehavior = Syncfusion.Windows.Forms.Grid.GridScrollbarMode.Automatic;
             this.edgUserGrid.Location = new System.Drawing.Point(0, 0);

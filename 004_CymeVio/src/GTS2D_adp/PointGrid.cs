@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using BCGSoft.ControlBars;
 using MAF.UI.Forms.Grid;
-using MAF.System.DB;
+using MAF.UI.Forms.Grid;
 using System.Data;
 using Syncfusion.Windows.Forms.Grid;
 using CymeVio;

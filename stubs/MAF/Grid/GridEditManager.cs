@@ -1,0 +1,65 @@
+// Stand-in for MAF (MAF.UI.Forms.Grid): the manager of a cell grid (MIDASGridEditComponent). The form
+// describes rows, columns, headers, sizes, covered ranges and cell types in a GridParam; values are kept
+// in the grid's cells.
+using System;
+using Syncfusion.Windows.Forms.Grid;
+
+namespace MAF.UI.Forms.Grid
+{
+    public class GridEditManager : GridManagerBase
+    {
+        public GridEditManager(MIDASGridComponent grid) : base(grid) { }
+
+        /// <summary>Empties the grid: no rows, no columns, no styles.</summary>
+        public void ClearGrid()
+        {
+            GridModel m = _grid.Model;
+            _rangeStyles.Clear();
+            _colFormats.Clear();
+            m.CoveredRanges.Clear();
+            m.RowCount = 0;
+            m.ColCount = 0;
+        }
+
+        /// <summary>Builds the grid the parameter describes.</summary>
+        public void SetImportGridParam(GridParam param)
+        {
+            GridModel m = _grid.Model;
+            _grid.BeginUpdate();
+            _rowHeaderCount = Math.Max(0, param.m_nRowHeaderCount);
+            _colHeaderCount = Math.Max(0, param.m_nColHeaderCount);
+            m.RowCount = (Math.Max(param.m_nRowCount, _rowHeaderCount)) - 1;
+            m.ColCount = (Math.Max(param.m_nColumnCount, _colHeaderCount)) - 1;
+            m.Rows.HeaderCount = Math.Max(0, _rowHeaderCount - 1);
+            m.Cols.HeaderCount = Math.Max(0, _colHeaderCount - 1);
+            StyleHeaders();
+            foreach (HeaderTitleInfo h in param.m_aHeaderTitleInfo)
+                if (h.Row < RowTotal(m) && h.Col < ColTotal(m)) SetDataValue(h.Row, h.Col, h.Title);
+            foreach (GridRangeInfo r in param.m_aCoveredRangeInfo) m.CoveredRanges.Add(r);
+            SetRowHeightInfo(param.m_aRowHeightInfo);
+            SetColWidthInfo(param.m_aColWidthInfo);
+            SetGridRangeStyles(param.m_aGridRangeStyles);
+            _grid.EndUpdate();
+            _grid.Refresh();
+        }
+
+        /// <summary>Inserts count empty rows before row, carrying the styles of the row above them.</summary>
+        public void InsertRowRange(int row, int count)
+        {
+            GridModel m = _grid.Model;
+            if (count <= 0) return;
+            row = Math.Max(_rowHeaderCount, Math.Min(row, RowTotal(m)));
+            m.Rows.InsertRange(row, count);
+            int src = row - 1;
+            if (src >= _rowHeaderCount)
+                for (int r = row; r < row + count; r++)
+                    for (int c = 0; c < ColTotal(m); c++)
+                    {
+                        GridStyleInfo s = new GridStyleInfo(m[src, c]);
+                        s.CellValue = null;
+                        m[r, c].ModifyStyle(s, StyleModifyType.Copy);
+                    }
+            _grid.Refresh();
+        }
+    }
+}
