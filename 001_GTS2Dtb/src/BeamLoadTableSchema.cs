@@ -239,7 +239,7 @@ namespace GTS2D_tb
         /// </summary>
         Boolean? _bFlipModeCache = null;
         
-        public BeamLoadTableFECtrl(PreTableCtrl tableCtrl, PreTableSchema schema, MAF.UI.Forms.Grid.NORBEVIAGridPreComponent table)
+        public BeamLoadTableFECtrl(PreTableCtrl tableCtrl, PreTableSchema schema, MAF.UI.Forms.Grid.MIDASGridPreComponent table)
             : base(tableCtrl, schema, table)
         {                      
         }
