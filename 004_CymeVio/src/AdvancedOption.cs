@@ -1,6 +1,7 @@
 namespace CymeVio
 {
     using GTS2D_adp;
+    using gdbAdapter;
     using MLib;
     using System;
     using System.ComponentModel;

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using SWX_adp;
-using SWX_adp.@base.widget;
+using GTS2D_adp;
+
 using gdbAdapter;
 using GTS2D_adp.Properties;
 using MLib;

@@ -4,7 +4,7 @@ using System.Text.RegularExpressions;
 using System.IO;
 using System.Windows.Forms;
 
-using gdbAdapter = NORBEVIA.Adp.DBAdapter;
+using gdbAdapter;
 using System;
 
 namespace CymeVio

@@ -218,7 +218,7 @@ namespace CymeVio
             this.unitTxtDia.TabIndex = 3;
             this.unitTxtDia.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.unitTxtDia.TransValue = true;
-            this.unitTxtDia.UnitType = GTS2D_adp.gdbAdapter.D_UNITSYS._NONE;
+            this.unitTxtDia.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.unitTxtDia.UnitValue = 0;
             this.unitTxtDia.valueTypeDouble = true;
             // 

@@ -1,6 +1,6 @@
 namespace CymeVio
 {
-    using GTS.Adapter.DB;
+    using gdbAdapter;
     using GTS2D_adp;
     using MLib;
     using System;

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using GTS2D_adp;
-using gBase;
+using gdbAdapter;
 using MLib;
 
 namespace CymeVio

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using MLib;
 using MAF;
-using gdbAdapter = SWX_adp.SWX_adp;
+using GTS2D_adp;
 
 #endregion Name Space
 
@@ -13,7 +13,7 @@ namespace CymeVio
 {
     #region Name Space
 
-    using gdbAdapter = SWX_db.SWX_db;
+    using gdbAdapter;
 
     #endregion Name Space
 

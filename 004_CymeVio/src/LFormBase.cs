@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 using GTS2D_adp;
 
-using MDataAdapterBase;
+using gdbAdapter;
 using MAF.UI.Forms;
 using MAF.UI.Forms.Tree;
 using MAF.UI.Forms.Navigator;

@@ -8,7 +8,7 @@ namespace CymeVio
 
 	using ADP = GTS2D_adp;
 	using DAT = gdbAdapter;
-	using SQL = SWX_db;
+	using SQL = gdbAdapter;
 	using gdbAdapter;
 
 	public class LoadStealPanel : UserControl

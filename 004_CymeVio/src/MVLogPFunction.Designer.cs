@@ -376,7 +376,7 @@ namespace CymeVio
             this.untConstant.Size = new System.Drawing.Size(65, 12);
             this.untConstant.TabIndex = 3;
             this.untConstant.Text = "mm^2/tonf";
-            this.untConstant.UnitType = M_COMMON._D_UNITSYS._PRESSURE;
+            this.untConstant.UnitType = gdbAdapter.D_UNITSYS._PRESSURE;
             // 
             // edtConstant
             // 
@@ -387,7 +387,7 @@ namespace CymeVio
             this.edtConstant.Text = "0";
             this.edtConstant.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.edtConstant.TransValue = false;
-            this.edtConstant.UnitType = M_COMMON._D_UNITSYS._PRESSURE;
+            this.edtConstant.UnitType = gdbAdapter.D_UNITSYS._PRESSURE;
             this.edtConstant.UnitValue = 0D;
             this.edtConstant.valueTypeDouble = true;
             // 

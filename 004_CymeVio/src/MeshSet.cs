@@ -14,7 +14,7 @@ using System.ComponentModel;
 using MLib;
 using Syncfusion.Windows.Forms.Chart;
 
-using gdbEnum;
+
 using gdbAdapter;
 using BCGSoft.Controls.Shared;
 

@@ -184,7 +184,7 @@ namespace CymeVio
             this.untValue.Size = new System.Drawing.Size(27, 12);
             this.untValue.TabIndex = 2;
             this.untValue.Text = "mm";
-            this.untValue.UnitType = myGeometryDB.GEOM_UNIT.LENGTH;
+            this.untValue.UnitType = gdbAdapter.D_UNITSYS._LENGTH;
             // 
             // txtValue
             // 
@@ -195,7 +195,7 @@ namespace CymeVio
             this.txtValue.Text = "0";
             this.txtValue.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtValue.TransValue = true;
-            this.txtValue.UnitType = myGeometryDB.GEOM_UNIT.LENGTH;
+            this.txtValue.UnitType = gdbAdapter.D_UNITSYS._LENGTH;
             this.txtValue.UnitValue = 0;
             this.txtValue.valueTypeDouble = true;
             // 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using gdbAdapter;
-using myGeometryDB;
+
 using GTS2D_adp;
 using MLib;
 

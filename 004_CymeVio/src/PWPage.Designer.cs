@@ -145,7 +145,7 @@ namespace CymeVio
             this.untPFuncHo.Size = new System.Drawing.Size(16, 12);
             this.untPFuncHo.TabIndex = 13;
             this.untPFuncHo.Text = "m";
-            this.untPFuncHo.UnitType = GTS2D_adp.D_UNITSYS._NONE;
+            this.untPFuncHo.UnitType = gdbAdapter.D_UNITSYS._NONE;
             // 
             // untPFuncA
             // 
@@ -155,7 +155,7 @@ namespace CymeVio
             this.untPFuncA.Size = new System.Drawing.Size(39, 12);
             this.untPFuncA.TabIndex = 12;
             this.untPFuncA.Text = "1/mm";
-            this.untPFuncA.UnitType = GTS2D_adp.D_UNITSYS._NONE;
+            this.untPFuncA.UnitType = gdbAdapter.D_UNITSYS._NONE;
             // 
             // lblPFuncM
             // 
@@ -177,7 +177,7 @@ namespace CymeVio
             this.txtPFuncM.Text = "0.5";
             this.txtPFuncM.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtPFuncM.TransValue = false;
-            this.txtPFuncM.UnitType = GTS2D_adp.D_UNITSYS._NONE;
+            this.txtPFuncM.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.txtPFuncM.UnitValue = 0.5D;
             this.txtPFuncM.valueTypeDouble = true;
             // 
@@ -190,7 +190,7 @@ namespace CymeVio
             this.txtPFuncN.Text = "2";
             this.txtPFuncN.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtPFuncN.TransValue = false;
-            this.txtPFuncN.UnitType = GTS2D_adp.D_UNITSYS._NONE;
+            this.txtPFuncN.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.txtPFuncN.UnitValue = 2D;
             this.txtPFuncN.valueTypeDouble = true;
             // 
@@ -203,7 +203,7 @@ namespace CymeVio
             this.txtPFuncA.Text = "1";
             this.txtPFuncA.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtPFuncA.TransValue = false;
-            this.txtPFuncA.UnitType = GTS2D_adp.D_UNITSYS._NONE;
+            this.txtPFuncA.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.txtPFuncA.UnitValue = 1D;
             this.txtPFuncA.valueTypeDouble = true;
             // 
@@ -348,7 +348,7 @@ namespace CymeVio
             this.unitLblMv.Size = new System.Drawing.Size(49, 12);
             this.unitLblMv.TabIndex = 10;
             this.unitLblMv.Text = "m^2/kN";
-            this.unitLblMv.UnitType = GTS2D_adp.D_UNITSYS._NONE;
+            this.unitLblMv.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.unitLblMv.Visible = false;
             // 
             // unitTxtMv
@@ -360,7 +360,7 @@ namespace CymeVio
             this.unitTxtMv.TabIndex = 14;
             this.unitTxtMv.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.unitTxtMv.TransValue = true;
-            this.unitTxtMv.UnitType = GTS2D_adp.D_UNITSYS._NONE;
+            this.unitTxtMv.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.unitTxtMv.UnitValue = 0D;
             this.unitTxtMv.valueTypeDouble = true;
             this.unitTxtMv.Visible = false;
@@ -417,7 +417,7 @@ namespace CymeVio
             this.untWFuncA.Size = new System.Drawing.Size(39, 12);
             this.untWFuncA.TabIndex = 6;
             this.untWFuncA.Text = "1/mm";
-            this.untWFuncA.UnitType = GTS2D_adp.D_UNITSYS._NONE;
+            this.untWFuncA.UnitType = gdbAdapter.D_UNITSYS._NONE;
             // 
             // txtWFuncM
             // 
@@ -429,7 +429,7 @@ namespace CymeVio
             this.txtWFuncM.Text = "0.5";
             this.txtWFuncM.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtWFuncM.TransValue = false;
-            this.txtWFuncM.UnitType = GTS2D_adp.D_UNITSYS._NONE;
+            this.txtWFuncM.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.txtWFuncM.UnitValue = 0.5D;
             this.txtWFuncM.valueTypeDouble = true;
             // 
@@ -442,7 +442,7 @@ namespace CymeVio
             this.txtWFuncN.Text = "2";
             this.txtWFuncN.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtWFuncN.TransValue = false;
-            this.txtWFuncN.UnitType = GTS2D_adp.D_UNITSYS._NONE;
+            this.txtWFuncN.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.txtWFuncN.UnitValue = 2D;
             this.txtWFuncN.valueTypeDouble = true;
             // 
@@ -455,7 +455,7 @@ namespace CymeVio
             this.txtWFuncA.Text = "0.1";
             this.txtWFuncA.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtWFuncA.TransValue = false;
-            this.txtWFuncA.UnitType = GTS2D_adp.D_UNITSYS._NONE;
+            this.txtWFuncA.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.txtWFuncA.UnitValue = 0.1D;
             this.txtWFuncA.valueTypeDouble = true;
             // 
@@ -468,7 +468,7 @@ namespace CymeVio
             this.txtWFuncTS.Text = "0.6";
             this.txtWFuncTS.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtWFuncTS.TransValue = false;
-            this.txtWFuncTS.UnitType = GTS2D_adp.D_UNITSYS._NONE;
+            this.txtWFuncTS.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.txtWFuncTS.UnitValue = 0.6D;
             this.txtWFuncTS.valueTypeDouble = true;
             // 
@@ -481,7 +481,7 @@ namespace CymeVio
             this.txtWFuncTR.Text = "0.3";
             this.txtWFuncTR.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtWFuncTR.TransValue = false;
-            this.txtWFuncTR.UnitType = GTS2D_adp.D_UNITSYS._NONE;
+            this.txtWFuncTR.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.txtWFuncTR.UnitValue = 0.3D;
             this.txtWFuncTR.valueTypeDouble = true;
             // 
@@ -883,7 +883,7 @@ namespace CymeVio
             this.txtPRange2.Text = "100";
             this.txtPRange2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtPRange2.TransValue = false;
-            this.txtPRange2.UnitType = GTS2D_adp.D_UNITSYS._NONE;
+            this.txtPRange2.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.txtPRange2.UnitValue = 100D;
             this.txtPRange2.valueTypeDouble = true;
             // 
@@ -896,7 +896,7 @@ namespace CymeVio
             this.txtPRange1.Text = "0.01";
             this.txtPRange1.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtPRange1.TransValue = false;
-            this.txtPRange1.UnitType = GTS2D_adp.D_UNITSYS._NONE;
+            this.txtPRange1.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.txtPRange1.UnitValue = 0.01D;
             this.txtPRange1.valueTypeDouble = true;
             // 
@@ -922,7 +922,7 @@ namespace CymeVio
             this.txtWRange2.Text = "100";
             this.txtWRange2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtWRange2.TransValue = false;
-            this.txtWRange2.UnitType = GTS2D_adp.D_UNITSYS._NONE;
+            this.txtWRange2.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.txtWRange2.UnitValue = 100D;
             this.txtWRange2.valueTypeDouble = true;
             // 
@@ -935,7 +935,7 @@ namespace CymeVio
             this.txtWRange1.Text = "0.01";
             this.txtWRange1.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtWRange1.TransValue = false;
-            this.txtWRange1.UnitType = GTS2D_adp.D_UNITSYS._NONE;
+            this.txtWRange1.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.txtWRange1.UnitValue = 0.01D;
             this.txtWRange1.valueTypeDouble = true;
             // 

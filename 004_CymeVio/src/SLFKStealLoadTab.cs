@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using gdbAdapter;
 using System.Drawing;
-using GARDENOR2D_adp;
+using GTS2D_adp;
 
 namespace CymeVio
 {

@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using GTS;
+
 using GTS2D_adp;
 using gdbAdapter;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using gdbAdapter;
-using GARDENOR2D_adp;
+using GTS2D_adp;
 using Syncfusion.Windows.Forms.Grid;
 
 namespace CymeVio

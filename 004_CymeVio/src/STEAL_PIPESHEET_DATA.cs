@@ -1,5 +1,5 @@
 using GTS2D_adp;
-using GTS2D_cds.Z_DEV;
+using gdbAdapter;
 
 namespace CymeVio
 {

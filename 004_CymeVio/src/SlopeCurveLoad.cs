@@ -533,7 +533,7 @@ namespace CymeVio
             this.untRX.Size = new System.Drawing.Size(16, 12);
             this.untRX.TabIndex = 10;
             this.untRX.Text = "m";
-            this.untRX.UnitType = MIDAS.CDS.GTS.Unit.D_UNITSYS._LENGTH;
+            this.untRX.UnitType = gdbAdapter.D_UNITSYS._LENGTH;
             // 
             // txtRX
             // 
@@ -542,7 +542,7 @@ namespace CymeVio
             this.txtRX.Size = new System.Drawing.Size(47, 21);
             this.txtRX.TabIndex = 9;
             this.txtRX.TransValue = true;
-            this.txtRX.UnitType = MIDAS.CDS.GTS.Unit.D_UNITSYS._LENGTH;
+            this.txtRX.UnitType = gdbAdapter.D_UNITSYS._LENGTH;
             this.txtRX.UnitValue = 0D;
             this.txtRX.valueTypeDouble = true;
             this.txtRX.Text = "0";
@@ -565,7 +565,7 @@ namespace CymeVio
             this.untLX.Size = new System.Drawing.Size(16, 12);
             this.untLX.TabIndex = 4;
             this.untLX.Text = "m";
-            this.untLX.UnitType = MIDAS.CDS.GTS.Unit.D_UNITSYS._LENGTH;
+            this.untLX.UnitType = gdbAdapter.D_UNITSYS._LENGTH;
             // 
             // txtLX
             // 
@@ -574,7 +574,7 @@ namespace CymeVio
             this.txtLX.Size = new System.Drawing.Size(47, 21);
             this.txtLX.TabIndex = 3;
             this.txtLX.TransValue = true;
-            this.txtLX.UnitType = MIDAS.CDS.GTS.Unit.D_UNITSYS._LENGTH;
+            this.txtLX.UnitType = gdbAdapter.D_UNITSYS._LENGTH;
             this.txtLX.UnitValue = 0D;
             this.txtLX.valueTypeDouble = true;
             this.txtLX.Text = "0";
@@ -634,7 +634,7 @@ namespace CymeVio
             this.untW2.Size = new System.Drawing.Size(16, 12);
             this.untW2.TabIndex = 10;
             this.untW2.Text = "m";
-            this.untW2.UnitType = MIDAS.CDS.GTS.Unit.D_UNITSYS._LENGTH;
+            this.untW2.UnitType = gdbAdapter.D_UNITSYS._LENGTH;
             // 
             // txtW2
             // 
@@ -643,7 +643,7 @@ namespace CymeVio
             this.txtW2.Size = new System.Drawing.Size(47, 21);
             this.txtW2.TabIndex = 9;
             this.txtW2.TransValue = true;
-            this.txtW2.UnitType = MIDAS.CDS.GTS.Unit.D_UNITSYS._LENGTH;
+            this.txtW2.UnitType = gdbAdapter.D_UNITSYS._LENGTH;
             this.txtW2.UnitValue = 0D;
             this.txtW2.valueTypeDouble = true;
             this.txtW2.Text = "0";
@@ -666,7 +666,7 @@ namespace CymeVio
             this.untW1.Size = new System.Drawing.Size(16, 12);
             this.untW1.TabIndex = 7;
             this.untW1.Text = "m";
-            this.untW1.UnitType = MIDAS.CDS.GTS.Unit.D_UNITSYS._LENGTH;
+            this.untW1.UnitType = gdbAdapter.D_UNITSYS._LENGTH;
             // 
             // txtW1
             // 
@@ -675,7 +675,7 @@ namespace CymeVio
             this.txtW1.Size = new System.Drawing.Size(47, 21);
             this.txtW1.TabIndex = 6;
             this.txtW1.TransValue = true;
-            this.txtW1.UnitType = MIDAS.CDS.GTS.Unit.D_UNITSYS._LENGTH;
+            this.txtW1.UnitType = gdbAdapter.D_UNITSYS._LENGTH;
             this.txtW1.UnitValue = 0D;
             this.txtW1.valueTypeDouble = true;
             this.txtW1.Text = "0";

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using GARDENOR2D_adp;
+using GTS2D_adp;
 
 namespace CymeVio
 {
@@ -174,13 +174,13 @@ namespace CymeVio
         {
             // Attached when the handle is created and detached when it is destroyed. A recreated
             // handle therefore re-attaches, and each attach is paired with a detach.
-            GARDENOR2D_adp.TM.INSTANCE.LangAttach((ObserverLanguage)this);
+            GTS2D_adp.TM.INSTANCE.LangAttach((ObserverLanguage)this);
             base.OnHandleCreated(e);
         }
 
         protected override void OnHandleDestroyed(EventArgs e)
         {
-            GARDENOR2D_adp.TM.INSTANCE.LangDetach((ObserverLanguage)this);
+            GTS2D_adp.TM.INSTANCE.LangDetach((ObserverLanguage)this);
             base.OnHandleDestroyed(e);
         }
 

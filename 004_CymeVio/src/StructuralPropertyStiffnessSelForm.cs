@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using MLib;
 using gdbAdapter;
-using gBase;
-using adbAdapter;
+
+
 using GTS2D_adp;
 
 namespace CymeVio

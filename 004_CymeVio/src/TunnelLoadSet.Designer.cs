@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
 
-using MDataAdapterBase;
+using gdbAdapter;
 using MLib;
 using MAF.UI.Forms;
 using MAF.UI.Forms.Tree;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using GTS2D_adp;
+using gdbAdapter;
 
 namespace CymeVio
 {
