@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 
 using MLib;
-using SWX_db;
+using gdbAdapter;
 using GTS2D_adp;
 
 namespace GTS2D_adp

@@ -85,7 +85,7 @@ namespace GTS2D_dyna
                         if (key != null) pForm.SelKey = (uint)key;
                         // Every dialog opens at the right-top, offset horizontally by the negative
                         // frame border width and vertically by MENU_HIGHT.
-                        pForm.SetInitPos(MFormBaseInitPos.RightTop,
+                        pForm.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
                             -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
                         return pForm.ShowDialog(Caller);
                     }
@@ -95,7 +95,7 @@ namespace GTS2D_dyna
                         RSLoadSetForm pForm = new RSLoadSetForm();
                         pForm.Name = tag;
                         if (key != null) pForm.SelKey = (uint)key;
-                        pForm.SetInitPos(MFormBaseInitPos.RightTop,
+                        pForm.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
                             -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
                         return pForm.ShowDialog(Caller);
                     }
@@ -110,7 +110,7 @@ namespace GTS2D_dyna
                             FLIPTHFunctionForm pForm = new FLIPTHFunctionForm();
                             pForm.Name = tag;
                             if (key != null) pForm.SelKey = (uint)key;
-                            pForm.SetInitPos(MFormBaseInitPos.RightTop,
+                            pForm.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
                                 -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
                             return pForm.ShowDialog(Caller);
                         }
@@ -119,7 +119,7 @@ namespace GTS2D_dyna
                             THFunctionLiqcaForm pForm = new THFunctionLiqcaForm();
                             pForm.Name = tag;
                             if (key != null) pForm.SelKey = (uint)key;
-                            pForm.SetInitPos(MFormBaseInitPos.RightTop,
+                            pForm.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
                                 -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
                             return pForm.ShowDialog(Caller); 
                         }
@@ -131,7 +131,7 @@ namespace GTS2D_dyna
                         THFunctionForm pForm = new THFunctionForm();
                         pForm.Name = tag;
                         if (key != null) pForm.SelKey = (uint)key;
-                        pForm.SetInitPos(MFormBaseInitPos.RightTop,
+                        pForm.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
                             -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
                         return pForm.ShowDialog(Caller);
                     }
@@ -141,7 +141,7 @@ namespace GTS2D_dyna
                         THLoadSetForm pForm = new THLoadSetForm();
                         pForm.Name = tag;
                         if (key != null) pForm.SelKey = (uint)key;
-                        pForm.SetInitPos(MFormBaseInitPos.RightTop,
+                        pForm.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
                             -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
                         return pForm.ShowDialog(Caller);
                     }
@@ -156,7 +156,7 @@ namespace GTS2D_dyna
                                 FLIPGoundAccelerationForm pForm = new FLIPGoundAccelerationForm();
                                 pForm.Name = tag;
                                 if (key != null) pForm.SelKey = (uint)key;
-                                pForm.SetInitPos(MFormBaseInitPos.RightTop,
+                                pForm.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
                                     -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
                                 return pForm.ShowDialog(Caller);
                             }
@@ -165,7 +165,7 @@ namespace GTS2D_dyna
                                 GoundAccelerationLiqcaForm pForm = new GoundAccelerationLiqcaForm();
                                 pForm.Name = tag;
                                 if (key != null) pForm.SelKey = (uint)key;
-                                pForm.SetInitPos(MFormBaseInitPos.RightTop,
+                                pForm.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
                                     -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
                                 return pForm.ShowDialog(Caller);
                             }
@@ -176,7 +176,7 @@ namespace GTS2D_dyna
                             GoundAccelerationForm pForm = new GoundAccelerationForm();
                             pForm.Name = tag;
                             if (key != null) pForm.SelKey = (uint)key;
-                            pForm.SetInitPos(MFormBaseInitPos.RightTop,
+                            pForm.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
                                 -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
                             return pForm.ShowDialog(Caller);
                         }
@@ -189,7 +189,7 @@ namespace GTS2D_dyna
                     {                         
                         DynamicNodalLoadForm pUserControl = new DynamicNodalLoadForm();
                         pUserControl.Name = tag;
-                        pUserControl.SetInitPos(MFormBaseInitPos.RightTop,
+                        pUserControl.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
                             -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
                         pUserControl.Show(Caller);
                     }
@@ -201,7 +201,7 @@ namespace GTS2D_dyna
                     {
                         AutoBoundaryElemForm pUserControl = new AutoBoundaryElemForm();
                         pUserControl.Name = tag;
-                        pUserControl.SetInitPos(MFormBaseInitPos.RightTop,
+                        pUserControl.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
                             -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
                         pUserControl.Show(Caller);
                     }
@@ -212,7 +212,7 @@ namespace GTS2D_dyna
                     {
                         AutoBoundaryElem2DLNForm pUserControl = new AutoBoundaryElem2DLNForm();
                         pUserControl.Name = tag;
-                        pUserControl.SetInitPos(MFormBaseInitPos.RightTop,
+                        pUserControl.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
                             -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
                         pUserControl.Show(Caller);
                     }
@@ -224,7 +224,7 @@ namespace GTS2D_dyna
                     {
                         THResultFuncForm pUserControl = new THResultFuncForm();
                         pUserControl.Name = tag;
-                        pUserControl.SetInitPos(MFormBaseInitPos.RightTop,
+                        pUserControl.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
                             -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
                         if (key != null)
                             pUserControl.SelKey = (uint)key;
@@ -251,7 +251,7 @@ namespace GTS2D_dyna
                         pUserControl.Name = tag;
                         if (key != null)
                             pUserControl.SelKey = (uint)key;
-                        pUserControl.SetInitPos(MFormBaseInitPos.RightTop,
+                        pUserControl.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
                                         -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
                         pUserControl.Show(Caller);
                     }
@@ -265,7 +265,7 @@ namespace GTS2D_dyna
                         pUserControl.Name = tag;
                         if (key != null)
                             pUserControl.SelKey = (uint)key;
-                        pUserControl.SetInitPos(MFormBaseInitPos.RightTop,
+                        pUserControl.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
                                         -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
                         pUserControl.Show(Caller);
                     }

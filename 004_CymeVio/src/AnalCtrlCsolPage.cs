@@ -731,7 +731,7 @@ namespace CymeVio
 			if (this.chkUserLoadStep.Checked)
 			{
 				TimeStep dlg = new TimeStep(D_STAG_TYPE._USER);
-				dlg.SetInitPos(MFormBaseInitPos._RIGHT, 0, 0, false);
+				dlg.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, 0, 0, false);
 				// Existing steps are passed in only when the list is not empty. ACTL.aStep is
 				// replaced only when the dialog returns OK.
 				if (ACTL.aStep.Count > 0)
@@ -744,7 +744,7 @@ namespace CymeVio
 		private void OnUserLoadStepBtnClicked(object sender, EventArgs e)
 		{
 			TimeStep dlg = new TimeStep(D_STAG_TYPE._USER);
-			dlg.SetInitPos(MFormBaseInitPos._RIGHT, 0, 0, false);
+			dlg.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, 0, 0, false);
 			if (ACTL.aStep.Count > 0)
 				dlg.SetActlStepData(ref ACTL.aStep);
 			if (dlg.ShowDialog(this) == DialogResult.OK)

@@ -683,7 +683,7 @@ namespace CymeVio
 		void OnLoadStep()
 		{
 			LoadStep dlg = new LoadStep(ACTL.aStep);
-			dlg.SetInitPos(MLib.MFormBaseInitPos.PARENT_CENTER_FORM, 0, 0, false);
+			dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER, 0, 0, false);
 			// ACTL.aStep is replaced only on OK, so Cancel keeps the previous steps.
 			if (dlg.ShowDialog(this) == DialogResult.OK)
 			{

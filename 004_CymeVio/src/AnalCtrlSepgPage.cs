@@ -183,7 +183,7 @@ namespace CymeVio
         private void OnTimeStepClicked(object sender, EventArgs e)
         {
             TimeStep dlg = new TimeStep();
-            dlg.SetInitPos(MLib.MFormBaseInitPos.eCenter, 0, 0, false);
+            dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER, 0, 0, false);
             // An empty list is not passed, so the dialog keeps its own starting steps.
             if (this.ACTL.aStep.Count > 0)
             {

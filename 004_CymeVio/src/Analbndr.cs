@@ -235,7 +235,7 @@ namespace CymeVio
         private void btnBndrSet_Click(object sender, EventArgs e)
         {
             BoundarySet dlgBndr = new BoundarySet();
-            dlgBndr.SetInitPos(MFormBaseInitPos.BEGIN_LEFT, 0, 0, false);
+            dlgBndr.SetInitPos(MFormBaseInitPos.TOPLEFT, 0, 0, false);
             dlgBndr.ShowDialog(this);
         }
 

@@ -313,7 +313,7 @@ namespace CymeVio
         {
             // Opens the detail editor through the command dispatcher. Add passes 0 and Modify
             // passes the selected case key.
-            CommandHandler.OnPrivateCommand(this, "ANALYSISCASEDETAIL", MLib.MFormBaseInitPos.CENTER_OWNER, selKey, null);
+            CommandHandler.OnPrivateCommand(this, "ANALYSISCASEDETAIL", MLib.MFormBaseInitPos.CENTER, selKey, null);
         }
 
         /// DBUpdateConnector ///////////////////////////////
@@ -448,7 +448,7 @@ namespace CymeVio
                     return;
                 }
                 k0Analysis dlg = new k0Analysis();
-                dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER_OWNER, 0, 0);
+                dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER, 0, 0);
                 dlg.ShowDialog(this);
                 return;
             }
@@ -461,7 +461,7 @@ namespace CymeVio
                     return;
                 }
                 DrainCTC dlg = new DrainCTC();
-                dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER_OWNER, 0, 0);
+                dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER, 0, 0);
                 dlg.ShowDialog(this);
                 return;
             }
@@ -474,7 +474,7 @@ namespace CymeVio
                     return;
                 }
                 PreLoading dlg = new PreLoading();
-                dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER_OWNER, 0, 0);
+                dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER, 0, 0);
                 dlg.ShowDialog(this);
                 return;
             }
@@ -487,7 +487,7 @@ namespace CymeVio
                     return;
                 }
                 LEMPreloading dlg = new LEMPreloading();
-                dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER_OWNER, 0, 0);
+                dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER, 0, 0);
                 dlg.ShowDialog(this);
                 return;
             }

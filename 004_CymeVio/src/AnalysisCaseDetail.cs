@@ -2088,7 +2088,7 @@ namespace CymeVio
                 this._baseActl3.GetDefault(nActlType3);
 
             AnalysisControl dlg = new AnalysisControl();
-            dlg.SetInitPos(MLib.MFormBaseInitPos.FORM_CENTER, 0, 0);
+            dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER, 0, 0);
 
             dlg.SetActlBase(nAnalysisType, _baseActl1, _baseActl2, _baseActl3);
 

@@ -295,7 +295,7 @@ namespace CymeVio {
 
 		private void btnAdvancedOption_Click(object sender, EventArgs e) {
 			AdvancedOption dlg = new AdvancedOption();
-			dlg.SetInitPos(MFormBaseInitPos.CenterOwner);
+			dlg.SetInitPos(MFormBaseInitPos.CENTER);
 			dlg.SetOpt(_advOpt);
 			if (dlg.ShowDialog(this) == System.Windows.Forms.DialogResult.OK) {
 				// _advOpt is replaced only when the user confirms. Cancel keeps the previous

@@ -755,7 +755,7 @@ namespace CymeVio {
 			// The value 2 is passed to the multiple-set dialog as it stands; the sets that dialog
 			// creates reach this grid through BSET_ADD notices.
 			dlg.SetType(2);
-			dlg.SetInitPos(MLib.MFormBaseInitPos.TopRight, 0, 0, false);
+			dlg.SetInitPos(MLib.MFormBaseInitPos.PARENT_RIGHT, 0, 0, false);
 			dlg.ShowDialog(this);
 		}	
 		private void OnHelpRequested( object sender, HelpEventArgs hlpevent )

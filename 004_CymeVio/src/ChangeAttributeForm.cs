@@ -466,9 +466,9 @@ namespace CymeVio
         void btnAttr_Clicked(object sender, EventArgs e)
         {
             if (this.rdoGround.Checked)
-                CommandHandler.OnPrivateCommand(this, "GROUNDMATERIAL", MFormBaseInitPos.UpperRight, null, null);
+                CommandHandler.OnPrivateCommand(this, "GROUNDMATERIAL", MFormBaseInitPos.PARENT_RIGHT, null, null);
             else
-                CommandHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MFormBaseInitPos.UpperRight, null, null);
+                CommandHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MFormBaseInitPos.PARENT_RIGHT, null, null);
         }
 
         /// <summary>
@@ -478,7 +478,7 @@ namespace CymeVio
         void btnBset_Clicked(object sender, EventArgs e)
         {
             CymeVio.BoundarySet bndrSet = new CymeVio.BoundarySet();
-            bndrSet.SetInitPos(MLib.MFormBaseInitPos.UpperRight, 0, 0, false);
+            bndrSet.SetInitPos(MLib.MFormBaseInitPos.PARENT_RIGHT, 0, 0, false);
             bndrSet.ShowDialog(this);
         }
 

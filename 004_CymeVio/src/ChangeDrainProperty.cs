@@ -121,7 +121,7 @@ namespace CymeVio
         private void btnBndrSet_Click(object sender, EventArgs e)
         {
             BoundarySet frm = new BoundarySet();
-            frm.SetInitPos(MLib.MFormBaseInitPos.SCREEN_CENTER);
+            frm.SetInitPos(MLib.MFormBaseInitPos.CENTER_SCREEN);
             // Modal, so edits in the editor are finished before this dialog takes input again.
             frm.ShowDialog(this);
         }
@@ -129,7 +129,7 @@ namespace CymeVio
         private void btnDrainProp_Click(object sender, EventArgs e)
         {
             Model.Attributes.Drain_Property.DrainPropertyForm frm = new Model.Attributes.Drain_Property.DrainPropertyForm();
-            frm.SetInitPos(MLib.MFormBaseInitPos.SCREEN_CENTER);
+            frm.SetInitPos(MLib.MFormBaseInitPos.CENTER_SCREEN);
             frm.ShowDialog(this);
         }
 

@@ -855,7 +855,7 @@ namespace CymeVio
         private void btnDesignCode_Click(object sender, EventArgs e)
         {
             CombinedLoadSetDesignCode designDlg = new CombinedLoadSetDesignCode();
-            designDlg.SetInitPos(MFormBaseInitPos.Parent, 0, 0, false);
+            designDlg.SetInitPos(MFormBaseInitPos.CENTER, 0, 0, false);
             designDlg.ShowDialog(this);
         }
 

@@ -340,7 +340,7 @@ namespace CymeVio
         private void OnClickedBtnLoadType(object sender, System.EventArgs e)
         {
             LoadTypeManager FormCtrl = new LoadTypeManager();
-            FormCtrl.SetInitPos(MLib.MFormBaseInitPos.TOP_RIGHT, 0, 0, false);
+            FormCtrl.SetInitPos(MLib.MFormBaseInitPos.PARENT_RIGHT, 0, 0, false);
             FormCtrl.ShowDialog(this);
         }
 

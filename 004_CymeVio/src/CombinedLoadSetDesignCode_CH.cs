@@ -687,7 +687,7 @@ namespace CymeVio
 		private void OnClickedBtnLoadType(object sender, System.EventArgs e)
 		{
 			LoadTypeManager ltm = new LoadTypeManager();
-			ltm.SetInitPos(MLib.MFormBaseInitPos.POP_ON_SCREEN_CENTER);
+			ltm.SetInitPos(MLib.MFormBaseInitPos.CENTER_SCREEN);
 			ltm.ShowDialog(this);
 		}
 

@@ -236,7 +236,7 @@ namespace CymeVio
         /// 
         private void btnSpro_Click(object sender, EventArgs e)
         {
-            CommandHandler.OnPrivateCommand(_ParentForm, "SLFKPROPERTYFORM", MLib.MFormBaseInitPos.FormRandom, null, _ParentForm.Prev.iPrevType);
+            CommandHandler.OnPrivateCommand(_ParentForm, "SLFKPROPERTYFORM", MLib.MFormBaseInitPos.None, null, _ParentForm.Prev.iPrevType);
         }
 
 

@@ -893,7 +893,7 @@ namespace CymeVio
             // The load set editor is modal. The load set list here is only reloaded through
             // InitCtrls, as on Apply.
             LoadSet dlg = new LoadSet();
-            dlg.SetInitPos(MLib.MFormBaseInitPos.CUSTOM, 0, 0, false);
+            dlg.SetInitPos(MLib.MFormBaseInitPos.None, 0, 0, false);
             dlg.ShowDialog(this);
         }
 

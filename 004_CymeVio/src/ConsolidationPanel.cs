@@ -193,7 +193,7 @@ namespace CymeVio
         private void btnSpro_Click(object sender, EventArgs e)
         {
             CommandHandler.OnPrivateCommand( _ParentForm, "SLFKPROPERTYFORM",
-                MLib.MFormBaseInitPos.ABSOLUTE, null, _ParentForm.Prev.iPrevType );
+                MLib.MFormBaseInitPos.None, null, _ParentForm.Prev.iPrevType );
         }
         #endregion
 

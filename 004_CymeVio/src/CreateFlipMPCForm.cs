@@ -537,7 +537,7 @@ namespace CymeVio
         private void OnClickedBtnMeshSet(object sender, EventArgs e)
         {
             MeshSet meshSet = new MeshSet();
-            meshSet.SetInitPos(MFormBaseInitPos.CenterParent, 0, 0, false);
+            meshSet.SetInitPos(MFormBaseInitPos.CENTER, 0, 0, false);
             meshSet.ShowDialog(this);
         }
 
@@ -567,7 +567,7 @@ namespace CymeVio
         {
             // The property dialog may add or change properties, so the lists are reloaded
             // afterwards.
-            CommandHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MFormBaseInitPos.CenterParent, null, D_SPRO_TYPE.SPRO_TYPE_NODE_CS);
+            CommandHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MFormBaseInitPos.CENTER, null, D_SPRO_TYPE.SPRO_TYPE_NODE_CS);
             this.InitCtrls();
         }
 

@@ -372,7 +372,7 @@ namespace CymeVio
         {
             // Opens the structural property command filtered to joint properties at the cursor
             // position.
-            CommandHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MFormBaseInitPos.CURSOR_POS, null, D_SPRO_TYPE.SPRO_JOINT);
+            CommandHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MFormBaseInitPos.CURSOR, null, D_SPRO_TYPE.SPRO_JOINT);
         }
 
         /// <summary>
@@ -401,7 +401,7 @@ namespace CymeVio
         {
             // Mesh set manager shown modally at the cursor, owned by this dialog.
             MeshSet dlg = new MeshSet();
-            dlg.SetInitPos(MFormBaseInitPos.CURSOR_POS, 0, 0, false);
+            dlg.SetInitPos(MFormBaseInitPos.CURSOR, 0, 0, false);
             dlg.ShowDialog(this);
         }
 

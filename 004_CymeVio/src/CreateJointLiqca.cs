@@ -293,7 +293,7 @@ namespace CymeVio
         {
             // The property command is opened with the SP_LBC type, although the combo also lists
             // SP_JC properties.
-            CommandHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MFormBaseInitPos.FIXED, null, gdbAdapter.D_SPRO_TYPE.SP_LBC);
+            CommandHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MFormBaseInitPos.None, null, gdbAdapter.D_SPRO_TYPE.SP_LBC);
         }
         private void btnSelectElement_Click(object sender, EventArgs e)
         {
@@ -311,7 +311,7 @@ namespace CymeVio
         private void OnClickBtnMeshSet(object sender, EventArgs e)
         {
             CymeVio.MeshSet actMeshSet = new CymeVio.MeshSet();
-            actMeshSet.SetInitPos(MFormBaseInitPos.FIXED, 0, 0);
+            actMeshSet.SetInitPos(MFormBaseInitPos.None, 0, 0);
             actMeshSet.ShowDialog(this);
         }
         /// <summary>

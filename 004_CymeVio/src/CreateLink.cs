@@ -232,7 +232,7 @@ namespace CymeVio
 			// The property dialog opens filtered to the same property type the combo shows for the
 			// current link type.
 			D_SPRO_TYPE proType = rdoRigidLink.Checked ? D_SPRO_TYPE.LNK : D_SPRO_TYPE.ELINK;
-			CommandHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MFormBaseInitPos.BottomRight, null, proType);
+			CommandHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MFormBaseInitPos._INIT_POS_BOTTOM_RIGHT, null, proType);
 		}
 		#endregion
 
@@ -240,7 +240,7 @@ namespace CymeVio
 		private void OnClickBtnMeshSet(object sender, EventArgs e)
 		{
 			MeshSet meshSetDlg = new MeshSet();
-			meshSetDlg.SetInitPos(MFormBaseInitPos.BottomRight, 0, 0, false);
+			meshSetDlg.SetInitPos(MFormBaseInitPos._INIT_POS_BOTTOM_RIGHT, 0, 0, false);
 			meshSetDlg.ShowDialog(this);
 			return;
 		}

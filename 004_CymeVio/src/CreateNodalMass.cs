@@ -134,13 +134,13 @@ namespace CymeVio
             D_SPRO_TYPE type = D_SPRO_TYPE.D_SPRO_TYPE_NODEMASS;
             // The property editor is opened already filtered to nodal-mass properties, matching
             // the combo filter in InitCtrls.
-            CommandHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MFormBaseInitPos.INITPOS_PARENT_CENTER, null, type);
+            CommandHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MFormBaseInitPos.CENTER, null, type);
         }
 
         private void OnClickBtnMeshSet(object sender, System.EventArgs e)
         {
             MeshSet dlg = new MeshSet();
-            dlg.SetInitPos(MFormBaseInitPos.INITPOS_PARENT_CENTER, 0, 0, false);
+            dlg.SetInitPos(MFormBaseInitPos.CENTER, 0, 0, false);
             dlg.ShowDialog(this);
         }
 

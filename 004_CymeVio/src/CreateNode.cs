@@ -185,7 +185,7 @@ namespace CymeVio
         private void OnClickBtnMeshSet(object sender, EventArgs e)
         {
             MeshSet frmMeshSet = new MeshSet();
-            frmMeshSet.SetInitPos(MLib.MFormBaseInitPos.CENTER_FOM, 0, 0, false);
+            frmMeshSet.SetInitPos(MLib.MFormBaseInitPos.CENTER, 0, 0, false);
             frmMeshSet.ShowDialog(this);
         }
 

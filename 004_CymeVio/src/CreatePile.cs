@@ -167,14 +167,14 @@ namespace CymeVio
         private void btnAttr_Click(object sender, EventArgs e)
         {
             // Attribute Dialog
-            CommandHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MLib.MFormBaseInitPos.MIDDLE_RIGHT, null, D_SPRO_TYPE.BEAM);
+            CommandHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MLib.MFormBaseInitPos.CenterRight, null, D_SPRO_TYPE.BEAM);
         }
 
         private void OnClickBtnMeshSet(object sender, EventArgs e)
         {
             // MESHSET DIALOG
             MeshSet meshDlg = new MeshSet();
-            meshDlg.SetInitPos(MLib.MFormBaseInitPos.MIDDLE_RIGHT, 0, 0, false);
+            meshDlg.SetInitPos(MLib.MFormBaseInitPos.CenterRight, 0, 0, false);
             meshDlg.ShowDialog(this);
         }
         private void OnHelpRequested(object sender, HelpEventArgs hlpevent)

@@ -463,7 +463,7 @@ namespace CymeVio {
             CommandHandler.OnPrivateCommand(
                 this,
                 "STRUCTURALPROPERTY",
-                MFormBaseInitPos.DOC_POINT,
+                MFormBaseInitPos.None,
                 null,
                 gdbAdapter.D_SPRO_TYPE._GEN);
         }
@@ -474,7 +474,7 @@ namespace CymeVio {
 
         private void OnClickBtnMeshSet(object sender, EventArgs e) {
             MeshSet dlg = new MeshSet();
-            dlg.SetInitPos(MFormBaseInitPos.DOC_POINT, 0, 0, false);
+            dlg.SetInitPos(MFormBaseInitPos.None, 0, 0, false);
             dlg.ShowDialog(this);
         }
 

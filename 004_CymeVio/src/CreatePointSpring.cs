@@ -149,14 +149,14 @@ namespace CymeVio
         private void btnAttribute_Click(object sender, EventArgs e)
         {
             // Opens the property editor filtered to the same gap type the combo lists.
-            CommandHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MFormBaseInitPos.RIGHT, null, gdbAdapter.D_SPRO_TYPE.GAP);
+            CommandHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MFormBaseInitPos.PARENT_RIGHT, null, gdbAdapter.D_SPRO_TYPE.GAP);
         }
 
         private void OnClickBtnMeshSet(object sender, EventArgs e)
         {
             MeshSet dlg = new MeshSet();
 
-            dlg.SetInitPos(MFormBaseInitPos.RIGHT, 0, 0);
+            dlg.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, 0, 0);
 
             dlg.ShowDialog(this);
         }

@@ -312,13 +312,13 @@ namespace CymeVio
             else if (rdoDamper.Checked)
                 sproType = D_SPRO_TYPE.DAMPER_LINEAR;
 
-            CommandHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MFormBaseInitPos.kScreenCenter, null, sproType);
+            CommandHandler.OnPrivateCommand(this, "STRUCTURALPROPERTY", MFormBaseInitPos.CENTER_SCREEN, null, sproType);
         }
 
         private void OnClickBtnMeshSet(object sender, EventArgs e)
         {
             MeshSet dlgMeshSet = new MeshSet();
-            dlgMeshSet.SetInitPos(MFormBaseInitPos.kScreenCenter, 0, 0, false);
+            dlgMeshSet.SetInitPos(MFormBaseInitPos.CENTER_SCREEN, 0, 0, false);
             dlgMeshSet.ShowDialog(this);
         }
 

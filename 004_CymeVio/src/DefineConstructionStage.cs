@@ -1319,7 +1319,7 @@ namespace CymeVio
             {
                 LoadDistributionFactor dlgLDF = new LoadDistributionFactor();
                 dlgLDF.LDF = this._stagD.aLDF;
-                dlgLDF.SetInitPos(MFormBaseInitPos.CenterParent);
+                dlgLDF.SetInitPos(MFormBaseInitPos.CENTER);
                 if (dlgLDF.ShowDialog(this) == DialogResult.OK)
                     this._stagD.aLDF = dlgLDF.LDF;
             }
@@ -1469,7 +1469,7 @@ namespace CymeVio
         {
             LoadDistributionFactor dlgLDF = new LoadDistributionFactor();
             dlgLDF.LDF = this._stagD.aLDF;
-            dlgLDF.SetInitPos(MFormBaseInitPos.CenterParent);
+            dlgLDF.SetInitPos(MFormBaseInitPos.CENTER);
             if (dlgLDF.ShowDialog(this) == DialogResult.OK)
             {
                 this._stagD.aLDF = dlgLDF.LDF;
@@ -1484,7 +1484,7 @@ namespace CymeVio
         private void btnBatchNew_Click(object sender, EventArgs e)
         {
             AddStage dlgAddStage = new AddStage();
-            dlgAddStage.SetInitPos(MFormBaseInitPos.CenterParent);
+            dlgAddStage.SetInitPos(MFormBaseInitPos.CENTER);
             dlgAddStage.ShowDialog(this);
         }
 
@@ -1536,7 +1536,7 @@ namespace CymeVio
 
         private void btnActiveData_Click(object sender, EventArgs e)
         {
-            CommandHandler.OnPrivateCommand(this, "STAGEMODEL", MFormBaseInitPos.CenterParent, null, cmbType.GetCurSelKey());
+            CommandHandler.OnPrivateCommand(this, "STAGEMODEL", MFormBaseInitPos.CENTER, null, cmbType.GetCurSelKey());
         }
 
         private void trvStage_AfterSelect(object sender, EventArgs e)

@@ -847,7 +847,7 @@ namespace CymeVio
 
             EarthquakeForm dlg = new EarthquakeForm();
 
-            dlg.SetInitPos(MFormBaseInitPos.CENTER_VISIBLE_DLG, 0, 0, false);
+            dlg.SetInitPos(MFormBaseInitPos.CENTER, 0, 0, false);
 
             if (dlg.ShowDialog(this) == DialogResult.OK)
             {

@@ -177,7 +177,7 @@ namespace CymeVio
         private void btnFunction_Click(object sender, EventArgs e)
         {
             BaseFunction dlg = new BaseFunction();
-            dlg.SetInitPos(MLib.MFormBaseInitPos.SCREEN_CENTER);
+            dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER_SCREEN);
 
             // Index 0 is treated as having no function to edit, so the editor opens without a
             // current key.
@@ -189,7 +189,7 @@ namespace CymeVio
         private void btnuntInitialTemperature_Click(object sender, EventArgs e)
         {
             InitialParameter dlg = new InitialParameter();
-            dlg.SetInitPos(MLib.MFormBaseInitPos.SCREEN_CENTER);
+            dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER_SCREEN);
             // Only the displayed value is refreshed; the stored initial temperature is written by
             // that dialog.
             if (dlg.ShowDialog(this) == DialogResult.OK)
@@ -198,7 +198,7 @@ namespace CymeVio
         private void btnLoadSet_Click(object sender, EventArgs e)
         {
             LoadSet dlg = new LoadSet();
-            dlg.SetInitPos(MLib.MFormBaseInitPos.SCREEN_CENTER);
+            dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER_SCREEN);
             dlg.ShowDialog(this);
         }
         private void selectButtonVariableType_SelectedKeyListChanged(object sender, EventArgs e)

@@ -188,7 +188,7 @@ namespace CymeVio
         private void btnLoadSet_Click(object sender, EventArgs e)
         {
             LoadSet frm = new LoadSet();
-            frm.SetInitPos(MLib.MFormBaseInitPos.BASE_CENTER, 0, 0, false);
+            frm.SetInitPos(MLib.MFormBaseInitPos.CENTER, 0, 0, false);
             frm.ShowDialog(this);
         }
 

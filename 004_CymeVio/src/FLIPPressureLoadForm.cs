@@ -187,7 +187,7 @@ namespace CymeVio
         private void OnClickedBtnLset(object sender, EventArgs e)
         {
             LoadSet load_set_form = new LoadSet();
-            load_set_form.SetInitPos(MLib.MFormBaseInitPos.RightTop, 0, 0);
+            load_set_form.SetInitPos(MLib.MFormBaseInitPos.PARENT_RIGHT, 0, 0);
             load_set_form.ShowDialog(this);
         }
         
@@ -210,7 +210,7 @@ namespace CymeVio
         private void OnClickedBtnFunt(object sender, System.EventArgs e)
         {
             BaseFunction formBaseFunction = new BaseFunction();
-            formBaseFunction.SetInitPos(MLib.MFormBaseInitPos.RightTop, 0, 0);
+            formBaseFunction.SetInitPos(MLib.MFormBaseInitPos.PARENT_RIGHT, 0, 0);
             // A key is handed to the function editor only when an entry after the first is chosen.
             // Otherwise it opens with no current function.
             if (this.cmbFunt.SelectedIndex > 0)

@@ -609,7 +609,7 @@ namespace CymeVio
         private void btnLoadSet_Click(object sender, EventArgs e)
         {
             LoadSet LoadSet = new LoadSet();
-            LoadSet.SetInitPos(MLib.MFormBaseInitPos.Screen_Center, 0, 0, false);
+            LoadSet.SetInitPos(MLib.MFormBaseInitPos.CENTER_SCREEN, 0, 0, false);
             LoadSet.ShowDialog(this);
         }
         #endregion

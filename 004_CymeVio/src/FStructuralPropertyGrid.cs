@@ -1477,7 +1477,7 @@ namespace CymeVio
 
                     T_SPRO_SECT_CS beamSecD = _parentForm.GetSectionData();
                     mpcurve.Data2Dlg(beamSecD, _beamD);
-                    mpcurve.SetInitPos(MLib.MFormBaseInitPos.CENTER_OWNER);
+                    mpcurve.SetInitPos(MLib.MFormBaseInitPos.CENTER);
                     if (mpcurve.ShowDialog(this) == DialogResult.OK)
                     {
                         // On OK the dialog's object replaces _beamD. Only the curve value in row
@@ -1504,7 +1504,7 @@ namespace CymeVio
                     // it.
                     SaveData_BEAM();
                     mnCurve.Data2Dlg(beamSecD, _beamD);
-                    mnCurve.SetInitPos(MLib.MFormBaseInitPos.CENTER_OWNER);
+                    mnCurve.SetInitPos(MLib.MFormBaseInitPos.CENTER);
                     if (mnCurve.ShowDialog(this) == DialogResult.OK)
                     {
                         _beamD = mnCurve.GetMNData();
@@ -1520,7 +1520,7 @@ namespace CymeVio
 
                     T_SPRO_SECT_CS beamSecD = _parentForm.GetSectionData();
                     mqCurve.Data2Dlg(beamSecD, _beamD);
-                    mqCurve.SetInitPos(MLib.MFormBaseInitPos.CENTER_OWNER);
+                    mqCurve.SetInitPos(MLib.MFormBaseInitPos.CENTER);
                     if (mqCurve.ShowDialog(this) == DialogResult.OK)
                     {
                         _beamD = mqCurve.GetMPData();
@@ -1544,7 +1544,7 @@ namespace CymeVio
                     // 0.
                     if (aKey != System.DBNull.Value && !uint.TryParse(aKey.ToString(), out uKey)) uKey = 0;
                     axialFuc._curKey = uKey;
-                    axialFuc.SetInitPos(MLib.MFormBaseInitPos.CENTER_OWNER);
+                    axialFuc.SetInitPos(MLib.MFormBaseInitPos.CENTER);
                     axialFuc.ShowDialog(this);
                 }
                 else if (rowIndex == 3)
@@ -1553,7 +1553,7 @@ namespace CymeVio
                     object sKey = GridManager.GetDataValue(3, 2);
                     if (sKey != System.DBNull.Value && !uint.TryParse(sKey.ToString(), out uKey)) uKey = 0;
                     shearFuc._curKey = uKey;
-                    shearFuc.SetInitPos(MLib.MFormBaseInitPos.CENTER_OWNER);
+                    shearFuc.SetInitPos(MLib.MFormBaseInitPos.CENTER);
                     shearFuc.ShowDialog(this);
                 }
                 else if (rowIndex == 4)
@@ -1562,7 +1562,7 @@ namespace CymeVio
                     object rKey = GridManager.GetDataValue(4, 2);
                     if (rKey != System.DBNull.Value && !uint.TryParse(rKey.ToString(), out uKey)) uKey = 0;
                     rotationFuc._curKey = uKey;
-                    rotationFuc.SetInitPos(MLib.MFormBaseInitPos.CENTER_OWNER);
+                    rotationFuc.SetInitPos(MLib.MFormBaseInitPos.CENTER);
                     rotationFuc.ShowDialog(this);
                 }
             }

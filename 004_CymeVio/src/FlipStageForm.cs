@@ -1201,7 +1201,7 @@ namespace CymeVio
         private void OnClickedBtnBatchNew(object sender, EventArgs e)
         {
             var dlg = new AddStage();
-            dlg.SetInitPos(MFormBaseInitPos.C_S, 0, 0);
+            dlg.SetInitPos(MFormBaseInitPos.CENTER_SCREEN, 0, 0);
             dlg.ShowDialog(this);
         }
 
@@ -1381,7 +1381,7 @@ namespace CymeVio
             var dlg = new FlipSctlForm();
             dlg.IsStageSctl = true;
             dlg.SctlData = this._sctlD;
-            dlg.SetInitPos(MFormBaseInitPos.C_S, 0, 0);
+            dlg.SetInitPos(MFormBaseInitPos.CENTER_SCREEN, 0, 0);
             if (dlg.ShowDialog(this) == DialogResult.OK)
             {
                 this._sctlD = dlg.SctlData;
@@ -1877,7 +1877,7 @@ namespace CymeVio
         {
             var dlg = new FlipSctlCopyForm();
             dlg.SelKey = this.SelKey;
-            dlg.SetInitPos(MFormBaseInitPos.C_S, 0, 0);
+            dlg.SetInitPos(MFormBaseInitPos.CENTER_SCREEN, 0, 0);
             dlg.ShowDialog(this);
         }
 

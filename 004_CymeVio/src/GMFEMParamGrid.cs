@@ -1723,7 +1723,7 @@ namespace CymeVio
                 if (rowIndex == 4 && colIndex == 3)
                 {
                     StrainCompFuncForm dlg = new StrainCompFuncForm();
-                    dlg.SetInitPos(MFormBaseInitPos.CENTER_CAD);
+                    dlg.SetInitPos(MFormBaseInitPos.CENTER);
                     dlg.ShowDialog(this.ParentForm);
                 }
             }

@@ -385,7 +385,7 @@ namespace CymeVio
                 // The dialog edits the function list. Any changes come back through notifyUpdate,
                 // which rebuilds this grid.
                 UspfListForm uListForm = new UspfListForm();
-                uListForm.SetInitPos(MLib.MFormBaseInitPos.PARENT_CENTER);
+                uListForm.SetInitPos(MLib.MFormBaseInitPos.CENTER);
                 uListForm.ShowDialog(this.ParentForm);
             }
         }

@@ -487,19 +487,19 @@ namespace CymeVio
                 if (rowIndex == (int)TABLE_ROW._R_E_LOGP)
                 {
                     ELogPFunction pDlg = new ELogPFunction();
-                    pDlg.SetInitPos(MFormBaseInitPos.CenterOwner);
+                    pDlg.SetInitPos(MFormBaseInitPos.CENTER);
                     pDlg.ShowDialog(ParentForm);
                 }
                 else if (rowIndex == (int)TABLE_ROW._R_MV_LOGP)
                 {
                     MVLogPFunction pDlg = new MVLogPFunction();
-                    pDlg.SetInitPos(MFormBaseInitPos.CenterOwner);
+                    pDlg.SetInitPos(MFormBaseInitPos.CENTER);
                     pDlg.ShowDialog(ParentForm);
                 }
                 else if (rowIndex == (int)TABLE_ROW._R_CV_LOGP)
                 {
                     CVLogPFunction pDlg = new CVLogPFunction();
-                    pDlg.SetInitPos(MFormBaseInitPos.CenterOwner);
+                    pDlg.SetInitPos(MFormBaseInitPos.CENTER);
                     pDlg.ShowDialog(ParentForm);
                 }
             }

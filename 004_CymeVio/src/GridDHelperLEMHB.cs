@@ -548,7 +548,7 @@ namespace CymeVio
                     if (!(obj == null || obj == DBNull.Value || obj.ToString() == ""))
                         theEx.CurKey = (uint)Convert.ToInt32(obj);
 
-                    theEx.SetInitPos(MLib.MFormBaseInitPos.PARENT_CENTER);
+                    theEx.SetInitPos(MLib.MFormBaseInitPos.CENTER);
                     // The dialog runs modally. The reload below starts only after it closes,
                     // because the dialog may have added, renamed or removed tables.
                     theEx.ShowDialog(ParentForm);

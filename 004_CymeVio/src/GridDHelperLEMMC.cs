@@ -483,13 +483,13 @@ namespace CymeVio
                 if (rowIndex == (int)TABLE_ROW._R_ANISOT)
                 {
                     AnisotropyFunction dlg = new AnisotropyFunction();
-                    dlg.SetInitPos(MLib.MFormBaseInitPos.Center, 0, 0, false);
+                    dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER, 0, 0, false);
                     dlg.ShowDialog(ParentForm);
                 }
                 else if (rowIndex == (int)TABLE_ROW._R_NONLINEAR)
                 {
                     NonLinearFunction dlg = new NonLinearFunction();
-                    dlg.SetInitPos(MLib.MFormBaseInitPos.Center, 0, 0, false);
+                    dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER, 0, 0, false);
                     dlg.ShowDialog(ParentForm);
                 }
 

@@ -580,7 +580,7 @@ namespace CymeVio {
                         shansepForm.CurKey = (uint)Convert.ToInt32(dataValue); 
                     }
 
-                    shansepForm.SetInitPos(MFormBaseInitPos.SCREEN_CENTER, 0, 0, false);
+                    shansepForm.SetInitPos(MFormBaseInitPos.CENTER_SCREEN, 0, 0, false);
                     shansepForm.ShowDialog(ParentForm);
 
                     GTS2D_adp.DBAdapter doc = GTS2D_adp.DBAdapter.GetDocPoint();

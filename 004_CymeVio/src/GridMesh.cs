@@ -521,7 +521,7 @@ namespace CymeVio
         }
         private void btnAttribute_Click(object sender, EventArgs e)
         {
-            MFormBaseInitPos initPos = MFormBaseInitPos.INIT_POS_FRAME;
+            MFormBaseInitPos initPos = MFormBaseInitPos.CENTER;
             // Opens the ground material command framed in the main window, so new materials can be
             // made without leaving this dialog.
             CommandHandler.OnPrivateCommand(this, "GROUNDMATERIAL", initPos);

@@ -127,7 +127,7 @@ namespace CymeVio
     {
       GroundMaterialStatisticShowGraph dlg = new GroundMaterialStatisticShowGraph();
       // The graph opens modally at the right edge, owned by this form's parent form.
-      dlg.SetInitPos(MFormBaseInitPos.eRight, 0, 0, false);
+      dlg.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, 0, 0, false);
       dlg.ShowDialog(this.ParentForm);
     }
 

@@ -2303,7 +2303,7 @@ namespace CymeVio
                     bIsButton = false;
 
                     GroundMaterialStatisticAdvancedParm_Exponential dlg = new GroundMaterialStatisticAdvancedParm_Exponential(uKey, nDistributionType, gmapNew);
-                    dlg.SetInitPos(MFormBaseInitPos.CenterOwner, 0, 0, false);
+                    dlg.SetInitPos(MFormBaseInitPos.CENTER, 0, 0, false);
                     if (dlg.ShowDialog(this.ParentForm) == DialogResult.OK)
                     {
                         int index2 = NameToModelColIndex(strAdvanced);

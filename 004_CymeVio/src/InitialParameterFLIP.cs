@@ -461,7 +461,7 @@ namespace CymeVio
         {
             // The custom unit dialog is modal and owned by this form; its result is not read here.
             UnitSystem dlg = new UnitSystem();
-            dlg.SetInitPos(MFormBaseInitPos.InScreenCenter, 0, 0, false);
+            dlg.SetInitPos(MFormBaseInitPos.CENTER_SCREEN, 0, 0, false);
             dlg.ShowDialog(this);
         }
 
@@ -479,7 +479,7 @@ namespace CymeVio
         private void btnProjectInformations_Click(object sender, EventArgs e)
         {
             ProjectInformation dlg = new ProjectInformation();
-            dlg.SetInitPos(MFormBaseInitPos.InScreenCenter, 0, 0, false);
+            dlg.SetInitPos(MFormBaseInitPos.CENTER_SCREEN, 0, 0, false);
             dlg.ShowDialog(this);
         }
 

@@ -650,14 +650,14 @@ namespace CymeVio
         private void btnLoadSet_Click(object sender, EventArgs e)
         {
             LoadSet a = new LoadSet();
-            a.SetInitPos(MFormBaseInitPos.CENTER_PARENT);
+            a.SetInitPos(MFormBaseInitPos.CENTER);
             a.ShowDialog(this);
         }
 
         private void btnFunction_Click(object sender, EventArgs e)
         {
             BaseFunction a = new BaseFunction();
-            a.SetInitPos(MFormBaseInitPos.CENTER_PARENT);
+            a.SetInitPos(MFormBaseInitPos.CENTER);
             a.ShowDialog(this);
         }
 

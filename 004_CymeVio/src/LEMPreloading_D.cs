@@ -596,7 +596,7 @@ namespace CymeVio
         {
             var analCaseForm = new AnalysisCase();
             analCaseForm.IsOpenedFromParametric = true;
-            analCaseForm.SetInitPos(MFormBaseInitPos.DOCK_DEFAULT, 0, 0, false);
+            analCaseForm.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, 0, 0, false);
             analCaseForm.ShowDialog(this);
         }
 

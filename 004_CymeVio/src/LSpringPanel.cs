@@ -21,7 +21,7 @@ using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
 using GTS2D_adp;
 using gdbAdapter;
-
+using GTS2D_adp;
 
 
 namespace CymeVio

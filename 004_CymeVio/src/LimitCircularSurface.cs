@@ -97,7 +97,7 @@ namespace CymeVio {
 
         void btnBndrSet_Click(object sender, EventArgs e) {
             BoundarySet dlg = new BoundarySet();
-            dlg.SetInitPos(MLib.MFormBaseInitPos.Center);
+            dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER);
             dlg.ShowDialog(this);
         }
         void cmbType_SelectedIndexChanged(object sender, EventArgs e) {

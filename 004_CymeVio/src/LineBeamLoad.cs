@@ -443,7 +443,7 @@ namespace CymeVio
 		private void btnLoadSet_Click( object sender, EventArgs e )
 		{
 			LoadSet dlg = new LoadSet();
-			dlg.SetInitPos( MFormBaseInitPos.Center, 0, 0, false );
+			dlg.SetInitPos( MFormBaseInitPos.CENTER, 0, 0, false );
 			dlg.ShowDialog( this );
 		}
 

@@ -617,14 +617,14 @@ namespace CymeVio
         private void btnLoadSet_Click(object sender, EventArgs e)
         {
             LoadSet dlg = new LoadSet();
-            dlg.SetInitPos(MFormBaseInitPos.CenterOfWorkingForm, 0, 0, false);
+            dlg.SetInitPos(MFormBaseInitPos.CENTER, 0, 0, false);
 
             dlg.ShowDialog(this);
         }
         private void btnFunction_Click(object sender, EventArgs e)
         {
             BaseFunction dlg = new BaseFunction();
-            dlg.SetInitPos(MFormBaseInitPos.CenterOfWorkingForm, 0, 0, false);
+            dlg.SetInitPos(MFormBaseInitPos.CENTER, 0, 0, false);
             dlg.ShowDialog(this);
         }
 

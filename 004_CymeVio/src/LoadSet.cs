@@ -629,7 +629,7 @@ namespace CymeVio
             // Type 1 makes the shared multi-set dialog create load sets. The sets it adds reach
             // this grid through LSET_ADD notifications.
             boundaryDialog.SetType(1);  // load set
-            boundaryDialog.SetInitPos(MFormBaseInitPos.CenterOfOwner);
+            boundaryDialog.SetInitPos(MFormBaseInitPos.CENTER);
             boundaryDialog.ShowDialog(this);
         }
         private void OnHelpRequested(object sender, HelpEventArgs hlpevent)

@@ -1644,7 +1644,7 @@ namespace CymeVio
         {
             PIPYCurve dlg = new PIPYCurve();
             dlg.Data2Dlg(_mnData);
-            dlg.SetInitPos(MFormBaseInitPos.CenterParent);
+            dlg.SetInitPos(MFormBaseInitPos.CENTER);
             if (dlg.ShowDialog(this) == DialogResult.OK)
             {
                 _mnData = dlg.GetData();

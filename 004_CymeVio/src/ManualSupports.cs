@@ -451,7 +451,7 @@ namespace CymeVio
         {
             // The boundary set dialog is modal; cmbBndrSet is not refreshed here after it closes.
             BoundarySet bndrSetDlg = new BoundarySet();
-            bndrSetDlg.SetInitPos(MFormBaseInitPos.LEFT, 0, 0, false);
+            bndrSetDlg.SetInitPos(MFormBaseInitPos.TOPLEFT, 0, 0, false);
             bndrSetDlg.ShowDialog(this);
         }
 

@@ -14,7 +14,7 @@ using System.ComponentModel;
 using MLib;
 using Syncfusion.Windows.Forms.Chart;
 
-
+using gdbAdapter;
 using gdbAdapter;
 using BCGSoft.Controls.Shared;
 
@@ -720,7 +720,7 @@ namespace CymeVio
             // no lock is held while it is open.
             CreateMultipleSet frmCMS = new CreateMultipleSet();
             frmCMS.SetType(0);
-            frmCMS.SetInitPos(MLib.MFormBaseInitPos.IDS_DLG_INIT_POS_CENTER, 0, 0, false);
+            frmCMS.SetInitPos(MLib.MFormBaseInitPos.CENTER, 0, 0, false);
             frmCMS.ShowDialog();
         }
 		#endregion

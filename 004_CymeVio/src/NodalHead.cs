@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using gdbAdapter;
-
+using gdbAdapter;
 using GTS2D_adp;
 using MLib;
 
@@ -236,7 +236,7 @@ namespace CymeVio
         private void btnSeepageFunc_Click(object sender, EventArgs e)
         {
             SeepageFunction dlg = new SeepageFunction();
-            dlg.SetInitPos(MFormBaseInitPos.CENTER_PARENT);
+            dlg.SetInitPos(MFormBaseInitPos.CENTER);
             // Index 0 is skipped, so the function dialog only opens on a chosen entry when a later
             // item is selected.
             if (cmbSeepageFunc.SelectedIndex > 0)
@@ -249,7 +249,7 @@ namespace CymeVio
         private void btnBndrSet_Click(object sender, EventArgs e)
         {
             BoundarySet dlg = new BoundarySet();
-            dlg.SetInitPos(MFormBaseInitPos.CENTER_PARENT);
+            dlg.SetInitPos(MFormBaseInitPos.CENTER);
             dlg.ShowDialog(this);
         }
         //  cmbSeepageFunc SelectedIndexChanged handler

@@ -162,14 +162,14 @@ namespace CymeVio
         private void btnLoadSet_Click(object sender, EventArgs e)
         {
             LoadSet Dlg = new LoadSet();
-            Dlg.SetInitPos(MLib.MFormBaseInitPos.CenterScreen);
+            Dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER_SCREEN);
             Dlg.ShowDialog(this);
         }
 
         private void btnBaseFunc_Click(object sender, EventArgs e)
         {
             BaseFunction Dlg = new BaseFunction();
-            Dlg.SetInitPos(MLib.MFormBaseInitPos.CenterScreen);
+            Dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER_SCREEN);
 
             //현재 선택된 함수가 있으면 선택해둠
             if (cmbBaseFunc.SelectedIndex > 0)

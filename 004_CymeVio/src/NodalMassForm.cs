@@ -215,7 +215,7 @@ namespace CymeVio
         private void OnClickedBtnLset(object sender, EventArgs e)
         {
             LoadSet ldSet = new LoadSet();
-            ldSet.SetInitPos(MLib.MFormBaseInitPos.RIGHT_CENTER, 0, 0, false);
+            ldSet.SetInitPos(MLib.MFormBaseInitPos.CenterRight, 0, 0, false);
             ldSet.ShowDialog(this);
         }
 

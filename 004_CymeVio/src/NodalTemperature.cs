@@ -114,7 +114,7 @@ namespace CymeVio
 		private void btnLoadSet_Click( object sender, EventArgs e )
 		{
 			LoadSet dlg = new LoadSet();
-			dlg.SetInitPos( MLib.MFormBaseInitPos.Center_Parent );
+			dlg.SetInitPos( MLib.MFormBaseInitPos.CENTER );
 			dlg.ShowDialog( this );
 		}
 		/// <summary>
@@ -125,7 +125,7 @@ namespace CymeVio
 		private void btnFunction_Click( object sender, EventArgs e )
 		{
 			BaseFunction dlg = new BaseFunction();
-			dlg.SetInitPos( MLib.MFormBaseInitPos.Center_Parent );
+			dlg.SetInitPos( MLib.MFormBaseInitPos.CENTER );
 			// Index 0 is not passed on, so the function dialog opens with no current key when the
 			// first entry or nothing is picked.
 			if( 0 < cmbBaseFunc.SelectedIndex )

@@ -410,7 +410,7 @@ namespace CymeVio
                 (
                 _parentForm,
                 "STRUCTURALPROPERTY",
-                MLib.MFormBaseInitPos.ALIGN_CENTER_OF_PARENT,
+                MLib.MFormBaseInitPos.CENTER,
                 null,
                 gdbAdapter.D_SPRO_TYPE.DST_RLINKGENL_PROPERTY_ATTRIBUTE
                 );
@@ -419,7 +419,7 @@ namespace CymeVio
         private void BtnMeshSet_Click(object sender, EventArgs e)
         {
             MeshSet dlg = new MeshSet();
-            dlg.SetInitPos(MLib.MFormBaseInitPos.ALIGN_CENTER_OF_PARENT);
+            dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER);
             dlg.ShowDialog(this);
         }
 
@@ -691,7 +691,7 @@ namespace CymeVio
         private void BtnMeshSet_Click(object sender, EventArgs e)
         {
             MeshSet dlg = new MeshSet();
-            dlg.SetInitPos(MLib.MFormBaseInitPos.ALIGN_CENTER_OF_PARENT);
+            dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER);
             dlg.ShowDialog(this);
         }
 

@@ -306,7 +306,7 @@ namespace CymeVio
         private void btnBndrSet_Click(object sender, EventArgs e)
         {
             BoundarySet boundarySet = new BoundarySet();
-            boundarySet.SetInitPos(MLib.MFormBaseInitPos.CenterParent, 0, 0, false);
+            boundarySet.SetInitPos(MLib.MFormBaseInitPos.CENTER, 0, 0, false);
             boundarySet.ShowDialog(this);
         }
 

@@ -431,7 +431,7 @@ namespace CymeVio
         private void btnAdvancedOption_Click(object sender, EventArgs e)
         {
             ProtrudeMeshOption dlg = new ProtrudeMeshOption();
-            dlg.SetInitPos(MFormBaseInitPos.kLeftUp, 0, 0, false);
+            dlg.SetInitPos(MFormBaseInitPos.TOPLEFT, 0, 0, false);
             dlg.SetOpt(_advOpt);
             // The options are copied back only on OK; cancelling keeps the previous advanced
             // options.

@@ -170,7 +170,7 @@ namespace CymeVio
 		void btnBndrSet_Click(object sender, EventArgs e)
 		{
 			BoundarySet dlg = new BoundarySet();
-			dlg.SetInitPos(MLib.MFormBaseInitPos.LeftNear, 0, 0);
+			dlg.SetInitPos(MLib.MFormBaseInitPos.TOPLEFT, 0, 0);
 			dlg.ShowDialog(this);
 		}
 

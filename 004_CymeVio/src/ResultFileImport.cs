@@ -455,7 +455,7 @@ namespace CymeVio
                     this.lstResultFile.SelectedIndices.Add(item.Index);
 
                     frm = new UnitSystemImport(item);
-                    frm.SetInitPos(MFormBaseInitPos.CenterParent, 0, 0, false);
+                    frm.SetInitPos(MFormBaseInitPos.CENTER, 0, 0, false);
                     dlgRes = frm.ShowDialog(this);
                     if (dlgRes == DialogResult.Yes) {
                         dlgRes = DialogResult.OK;

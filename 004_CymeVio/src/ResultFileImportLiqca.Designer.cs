@@ -848,7 +848,7 @@ namespace CymeVio
                     lstResultFile.SelectedIndices.Clear();
                     lstResultFile.SelectedIndices.Add(item.Index);
                     dlg = new UnitSystemImport(item);
-                    dlg.SetInitPos(MFormBaseInitPos.eScreenCenter, 0, 0, false);
+                    dlg.SetInitPos(MFormBaseInitPos.CENTER_SCREEN, 0, 0, false);
                     result = dlg.ShowDialog(this);
                     if ( result == System.Windows.Forms.DialogResult.Yes ) {
                         result = System.Windows.Forms.DialogResult.OK;

@@ -331,7 +331,7 @@ namespace CymeVio
         private void btnBndrSet_Click(object sender, EventArgs e)
         {
             BoundarySet pFrmBndrSet = new BoundarySet();
-            pFrmBndrSet.SetInitPos(MLib.MFormBaseInitPos.InitPos_RECENT_POINT1);
+            pFrmBndrSet.SetInitPos(MLib.MFormBaseInitPos.eLastPos);
             pFrmBndrSet.ShowDialog(this);
         }
 

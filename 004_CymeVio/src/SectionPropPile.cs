@@ -704,13 +704,13 @@ namespace CymeVio
 					if(rowIndex == 4)
 					{
 						ShearStiffnessFunction dlg = new ShearStiffnessFunction();
-						dlg.SetInitPos(MFormBaseInitPos.INIT_POS_CENTER_SCREEN, 0, 0, false);
+						dlg.SetInitPos(MFormBaseInitPos.CENTER_SCREEN, 0, 0, false);
 						dlg.ShowDialog(this);
 					}
 					else
 					{
 						TipSpringStiffnessFunction dlg = new TipSpringStiffnessFunction();
-						dlg.SetInitPos(MFormBaseInitPos.INIT_POS_CENTER_SCREEN, 0, 0, false);
+						dlg.SetInitPos(MFormBaseInitPos.CENTER_SCREEN, 0, 0, false);
 						dlg.ShowDialog(this);
 					}
 				}

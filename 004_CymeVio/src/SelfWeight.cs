@@ -58,7 +58,7 @@ namespace CymeVio
         private void btnLoadSet_Click(object sender, EventArgs e)
         {
             LoadSet loadSet = new LoadSet();
-            loadSet.SetInitPos(MFormBaseInitPos.CenterParent, 0, 0, false);
+            loadSet.SetInitPos(MFormBaseInitPos.CENTER, 0, 0, false);
             loadSet.ShowDialog(this);
         }
 

@@ -1260,7 +1260,7 @@ namespace CymeVio
                             if (aSbndK.Count == 1)
                             {
                                 SoliAnalControl dlg = new SoliAnalControl();
-                                dlg.SetInitPos(MFormBaseInitPos.Parent, 0, 0);
+                                dlg.SetInitPos(MFormBaseInitPos.CENTER, 0, 0);
                                 dlg.SetActlSLFK(AcasData.aActivePrevK, aSbndK[0], _baseActl1, _slfkActlD);
                                 if (dlg.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                                 {
@@ -1277,7 +1277,7 @@ namespace CymeVio
                         if (_slfdActlD == null) _slfdActlD = new T_ACTL_SLFD_CS();
 
                         SoliAnalControl_Dgn dlg = new SoliAnalControl_Dgn();
-                        dlg.SetInitPos(MFormBaseInitPos.Parent, 0, 0);
+                        dlg.SetInitPos(MFormBaseInitPos.CENTER, 0, 0);
                         // The design dialog is told the case is consolidation only for THCL_IPF.
                         dlg.IsConsolidation = nAnalType == (int)D_ANAL_TYPE.THCL_IPF ? true : false;
                         dlg.SLFD = _slfdActlD;

@@ -208,7 +208,7 @@ namespace CymeVio
         private void btnLoadSet_Click(object sender, EventArgs e)
         {
             LoadSet pLoadSet = new LoadSet();
-            pLoadSet.SetInitPos(MLib.MFormBaseInitPos.SCREEN_CENTER, 0, 0, false);
+            pLoadSet.SetInitPos(MLib.MFormBaseInitPos.CENTER_SCREEN, 0, 0, false);
             pLoadSet.ShowDialog(this);
         }
 

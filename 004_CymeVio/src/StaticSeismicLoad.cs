@@ -96,7 +96,7 @@ namespace CymeVio
         private void btnLoadSet_Click(object sender, EventArgs e)
         {
             var fm = new LoadSet();
-            fm.SetInitPos(MFormBaseInitPos.CENTER_PARENT);
+            fm.SetInitPos(MFormBaseInitPos.CENTER);
             fm.ShowDialog(this);
         }
 

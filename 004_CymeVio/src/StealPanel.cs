@@ -409,7 +409,7 @@ namespace CymeVio
 
         private void btnSpro_Click(object sender, EventArgs e)
         {
-            CommandHandler.OnPrivateCommand(_ParentForm, "SLFKPROPERTYFORM", MLib.MFormBaseInitPos.CENTER_PARENT, null, _ParentForm.Prev.iPrevType);
+            CommandHandler.OnPrivateCommand(_ParentForm, "SLFKPROPERTYFORM", MLib.MFormBaseInitPos.CENTER, null, _ParentForm.Prev.iPrevType);
         }
         public void notifyUpdate(int lHint, int nDBID, int nCMD, bool bDirectDrawLabel)
         {

@@ -896,7 +896,7 @@ namespace CymeVio {
 			MFormBase baseForm = MFormBase.FindFormByName("StructuralPropertyLShowForm");
 			if (baseForm == null) {
 				StructuralPropertyLShowForm dlg = new StructuralPropertyLShowForm();
-				dlg.SetInitPos(MFormBaseInitPos.MOUSE_DOWN_POS, 0, 0, false);
+				dlg.SetInitPos(MFormBaseInitPos.CURSOR, 0, 0, false);
 				dlg.Show(this);
 			}
 			else {

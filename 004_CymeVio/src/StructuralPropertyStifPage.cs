@@ -560,7 +560,7 @@ namespace CymeVio
 		private void btnStiffness_Click(object sender, System.EventArgs e)
 		{
 			StructuralPropertyStiffnessSelForm formDg = new StructuralPropertyStiffnessSelForm();
-			formDg.SetInitPos(MLib.MFormBaseInitPos.ParentBottom, -SystemInformation.FrameBorderSize.Width, 23, true);
+			formDg.SetInitPos(MLib.MFormBaseInitPos.Bottom, -SystemInformation.FrameBorderSize.Width, 23, true);
 			// Cancelling the dialog changes nothing.
 			if (formDg.ShowDialog(this._parentForm) != DialogResult.OK)
 				return;

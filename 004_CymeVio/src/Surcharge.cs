@@ -212,7 +212,7 @@ namespace CymeVio
         private void btnLoadSet_Click(object sender, EventArgs e)
         {
             LoadSet frm = new LoadSet();
-            frm.SetInitPos(MFormBaseInitPos.CenterOfCaller, 0, 0, false);
+            frm.SetInitPos(MFormBaseInitPos.CENTER, 0, 0, false);
             frm.ShowDialog(this);
         }
         #endregion

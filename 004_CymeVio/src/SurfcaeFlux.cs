@@ -594,7 +594,7 @@ namespace CymeVio
         private void btnSeepageFunc_Click(object sender, EventArgs e)
         {
             SeepageFunction frmSeepageFunc = new SeepageFunction();
-            frmSeepageFunc.SetInitPos(MLib.MFormBaseInitPos.CenterMouse, 0, 0, false);
+            frmSeepageFunc.SetInitPos(MLib.MFormBaseInitPos.CURSOR, 0, 0, false);
             
             // Index 0 is skipped, so the function editor opens with no current key when the first
             // entry or no entry is selected.
@@ -608,7 +608,7 @@ namespace CymeVio
         private void btnSrfc_Click(object sender, EventArgs e)
         {
             SeepageRateFunction frm = new SeepageRateFunction();
-            frm.SetInitPos(MLib.MFormBaseInitPos.CenterMouse, 0, 0, false);
+            frm.SetInitPos(MLib.MFormBaseInitPos.CURSOR, 0, 0, false);
 
             // The same index 0 rule applies to the seepage rate function editor.
             if (cmbSrfc.SelectedIndex > 0)
@@ -621,7 +621,7 @@ namespace CymeVio
         private void btnBndrSet_Click(object sender, EventArgs e)
         {
             BoundarySet frmSet = new BoundarySet();
-            frmSet.SetInitPos(MLib.MFormBaseInitPos.CenterMouse, 0, 0, false);
+            frmSet.SetInitPos(MLib.MFormBaseInitPos.CURSOR, 0, 0, false);
 
             frmSet.ShowDialog(this);
         }

@@ -473,7 +473,7 @@ namespace CymeVio
             LoadSet dlgSelect = new LoadSet();
             // Shown modally, so the load set list must be refreshed by the base combo or by
             // re-init before a new set appears here.
-            dlgSelect.SetInitPos(MFormBaseInitPos.RIGHTBELOW_PARENT, 0, 0, false);
+            dlgSelect.SetInitPos(MFormBaseInitPos._INIT_POS_BOTTOM_RIGHT, 0, 0, false);
             dlgSelect.ShowDialog(this);
         }
 

@@ -463,7 +463,7 @@ namespace CymeVio
             if (boundary == null)
             {
                 boundary = new BoundarySet();
-                boundary.SetInitPos(MFormBaseInitPos.DockRight, 0, 0, false);
+                boundary.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, 0, 0, false);
                 boundary.ShowDialog(this);
             }
         }

@@ -732,7 +732,7 @@ namespace CymeVio
         {
             CreateMultipleSet dialog = new CreateMultipleSet();
             dialog.SetType(1);
-            dialog.SetInitPos(MFormBaseInitPos.POS_CURSOR);
+            dialog.SetInitPos(MFormBaseInitPos.CURSOR);
             dialog.ShowDialog(this);
         }
 
@@ -742,13 +742,13 @@ namespace CymeVio
             if (nation == EN_NATION_CODE.EN_NATION_CODE_CHINESE)
             {
                 CombinedLoadSet_CH dialog = new CombinedLoadSet_CH();
-                dialog.SetInitPos(MFormBaseInitPos.POS_CURSOR);
+                dialog.SetInitPos(MFormBaseInitPos.CURSOR);
                 dialog.ShowDialog(this);
             }
             else
             {
                 CombinedLoadSet dialog = new CombinedLoadSet();
-                dialog.SetInitPos(MFormBaseInitPos.POS_CURSOR);
+                dialog.SetInitPos(MFormBaseInitPos.CURSOR);
                 dialog.ShowDialog(this);
             }
         }

@@ -267,7 +267,7 @@ namespace CymeVio
 		private void btnBndrSet_Click(object sender, EventArgs e)
 		{
 			BoundarySet dialog = new BoundarySet();
-			dialog.SetInitPos(MFormBaseInitPos.InitPos_RightBottom, 0, 0, false);
+			dialog.SetInitPos(MFormBaseInitPos._INIT_POS_BOTTOM_RIGHT, 0, 0, false);
 			// The boundary set dialog is modal, but this combo is not refreshed after it closes.
 			dialog.ShowDialog(this);
 		}

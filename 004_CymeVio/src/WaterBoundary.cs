@@ -124,7 +124,7 @@ namespace CymeVio
             // Opens the boundary-set dialog modally, so the user can create a set before choosing
             // it here.
             BoundarySet frmDlg = new BoundarySet();
-            frmDlg.SetInitPos(MLib.MFormBaseInitPos.CenterOfOwnerMainForm, 0, 0, false);
+            frmDlg.SetInitPos(MLib.MFormBaseInitPos.CENTER, 0, 0, false);
             frmDlg.ShowDialog(this);
         }
 

@@ -1,0 +1,298 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using gdbAdapter;
+
+namespace GTS2D_adp
+{
+    /// <summary>One imported result (one case of a result file).</summary>
+    public class PostResult
+    {
+        public string strName = string.Empty;
+        public string strFile = string.Empty;
+        public int nAnalType;
+        public uint AcasK;
+        public List<ResultFile.Step> aStep = new List<ResultFile.Step>();
+    }
+
+    /// <summary>A stage of an imported result: the result and the construction stage.</summary>
+    public class PostStag
+    {
+        public uint P1dcsK;
+        public uint StagK;
+        public string strName = string.Empty;
+    }
+
+    /// <summary>
+    /// Results read from the solvers' plain text result files (see ResultFile) and the queries of the
+    /// result dialogs. Each imported case is a result (P1dcs key) with its output information (POsif:
+    /// the analysis case of the same name) and its stages (PStag).
+    /// </summary>
+    public partial class PostAdapter
+    {
+        internal readonly KeyedTable<PostResult> ResultTable = new KeyedTable<PostResult>(r => r.strName);
+        readonly KeyedTable<T_P1DCS_CS> _p1dcs = new KeyedTable<T_P1DCS_CS>();
+        readonly KeyedTable<T_POSIF_CS> _posif = new KeyedTable<T_POSIF_CS>();
+        readonly KeyedTable<PostStag> _pstag = new KeyedTable<PostStag>(s => s.strName);
+        readonly KeyedTable<T_PCRSF_CS> _pcrsf = new KeyedTable<T_PCRSF_CS>();
+        readonly KeyedTable<T_PSURF_CS> _psurf = new KeyedTable<T_PSURF_CS>();
+
+        static readonly string[] s_resultExt = { ResultFile.Extension, ".txt", ".res", ".out" };
+
+        static IEnumerable<string> Candidates(string path)
+        {
+            if (File.Exists(path)) return new[] { path };
+            if (string.IsNullOrEmpty(path) || !Directory.Exists(path)) return new string[0];
+            return Directory.GetFiles(path).Where(f => s_resultExt.Contains(Path.GetExtension(f).ToLowerInvariant())).OrderBy(f => f);
+        }
+
+        static bool HasResult(string path) { return Candidates(path).Any(f => ResultFile.Read(f) != null); }
+
+        /// <summary>The folder (or file) holds a result file of the plain result format.</summary>
+        public bool CanImportFlipResult(string path) { return HasResult(path); }
+        public bool CanImportLiqcaResult(string path) { return HasResult(path); }
+
+        /// <summary>Imports the result files of the solver output folders.</summary>
+        public bool ConvertFilpResult(List<string> dirs, uint version, bool bQuiet)
+        {
+            if (dirs == null) return false;
+            List<uint> made = new List<uint>();
+            return ImportResultFiles(dirs.SelectMany(Candidates).ToList(), null, made) && made.Count > 0;
+        }
+
+        public bool ConvertLiqcaResult(List<string> paths, bool bQuiet, List<bool> isStatic)
+        {
+            if (paths == null) return false;
+            List<uint> made = new List<uint>();
+            return ImportResultFiles(paths.SelectMany(Candidates).ToList(), null, made) && made.Count > 0;
+        }
+
+        /// <summary>
+        /// Reads each result file into the result tables (a case already imported under the same name is
+        /// replaced) and returns the new result keys. False when a file cannot be read.
+        /// </summary>
+        public bool ImportResultFiles(List<string> files, List<D_UNIT_INDEX> units, List<uint> newKeys)
+        {
+            if (files == null || files.Count == 0) return false;
+            bool ok = true;
+            DB.BeginUpdate();
+            try
+            {
+                foreach (string f in files)
+                {
+                    ResultFile r = ResultFile.Read(f);
+                    if (r == null) { ok = false; continue; }
+                    uint old = ResultTable.FindKey(r.CaseName);
+                    if (old != 0) DeleteResult(old);
+                    PostResult p = new PostResult { strName = r.CaseName, strFile = f, nAnalType = r.AnalType, aStep = r.Steps };
+                    AcasEntry a = null;
+                    uint acasK = DB.stagAdapter.AcasTable.FindKey(r.CaseName);
+                    if (acasK != 0) a = DB.stagAdapter.AcasTable.Peek(acasK);
+                    p.AcasK = a == null ? 0 : acasK;
+                    uint key = ResultTable.Add(p);
+                    T_POSIF_CS o = new T_POSIF_CS(); o.nAcasK = p.AcasK;
+                    uint ok2 = _posif.Add(key, o) ? key : 0;
+                    T_P1DCS_CS c = new T_P1DCS_CS(); c.POsifK = ok2;
+                    _p1dcs.Add(key, c);
+                    foreach (string s in r.Steps.Select(x => x.StagName).Where(x => x.Length > 0).Distinct())
+                        _pstag.Add(new PostStag { P1dcsK = key, StagK = DB.stagAdapter.GetStagKey(s), strName = s });
+                    if (newKeys != null) newKeys.Add(key);
+                }
+            }
+            finally { DB.EndUpdate(); }
+            return ok;
+        }
+
+        void DeleteResult(uint key)
+        {
+            ResultTable.Delete(key); _p1dcs.Delete(key); _posif.Delete(key);
+            foreach (uint k in _pstag.KeysWhere(s => s.P1dcsK == key)) _pstag.Delete(k);
+        }
+
+        /// <summary>Title of an output set: its text and value ("title : value").</summary>
+        public string GetPLsifTitle(byte[] title, double value, int analType)
+        {
+            string t = title == null ? string.Empty : Encoding.UTF8.GetString(title).TrimEnd('\0', ' ').Trim();
+            int z = t.IndexOf('\0');
+            if (z >= 0) t = t.Substring(0, z);
+            return t.Length == 0 ? value.ToString("G6") : t + " : " + value.ToString("G6");
+        }
+
+        public bool GetP1dcs(uint key, T_P1DCS_CS d) { return _p1dcs.Get(key, d); }
+        public int GetP1dcsKeyList(out uint[] keys) { return _p1dcs.GetKeyList(out keys); }
+        public bool GetPOsif(uint key, T_POSIF_CS d) { return _posif.Get(key, d); }
+        public bool GetPCrsf(uint key, T_PCRSF_CS d) { return _pcrsf.Get(key, d); }
+        public int GetPCrsfKeyListByPXpntK(uint pxpntK, out uint[] keys) { keys = _pcrsf.Exists(pxpntK) ? new[] { pxpntK } : new uint[0]; return keys.Length; }
+        public bool GetPSurf(uint key, T_PSURF_CS d) { return _psurf.Get(key, d); }
+        public bool GetPStag(uint key, T_PSTAG_CS d) { return _pstag.Exists(key) && d != null; }
+        public int GetPStagKeyList(uint p1dcsK, out uint[] keys) { keys = _pstag.KeysWhere(s => s.P1dcsK == p1dcsK); return keys.Length; }
+        public void GetStagKByPStagK(uint key, ref uint stagK) { PostStag s = _pstag.Peek(key); if (s != null) stagK = s.StagK; }
+
+        /// <summary>The result runs over construction stages.</summary>
+        public bool IsCsolStagAnal(uint p1dcsK) { PostResult r = ResultTable.Peek(p1dcsK); return r != null && r.aStep.Any(s => s.StagName.Length > 0); }
+
+        /// <summary>
+        /// The result point of a settlement location (stlp, an X position): the node with results nearest
+        /// to the top of the model at that X. Its key is the point key of the tables below.
+        /// </summary>
+        public bool GetPXpntKByStlpK(uint acasK, uint stlpK, ref uint pxpntK)
+        {
+            T_STLP_CS s = DB.bndrAdapter.StlpTable.Peek(stlpK);
+            PostResult r = ResultTable.Peek(ResultTable.KeysWhere(x => x.AcasK == acasK).FirstOrDefault());
+            if (s == null || r == null || r.aStep.Count == 0) return false;
+            MeshAdapter m = DB.meshAdapter;
+            List<uint> nodes = r.aStep[0].Node.Keys.Where(m.NodeTable.Exists).ToList();
+            if (nodes.Count == 0) return false;
+            double minDx = nodes.Min(n => Math.Abs(m.NodeTable.Peek(n).x - s.X));
+            pxpntK = nodes.Where(n => Math.Abs(m.NodeTable.Peek(n).x - s.X) <= minDx + 1e-9).OrderByDescending(n => m.NodeTable.Peek(n).z).First();
+            return true;
+        }
+
+        /// <summary>Settlement history at the point: one row per step (settlement = -DZ).</summary>
+        bool SettleRows(uint p1dcsK, uint pxpntK, Func<ResultFile.Step, bool> take, List<T_CN1D_RESULT_CS> rows)
+        {
+            PostResult r = ResultTable.Peek(p1dcsK);
+            if (r == null || rows == null) return false;
+            rows.Clear();
+            double first = double.NaN;
+            foreach (ResultFile.Step s in r.aStep.Where(take))
+            {
+                double[] v;
+                if (!s.Node.TryGetValue(pxpntK, out v) || v.Length < 2) continue;
+                double settle = -v[1];
+                if (double.IsNaN(first)) first = settle;
+                T_CN1D_RESULT_CS row = new T_CN1D_RESULT_CS();
+                row.time = s.Time; row.totSettle = settle; row.totResSettle = settle - first; row.totCsol = settle == 0 ? 0 : 100.0;
+                rows.Add(row);
+            }
+            double last = rows.Count == 0 ? 0 : rows[rows.Count - 1].totSettle;
+            foreach (T_CN1D_RESULT_CS row in rows) row.totCsol = last == 0 ? 0 : 100.0 * row.totSettle / last;
+            return rows.Count > 0;
+        }
+
+        public bool GetCsolResultTableByStag(uint p1dcsK, uint pxpntK, uint lastStagK, List<T_CN1D_RESULT_CS> rows)
+        {
+            string last = lastStagK == 0 ? null : DB.stagAdapter.StagTable.NameOf(lastStagK);
+            bool past = false;
+            return SettleRows(p1dcsK, pxpntK, s => { if (past) return false; if (last != null && s.StagName == last) past = false; return true; }, rows);
+        }
+
+        public bool GetCsolResultTableByTime(uint p1dcsK, uint pxpntK, uint lastStagK, uint nTimeStep, List<T_CN1D_RESULT_CS> rows)
+        {
+            return SettleRows(p1dcsK, pxpntK, s => true, rows);
+        }
+
+        // Layer-by-layer results of the 1D consolidation: the plain result format carries no layer data.
+        public bool GetCsolResultSettleTableByLayer(uint p1dcsK, uint pxpntK, uint lastStagK, List<T_CN1D_RESULT_SETTLE_CS> rows) { if (rows != null) rows.Clear(); return false; }
+        public bool GetCsolResultIncLoad(uint p1dcsK, bool bTotal, List<T_CN1D_INCSTRESS_CS> rows) { if (rows != null) rows.Clear(); return false; }
+        public bool GetCsolResultIncStrength(uint p1dcsK, List<T_CN1D_INCSTRENGTH_CS> rows) { if (rows != null) rows.Clear(); return false; }
+        public bool GetCsolResultLCompac(uint p1dcsK, uint pxpntK, uint pcrsfK, uint stagK, bool b, List<double> times, List<T_CN1D_STAG_LCOMPAC_CS> rows) { if (rows != null) rows.Clear(); return false; }
+        public bool GetCsolResultLSettle(uint p1dcsK, uint pxpntK, uint pcrsfK, uint stagK, bool b, List<double> times, List<T_CN1D_STAG_LSETTLE_CS> rows) { if (rows != null) rows.Clear(); return false; }
+        public int GetCn1dResultLayrByCompac(uint p1dcsK, uint pcrsfK, List<double> a, List<double> b, List<double> c, List<double> d) { return 0; }
+        public int GetConsolidation(uint acasK, uint stlpK, T_CONS_POSI_CS d) { return 0; }
+
+        public void GetCn1dTotalResultAnalysisByTime(List<uint> acasKeys, List<int> dates, uint stlpK,
+            List<T_CN1D_GRPRESULT_CS> settle, List<T_CN1D_GRPRESULT_CS> resSettle, List<T_CN1D_GRPRESULT_CS> csol)
+        {
+            if (settle == null || resSettle == null || csol == null || acasKeys == null) return;
+            settle.Clear(); resSettle.Clear(); csol.Clear();
+            foreach (uint a in acasKeys)
+            {
+                uint p = 0;
+                List<T_CN1D_RESULT_CS> rows = new List<T_CN1D_RESULT_CS>();
+                uint r = ResultTable.KeysWhere(x => x.AcasK == a).FirstOrDefault();
+                T_CN1D_GRPRESULT_CS g1 = new T_CN1D_GRPRESULT_CS(), g2 = new T_CN1D_GRPRESULT_CS(), g3 = new T_CN1D_GRPRESULT_CS();
+                if (r != 0 && GetPXpntKByStlpK(a, stlpK, ref p) && SettleRows(r, p, s => true, rows) && dates != null)
+                    foreach (int day in dates)
+                    {
+                        T_CN1D_RESULT_CS at = rows.LastOrDefault(x => x.time <= day) ?? rows[0];
+                        g1.aY.Add(at.totSettle); g2.aY.Add(at.totResSettle); g3.aY.Add(at.totCsol);
+                    }
+                settle.Add(g1); resSettle.Add(g2); csol.Add(g3);
+            }
+        }
+    }
+
+    /// <summary>Dynamic-analysis data: ground acceleration functions, spectra, time-history load cases.</summary>
+    public partial class DynaAdapter
+    {
+        internal readonly KeyedTable<FtgaEntry> FtgaTable = new KeyedTable<FtgaEntry>(e => e.strName);
+        internal readonly KeyedTable<T_SPLC_CS> SplcTable = new KeyedTable<T_SPLC_CS>();
+        internal readonly KeyedTable<ThlcEntry> ThlcTable = new KeyedTable<ThlcEntry>(e => e.Data.strName);
+
+        public bool GetFtga(uint key, ref string name, T_FTGA_CS d)
+        {
+            FtgaEntry e = FtgaTable.Peek(key);
+            if (e == null) return false;
+            name = e.strName;
+            if (d != null) RecordCopy.CopyInto(e.Data, d);
+            return true;
+        }
+
+        public int GetFtgaKeyList(out uint[] keys) { return FtgaTable.GetKeyList(out keys); }
+        public bool GetSplc(uint key, T_SPLC_CS d) { return SplcTable.Get(key, d); }
+        public int GetSplcKeyList(out uint[] keys) { return SplcTable.GetKeyList(out keys); }
+
+        public bool GetThlc(uint key, T_THLC_CS d)
+        {
+            ThlcEntry e = ThlcTable.Peek(key);
+            if (e == null || d == null) return false;
+            RecordCopy.CopyInto(e.Data, d);
+            return true;
+        }
+
+        /// <summary>Time-history load cases usable by an analysis type (D_ANAL_TYPE; those made for no type suit all).</summary>
+        public int GetThlcKeyListByAnalType(int analType, out uint[] keys)
+        {
+            keys = ThlcTable.KeysWhere(e => e.nAnalType == 0 || e.nAnalType == analType);
+            return keys.Length;
+        }
+    }
+
+    public class FtgaEntry { public string strName = string.Empty; public T_FTGA_CS Data = new T_FTGA_CS(); }
+    public class ThlcEntry { public int nAnalType; public T_THLC_CS Data = new T_THLC_CS(); }
+
+    /// <summary>Foundation items (piles and other foundation elements).</summary>
+    public partial class FdnAdapter
+    {
+        internal readonly KeyedTable<T_FDNI_CS> FdniTable = new KeyedTable<T_FDNI_CS>();
+        public const uint FdniTypePile = 1;
+
+        public bool GetFdni(uint key, T_FDNI_CS d) { return FdniTable.Get(key, d); }
+        public int GetFdniKeyListByFdniType(int type, out uint[] keys) { keys = FdniTable.KeysWhere(f => f.nType == (uint)type); return keys.Length; }
+        public int GetFdniKeyListOnlyPile(out uint[] keys) { keys = FdniTable.KeysWhere(f => f.nType == FdniTypePile); return keys.Length; }
+    }
+
+    /// <summary>Design settings of the consolidation report: the design options and the report contents.</summary>
+    public partial class DgnAdapter
+    {
+        readonly KeyedTable<T_COPT_CS> _copt = new KeyedTable<T_COPT_CS>();
+        readonly KeyedTable<T_DCON_CS> _dcon = new KeyedTable<T_DCON_CS>();
+
+        /// <summary>The design options (the defaults until they are set).</summary>
+        public bool GetCopt(ref T_COPT_CS d)
+        {
+            if (d == null) d = new T_COPT_CS();
+            if (!_copt.Get(1, d)) d.Initialize();
+            return true;
+        }
+
+        public bool GetDcon(ref T_DCON_CS d)
+        {
+            if (d == null) d = new T_DCON_CS();
+            if (!_dcon.Get(1, d)) d.Initialize();
+            return true;
+        }
+
+        public bool SetCopt(T_COPT_CS d) { return _copt.Set(1, d); }
+        public bool SetDcon(T_DCON_CS d) { return _dcon.Set(1, d); }
+    }
+
+    /// <summary>The result view: redrawing it redraws the model view.</summary>
+    public partial class PostViewAdapter
+    {
+        public void Redraw() { DB.mainAdapter.Redraw(); }
+    }
+}
