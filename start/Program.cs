@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 using GTS2D_adp;
 using gdbAdapter;
@@ -53,6 +55,18 @@ namespace GTS2D
     /// <summary>The main window of the start: hands allowed tags to the program's dispatchers.</summary>
     public class MainWindow : FormMainBase
     {
+        public MainWindow()
+        {
+            // The solvers are separate programs: their stand-in runs each input file written, and its
+            // results are read back into the project.
+            DBAdapter.GetDocPoint().mainAdapter.RunSolverHandler = (program, file) =>
+            {
+                string result = GTS2DSolver.SolverStandIn.Run(program, file);
+                if (result != null)
+                    DBAdapter.GetDocPoint().postAdapter.ConvertFilpResult(new List<string> { Path.GetDirectoryName(result) }, 0, true);
+            };
+        }
+
         protected override bool Dispatch(string command)
         {
             CommandLine.PrintAnswer(command + ": not available yet.");

@@ -32,6 +32,7 @@ namespace GTS2D_adp
             Controls.Add(cadView);
             Controls.Add(CommandLine);
             CommandLine.CommandEntered += (s, e) => OnCommandLine(e.Line);
+            Shown += (s, e) => CommandLine.InputBox.Focus();
             DBAdapter.GetDocPoint().CtrlManager.FormMain = this;
         }
 

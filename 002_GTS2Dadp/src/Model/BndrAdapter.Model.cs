@@ -31,6 +31,13 @@ namespace GTS2D_adp
 
         KeyedTable<SetItem> T(string kind) { return Items.Kind(kind, s_cmd[kind]); }
 
+        // kinds put on nodes and kinds put on elements: they follow renumbering, merging and deletion
+        static readonly string[] s_nodeKinds = { "SPPT", "NDHD", "DRAN", "RPBD", "NCON", "NDFL" };
+        static readonly string[] s_elemKinds = { "CHMT", "NCNE", "SFFL", "IFBN", "BEUN" };
+
+        internal void RemapTargets(bool nodes, IDictionary<uint, uint> map) { Items.Remap(nodes ? s_nodeKinds : s_elemKinds, map); }
+        internal void DeleteTargets(bool nodes, ICollection<uint> keys) { Items.DeleteTargets(nodes ? s_nodeKinds : s_elemKinds, keys); }
+
         bool Add(string kind, string bset, IList<uint> targets, IList<int> sides, object data, object extra = null)
         {
             uint bk = BsetKeyOf(bset);

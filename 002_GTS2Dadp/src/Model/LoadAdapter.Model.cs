@@ -36,6 +36,23 @@ namespace GTS2D_adp
 
         KeyedTable<SetItem> T(string kind) { return Items.Kind(kind, s_cmd[kind]); }
 
+        // kinds put on nodes and kinds put on elements: they follow renumbering, merging and deletion
+        static readonly string[] s_nodeKinds = { "PNLD", "NDTP", "NMAS", "FNDFL", "RFOC", "PDIS" };
+        static readonly string[] s_elemKinds = { "ELTP", "TPGR", "INST", "LINS", "FSFFL", "FPRS", "PRES" };
+
+        internal void RemapTargets(bool nodes, IDictionary<uint, uint> map)
+        {
+            Items.Remap(nodes ? s_nodeKinds : s_elemKinds, map);
+            if (nodes) return;
+            foreach (uint k in LbldTable.KeysWhere(l => map.ContainsKey(l.ElemK))) { T_LBLD_CS l = LbldTable.Get(k); l.ElemK = map[l.ElemK]; LbldTable.Modify(k, l); }
+        }
+
+        internal void DeleteTargets(bool nodes, ICollection<uint> keys)
+        {
+            Items.DeleteTargets(nodes ? s_nodeKinds : s_elemKinds, keys);
+            if (!nodes) foreach (uint k in LbldTable.KeysWhere(l => keys.Contains(l.ElemK))) LbldTable.Delete(k);
+        }
+
         // ---- load sets --------------------------------------------------------------------------------------
         internal uint LsetKeyOf(string name, bool create = true)
         {

@@ -70,8 +70,9 @@ namespace GTS2D_adp
                     if (m.aNodeK != null) nodes.AddRange(m.aNodeK);
                     MeshTable.Delete(k);
                 }
+                nodes.AddRange(NodesOf(elems));
                 DeleteElems(elems);
-                DeleteUnusedNodes(nodes.Concat(NodesOf(elems)));
+                DeleteUnusedNodes(nodes);
             }
             finally { DB.EndUpdate(); }
             return ok;
@@ -225,7 +226,10 @@ namespace GTS2D_adp
         void DeleteUnusedNodes(IEnumerable<uint> candidates)
         {
             HashSet<uint> used = UsedNodes();
-            foreach (uint n in candidates.Distinct().ToList()) if (!used.Contains(n)) { NodeTable.Delete(n); CordTable.Delete(n); }
+            List<uint> gone = candidates.Distinct().Where(n => !used.Contains(n)).ToList();
+            foreach (uint n in gone) { NodeTable.Delete(n); CordTable.Delete(n); }
+            DB.bndrAdapter.DeleteTargets(true, gone);
+            DB.loadAdapter.DeleteTargets(true, gone);
         }
 
         static double Dist(T_NODE_CS a, T_NODE_CS b) { double dx = a.x - b.x, dz = a.z - b.z; return Math.Sqrt(dx * dx + dz * dz); }
@@ -287,6 +291,8 @@ namespace GTS2D_adp
         void ReplaceNodes(Dictionary<uint, uint> map)
         {
             if (map.Count == 0) return;
+            DB.bndrAdapter.RemapTargets(true, map);
+            DB.loadAdapter.RemapTargets(true, map);
             List<uint> bad = new List<uint>();
             foreach (uint e in ElemTable.Keys())
             {
@@ -396,6 +402,9 @@ namespace GTS2D_adp
                     Dictionary<uint, T_ELEM_CS> rows = map.Keys.ToDictionary(k => k, k => ElemTable.Get(k));
                     foreach (uint k in map.Keys) ElemTable.Delete(k);
                     foreach (var p in map) ElemTable.Add(p.Value, rows[p.Key]);
+                    Dictionary<uint, uint> moved = map.Where(p => p.Key != p.Value).ToDictionary(p => p.Key, p => p.Value);
+                    DB.bndrAdapter.RemapTargets(false, moved);
+                    DB.loadAdapter.RemapTargets(false, moved);
                     foreach (uint mk in MeshTable.Keys())
                     {
                         T_MESH_CS m = MeshTable.Peek(mk);
@@ -464,6 +473,8 @@ namespace GTS2D_adp
             HashSet<uint> del = new HashSet<uint>(keys);
             if (del.Count == 0) return;
             foreach (uint k in del) { ElemTable.Delete(k); IntfAdjTable.Delete(k); }
+            DB.bndrAdapter.DeleteTargets(false, del);
+            DB.loadAdapter.DeleteTargets(false, del);
             foreach (uint mk in MeshTable.Keys())
             {
                 T_MESH_CS m = MeshTable.Peek(mk);

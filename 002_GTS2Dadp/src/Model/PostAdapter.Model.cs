@@ -59,14 +59,14 @@ namespace GTS2D_adp
         {
             if (dirs == null) return false;
             List<uint> made = new List<uint>();
-            return ImportResultFiles(dirs.SelectMany(Candidates).ToList(), null, made) && made.Count > 0;
+            return ImportResultFiles(dirs.SelectMany(Candidates).Where(f => ResultFile.Read(f) != null).ToList(), null, made) && made.Count > 0;
         }
 
         public bool ConvertLiqcaResult(List<string> paths, bool bQuiet, List<bool> isStatic)
         {
             if (paths == null) return false;
             List<uint> made = new List<uint>();
-            return ImportResultFiles(paths.SelectMany(Candidates).ToList(), null, made) && made.Count > 0;
+            return ImportResultFiles(paths.SelectMany(Candidates).Where(f => ResultFile.Read(f) != null).ToList(), null, made) && made.Count > 0;
         }
 
         /// <summary>
@@ -175,8 +175,15 @@ namespace GTS2D_adp
         public bool GetCsolResultTableByStag(uint p1dcsK, uint pxpntK, uint lastStagK, List<T_CN1D_RESULT_CS> rows)
         {
             string last = lastStagK == 0 ? null : DB.stagAdapter.StagTable.NameOf(lastStagK);
-            bool past = false;
-            return SettleRows(p1dcsK, pxpntK, s => { if (past) return false; if (last != null && s.StagName == last) past = false; return true; }, rows);
+            // steps up to the end of the last stage asked for
+            bool seen = false, past = false;
+            return SettleRows(p1dcsK, pxpntK, s =>
+            {
+                if (last == null) return true;
+                if (s.StagName == last) seen = true;
+                else if (seen) past = true;
+                return !past;
+            }, rows);
         }
 
         public bool GetCsolResultTableByTime(uint p1dcsK, uint pxpntK, uint lastStagK, uint nTimeStep, List<T_CN1D_RESULT_CS> rows)
@@ -285,9 +292,6 @@ namespace GTS2D_adp
             if (!_dcon.Get(1, d)) d.Initialize();
             return true;
         }
-
-        public bool SetCopt(T_COPT_CS d) { return _copt.Set(1, d); }
-        public bool SetDcon(T_DCON_CS d) { return _dcon.Set(1, d); }
     }
 
     /// <summary>The result view: redrawing it redraws the model view.</summary>

@@ -102,6 +102,30 @@ namespace GTS2D_adp
             foreach (uint k in t.KeysWhere(r => r.TargetK != 0 && targets.Contains(r.TargetK))) t.Delete(k);
         }
 
+        /// <summary>Points the items of the kinds at new target keys (renumbered or merged nodes/elements).</summary>
+        public void Remap(IEnumerable<string> kinds, IDictionary<uint, uint> map)
+        {
+            if (map.Count == 0) return;
+            foreach (string kind in kinds)
+            {
+                KeyedTable<SetItem> t = Kind(kind);
+                foreach (uint k in t.KeysWhere(r => map.ContainsKey(r.TargetK)))
+                {
+                    SetItem it = t.Get(k);
+                    it.TargetK = map[it.TargetK];
+                    if (it.Data is T_CHMT_CS) ((T_CHMT_CS)it.Data).ElemK = it.TargetK;
+                    t.Modify(k, it);
+                }
+            }
+        }
+
+        /// <summary>Removes the items of the kinds put on one of the targets (deleted nodes/elements).</summary>
+        public void DeleteTargets(IEnumerable<string> kinds, ICollection<uint> targets)
+        {
+            if (targets.Count == 0) return;
+            foreach (string kind in kinds) DeleteTargets(kind, targets);
+        }
+
         /// <summary>Kinds that hold at least one item of the set.</summary>
         public IEnumerable<string> KindsOf(uint setK)
         {
