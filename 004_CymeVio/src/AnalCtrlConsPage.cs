@@ -9,12 +9,12 @@ using gdbAdapter;
 using GTS2D_adp;
 
 using MLib;
-using MLib.COMPONENT;
-using MLib.UTILITYDATA;
-using MLib.UTILITYDIALOG;
-using MLib.UTILITYDIALOG.MCONTROL;
+using MLib;
+using MLib;
+using MLib;
+using MLib;
 
-using MOD_GEN;
+using gdbAdapter;
 
 using Syncfusion.Windows.Forms.Grid;
 

@@ -10,7 +10,7 @@ using GDSPRP=gdbAdapter.T_SCON_PROP_CS;
 
 
 using GDEIGV=gdbAdapter.T_ACTL_EIGV_CS;
-using TMATH=mlib.TMath;
+using TMATH=MLib;
 
 using gdbAdapter;
 using GTS2D_adp;

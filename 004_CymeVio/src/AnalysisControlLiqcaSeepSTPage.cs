@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using GTS2D_gui;
 using GTS2D_adp;
 using gdbAdapter;
-using AS_Liqca;
+using CymeVio;
 using MAF.UI;
 
 namespace CymeVio

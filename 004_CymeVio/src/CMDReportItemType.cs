@@ -16,7 +16,7 @@ using MAF.UI.Forms.TextBox;
 using MAF.UI.Forms;
 using GTS2D_adp.DataManager;
 using MAF.UI.Forms.Controls.PCMAN;
-using MidasGen.AnalysisOptionManager.SertviceAbility.VTKDrawing;
+using GTS2D_adp;
 
 namespace CymeVio
 {

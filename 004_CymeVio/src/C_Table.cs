@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using gdbAdapter;
-using WRObject;
+using CymeVio;
 
 namespace CymeVio
 {

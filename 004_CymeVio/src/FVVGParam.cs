@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using LANTANO.DB;
+using GTS2D_adp;
 
 using GTS2D_adp;
 using gdbAdapter;

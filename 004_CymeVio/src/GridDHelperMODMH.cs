@@ -14,7 +14,7 @@ using System.Data.Common;
 
 using System.Data.SqlClient;
 using GTS2D_adp;
-using MIDAS._UI;
+using GTS2D_adp;
 
 namespace CymeVio
 {

@@ -4,7 +4,7 @@ using Syncfusion.Windows.Forms.Grid;
 using System.Data;
 
 using MAF.UI.Forms.Grid;
-using MessageLib;
+using MLib;
 
 using GTS2D_adp;
 using gdbAdapter;

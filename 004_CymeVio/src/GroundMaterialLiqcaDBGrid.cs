@@ -12,7 +12,7 @@ using Syncfusion.Windows.Forms.Grid;
 
 using MLib;
 
-using Midas_DB.DB;
+using GTS2D_adp;
 
 using MAF.FUNCTION;
 using MAF.STANDARD;

@@ -15,7 +15,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Interop.MIDAS2IF;
+using gdbAdapter;
 using MAF.UI.Forms.Grid;
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;

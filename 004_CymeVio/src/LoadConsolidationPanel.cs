@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 using gdbAdapter;
 using MLib;
-using MLib.ArithmeticL;
+using MLib;
 
 using GTS2D_adp;
 

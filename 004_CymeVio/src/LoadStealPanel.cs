@@ -4,7 +4,7 @@ namespace CymeVio
 	using System.Drawing;
 	using System.Windows.Forms;
 	using System.ComponentModel;
-	using ML;
+	using MLib;
 
 	using ADP = GTS2D_adp;
 	using DAT = gdbAdapter;

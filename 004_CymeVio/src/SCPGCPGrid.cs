@@ -2,7 +2,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Grid;
 using MAF.UI.Forms.Grid;
-using MIDAS.CDS.Datas;
+using gdbAdapter;
 using GTS2D_adp;
 namespace CymeVio {
 	/// <summary>

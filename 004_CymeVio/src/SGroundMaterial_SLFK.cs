@@ -4,8 +4,8 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms;
-using BCGControlBar;
-using BCGControlBar.Utility;
+using BCGSoft.ControlBars;
+using BCGSoft.Shared;
 using GTS2D_adp;
 
 namespace CymeVio

@@ -1,7 +1,7 @@
 namespace CymeVio
 {
     using GTS2D_adp;
-    using MIDAS.CDS.GTS.Unit;
+    using gdbAdapter;
     using MLib;
     using System;
     using System.Collections.Generic;

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using GTS2D_adp;
 using gdbAdapter;
-using BCGPPropertyGridControl_UDK;
-using BCGPGridCtrl_UDK;
+using BCGSoft.ControlBars;
+using BCGSoft.ControlBars;
 using System.Linq;
 
 namespace CymeVio

@@ -261,6 +261,7 @@ namespace BCGSoft.ControlBars
             else DockManager.Redock(this);
         }
 
+        public void Close() { ClosePane(); }
         public void ClosePane()
         {
             if (floatWindow != null) floatWindow.Hide();

@@ -22,10 +22,16 @@ namespace MLib
             public override string ToString() { return Str; }
         }
 
+        public MComboBoxStrNData() { }
+        // Designer code hands the form's component container, which disposes the box with the form.
+        public MComboBoxStrNData(System.ComponentModel.IContainer container) { if (container != null) container.Add(this); }
+
         // Set by the designer; the list is measured by the base box either way.
         public bool IsMeasuring { get; set; }
 
         public void AddItem(uint key, string str) { Items.Add(new Item(key, str)); }
+        // One item per key, with the text at the same position.
+        public void AddItems(List<uint> keys, List<string> strs) { for (int i = 0; i < keys.Count && i < strs.Count; i++) AddItem(keys[i], strs[i]); }
 
         public void ResetItem() { Items.Clear(); Text = ""; }
 

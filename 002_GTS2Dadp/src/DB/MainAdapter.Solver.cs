@@ -67,26 +67,31 @@ namespace GTS2D_adp
         }
 
         /// <summary>
-        /// Finds the result files of an external analysis (type 1 = FLIP, 2 = LIQCA) at path (a file or
-        /// a folder) and lists them in paths; false when none is found. The results are read by the
-        /// result import of the post adapter.
+        /// Imports the results of an external analysis (type 1 = FLIP, 2 = LIQCA) from path (a file, or a
+        /// folder whose result files are taken: the plain result files, ResultFile.Extension, and the files
+        /// the solver names by its own extensions). Each file in the plain result form is read into the
+        /// result tables (postAdapter.ImportResultFiles); paths lists the files imported. False when none was.
         /// </summary>
         public bool ImportExtResultFile(int type, string path, List<string> paths)
         {
-            if (paths == null || string.IsNullOrEmpty(path)) return false;
-            paths.Clear();
-            if (File.Exists(path)) paths.Add(path);
+            if (paths == null || string.IsNullOrEmpty(path) || !DB.isConnectDB()) return false;
+            List<string> found = new List<string>();
+            if (File.Exists(path)) found.Add(path);
             else if (Directory.Exists(path))
             {
-                string[] found = Directory.GetFiles(path);
-                Array.Sort(found, StringComparer.OrdinalIgnoreCase);
-                foreach (string f in found)
+                string[] all = Directory.GetFiles(path);
+                Array.Sort(all, StringComparer.OrdinalIgnoreCase);
+                foreach (string f in all)
                 {
                     string ext = Path.GetExtension(f).ToLowerInvariant();
-                    if (type == 2 ? ext.StartsWith(".pst") : (ext == ".txt" || ext == ".out" || ext == ".res")) paths.Add(f);
+                    if (ext == ResultFile.Extension || (type == 2 ? ext.StartsWith(".pst") : (ext == ".txt" || ext == ".out" || ext == ".res"))) found.Add(f);
                 }
             }
-            return paths.Count > 0;
+            List<string> readable = found.FindAll(f => ResultFile.Read(f) != null);
+            if (readable.Count == 0 || !DB.postAdapter.ImportResultFiles(readable, null, new List<uint>())) return false;
+            paths.Clear();
+            paths.AddRange(readable);
+            return true;
         }
 
         /// <summary>

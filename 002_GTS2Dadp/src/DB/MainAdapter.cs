@@ -275,6 +275,12 @@ namespace GTS2D_adp
             if (bRedraw) Redraw();
         }
 
+        public void SetVisibleMesh(List<uint> keys, bool show, bool bRedraw)
+        {
+            if (keys != null) foreach (uint k in keys) SetVisibleMesh(k, show, false);
+            if (bRedraw) Redraw();
+        }
+
         public bool IsVisibleMesh(uint key) { return !_hiddenMesh.Contains(key); }
 
         public void SetVisibleLayr(uint key, bool show, bool bRedraw)
@@ -287,6 +293,12 @@ namespace GTS2D_adp
         {
             _hiddenLayr.Clear();
             if (!show) { uint[] k; DB.geomAdapter.GetLayrKeyList(out k); _hiddenLayr.UnionWith(k); }
+            if (bRedraw) Redraw();
+        }
+
+        public void SetVisibleLayr(List<uint> keys, bool show, bool bRedraw)
+        {
+            if (keys != null) foreach (uint k in keys) SetVisibleLayr(k, show, false);
             if (bRedraw) Redraw();
         }
 
@@ -347,7 +359,7 @@ namespace GTS2D_adp
         public void SetPreViewData(int labelType, bool on) { _preview[labelType] = on; Redraw(); }
         public bool IsPreViewData(int labelType) { bool b; return _preview.TryGetValue(labelType, out b) && b; }
 
-        public void SetPartialFactorKey(int key) { PartialFactorKey = key; }
+        public void SetPartialFactorKey(uint key) { PartialFactorKey = (int)key; }
         public void SetMPointType(int type) { MPointType = type; }
 
         public void ResetCreateDialogOption() { CreateDialog1DElemType = 0; CreateDialogAttrKey = 0; }

@@ -32,20 +32,3 @@ namespace GTS2D_adp
     }
 }
 
-namespace GTS2D_adp
-{
-    // The beam-load table (GTS2D_tb) tests for FLIP with these two names: the first value of
-    // GetCurProjModule (module) against ProjectType, the second (type) against ModuleType.
-
-    /// <summary>Module value of the FLIP project (the pore-pressure module bit).</summary>
-    public enum ProjectType : uint
-    {
-        GENERAL = 0x40,
-    }
-
-    /// <summary>Sub-module value of the FLIP project (D_SUBPMDL_NDYN._FLIP).</summary>
-    public enum ModuleType : uint
-    {
-        SPC = 1,
-    }
-}

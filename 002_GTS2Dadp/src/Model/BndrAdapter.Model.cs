@@ -136,6 +136,29 @@ namespace GTS2D_adp
         public bool AddNcne(List<uint> elems, T_NCNE_CS d, string bset) { return Add("NCNE", bset, elems, null, d); }
         public bool AddRebn(List<uint> keys, T_REBN_CS d, string bset) { return Add("REBN", bset, keys, null, d); }
         public bool AddPreviewRebn(T_REBN_CS d, List<uint> keys) { return d != null && keys != null && keys.Count > 0; }
+
+        // review boundaries one by one (the review boundary table): the item's target is the node, point or curve
+        public int GetRebnKeyList(out uint[] keys) { return T("REBN").GetKeyList(out keys); }
+
+        public bool GetRebn(uint key, T_REBN_CS d, ref uint objK)
+        {
+            SetItem it = T("REBN").Peek(key);
+            if (it == null || !Items.GetData("REBN", key, d)) return false;
+            d.BsetK = it.SetK;
+            objK = it.TargetK;
+            return true;
+        }
+
+        /// <summary>Puts the review boundary on objK with the record's data, in the set d.BsetK (which must exist).</summary>
+        public bool ModifyRebn(uint key, uint objK, T_REBN_CS d)
+        {
+            SetItem it = T("REBN").Get(key);
+            if (it == null || d == null || !BsetTable.Exists(d.BsetK)) return false;
+            it.SetK = d.BsetK; it.TargetK = objK; it.Data = RecordCopy.Clone(d);
+            return T("REBN").Modify(key, it);
+        }
+
+        public bool DelRebn(uint key) { return T("REBN").Delete(key); }
         public bool AddVbud(List<uint> keys, T_VBUD_OPT_CS d, string bset) { return Add("VBUD", bset, keys, null, d); }
         public bool AddPreviewVbud(T_VBUD_OPT_CS d, List<uint> keys) { return d != null && keys != null && keys.Count > 0; }
         public bool AddSffl(List<uint> elems, List<int> sides, T_SFFL_CS d, string bset) { return Add("SFFL", bset, elems, sides, d); }
@@ -302,12 +325,12 @@ namespace GTS2D_adp
 
         public void SbdlWarning()
         {
-            MessageBox.Show("Define the slope boundary lines first.", DBAdapter.GetProductName(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(TM._LS("Define the slope boundary lines first.", "IDS_ADP_WARN_NO_SBDL"), DBAdapter.GetProductName(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         public void NotOnSlyrWarning()
         {
-            MessageBox.Show("The point is not on the slope layer line.", DBAdapter.GetProductName(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(TM._LS("The point is not on the slope layer line.", "IDS_ADP_WARN_NOT_ON_SLYR"), DBAdapter.GetProductName(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         // ---- counts per set (items, distinct nodes/elements) ---------------------------------------------

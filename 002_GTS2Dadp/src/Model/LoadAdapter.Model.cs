@@ -106,6 +106,17 @@ namespace GTS2D_adp
             return true;
         }
 
+        /// <summary>Deletes several load sets in one update; false when a key is not a load set.</summary>
+        public bool DelLset(uint[] keys)
+        {
+            if (keys == null) return false;
+            bool all = true;
+            DB.BeginUpdate();
+            try { foreach (uint k in keys) all &= DelLset(k); }
+            finally { DB.EndUpdate(); }
+            return all;
+        }
+
         public bool GetLset(uint key, T_LSET_CS lset) { return LsetTable.Get(key, lset); }
         public int GetLsetKeyList(out uint[] keys) { return LsetTable.GetKeyList(out keys); }
 
@@ -223,6 +234,39 @@ namespace GTS2D_adp
         public bool GetLbld(uint key, T_LBLD_CS d) { return LbldTable.Get(key, d); }
         public bool ModifyLbld(uint key, T_LBLD_CS d) { return LbldTable.Modify(key, d); }
         public bool DelLbld(uint key) { return LbldTable.Delete(key); }
+
+        /// <summary>Adds every beam load (each load set must exist, else nothing is added); keys gets the new keys in order.</summary>
+        public bool AddLbld(T_LBLD_CS[] data, ref uint[] keys)
+        {
+            if (data == null || data.Any(d => d == null || !LsetTable.Exists(d.LsetK))) return false;
+            uint[] added = new uint[data.Length];
+            DB.BeginUpdate();
+            try { for (int i = 0; i < data.Length; i++) added[i] = LbldTable.Add(data[i]); }
+            finally { DB.EndUpdate(); }
+            keys = added;
+            return true;
+        }
+
+        /// <summary>Modifies the beam loads pairwise (keys[i] gets data[i]); false, changing nothing, when a key is absent.</summary>
+        public bool ModifyLbld(uint[] keys, T_LBLD_CS[] data)
+        {
+            if (keys == null || data == null || keys.Length != data.Length) return false;
+            for (int i = 0; i < keys.Length; i++) if (data[i] == null || !LbldTable.Exists(keys[i])) return false;
+            DB.BeginUpdate();
+            try { for (int i = 0; i < keys.Length; i++) LbldTable.Modify(keys[i], data[i]); }
+            finally { DB.EndUpdate(); }
+            return true;
+        }
+
+        public bool DelLbld(uint[] keys)
+        {
+            if (keys == null) return false;
+            bool all = true;
+            DB.BeginUpdate();
+            try { foreach (uint k in keys) all &= LbldTable.Delete(k); }
+            finally { DB.EndUpdate(); }
+            return all;
+        }
         public int GetLbldKeyList(out uint[] keys) { return LbldTable.GetKeyList(out keys); }
         public int GetLbldKeyListOnElem(uint elemK, out uint[] keys) { keys = LbldTable.KeysWhere(l => l.ElemK == elemK); return keys.Length; }
 

@@ -759,6 +759,42 @@ namespace GTS2D_adp
         }
 
         /// <summary>
+        /// Boundary elements along the picked curves: every outer edge of the 2D mesh whose two nodes lie on
+        /// one of the curves (within a millionth of the model size) gets a viscous boundary element.
+        /// </summary>
+        public bool AddVBoundOnCurve(List<uint> curves, T_VBOUND_OPT opt)
+        {
+            if (opt == null || curves == null || curves.Count == 0) return false;
+            GeomAdapter g = DB.geomAdapter;
+            List<double[]> segs = new List<double[]>();
+            foreach (uint c in curves.Distinct())
+            {
+                T_CURV_CS cv = g.CurvTable.Peek(c);
+                if (cv == null) continue;
+                List<T_PONT_CS> p = cv.aPontK.Select(k => g.PontTable.Peek(k)).Where(q => q != null).ToList();
+                for (int i = 0; i + 1 < p.Count; i++) segs.Add(new[] { p[i].x, p[i].z, p[i + 1].x, p[i + 1].z });
+            }
+            uint[] elems = ElemTable.KeysWhere(e => e.nType <= T_ELEM_CS._D_ELEM_TYPE_2D);
+            if (segs.Count == 0 || elems.Length == 0) return false;
+            double size = Math.Max(1, segs.Max(q => Math.Max(Math.Abs(q[0]), Math.Max(Math.Abs(q[1]), Math.Max(Math.Abs(q[2]), Math.Abs(q[3]))))));
+            double tol = 1e-6 * size;
+            Func<uint, bool> onCurve = n =>
+            {
+                T_NODE_CS nd = NodeTable.Peek(n);
+                foreach (double[] q in segs)
+                {
+                    double dx = q[2] - q[0], dz = q[3] - q[1], l2 = dx * dx + dz * dz;
+                    double t = l2 > 0 ? Math.Max(0, Math.Min(1, ((nd.x - q[0]) * dx + (nd.z - q[1]) * dz) / l2)) : 0;
+                    double ex = q[0] + t * dx - nd.x, ez = q[1] + t * dz - nd.z;
+                    if (ex * ex + ez * ez <= tol * tol) return true;
+                }
+                return false;
+            };
+            string name = !string.IsNullOrEmpty(opt.strSideName) ? opt.strSideName : opt.strBaseName;
+            return MakeLineElems(OuterEdges(elems).Where(s => onCurve(s[0]) && onCurve(s[1])), T_ELEM_CS._D_ELEM_TYPE_1D_VBOUND, 0, name);
+        }
+
+        /// <summary>
         /// Surface springs on element sides: a point spring (0D) on each node of the sides. The values
         /// of the spring are the structural property's; the call carries them for the property dialog.
         /// </summary>
@@ -999,8 +1035,33 @@ namespace GTS2D_adp
         public bool GetBank(T_BANK_CS bank) { return BankTable.Get(1, bank); }
         public bool AddPreviewBank(T_BANK_CS bank) { _preview = bank != null; return _preview; }
 
-        /// <summary>Z of the slope layer line at X: needs the curves' shape, which the geometry does not hold.</summary>
-        public bool GetZOnSlyr(List<uint> curves, double x, ref double z) { return false; }
+        /// <summary>
+        /// Z of the ground lines (curves) at X: the curves' point chains are interpolated linearly; where
+        /// several lines pass over X the highest is the ground surface. False when no line spans X.
+        /// </summary>
+        public bool GetZOnSlyr(List<uint> curves, double x, ref double z)
+        {
+            if (curves == null) return false;
+            GeomAdapter g = DB.geomAdapter;
+            bool found = false;
+            double best = double.MinValue;
+            foreach (uint c in curves.Distinct())
+            {
+                T_CURV_CS cv = g.CurvTable.Peek(c);
+                if (cv == null) continue;
+                List<T_PONT_CS> p = cv.aPontK.Select(k => g.PontTable.Peek(k)).Where(q => q != null).ToList();
+                for (int i = 0; i + 1 < p.Count; i++)
+                {
+                    double x0 = p[i].x, x1 = p[i + 1].x;
+                    if (x < Math.Min(x0, x1) || x > Math.Max(x0, x1)) continue;
+                    double zz = x1 == x0 ? Math.Max(p[i].z, p[i + 1].z) : p[i].z + (x - x0) / (x1 - x0) * (p[i + 1].z - p[i].z);
+                    if (zz > best) best = zz;
+                    found = true;
+                }
+            }
+            if (found) z = best;
+            return found;
+        }
 
         /// <summary>
         /// Regions of the slope from boundary, water and ground lines: the generator is not rebuilt; the

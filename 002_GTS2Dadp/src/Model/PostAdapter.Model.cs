@@ -102,6 +102,7 @@ namespace GTS2D_adp
                 }
             }
             finally { DB.EndUpdate(); }
+            if (ResultTable.Count > 0) DB.mainAdapter.PostEnabled = true;
             return ok;
         }
 
@@ -164,7 +165,7 @@ namespace GTS2D_adp
                 double settle = -v[1];
                 if (double.IsNaN(first)) first = settle;
                 T_CN1D_RESULT_CS row = new T_CN1D_RESULT_CS();
-                row.time = s.Time; row.totSettle = settle; row.totResSettle = settle - first; row.totCsol = settle == 0 ? 0 : 100.0;
+                row.time = (int)Math.Round(s.Time); row.totSettle = settle; row.totResSettle = settle - first; row.totCsol = settle == 0 ? 0 : 100.0;
                 rows.Add(row);
             }
             double last = rows.Count == 0 ? 0 : rows[rows.Count - 1].totSettle;
@@ -227,7 +228,12 @@ namespace GTS2D_adp
     {
         internal readonly KeyedTable<FtgaEntry> FtgaTable = new KeyedTable<FtgaEntry>(e => e.strName);
         internal readonly KeyedTable<T_SPLC_CS> SplcTable = new KeyedTable<T_SPLC_CS>();
-        internal readonly KeyedTable<ThlcEntry> ThlcTable = new KeyedTable<ThlcEntry>(e => e.Data.strName);
+        internal readonly KeyedTable<T_THLC_CS> ThlcTable = new KeyedTable<T_THLC_CS>();
+        internal readonly KeyedTable<T_SPFC_CS> SpfcTable = new KeyedTable<T_SPFC_CS>();
+        internal readonly KeyedTable<T_THFC_CS> ThfcTable = new KeyedTable<T_THFC_CS>();
+        internal readonly KeyedTable<T_THRF_CS> ThrfTable = new KeyedTable<T_THRF_CS>();
+        /// <summary>Dynamic nodal loads: one item per node, in the set of its time-history load case (ThlcK).</summary>
+        internal readonly SetItemStore Dnld = new SetItemStore();
 
         public bool GetFtga(uint key, ref string name, T_FTGA_CS d)
         {
@@ -242,12 +248,109 @@ namespace GTS2D_adp
         public bool GetSplc(uint key, T_SPLC_CS d) { return SplcTable.Get(key, d); }
         public int GetSplcKeyList(out uint[] keys) { return SplcTable.GetKeyList(out keys); }
 
-        public bool GetThlc(uint key, T_THLC_CS d)
+        public bool GetThlc(uint key, T_THLC_CS d) { return ThlcTable.Get(key, d); }
+
+        // Add…(…, ref key) give the new key; names are unique within each table.
+        static bool NameFree<T>(KeyedTable<T> t, string name, uint self) where T : class, new()
         {
-            ThlcEntry e = ThlcTable.Peek(key);
-            if (e == null || d == null) return false;
-            RecordCopy.CopyInto(e.Data, d);
+            if (string.IsNullOrEmpty(name)) return false;
+            uint o = t.FindKey(name);
+            return o == 0 || o == self;
+        }
+
+        public bool AddFtga(string name, T_FTGA_CS d, ref uint key)
+        {
+            if (d == null || !NameFree(FtgaTable, name, 0)) return false;
+            key = FtgaTable.Add(new FtgaEntry { strName = name, Data = d });
+            return key != 0;
+        }
+
+        public bool ModifyFtga(uint key, string name, T_FTGA_CS d)
+        {
+            if (d == null || !FtgaTable.Exists(key) || !NameFree(FtgaTable, name, key)) return false;
+            return FtgaTable.Modify(key, new FtgaEntry { strName = name, Data = d });
+        }
+
+        public bool DelFtga(uint key) { return FtgaTable.Delete(key); }
+
+        public bool AddSplc(T_SPLC_CS d, ref uint key)
+        {
+            if (d == null || !NameFree(SplcTable, d.strName, 0)) return false;
+            key = SplcTable.Add(d);
+            return key != 0;
+        }
+
+        public bool ModifySplc(uint key, T_SPLC_CS d) { return d != null && NameFree(SplcTable, d.strName, key) && SplcTable.Modify(key, d); }
+        public bool DelSplc(uint key) { return SplcTable.Delete(key); }
+
+        // named records: Add… gives the new key, Modify… keeps names unique
+        static bool AddNamed<T>(KeyedTable<T> t, T d, string name, ref uint key) where T : class, new()
+        {
+            if (d == null || !NameFree(t, name, 0)) return false;
+            key = t.Add(d);
+            return key != 0;
+        }
+
+        static bool ModifyNamed<T>(KeyedTable<T> t, uint key, T d, string name) where T : class, new()
+        {
+            return d != null && NameFree(t, name, key) && t.Modify(key, d);
+        }
+
+        /// <summary>Adds a time-history load case (its nAnalType: D_ANLD_LC_TYPE, 0 = every type).</summary>
+        public bool AddThlc(T_THLC_CS d, ref uint key) { return AddNamed(ThlcTable, d, d == null ? null : d.strName, ref key); }
+        public bool ModifyThlc(uint key, T_THLC_CS d) { return ModifyNamed(ThlcTable, key, d, d == null ? null : d.strName); }
+
+        /// <summary>Deletes the load case and the dynamic nodal loads and ground accelerations put in it.</summary>
+        public bool DelThlc(uint key)
+        {
+            if (!ThlcTable.Exists(key)) return false;
+            DB.BeginUpdate();
+            try
+            {
+                Dnld.DeleteSet(key);
+                foreach (uint k in FtgaTable.KeysWhere(e => e.Data.ThlcK == key)) FtgaTable.Delete(k);
+                ThlcTable.Delete(key);
+            }
+            finally { DB.EndUpdate(); }
             return true;
+        }
+
+        // response spectrum functions (period, value) and time-history functions (time, value)
+        public int GetSpfcKeyList(out uint[] keys) { return SpfcTable.GetKeyList(out keys); }
+        public bool GetSpfc(uint key, T_SPFC_CS d) { return SpfcTable.Get(key, d); }
+        public bool AddSpfc(T_SPFC_CS d, ref uint key) { return d != null && d.aPeriod.Count == d.aValue.Count && AddNamed(SpfcTable, d, d.strName, ref key); }
+        public bool ModifySpfc(uint key, T_SPFC_CS d) { return d != null && d.aPeriod.Count == d.aValue.Count && ModifyNamed(SpfcTable, key, d, d.strName); }
+
+        /// <summary>Deletes the spectrum function unless a response spectrum load case uses it.</summary>
+        public bool DelSpfc(uint key) { return SplcTable.CountWhere(c => c.SpfcK == key) == 0 && SpfcTable.Delete(key); }
+
+        public int GetThfcKeyList(out uint[] keys) { return ThfcTable.GetKeyList(out keys); }
+        public bool GetThfc(uint key, T_THFC_CS d) { return ThfcTable.Get(key, d); }
+        public bool AddThfc(T_THFC_CS d, ref uint key) { return d != null && d.aTime.Count == d.aValue.Count && AddNamed(ThfcTable, d, d.strName, ref key); }
+        public bool ModifyThfc(uint key, T_THFC_CS d) { return d != null && d.aTime.Count == d.aValue.Count && ModifyNamed(ThfcTable, key, d, d.strName); }
+
+        /// <summary>Deletes the time-history function unless a ground acceleration or a dynamic nodal load uses it.</summary>
+        public bool DelThfc(uint key)
+        {
+            if (FtgaTable.CountWhere(e => e.Data.FuncXK == key || e.Data.FuncZK == key) > 0) return false;
+            if (Dnld.Kind("DNLD").CountWhere(i => ((T_DNLD_CS)i.Data).FuncK == key) > 0) return false;
+            return ThfcTable.Delete(key);
+        }
+
+        // time-history result functions (a result component at a node)
+        public int GetThrfKeyList(out uint[] keys) { return ThrfTable.GetKeyList(out keys); }
+        public bool GetThrf(uint key, T_THRF_CS d) { return ThrfTable.Get(key, d); }
+        public bool AddThrf(T_THRF_CS d, ref uint key) { return AddNamed(ThrfTable, d, d == null ? null : d.strName, ref key); }
+        public bool ModifyThrf(uint key, T_THRF_CS d) { return ModifyNamed(ThrfTable, key, d, d == null ? null : d.strName); }
+        public bool DelThrf(uint key) { return ThrfTable.Delete(key); }
+
+        /// <summary>Puts the dynamic nodal load on each node (replacing the node's load in the same load case).</summary>
+        public bool AddDnld(List<uint> nodes, T_DNLD_CS d)
+        {
+            if (d == null || nodes == null || nodes.Count == 0 || !ThlcTable.Exists(d.ThlcK) || !ThfcTable.Exists(d.FuncK)) return false;
+            List<uint> valid = nodes.Distinct().Where(DB.meshAdapter.NodeTable.Exists).ToList();
+            if (valid.Count == 0) return false;
+            return Dnld.Add("DNLD", 0, d.ThlcK, valid, null, RecordCopy.Clone(d)).Count > 0;
         }
 
         /// <summary>Time-history load cases usable by an analysis type (D_ANAL_TYPE; those made for no type suit all).</summary>
@@ -259,18 +362,20 @@ namespace GTS2D_adp
     }
 
     public class FtgaEntry { public string strName = string.Empty; public T_FTGA_CS Data = new T_FTGA_CS(); }
-    public class ThlcEntry { public int nAnalType; public T_THLC_CS Data = new T_THLC_CS(); }
 
     /// <summary>Foundation items (piles and other foundation elements).</summary>
     public partial class FdnAdapter
     {
         internal readonly KeyedTable<T_FDNI_CS> FdniTable = new KeyedTable<T_FDNI_CS>();
-        public const uint FdniTypePile = 1;
+        public const uint FdniTypePile = (uint)FDNI_TYPE.PILE;
 
         public bool GetFdni(uint key, T_FDNI_CS d) { return FdniTable.Get(key, d); }
         public int GetFdniKeyListByFdniType(int type, out uint[] keys) { keys = FdniTable.KeysWhere(f => f.nType == (uint)type); return keys.Length; }
         public int GetFdniKeyListOnlyPile(out uint[] keys) { keys = FdniTable.KeysWhere(f => f.nType == FdniTypePile); return keys.Length; }
     }
+
+    /// <summary>Kinds of foundation items (T_FDNI_CS.nType): piles, and pile-supported foundation slabs.</summary>
+    public enum FDNI_TYPE { PILE = 1, PLSF = 2 }
 
     /// <summary>Design settings of the consolidation report: the design options and the report contents.</summary>
     public partial class DgnAdapter

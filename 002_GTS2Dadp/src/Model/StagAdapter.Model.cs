@@ -394,6 +394,20 @@ namespace GTS2D_adp
 
         public bool GetEout(uint key, T_EOUT_CS d) { return EoutTable.Get(key, d); }
         public int GetEoutKeyList(out uint[] keys) { return EoutTable.GetKeyList(out keys); }
+        // output sets: names unique, Add… gives the new key
+        static bool OutName<T>(KeyedTable<T> t, string name, uint self) where T : class, new()
+        {
+            if (string.IsNullOrEmpty(name)) return false;
+            uint o = t.FindKey(name);
+            return o == 0 || o == self;
+        }
+
+        public bool AddEout(T_EOUT_CS d, ref uint key) { if (d == null || !OutName(EoutTable, d.strName, 0)) return false; key = EoutTable.Add(d); return key != 0; }
+        public bool ModifyEout(uint key, T_EOUT_CS d) { return d != null && OutName(EoutTable, d.strName, key) && EoutTable.Modify(key, d); }
+        public bool DelEout(uint key) { return EoutTable.Delete(key); }
+        public bool AddNout(T_NOUT_CS d, ref uint key) { if (d == null || !OutName(NoutTable, d.strName, 0)) return false; key = NoutTable.Add(d); return key != 0; }
+        public bool ModifyNout(uint key, T_NOUT_CS d) { return d != null && OutName(NoutTable, d.strName, key) && NoutTable.Modify(key, d); }
+        public bool DelNout(uint key) { return NoutTable.Delete(key); }
         public bool GetNout(uint key, T_NOUT_CS d) { return NoutTable.Get(key, d); }
         public int GetNoutKeyList(out uint[] keys) { return NoutTable.GetKeyList(out keys); }
 

@@ -11,9 +11,12 @@ namespace gdbAdapter
 	{
 		public static string Of(Type enumType, long code)
 		{
+			// A value may stand under several spellings (later members alias earlier ones): the first
+			// declared name is the value's own.
 			object v = Enum.ToObject(enumType, code);
-			if (!Enum.IsDefined(enumType, v)) return string.Empty;
-			return Enum.GetName(enumType, v).TrimStart('_').Replace('_', ' ');
+			foreach (System.Reflection.FieldInfo f in enumType.GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
+				if (f.GetValue(null).Equals(v)) return f.Name.TrimStart('_').Replace('_', ' ');
+			return string.Empty;
 		}
 	}
 

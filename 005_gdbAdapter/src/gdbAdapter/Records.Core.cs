@@ -14,6 +14,8 @@ namespace gdbAdapter
         public bool bRedraw;
         /// <summary>D_LABELINFO category (mesh, load set, boundary set, ...); 0 = not given.</summary>
         public int nCategory;
+        /// <summary>The label's check (shown) state, as the stage dialogs write it: the same as bShow.</summary>
+        public bool bCheck { get { return bShow; } set { bShow = value; } }
 
         public T_LABELINFO_CS() { Initialize(); }
         public void Initialize() { nType = 0; nCmd = 0; nKey = 0; bShow = false; bRedraw = false; nCategory = 0; }

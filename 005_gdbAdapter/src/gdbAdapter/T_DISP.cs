@@ -9,7 +9,7 @@ namespace gdbAdapter
 	public partial class T_DISP_FONT_CS
 	{
 		public uint FontColor;
-		public uint nFontSize;
+		public int nFontSize;
 		public string strFontName;
 
 		public T_DISP_FONT_CS() { Initialize(); }
@@ -42,15 +42,15 @@ namespace gdbAdapter
 	{
 		public bool bAntiAliasing;
 		public int nDisplayMode;
-		public uint nLineThickness;
-		public uint nSeedSize;
-		public Color RubberBandColor;
-		public Color SeedColor;
+		public int nLineThickness;
+		public int nSeedSize;
+		public uint RubberBandColor;
+		public uint SeedColor;
 		public uint SeedSelectedColor;
-		public Color SelectedCurveColor;
-		public Color SelectedMeshColor;
-		public Color SelectedPointColor;
-		public Color SelectedSurfaceColor;
+		public uint SelectedCurveColor;
+		public uint SelectedMeshColor;
+		public uint SelectedPointColor;
+		public uint SelectedSurfaceColor;
 
 		public T_DISP_GENERAL_GEOMDISP_CS() { Initialize(); }
 
@@ -60,26 +60,26 @@ namespace gdbAdapter
 			nDisplayMode = 0;
 			nLineThickness = 0;
 			nSeedSize = 0;
-			RubberBandColor = Color.Empty;
-			SeedColor = Color.Empty;
+			RubberBandColor = 0;
+			SeedColor = 0;
 			SeedSelectedColor = 0;
-			SelectedCurveColor = Color.Empty;
-			SelectedMeshColor = Color.Empty;
-			SelectedPointColor = Color.Empty;
-			SelectedSurfaceColor = Color.Empty;
+			SelectedCurveColor = 0;
+			SelectedMeshColor = 0;
+			SelectedPointColor = 0;
+			SelectedSurfaceColor = 0;
 		}
 	}
 
 	public partial class T_DISP_GENERAL_NODEDISP_CS
 	{
-		public Color NodeColor;
+		public uint NodeColor;
 		public T_DISP_FONT_CS NodeIDFont;
 
 		public T_DISP_GENERAL_NODEDISP_CS() { Initialize(); }
 
 		public void Initialize()
 		{
-			NodeColor = Color.Empty;
+			NodeColor = 0;
 			NodeIDFont = new T_DISP_FONT_CS();
 		}
 	}
@@ -154,8 +154,8 @@ namespace gdbAdapter
 
 	public partial class T_DISP_GENERAL_VIEWDISP_CS
 	{
-		public Color BackgroundColor1;
-		public Color BackgroundColor2;
+		public uint BackgroundColor1;
+		public uint BackgroundColor2;
 		public bool bBackgroundGradation;
 		public bool bDispalyGlobalAxis;
 		public bool bDispalyRuler;
@@ -167,8 +167,8 @@ namespace gdbAdapter
 
 		public void Initialize()
 		{
-			BackgroundColor1 = Color.Empty;
-			BackgroundColor2 = Color.Empty;
+			BackgroundColor1 = 0;
+			BackgroundColor2 = 0;
 			bBackgroundGradation = false;
 			bDispalyGlobalAxis = false;
 			bDispalyRuler = false;
@@ -195,6 +195,7 @@ namespace gdbAdapter
 			bShowSettleLine = false;
 			bValueDisplay = false;
 			nSymbolSize = 0;
+			SymbolColor = new uint[3];
 			ValueFont = new T_DISP_FONT_CS();
 		}
 	}

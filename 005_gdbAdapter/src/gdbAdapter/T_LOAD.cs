@@ -511,8 +511,8 @@ namespace gdbAdapter
 		public bool _bGenerateHighOrderElement;
 		public bool _bReisterEachSetIndpendently;
 		public double _dblRFac;
-		public double _nMesher;
-		public double _nMeshType;
+		public int _nMesher;
+		public int _nMeshType;
 
 		public T_MESH_ADV_OPT() { Initialize(); }
 

@@ -8,7 +8,7 @@ namespace gdbAdapter
 
 	public partial class T_CMBL_CS
 	{
-		public List<int> dFactor;
+		public double[] dFactor;
 		public string strDesc;
 		public string strName;
 
@@ -16,7 +16,7 @@ namespace gdbAdapter
 
 		public void Initialize()
 		{
-			dFactor = new List<int>();
+			dFactor = new double[(int)D_LSET_TYPE._NUM];
 			strDesc = string.Empty;
 			strName = string.Empty;
 		}

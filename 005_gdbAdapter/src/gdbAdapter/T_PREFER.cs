@@ -30,7 +30,7 @@ namespace gdbAdapter
 
 	public partial class T_PREFER_FONT_CS
 	{
-		public Color FontColor;
+		public uint FontColor;
 		public uint nEffect;
 		public uint nFontSize;
 		public string strFontName;
@@ -39,7 +39,7 @@ namespace gdbAdapter
 
 		public void Initialize()
 		{
-			FontColor = Color.Empty;
+			FontColor = 0;
 			nEffect = 0;
 			nFontSize = 0;
 			strFontName = string.Empty;
@@ -49,8 +49,8 @@ namespace gdbAdapter
 	public partial class T_PREFER_REPORT_CS
 	{
 		public bool bRepeatAtTop;
-		public Color CellShadingColor;
-		public Color HeaderShadingColor;
+		public uint CellShadingColor;
+		public uint HeaderShadingColor;
 		public T_PREFER_FONT_CS ImageCaption;
 		public T_PREFER_FONT_CS TableCell;
 		public T_PREFER_FONT_CS TableHeader;
@@ -64,8 +64,8 @@ namespace gdbAdapter
 		public void Initialize()
 		{
 			bRepeatAtTop = false;
-			CellShadingColor = Color.Empty;
-			HeaderShadingColor = Color.Empty;
+			CellShadingColor = 0;
+			HeaderShadingColor = 0;
 			ImageCaption = new T_PREFER_FONT_CS();
 			TableCell = new T_PREFER_FONT_CS();
 			TableHeader = new T_PREFER_FONT_CS();

@@ -60,8 +60,8 @@ namespace gdbAdapter
 
 	public partial class T_CN1D_RESULT_CS
 	{
-		public System.Data.DataRow name;
-		public double time;
+		public string name;
+		public int time;
 		public double totCsol;
 		public double totResSettle;
 		public double totSettle;
@@ -70,6 +70,7 @@ namespace gdbAdapter
 
 		public void Initialize()
 		{
+			name = string.Empty;
 			time = 0;
 			totCsol = 0;
 			totResSettle = 0;
@@ -199,14 +200,16 @@ namespace gdbAdapter
 
 	public partial class T_DCON_CS
 	{
-		public List<bool> bReptOutput;
+		// One switch per part of the consolidation report (design, weak-ground design, settlement and
+		// compaction by time, strength); every part is printed until the user turns it off.
+		public bool[] bReptOutput;
 		public T_DCON_REPT_CS Rept;
 
 		public T_DCON_CS() { Initialize(); }
 
 		public void Initialize()
 		{
-			bReptOutput = new List<bool>();
+			bReptOutput = new bool[] { true, true, true, true, true };
 			Rept = new T_DCON_REPT_CS();
 		}
 	}

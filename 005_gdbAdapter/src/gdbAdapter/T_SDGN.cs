@@ -204,7 +204,7 @@ namespace gdbAdapter
 
 		public void Initialize()
 		{
-			aW = new List<double>();
+			aW = new List<double>(new double[8]);
 			bSubW = false;
 			dInertia_H1 = 0;
 			dInertia_HE1 = 0;

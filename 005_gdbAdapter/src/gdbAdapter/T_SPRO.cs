@@ -155,7 +155,7 @@ namespace gdbAdapter
 			dIx = 0;
 			dIz = 0;
 			dRz = 0;
-			dSize = new List<double>();
+			dSize = new List<double>(new double[10]);
 			dZz = 0;
 		}
 	}
@@ -247,19 +247,21 @@ namespace gdbAdapter
 			dE1I = 0;
 			dE2I = 0;
 			dForceInit = 0;
+			// M-N table of the non-linear beam: up to 24 points (nMN of them used), kept full length.
+			dM = new double[24];
 			dMp0 = 0;
 			dMp1 = 0;
 			dMpM = 0;
 			dMpP = 0;
 			dMPStressM = 0;
 			dMPStressP = 0;
-			dMy = new List<double>();
+			dMy = new List<double>(new double[24]);
 			dMy0 = 0;
 			dMy1 = 0;
 			dMyM = 0;
 			dMyP = 0;
-			dN = new List<double>();
-			dNy = new List<double>();
+			dN = new List<double>(new double[24]);
+			dNy = new List<double>(new double[24]);
 			dPoi = 0;
 			dRnc = 0;
 			dRnt = 0;
@@ -543,7 +545,7 @@ namespace gdbAdapter
 		{
 			dElasticity = 0;
 			dPoissonRatio = 0;
-			dSize = new List<double>();
+			dSize = new List<double>(new double[10]);
 			dThermalCoeff = 0;
 			dWeightDensity = 0;
 		}

@@ -89,12 +89,18 @@ namespace gdbAdapter
 	public partial class T_EOUT_CS
 	{
 		public string strName;
+		public List<uint> aElemK;
+		public uint nElemType;
+		public uint nType;
 
 		public T_EOUT_CS() { Initialize(); }
 
 		public void Initialize()
 		{
 			strName = string.Empty;
+			aElemK = new List<uint>();
+			nElemType = 0;
+			nType = 0;
 		}
 	}
 
@@ -112,13 +118,29 @@ namespace gdbAdapter
 		}
 	}
 
+	// Ground acceleration: the X and Z time-history functions with their scales, the arrival time,
+	// and the time-history load case (0 for the dynamic module) and analysis (0 dynamic, else METHOD_TYPE).
 	public partial class T_FTGA_CS
 	{
+		public int nAnalType;
+		public uint ThlcK;
+		public uint FuncXK;
+		public double dScaleX;
+		public uint FuncZK;
+		public double dScaleZ;
+		public double dArrivalTime;
 
 		public T_FTGA_CS() { Initialize(); }
 
 		public void Initialize()
 		{
+			nAnalType = 0;
+			ThlcK = 0;
+			FuncXK = 0;
+			dScaleX = 1.0;
+			FuncZK = 0;
+			dScaleZ = 1.0;
+			dArrivalTime = 0;
 		}
 	}
 
@@ -159,12 +181,18 @@ namespace gdbAdapter
 	public partial class T_NOUT_CS
 	{
 		public string strName;
+		public List<uint> aNodeK;
+		public uint nType;
+		public uint nComp;
 
 		public T_NOUT_CS() { Initialize(); }
 
 		public void Initialize()
 		{
 			strName = string.Empty;
+			aNodeK = new List<uint>();
+			nType = 0;
+			nComp = 0;
 		}
 	}
 
@@ -304,15 +332,26 @@ namespace gdbAdapter
 		}
 	}
 
+	// Response spectrum load case: spectrum function, direction, scale and modal combination.
 	public partial class T_SPLC_CS
 	{
 		public string strName;
+		public string strDesc;
+		public uint SpfcK;
+		public int nDir;
+		public double dScale;
+		public int nModeComb;
 
 		public T_SPLC_CS() { Initialize(); }
 
 		public void Initialize()
 		{
 			strName = string.Empty;
+			strDesc = string.Empty;
+			SpfcK = 0;
+			nDir = 0;
+			dScale = 1.0;
+			nModeComb = 0;
 		}
 	}
 
@@ -335,7 +374,7 @@ namespace gdbAdapter
 		public int nNumStep;
 		public int nSaveStep;
 		public uint nType;
-		public int PaftK;
+		public uint PaftK;
 		public string strName;
 		public uint WlfcK;
 
@@ -466,15 +505,114 @@ namespace gdbAdapter
 		}
 	}
 
+	// Time-history load case: analysis (0 dynamic, else METHOD_TYPE), end time, increment, output step.
 	public partial class T_THLC_CS
 	{
 		public string strName;
+		public string strDesc;
+		public int nAnalType;
+		public double dEndTime;
+		public double dTimeInc;
+		public int nOutStep;
 
 		public T_THLC_CS() { Initialize(); }
 
 		public void Initialize()
 		{
 			strName = string.Empty;
+			strDesc = string.Empty;
+			nAnalType = 0;
+			dEndTime = 0;
+			dTimeInc = 0;
+			nOutStep = 1;
+		}
+	}
+
+	// Time-history function: time and value columns, the value kind and a scale.
+	public partial class T_THFC_CS
+	{
+		public string strName;
+		public string strDesc;
+		public int nAnalType;
+		public int nValueType;
+		public double dScale;
+		public List<double> aTime;
+		public List<double> aValue;
+
+		public T_THFC_CS() { Initialize(); }
+
+		public void Initialize()
+		{
+			strName = string.Empty;
+			strDesc = string.Empty;
+			nAnalType = 0;
+			nValueType = 0;
+			dScale = 1.0;
+			aTime = new List<double>();
+			aValue = new List<double>();
+		}
+	}
+
+	// Response spectrum function: period and value columns, scale and design code (-1 none).
+	public partial class T_SPFC_CS
+	{
+		public string strName;
+		public string strDesc;
+		public int nSpdb;
+		public double dScale;
+		public List<double> aPeriod;
+		public List<double> aValue;
+
+		public T_SPFC_CS() { Initialize(); }
+
+		public void Initialize()
+		{
+			strName = string.Empty;
+			strDesc = string.Empty;
+			nSpdb = -1;
+			dScale = 1.0;
+			aPeriod = new List<double>();
+			aValue = new List<double>();
+		}
+	}
+
+	// Time-history result function: node and result kind/component.
+	public partial class T_THRF_CS
+	{
+		public string strName;
+		public uint NodeK;
+		public uint nType;
+		public uint nComp;
+
+		public T_THRF_CS() { Initialize(); }
+
+		public void Initialize()
+		{
+			strName = string.Empty;
+			NodeK = 0;
+			nType = 0;
+			nComp = 0;
+		}
+	}
+
+	// Dynamic nodal load: time-history load case, function, direction, scale and arrival time.
+	public partial class T_DNLD_CS
+	{
+		public uint ThlcK;
+		public uint FuncK;
+		public int nDir;
+		public double dScale;
+		public double dArrivalTime;
+
+		public T_DNLD_CS() { Initialize(); }
+
+		public void Initialize()
+		{
+			ThlcK = 0;
+			FuncK = 0;
+			nDir = 0;
+			dScale = 1.0;
+			dArrivalTime = 0;
 		}
 	}
 

@@ -17,7 +17,7 @@ namespace MAF.UI.Forms.Chart
         public ChartSeries this[int index] { get { return _chart.Series[index]; } }
         public ChartAxis GetPrimaryXAxis() { return _chart.PrimaryXAxis; }
         public ChartAxis GetPrimaryYAxis() { return _chart.PrimaryYAxis; }
-        public ChartAxisCollection GetAxes() { return _chart.Axes; }
+        public ChartAxesCollection GetAxes() { return _chart.Axes; }
 
         // ---- look and behaviour ----
         public void SetChartTitleName(string title) { _chart.ChartTitleName = title; _chart.Title.Visible = !string.IsNullOrEmpty(title); }
@@ -29,15 +29,12 @@ namespace MAF.UI.Forms.Chart
         }
         public void SetLegendPosition(MAFChartDock dock)
         {
-            if (dock == MAFChartDock.Outside) { _chart.LegendsPlacement = ChartPlacement.Outside; return; }
             _chart.LegendsPlacement = ChartPlacement.Outside;
-            _chart.LegendPosition = dock == MAFChartDock.Top ? ChartDock.Top : dock == MAFChartDock.Left ? ChartDock.Left : dock == MAFChartDock.Right ? ChartDock.Right : ChartDock.Bottom;
+            if (dock == MAFChartDock.Outside) return;
+            _chart.Legend.Position = dock == MAFChartDock.Top ? ChartDock.Top : dock == MAFChartDock.Left ? ChartDock.Left : dock == MAFChartDock.Right ? ChartDock.Right : ChartDock.Bottom;
         }
-        public void SetLegendRepresentationType(MAFChartLegendRepresentationType type)
-        {
-            _chart.Legend.RepresentationType = type == MAFChartLegendRepresentationType.Line ? ChartLegendRepresentationType.Line
-                : type == MAFChartLegendRepresentationType.None ? ChartLegendRepresentationType.None : ChartLegendRepresentationType.Rectangle;
-        }
+        /// <summary>The legend shows a line sample per series, or none.</summary>
+        public void SetLegendRepresentationType(MAFChartLegendRepresentationType type) { _chart.Legend.ShowSymbol = type != MAFChartLegendRepresentationType.None; }
         public void SetLegendRepresentationSize(Size size) { _chart.Legend.ItemsSize = size; }
         public void SetShowSymbol(bool show) { _showSymbol = show; foreach (ChartSeries s in _chart.Series) ApplySymbol(s); }
         public void SetEnableToolbar(bool enable) { _chart.ShowToolbar = enable; }

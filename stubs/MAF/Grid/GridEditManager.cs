@@ -10,17 +10,6 @@ namespace MAF.UI.Forms.Grid
     {
         public GridEditManager(MIDASGridComponent grid) : base(grid) { }
 
-        /// <summary>Empties the grid: no rows, no columns, no styles.</summary>
-        public void ClearGrid()
-        {
-            GridModel m = _grid.Model;
-            _rangeStyles.Clear();
-            _colFormats.Clear();
-            m.CoveredRanges.Clear();
-            m.RowCount = 0;
-            m.ColCount = 0;
-        }
-
         /// <summary>Builds the grid the parameter describes.</summary>
         public void SetImportGridParam(GridParam param)
         {

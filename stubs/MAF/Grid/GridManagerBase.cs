@@ -158,6 +158,25 @@ namespace MAF.UI.Forms.Grid
         public void EnableEdit(bool enable) { _grid.Model.ReadOnly = !enable; _grid.Refresh(); }
 
         // ---- read-only ----
+        /// <summary>Empties the grid: no rows, no columns, no styles.</summary>
+        public virtual void ClearGrid()
+        {
+            GridModel m = _grid.Model;
+            _rangeStyles.Clear();
+            _colFormats.Clear();
+            m.CoveredRanges.Clear();
+            m.RowCount = 0;
+            m.ColCount = 0;
+        }
+        /// <summary>Drops the typing in the current cell; the cell keeps its stored value.</summary>
+        public void CancelCurrentEdit() { _grid.CurrentCell.CancelEdit(); }
+        // Whether rows selected by their headers may be deleted, and whether the clipboard may be pasted in.
+        protected bool _allowDeleteOnHeader = true, _allowPaste = true;
+        public void AllowDeleteOnHeader(bool allow) { _allowDeleteOnHeader = allow; }
+        public void AllowClipboardPaste(bool allow) { _allowPaste = allow; }
+        internal bool PasteAllowed { get { return _allowPaste; } }
+        /// <summary>The whole grid read-only (or editable again).</summary>
+        public void SetReadOnly(bool readOnly) { _grid.Model.ReadOnly = readOnly; _grid.Refresh(); }
         public void SetReadOnly(int row, bool readOnly)
         {
             for (int c = _colHeaderCount; c < ColTotal(_grid.Model); c++) SetReadOnly(row, c, readOnly);
@@ -204,7 +223,7 @@ namespace MAF.UI.Forms.Grid
         internal static string DisplayText(GridStyleInfo s)
         {
             object v = s.CellValue;
-            if (v != null && v != DBNull.Value && (s.DataSource != null || !string.IsNullOrEmpty(s.ChoiceList)))
+            if (v != null && v != DBNull.Value && (s.DataSource != null || (s.ChoiceList != null && s.ChoiceList.Count > 0)))
                 foreach (KeyValuePair<string, object> kv in s.GetChoices())
                     if (Equals(kv.Value, v) || string.Equals(Convert.ToString(kv.Value, CultureInfo.InvariantCulture), Convert.ToString(v, CultureInfo.InvariantCulture)))
                         return kv.Key;

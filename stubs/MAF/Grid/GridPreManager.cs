@@ -34,9 +34,9 @@ namespace MAF.UI.Forms.Grid
         private DataRow _newRow;                  // the record being typed into the append row
         private readonly Dictionary<string, GridStyleInfo> _colStyles = new Dictionary<string, GridStyleInfo>();
         private int _orderCol = -1, _orderCol2 = -1;
-        private bool _sortAfterChange, _allowDeleteOnHeader = true, _allowPaste = true, _syncing, _locked;
+        private bool _sortAfterChange, _syncing, _locked;
 
-        public GridPreManager(MIDASGridComponent grid) : base(grid) { }
+        public GridPreManager(MIDASGridComponent grid) : base(grid) { _binder = new PreDataBinder(this); }
 
         // ---- the table ----
         public DataTable GetDataTable() { return _table; }
@@ -162,6 +162,45 @@ namespace MAF.UI.Forms.Grid
             return s;
         }
 
+        // ---- the binder: columns by name, the pending edit and the order, as a Syncfusion binder ----
+        private readonly PreDataBinder _binder;
+        public GridModelDataBinder GetDataBinder() { return _binder; }
+        private sealed class PreDataBinder : GridModelDataBinder
+        {
+            private readonly GridPreManager _m;
+            internal PreDataBinder(GridPreManager m) : base(m._grid.Model, false) { _m = m; }
+            public override int NameToColIndex(string name) { return _m.ColNameToColIndex(name); }
+            // A column's style is the manager's style for that column, laid over its cells at each refresh.
+            protected override GridStyleInfo ColumnStyleInfo(string mappingName) { return _m.GetInternalColumnStyleInfo(mappingName); }
+            public override bool IsEditing { get { return _m._newRow != null || _m._grid.CurrentCell.IsEditing; } }
+            public override void CancelEdit()
+            {
+                _m._grid.CurrentCell.CancelEdit();
+                _m._newRow = null;
+                _m.Sync();
+            }
+            public override void Sort(int colIndex, System.ComponentModel.ListSortDirection direction)
+            {
+                // the column index counts from the first data column when it lies before it
+                int col = colIndex < _m._colHeaderCount ? colIndex + _m._colHeaderCount : colIndex;
+                _m.SortBy(col, -1);
+                if (direction == System.ComponentModel.ListSortDirection.Descending) _m.Reverse();
+            }
+        }
+        private void Reverse()
+        {
+            List<object[]> rows = new List<object[]>();
+            foreach (DataRow r in _table.Rows) if (r.RowState != DataRowState.Deleted) rows.Add(r.ItemArray);
+            rows.Reverse();
+            bool wasLocked = _locked;
+            if (!wasLocked) LockUniqueContraints();
+            _updateDepth++;
+            for (int i = 0; i < rows.Count; i++) _table.Rows[i].ItemArray = rows[i];
+            _updateDepth--;
+            if (!wasLocked) UnLockUniqueContraints();
+            Sync();
+        }
+
         // ---- column rules ----
         public void SetAllowNull(string colName, bool allow) { if (_table.Columns.Contains(colName)) _table.Columns[colName].AllowDBNull = allow; }
         public void SetAllowNull(int col, bool allow) { int tc = TableCol(col); if (tc >= 0 && tc < _table.Columns.Count) _table.Columns[tc].AllowDBNull = allow; }
@@ -211,14 +250,23 @@ namespace MAF.UI.Forms.Grid
             return true;
         }
         public bool IsAddNew() { return _newRow != null || _grid.CurrentCell.RowIndex == AppendRowIndex; }
-        public void DeleteRecordAtRowIndex(int rowIndex)
+        /// <summary>Deletes the record shown in the row; false when the row shows none.</summary>
+        public bool DeleteRecordAtRowIndex(int rowIndex)
         {
             int i = rowIndex - _rowHeaderCount;
-            if (i < 0 || i >= _table.Rows.Count) return;
+            if (i < 0 || i >= _table.Rows.Count) return false;
             _table.Rows.RemoveAt(i);
             if (_updateDepth == 0) Sync();
+            return true;
         }
         public DataRow GetDataRowAtRowIndex(int rowIndex) { return RowAt(rowIndex); }
+        /// <summary>Empties the grid: no records, no columns, no column or range styles.</summary>
+        public override void ClearGrid()
+        {
+            _colStyles.Clear();
+            base.ClearGrid();
+            SetDataTable(new DataTable());
+        }
         public void DeleteAllRecords() { _newRow = null; _table.Rows.Clear(); Sync(); }
         /// <summary>The grid row of the first record whose column holds the value, or -1.</summary>
         public int Contains(string colName, object value)
@@ -237,6 +285,8 @@ namespace MAF.UI.Forms.Grid
         }
 
         // ---- order ----
+        public void SetPreOrderList(string colName, int secondCol) { SetPreOrderList(ColNameToColIndex(colName), secondCol); }
+        public void SetColumnCellFormat(string colName, string format) { int c = ColNameToColIndex(colName); if (c >= 0) SetColumnCellFormat(c, format); }
         public void SetPreOrderList(int col, int secondCol) { _orderCol = col; _orderCol2 = secondCol > 0 && secondCol != col ? secondCol : -1; }
         public void InitializeHeaderDataForSort() { _grid.SortOnHeaderClick = true; }
         public void SortAfterCellValueChanged(bool sort) { _sortAfterChange = sort; }
@@ -283,8 +333,6 @@ namespace MAF.UI.Forms.Grid
         }
 
         // ---- options ----
-        public void AllowDeleteOnHeader(bool allow) { _allowDeleteOnHeader = allow; }
-        public void AllowClipboardPaste(bool allow) { _allowPaste = allow; }
 
         // ---- user actions, called by the grid ----
         private static bool TryConvert(DataColumn dc, string text, out object value)

@@ -45,13 +45,48 @@ namespace MAF.UI.Forms.Grid
         [Browsable(false)]
         public bool SortOnHeaderClick { get; set; }
 
+        // The component is laid out like a user control: its designer code sets the scaling mode, and
+        // the form it sits on is its parent form.
+        public AutoScaleMode AutoScaleMode { get; set; } = AutoScaleMode.Inherit;
+        public System.Drawing.SizeF AutoScaleDimensions { get; set; }
+        [Browsable(false)]
+        public Form ParentForm { get { return FindForm(); } }
+        /// <summary>The scroll bars: turning one off (Enabled or Visible false) keeps the grid from scrolling that way.</summary>
+        [Browsable(false)]
+        public ScrollBarSettings HorizontalScroll { get { return _hScroll ?? (_hScroll = new ScrollBarSettings(this, true)); } }
+        [Browsable(false)]
+        public ScrollBarSettings VerticalScroll { get { return _vScroll ?? (_vScroll = new ScrollBarSettings(this, false)); } }
+        private ScrollBarSettings _hScroll, _vScroll;
+        public class ScrollBarSettings
+        {
+            private readonly MIDASGridComponent _grid;
+            private readonly bool _horizontal;
+            private bool _enabled = true, _visible = true;
+            internal ScrollBarSettings(MIDASGridComponent grid, bool horizontal) { _grid = grid; _horizontal = horizontal; }
+            public bool Enabled { get { return _enabled; } set { _enabled = value; Apply(); } }
+            public bool Visible { get { return _visible; } set { _visible = value; Apply(); } }
+            private void Apply()
+            {
+                GridScrollbarMode mode = _enabled && _visible ? GridScrollbarMode.Automatic : GridScrollbarMode.Disabled;
+                if (_horizontal) _grid.HScrollBehavior = mode; else _grid.VScrollBehavior = mode;
+            }
+        }
+
         private void OnCurrentCellValidating(object sender, CancelEventArgs e)
         {
             if (_manager == null || !CurrentCell.HasCurrentCell) return;
             int r = CurrentCell.RowIndex, c = CurrentCell.ColIndex;
             _oldValue = Model[r, c].CellValue;
             _manager.OnCellValidating();
-            if (!_manager.OnValidateText(r, c, CurrentCell.Text)) e.Cancel = true;
+            if (!_manager.OnValidateText(r, c, ValueText(Model[r, c], CurrentCell.Text))) e.Cancel = true;
+        }
+        // A combo box cell with a DataSource shows the display text but stores the value: the value is checked.
+        private static string ValueText(GridStyleInfo st, string text)
+        {
+            if (st.CellType == GridCellTypeName.ComboBox && st.DataSource != null && !string.IsNullOrEmpty(st.ValueMember))
+                foreach (System.Collections.Generic.KeyValuePair<string, object> ch in st.GetChoices())
+                    if (ch.Key == text) return Convert.ToString(ch.Value, System.Globalization.CultureInfo.CurrentCulture);
+            return text;
         }
         private void OnCurrentCellAcceptedChanges(object sender, CancelEventArgs e)
         {
@@ -114,6 +149,7 @@ namespace MAF.UI.Forms.Grid
         // A record grid hands the pasted block to its manager; a cell grid pastes cell by cell.
         private void OnClipboardPaste(object sender, GridCutPasteEventArgs e)
         {
+            if (_manager != null && !_manager.PasteAllowed) { e.Handled = true; e.Result = false; return; }
             if (!(_manager is GridPreManager) || !CurrentCell.HasCurrentCell) return;
             e.Handled = true;
             string text;
@@ -143,6 +179,8 @@ namespace MAF.UI.Forms.Grid
     public class MIDASGridEditComponent : MIDASGridComponent
     {
         public GridEditManager GridManager;
+        /// <summary>The back colour a cell had before the code coloured it (kept for the form that sets it).</summary>
+        public System.Drawing.Color OriginCellColor { get; set; }
 
         public MIDASGridEditComponent()
         {

@@ -52,11 +52,6 @@ namespace Syncfusion.Drawing
         public override string ToString() => Style == BrushStyle.Solid ? BackColor.Name : GradientStyle + "," + BackColor.Name + "," + ForeColor.Name;
     }
 
-    public static class BrushPaint
-    {
-        public static void FillRectangle(Graphics g, Rectangle r, BrushInfo brush) { brush?.Fill(g, r); }
-    }
-
     // Sends a left click to a control at a client point: buttons are clicked, other controls take the focus.
     public static class ActiveXSnapshot
     {

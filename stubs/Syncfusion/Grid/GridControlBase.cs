@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Text;
+using System.Globalization;
 using System.Windows.Forms;
 using Syncfusion.Drawing;
 
@@ -457,6 +458,7 @@ namespace Syncfusion.Windows.Forms.Grid
             bool editingHere = activeEditor != null && CurrentCell.RowIndex == r && CurrentCell.ColIndex == c;
             if (renderer != null) renderer.Draw(g, rect, r, c, st);
             else if (editingHere) { }
+            else if (type == GridCellTypeName.RadioButton && st.ChoiceList != null && st.ChoiceList.Count > 0) DrawRadioChoices(g, inner, st);
             else if (type == GridCellTypeName.CheckBox || type == GridCellTypeName.RadioButton) DrawCheckBox(g, inner, st);
             else if (type == GridCellTypeName.Control && st.Control != null)
             {
@@ -525,6 +527,39 @@ namespace Syncfusion.Windows.Forms.Grid
         {
             string t = st.Text, on = st.CheckBoxOptions.CheckedValue;
             return string.Equals(t, on, StringComparison.OrdinalIgnoreCase) || (st.CellValue is bool b && b);
+        }
+
+        // A radio button cell with a choice list: one button per choice side by side; the value is the chosen index.
+        private static Rectangle ChoicesArea(Rectangle inner, GridStyleInfo st)
+        {
+            var m = st.TextMargins;
+            return new Rectangle(inner.Left + m.Left, inner.Top, Math.Max(1, inner.Width - m.Left - m.Right), inner.Height);
+        }
+        private static int ChosenIndex(GridStyleInfo st) => int.TryParse(st.Text, NumberStyles.Integer, CultureInfo.InvariantCulture, out int i) ? i : -1;
+        private static void DrawRadioChoices(Graphics g, Rectangle inner, GridStyleInfo st)
+        {
+            var area = ChoicesArea(inner, st);
+            int n = st.ChoiceList.Count, w = area.Width / n, chosen = ChosenIndex(st), size = Math.Min(13, area.Height);
+            for (int i = 0; i < n; i++)
+            {
+                var box = new Rectangle(area.Left + i * w + 2, area.Top + (area.Height - size) / 2, size, size);
+                ControlPaint.DrawRadioButton(g, box, (i == chosen ? ButtonState.Checked : ButtonState.Normal) | (st.Enabled && st.Clickable ? 0 : ButtonState.Inactive));
+                DrawText(g, new Rectangle(box.Right + 3, area.Top, Math.Max(0, w - size - 7), area.Height), st, st.ChoiceList[i], GridHorizontalAlignment.Left);
+            }
+        }
+        private void ChooseRadio(int r, int c, Rectangle cellRect, MouseEventArgs e)
+        {
+            var st = Model[r, c];
+            var area = ChoicesArea(Rectangle.Inflate(cellRect, -1, -1), st);
+            int i = (e.X - area.Left) / Math.Max(1, area.Width / st.ChoiceList.Count);
+            if (i < 0 || i >= st.ChoiceList.Count || i == ChosenIndex(st)) return;
+            if (!st.Enabled || !st.Clickable || st.ReadOnly || Model.ReadOnly) return;
+            var ce = new GridCellClickEventArgs(r, c, e);
+            CheckBoxClick?.Invoke(this, ce);
+            if (ce.Cancel || !RaiseCurrentCellChanging()) return;
+            st.Text = i.ToString(CultureInfo.InvariantCulture);
+            RaiseCurrentCellChanged();
+            CurrentCellEditingComplete?.Invoke(this, EventArgs.Empty);
         }
 
         private static void DrawCheckBox(Graphics g, Rectangle inner, GridStyleInfo st)
@@ -710,9 +745,18 @@ namespace Syncfusion.Windows.Forms.Grid
         internal void RaiseCellButtonClicked(int r, int c, int button) => CellButtonClicked?.Invoke(this, new GridCellButtonClickedEventArgs(r, c, button));
 
         // Validates the typed text and stores it in the cell. Returns false (editing goes on) when refused.
+        private bool confirming;
         internal bool ConfirmEditing(bool close)
         {
             if (activeEditor == null) return true;
+            if (confirming) return false;
+            confirming = true;
+            try { return ConfirmEditingCore(close); }
+            finally { confirming = false; }
+        }
+
+        private bool ConfirmEditingCore(bool close)
+        {
             int r = CurrentCell.RowIndex, c = CurrentCell.ColIndex;
             if (editorModified)
             {
@@ -778,7 +822,7 @@ namespace Syncfusion.Windows.Forms.Grid
 
         private void OnEditorLostFocus()
         {
-            if (activeEditor == null || activeEditor.Focused || (activeEditor == comboEditor && comboEditor.DroppedDown)) return;
+            if (confirming || activeEditor == null || activeEditor.Focused || (activeEditor == comboEditor && comboEditor.DroppedDown)) return;
             if (ContainsFocus) return;
             if (!EndEditing()) { }
         }
@@ -965,7 +1009,10 @@ namespace Syncfusion.Windows.Forms.Grid
             switch (st.CellType)
             {
                 case GridCellTypeName.CheckBox: ToggleCheckBox(r, c, e); break;
-                case GridCellTypeName.RadioButton: if (!IsChecked(st)) ToggleCheckBox(r, c, e); break;
+                case GridCellTypeName.RadioButton:
+                    if (st.ChoiceList != null && st.ChoiceList.Count > 0) ChooseRadio(r, c, cellRect, e);
+                    else if (!IsChecked(st)) ToggleCheckBox(r, c, e);
+                    break;
                 case GridCellTypeName.PushButton:
                     if (st.Enabled && st.Clickable) { PushButtonClick?.Invoke(this, new GridCellPushButtonClickEventArgs(r, c)); CellButtonClicked?.Invoke(this, new GridCellButtonClickedEventArgs(r, c, 0)); }
                     break;

@@ -15,11 +15,15 @@ namespace Syncfusion.Windows.Forms.Grid
         private PropertyDescriptorCollection props;
         private IEditableObject editing;
 
-        public GridModelDataBinder(GridModel model)
+        public GridModelDataBinder(GridModel model) : this(model, true) { }
+        // bindModel false: the records are kept by the grid's owner (a record grid's manager), which
+        // overrides the column, edit and sort members below.
+        protected GridModelDataBinder(GridModel model, bool bindModel)
         {
             this.model = model;
-            model.binder = this;
             InternalColumns = new GridBoundColumnsCollection(this);
+            model.binder = this;
+            if (!bindModel) return;
             model.QueryCellInfo += OnQueryCellInfo;
             model.SaveCellInfo += OnSaveCellInfo;
         }
@@ -29,7 +33,7 @@ namespace Syncfusion.Windows.Forms.Grid
         public IList List => list;
         public int RecordCount => list?.Count ?? 0;
         public PropertyDescriptorCollection Fields => props ?? new PropertyDescriptorCollection(new PropertyDescriptor[0]);
-        public bool IsEditing => editing != null;
+        public virtual bool IsEditing => editing != null;
         public bool AllowNew { get; set; }
         internal GridModel Model => model;
         // The bound columns; a column's StyleInfo is the style of the grid column showing the field.
@@ -63,7 +67,9 @@ namespace Syncfusion.Windows.Forms.Grid
         public int RowIndexToPosition(int rowIndex) => rowIndex - model.Rows.HeaderCount - 1;
         public int PositionToRowIndex(int position) => position + model.Rows.HeaderCount + 1;
         public int ColIndexToField(int colIndex) => colIndex - model.Cols.HeaderCount - 1;
-        public int NameToColIndex(string name) { var p = Fields.Find(name, true); return p == null ? -1 : Fields.IndexOf(p) + model.Cols.HeaderCount + 1; }
+        public virtual int NameToColIndex(string name) { var p = Fields.Find(name, true); return p == null ? -1 : Fields.IndexOf(p) + model.Cols.HeaderCount + 1; }
+        // The style of the grid column showing the field.
+        protected internal virtual GridStyleInfo ColumnStyleInfo(string mappingName) { int c = NameToColIndex(mappingName); return c >= 0 ? model.ColStyles[c] : new GridStyleInfo(); }
         public object GetRecord(int rowIndex) { int p = RowIndexToPosition(rowIndex); return list != null && p >= 0 && p < list.Count ? list[p] : null; }
 
         private void OnQueryCellInfo(object sender, GridQueryCellInfoEventArgs e)
@@ -111,7 +117,7 @@ namespace Syncfusion.Windows.Forms.Grid
         }
 
         public void EndEdit() { if (editing != null) { var e = editing; editing = null; e.EndEdit(); } }
-        public void CancelEdit() { if (editing != null) { var e = editing; editing = null; e.CancelEdit(); model.RaiseRefresh(); } }
+        public virtual void CancelEdit() { if (editing != null) { var e = editing; editing = null; e.CancelEdit(); model.RaiseRefresh(); } }
         public bool EndEdit(bool raise) { EndEdit(); return true; }
 
         public object AddNew()
@@ -131,7 +137,7 @@ namespace Syncfusion.Windows.Forms.Grid
 
         // Sorts the records by the field shown in the column (through the DataView or binding list).
         public void Sort(int colIndex) => Sort(colIndex, ListSortDirection.Ascending);
-        public void Sort(int colIndex, ListSortDirection direction)
+        public virtual void Sort(int colIndex, ListSortDirection direction)
         {
             EndEdit();
             int f = colIndex >= model.Cols.HeaderCount + 1 ? ColIndexToField(colIndex) : colIndex;
@@ -147,8 +153,8 @@ namespace Syncfusion.Windows.Forms.Grid
         private readonly GridModelDataBinder binder;
         internal GridBoundColumn(GridModelDataBinder binder, string name) { this.binder = binder; MappingName = name; }
         public string MappingName { get; }
-        public string HeaderText { get => StyleInfo.Text; set => binder.Model[0, binder.NameToColIndex(MappingName)].Text = value; }
-        public GridStyleInfo StyleInfo { get { int c = binder.NameToColIndex(MappingName); return c >= 0 ? binder.Model.ColStyles[c] : new GridStyleInfo(); } }
+        public string HeaderText { get => binder.Model[0, binder.NameToColIndex(MappingName)].Text; set => binder.Model[0, binder.NameToColIndex(MappingName)].Text = value; }
+        public GridStyleInfo StyleInfo => binder.ColumnStyleInfo(MappingName);
     }
 
     public class GridBoundColumnsCollection : IEnumerable
@@ -156,7 +162,7 @@ namespace Syncfusion.Windows.Forms.Grid
         private readonly GridModelDataBinder binder;
         internal GridBoundColumnsCollection(GridModelDataBinder binder) { this.binder = binder; }
         public int Count => binder.Fields.Count;
-        public GridBoundColumn this[string name] => binder.NameToColIndex(name) >= 0 ? new GridBoundColumn(binder, binder.Fields.Find(name, true).Name) : null;
+        public GridBoundColumn this[string name] => binder.NameToColIndex(name) >= 0 ? new GridBoundColumn(binder, binder.Fields.Find(name, true)?.Name ?? name) : null;
         public GridBoundColumn this[int index] => new GridBoundColumn(binder, binder.Fields[index].Name);
         public IEnumerator GetEnumerator() { for (int i = 0; i < Count; i++) yield return this[i]; }
     }

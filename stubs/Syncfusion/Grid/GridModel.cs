@@ -53,6 +53,12 @@ namespace Syncfusion.Windows.Forms.Grid
             get => sizes.TryGetValue(index, out var s) ? s : defaultSize;
             set { sizes[index] = Math.Max(0, value); model.RaiseLayout(); }
         }
+        // The size of the column (bound field or header text) of this name.
+        public int this[string name]
+        {
+            get { int i = model.NameToColIndex(name); return i >= 0 ? this[i] : defaultSize; }
+            set { int i = model.NameToColIndex(name); if (i >= 0) this[i] = value; }
+        }
         public void SetRange(int from, int to, int size) { for (int i = from; i <= to; i++) sizes[i] = Math.Max(0, size); model.RaiseLayout(); }
         public void Reset() { sizes.Clear(); model.RaiseLayout(); }
         public int GetTotal(int from, int to)
@@ -592,7 +598,8 @@ namespace Syncfusion.Windows.Forms.Grid
         // Text of a cell (as shown) and its value.
         public string GetCellText(int row, int col) => this[row, col].Text;
 
-        // Keeps values of read-only cells changeable from code while set.
+        // Read-only cells refuse the user's edits only: code may change any cell, so every write the callers make
+        // while IgnoreReadOnly is set (and the locking writes made while it is clear) goes through.
         public bool IgnoreReadOnly { get; set; }
         internal GridModelDataBinder binder;
 

@@ -273,10 +273,11 @@ namespace Syncfusion.Windows.Forms.Grid
         public GridShowButtons ShowButtons { get => Get("ShowButtons", GridShowButtons.Show); set => Set("ShowButtons", value); }
         public bool ExclusiveChoiceList { get => Get("ExclusiveChoiceList", false); set => Set("ExclusiveChoiceList", value); }
 
-        // Items of a combo box cell: a newline-separated ChoiceList or a DataSource with Display/ValueMember.
-        public string ChoiceList
+        // Items of a combo box cell (a ChoiceList or a DataSource with Display/ValueMember); the choices of a
+        // radio button cell, whose value is the index of the chosen one.
+        public System.Collections.Specialized.StringCollection ChoiceList
         {
-            get => Get<string>("ChoiceList", null);
+            get => Get<System.Collections.Specialized.StringCollection>("ChoiceList", null);
             set => Set("ChoiceList", value);
         }
         public object DataSource { get => Get<object>("DataSource", null); set => Set("DataSource", value); }
@@ -311,9 +312,9 @@ namespace Syncfusion.Windows.Forms.Grid
                 }
             }
             var cl = ChoiceList;
-            if (!string.IsNullOrEmpty(cl))
-                foreach (var s in cl.Replace("\r", "").Split('\n'))
-                    if (s.Length > 0) list.Add(new KeyValuePair<string, object>(s, s));
+            if (cl != null)
+                foreach (var s in cl)
+                    if (!string.IsNullOrEmpty(s)) list.Add(new KeyValuePair<string, object>(s, s));
             return list;
         }
 

@@ -196,8 +196,12 @@ namespace Syncfusion.Windows.Forms.Tools
             {
                 SelectedNodes.Clear(); SelectedNodes.Add(e.Node); anchor = e.Node;
             }
+            if (EnsureVisibleSelectedNode) e.Node?.EnsureVisible();
             base.OnAfterSelect(e);
+            AfterSelect?.Invoke(this, EventArgs.Empty);
         }
+        // Raised after the selection changed (the selected nodes are in SelectedNodes).
+        public new event EventHandler AfterSelect;
 
         // A drag carries all the selected nodes as a TreeNodeAdv array.
         protected override void OnItemDrag(ItemDragEventArgs e)
@@ -226,7 +230,8 @@ namespace Syncfusion.Windows.Forms.Tools
         }
 
         public TreeNodeAdv PointToNode(Point pt) => GetNodeAt(pt) as TreeNodeAdv;
-        public void EnsureVisibleSelectedNode() => base.SelectedNode?.EnsureVisible();
+        // Whether a newly selected node is scrolled into view.
+        public bool EnsureVisibleSelectedNode { get; set; } = true;
     }
 
     // Shows where a dragged node would land (above, on or below the node under the mouse).

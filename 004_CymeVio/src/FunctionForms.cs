@@ -1,0 +1,88 @@
+/*
+ * The spring, anisotropy and shear-force function dialogs: each lists its functions and edits one
+ * through the shared RecordForm, stored in its own function table of the attribute adapter.
+ */
+using GTS2D_adp;
+using gdbAdapter;
+
+namespace CymeVio
+{
+    public class AnisotropyFunction : RecordForm<T_ANFC_CS>
+    {
+        public AnisotropyFunction() : base("IDS_CMD_ANFC_TITLE") { }
+        protected override int KeyList(DBAdapter db, out uint[] keys) { return db.attrAdapter.GetAnfcKeyList(out keys); }
+        protected override bool Get(DBAdapter db, uint key, T_ANFC_CS d) { return db.attrAdapter.GetAnfc(key, d); }
+        protected override bool Add(DBAdapter db, T_ANFC_CS d) { return db.attrAdapter.AddAnfc(d); }
+        protected override bool Modify(DBAdapter db, uint key, T_ANFC_CS d) { return db.attrAdapter.ModifyAnfc(key, d); }
+        protected override bool Delete(DBAdapter db, uint[] keys) { return db.attrAdapter.DelAnfc(keys); }
+        protected override void Reset(T_ANFC_CS d) { d.Initialize(); }
+    }
+
+    public class ShearSpringFunction : RecordForm<T_SSFT_CS>
+    {
+        public ShearSpringFunction() : base("IDS_FLIP_SHEARFUNC_NAME") { }
+        protected override int KeyList(DBAdapter db, out uint[] keys) { return db.attrAdapter.GetSsftKeyList(out keys); }
+        protected override bool Get(DBAdapter db, uint key, T_SSFT_CS d) { return db.attrAdapter.GetSsft(key, d); }
+        protected override bool Add(DBAdapter db, T_SSFT_CS d) { return db.attrAdapter.AddSsft(d); }
+        protected override bool Modify(DBAdapter db, uint key, T_SSFT_CS d) { return db.attrAdapter.ModifySsft(key, d); }
+        protected override bool Delete(DBAdapter db, uint[] keys) { return db.attrAdapter.DelSsft(keys); }
+        protected override void Reset(T_SSFT_CS d) { d.Initialize(); }
+    }
+
+    public class RotationSpringFunction : RecordForm<T_RSFT_CS>
+    {
+        public RotationSpringFunction() : base("IDS_FLIP_ROTATIONFUNC_NAME") { }
+        protected override int KeyList(DBAdapter db, out uint[] keys) { return db.attrAdapter.GetRsftKeyList(out keys); }
+        protected override bool Get(DBAdapter db, uint key, T_RSFT_CS d) { return db.attrAdapter.GetRsft(key, d); }
+        protected override bool Add(DBAdapter db, T_RSFT_CS d) { return db.attrAdapter.AddRsft(d); }
+        protected override bool Modify(DBAdapter db, uint key, T_RSFT_CS d) { return db.attrAdapter.ModifyRsft(key, d); }
+        protected override bool Delete(DBAdapter db, uint[] keys) { return db.attrAdapter.DelRsft(keys); }
+        protected override void Reset(T_RSFT_CS d) { d.Initialize(); }
+    }
+}
+
+namespace CymeVio.Function
+{
+    /// <summary>Shear-force functions of the LEM nails and anchors.</summary>
+    public class ShearForceFunction : RecordForm<T_SFFC_CS>
+    {
+        public ShearForceFunction() : base("IDS_CMD_SFFC_TITLE") { }
+        protected override int KeyList(DBAdapter db, out uint[] keys) { return db.attrAdapter.GetSffcKeyList(out keys); }
+        protected override bool Get(DBAdapter db, uint key, T_SFFC_CS d) { return db.attrAdapter.GetSffc(key, d); }
+        protected override bool Add(DBAdapter db, T_SFFC_CS d) { return db.attrAdapter.AddSffc(d); }
+        protected override bool Modify(DBAdapter db, uint key, T_SFFC_CS d) { return db.attrAdapter.ModifySffc(key, d); }
+        protected override bool Delete(DBAdapter db, uint[] keys) { return db.attrAdapter.DelSffc(keys); }
+        protected override void Reset(T_SFFC_CS d) { d.Initialize(); }
+    }
+}
+
+namespace CymeVio.Model.Attributes.Drain_Property
+{
+    /// <summary>Drain properties (vertical drains: spacing, diameters, smear and well resistance).</summary>
+    public class DrainPropertyForm : RecordForm<T_DPRO_CS>
+    {
+        public DrainPropertyForm() : base("IDS_CMD_DPRO_TITLE") { }
+        /// <summary>The property shown first (the caller's key).</summary>
+        public uint SelectedKey { get { return CurKey; } set { CurKey = value; } }
+        protected override int KeyList(DBAdapter db, out uint[] keys) { return db.attrAdapter.GetDproKeyList(out keys); }
+        protected override bool Get(DBAdapter db, uint key, T_DPRO_CS d) { return db.attrAdapter.GetDpro(key, d); }
+        protected override bool Add(DBAdapter db, T_DPRO_CS d)
+        {
+            if (NameTaken(db, 0, d.strName)) return false;
+            return db.attrAdapter.AddDpro(db.attrAdapter.GetDproNewKey(), d);
+        }
+        protected override bool Modify(DBAdapter db, uint key, T_DPRO_CS d) { return !NameTaken(db, key, d.strName) && db.attrAdapter.ModifyDpro(key, d); }
+        protected override bool Delete(DBAdapter db, uint[] keys) { return db.attrAdapter.DelDpro(keys); }
+        protected override void Reset(T_DPRO_CS d) { d.Initialize(); }
+
+        static bool NameTaken(DBAdapter db, uint self, string name)
+        {
+            uint[] keys;
+            db.attrAdapter.GetDproKeyList(out keys);
+            T_DPRO_CS o = new T_DPRO_CS();
+            foreach (uint k in keys ?? new uint[0])
+                if (k != self && db.attrAdapter.GetDpro(k, o) && o.strName == name) return true;
+            return false;
+        }
+    }
+}

@@ -1,0 +1,143 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using GTS2D_adp;
+using gdbAdapter;
+
+namespace CymeVio
+{
+    /// <summary>
+    /// The run window of the RUNANALYSIS / RUNREPORT commands: lists the analysis sets (or, when
+    /// the model has none, the analysis cases), hands the ticked ones to the solver (FLIP for the
+    /// FLIP projects, DALBETEC otherwise), which writes the solver input, runs the solver and reads
+    /// its results back, and shows the progress and the end of each run. The run type decides
+    /// whether the analysis, the design report, or both are done.
+    /// </summary>
+    public class PerformAnalysisForm : SFormBase
+    {
+        private RunType _runType;
+        private readonly bool _onlyReportModBlock;
+        private CheckedListBox lstCases;
+        private ProgressBar prgRun;
+        private ListBox lstLog;
+        private Button btnRun;
+
+        /// <summary>0 = analysis/design, 1 = design by slip surface, 2 = design report with reinforcement.</summary>
+        public int RunState { get; set; }
+
+        public PerformAnalysisForm(RunType runType, bool onlyReportModBlock)
+        {
+            _runType = runType;
+            _onlyReportModBlock = onlyReportModBlock;
+            DlgLayout l = new DlgLayout(this, 320);
+            lstCases = l.Full(new CheckedListBox { CheckOnClick = true }, 140);
+            l.Button("IDS_SELECT_ALL", (s, e) => { for (int i = 0; i < lstCases.Items.Count; i++) lstCases.SetItemChecked(i, true); });
+            prgRun = l.Full(new ProgressBar(), 18);
+            lstLog = l.Full(new ListBox { HorizontalScrollbar = true }, 110);
+            btnRun = l.Buttons(this, "IDS_APPLY", "IDS_CLOSE")[0];
+            btnRun.Text = TM._LS("IDS_RUN");
+            HelpRequested += DlgLayout.Help;
+            ApplyLanguage();
+        }
+
+        protected override void ApplyLanguage()
+        {
+            Text = TM._LS(_runType == RunType.AnalysisOnly ? "IDS_CMD_RUN_ANALYSIS" : _runType == RunType.DesignOnly ? "IDS_CMD_RUN_REPORT" : "IDS_CMD_RUN_ANALYSIS_REPORT");
+        }
+
+        public void ChangeRunType(RunType runType)
+        {
+            _runType = runType;
+            ApplyLanguage();
+        }
+
+        protected override void OnLoad(EventArgs e) { base.OnLoad(e); Data2Dlg(); }
+
+        private bool UsesAset(DBAdapter db) { uint[] k; return db.stagAdapter.GetAsetKeyList(out k) > 0; }
+
+        public override void Data2Dlg()
+        {
+            lstCases.Items.Clear();
+            DBAdapter db = DBAdapter.GetDocPoint();
+            if (!db.isConnectDB()) return;
+            uint[] keys;
+            if (UsesAset(db))
+            {
+                db.stagAdapter.GetAsetKeyList(out keys);
+                T_ASET_CS a = new T_ASET_CS();
+                foreach (uint k in keys) if (db.stagAdapter.GetAset(k, a)) lstCases.Items.Add(new KeyItem(k, a.strName), true);
+            }
+            else
+            {
+                db.stagAdapter.GetAcasKeyList(out keys);
+                T_ACAS_CS a = new T_ACAS_CS();
+                foreach (uint k in keys ?? new uint[0]) if (db.stagAdapter.GetAcas(k, a)) lstCases.Items.Add(new KeyItem(k, a.strName), true);
+            }
+        }
+
+        private void Log(string text)
+        {
+            lstLog.Items.Add(DateTime.Now.ToString("HH:mm:ss") + "  " + text);
+            lstLog.TopIndex = lstLog.Items.Count - 1;
+            lstLog.Refresh();
+        }
+
+        /// <summary>Runs the ticked cases one after the other; the window stays open to show the log.</summary>
+        public override bool Dlg2Data()
+        {
+            DBAdapter db = DBAdapter.GetDocPoint();
+            if (!db.isConnectDB()) return false;
+            List<KeyItem> cases = new List<KeyItem>();
+            foreach (object o in lstCases.CheckedItems) cases.Add((KeyItem)o);
+            if (cases.Count < 1) return DlgLayout.Error("IDS_CMD_ERR_SELECT_ANAL_CASE");
+
+            uint module = 0, type = 0;
+            db.mainAdapter.GetCurProjModule(ref module, ref type);
+            bool flip = module == (uint)MALResultDbInfo.MAL_INF_USE_PROJ_MOD_GRD && type == (uint)MALResultDbInfo.MAL_INF_USE_PROJ_TYP_3CLAY;
+            btnRun.Enabled = false;
+            lstLog.Items.Clear();
+            prgRun.Maximum = cases.Count;
+            prgRun.Value = 0;
+            int failed = 0;
+            Cursor = Cursors.WaitCursor;
+            try
+            {
+                foreach (KeyItem c in cases)
+                {
+                    List<uint> key = new List<uint> { c.Key };
+                    try
+                    {
+                        if (_runType != RunType.DesignOnly)
+                        {
+                            Log(TM._LS("IDS_CMD_RUN_START") + " : " + c.Name);
+                            if (flip) db.mainAdapter.RunFLIP(key); else db.mainAdapter.RunDALBETEC(key);
+                        }
+                        if (_runType != RunType.AnalysisOnly)
+                        {
+                            // The report is made from the results read back; the input is written again so
+                            // the report lists the model the results belong to.
+                            if (flip) db.mainAdapter.WriteFLIPData(key); else db.mainAdapter.WriteDALBETECData(key);
+                            Log(TM._LS(_onlyReportModBlock ? "IDS_CMD_RUN_REPORT_MOD" : "IDS_CMD_RUN_REPORT") + " : " + c.Name);
+                        }
+                        Log(TM._LS("IDS_CMD_RUN_END") + " : " + c.Name);
+                    }
+                    catch (Exception ex)
+                    {
+                        failed++;
+                        Log(TM._LS("IDS_CMD_RUN_FAIL") + " : " + c.Name + " - " + ex.Message);
+                    }
+                    prgRun.Value++;
+                    prgRun.Refresh();
+                }
+            }
+            finally
+            {
+                Cursor = Cursors.Default;
+                btnRun.Enabled = true;
+            }
+            Log(string.Format("{0} ({1}/{2})", TM._LS(failed == 0 ? "IDS_CMD_RUN_COMPLETED" : "IDS_CMD_RUN_FAIL"), cases.Count - failed, cases.Count));
+            db.mainAdapter.Redraw();
+            return failed == 0;
+        }
+    }
+}
