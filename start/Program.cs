@@ -69,6 +69,14 @@ namespace GTS2D
 
         protected override bool Dispatch(string command)
         {
+            if (GTS2D_tb.TableCommands.Open(command, this)) return true;
+            if (GTS2D_dyna.EventHandler.ExistCommandOnCurModule(command))
+            {
+                // The dynamic dispatcher names each window with its tag; a tag it does not know opens
+                // nothing and goes on to the next dispatcher.
+                if (GTS2D_dyna.EventHandler.OnCommand(this, command, null, null) != DialogResult.None
+                    || MLib.MFormBase.FindFormByName(command) != null) return true;
+            }
             CommandLine.PrintAnswer(command + ": not available yet.");
             return true;
         }

@@ -272,7 +272,7 @@ namespace CymeVio
       this.edtConvTol.TabIndex = 2;
       this.edtConvTol.Text = "0";
       this.edtConvTol.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-      this.edtConvTol.UnitType = GTS2D_adp.UnitType._;
+      this.edtConvTol.UnitType = gdbAdapter.D_UNITSYS._NONE;
       this.edtConvTol.UnitValue = 0;
       this.edtConvTol.TransValue = true;
       this.edtConvTol.valueTypeDouble = true;
@@ -285,7 +285,7 @@ namespace CymeVio
       this.edtSubDim.TabIndex = 1;
       this.edtSubDim.Text = "0";
       this.edtSubDim.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-      this.edtSubDim.UnitType = GTS2D_adp.UnitType._;
+      this.edtSubDim.UnitType = gdbAdapter.D_UNITSYS._NONE;
       this.edtSubDim.UnitValue = 0;
       this.edtSubDim.TransValue = false;
       this.edtSubDim.valueTypeDouble = false;
@@ -298,7 +298,7 @@ namespace CymeVio
       this.edtNumIter.TabIndex = 0;
       this.edtNumIter.Text = "20";
       this.edtNumIter.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-      this.edtNumIter.UnitType = GTS2D_adp.UnitType._;
+      this.edtNumIter.UnitType = gdbAdapter.D_UNITSYS._NONE;
       this.edtNumIter.UnitValue = 20;
       this.edtNumIter.TransValue = false;
       this.edtNumIter.valueTypeDouble = false;
@@ -311,7 +311,7 @@ namespace CymeVio
       this.edtNumFreq.TabIndex = 0;
       this.edtNumFreq.Text = "0";
       this.edtNumFreq.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-      this.edtNumFreq.UnitType = GTS2D_adp.UnitType._;
+      this.edtNumFreq.UnitType = gdbAdapter.D_UNITSYS._NONE;
       this.edtNumFreq.UnitValue = 0;
       this.edtNumFreq.TransValue = false;
       this.edtNumFreq.valueTypeDouble = false;
@@ -355,7 +355,7 @@ namespace CymeVio
       this.edtTo.TabIndex = 1;
       this.edtTo.Text = "0";
       this.edtTo.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-      this.edtTo.UnitType = GTS2D_adp.UnitType._;
+      this.edtTo.UnitType = gdbAdapter.D_UNITSYS._NONE;
       this.edtTo.UnitValue = 0;
       this.edtTo.TransValue = false;
       this.edtTo.valueTypeDouble = true;
@@ -368,7 +368,7 @@ namespace CymeVio
       this.edtFrom.TabIndex = 0;
       this.edtFrom.Text = "0";
       this.edtFrom.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-      this.edtFrom.UnitType = GTS2D_adp.UnitType._;
+      this.edtFrom.UnitType = gdbAdapter.D_UNITSYS._NONE;
       this.edtFrom.UnitValue = 0;
       this.edtFrom.TransValue = false;
       this.edtFrom.valueTypeDouble = true;

@@ -144,7 +144,7 @@ namespace CymeVio
             this.edtDivideNum.TabIndex = 1;
             this.edtDivideNum.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.edtDivideNum.TransValue = false;
-            this.edtDivideNum.UnitType = GTS2D_adp.UnitText._UNIT_TYPE.None;
+            this.edtDivideNum.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.edtDivideNum.UnitValue = 0;
             this.edtDivideNum.valueTypeDouble = false;
             // 

@@ -494,7 +494,7 @@ namespace CymeVio
             this.untMinSlipThick.TabIndex = 6;
             this.untMinSlipThick.Text = "mm";
             this.untMinSlipThick.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.untMinSlipThick.UnitType = GTS2D_adp.UnitLable.E_UNIT_TYPE._LENGTH;
+            this.untMinSlipThick.UnitType = gdbAdapter.D_UNITSYS._LENGTH;
             // 
             // txtMinSlipThick
             // 
@@ -505,7 +505,7 @@ namespace CymeVio
             this.txtMinSlipThick.Text = "1";
             this.txtMinSlipThick.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtMinSlipThick.TransValue = false;
-            this.txtMinSlipThick.UnitType = GTS2D_adp.UnitText.E_UNIT_TYPE._LENGTH;
+            this.txtMinSlipThick.UnitType = gdbAdapter.D_UNITSYS._LENGTH;
             this.txtMinSlipThick.UnitValue = 1;
             this.txtMinSlipThick.valueTypeDouble = true;
             // 
@@ -518,7 +518,7 @@ namespace CymeVio
             this.txtSFTol.Text = "1";
             this.txtSFTol.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtSFTol.TransValue = false;
-            this.txtSFTol.UnitType = GTS2D_adp.UnitText.E_UNIT_TYPE._LENGTH;
+            this.txtSFTol.UnitType = gdbAdapter.D_UNITSYS._LENGTH;
             this.txtSFTol.UnitValue = 1;
             this.txtSFTol.valueTypeDouble = true;
             // 
@@ -691,7 +691,7 @@ namespace CymeVio
             this.untInitWL.TabIndex = 9;
             this.untInitWL.Text = "mm";
             this.untInitWL.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.untInitWL.UnitType = GTS2D_adp.UnitLable.E_UNIT_TYPE._LENGTH;
+            this.untInitWL.UnitType = gdbAdapter.D_UNITSYS._LENGTH;
             // 
             // txtInitWL
             // 
@@ -702,7 +702,7 @@ namespace CymeVio
             this.txtInitWL.Text = "0";
             this.txtInitWL.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtInitWL.TransValue = false;
-            this.txtInitWL.UnitType = GTS2D_adp.UnitText.E_UNIT_TYPE._LENGTH;
+            this.txtInitWL.UnitType = gdbAdapter.D_UNITSYS._LENGTH;
             this.txtInitWL.UnitValue = 0;
             this.txtInitWL.valueTypeDouble = true;
             // 

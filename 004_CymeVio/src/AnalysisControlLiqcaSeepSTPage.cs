@@ -3,7 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using GTS2D_gui;
+using GTS2D_adp;
 using GTS2D_adp;
 using gdbAdapter;
 using CymeVio;

@@ -427,13 +427,13 @@ namespace CymeVio {
 		/// </summary>
 		private void ChangeGuidePicture() {
 			// BeginInit and EndInit wrap the image swap as one change.
-			this.picGuide.BeginInit();
+			((System.ComponentModel.ISupportInitialize)this.picGuide).BeginInit();
 			EN_NATION_CODE nationCode = DBAdapter.GetNationCode();
 			if( nationCode == EN_NATION_CODE.JAPANESE )
 				this.picGuide.Image = Properties.Resources.aset_guide2_jp;
 			else
 				this.picGuide.Image = Properties.Resources.aset_guide2;
-			this.picGuide.EndInit();
+			((System.ComponentModel.ISupportInitialize)this.picGuide).EndInit();
 		}
 
 		/// <summary>

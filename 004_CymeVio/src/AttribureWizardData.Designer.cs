@@ -81,7 +81,7 @@ namespace CymeVio
             this.txtDilatancyAngle.Text = "0";
             this.txtDilatancyAngle.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtDilatancyAngle.TransValue = true;
-            this.txtDilatancyAngle.UnitType = GTS2D_adp.UnitText.D_CTRL_UNIT._NONE;
+            this.txtDilatancyAngle.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.txtDilatancyAngle.UnitValue = 0;
             this.txtDilatancyAngle.valueTypeDouble = true;
             // 
@@ -103,7 +103,7 @@ namespace CymeVio
             this.ulbDilatancyAngle.TabIndex = 6;
             this.ulbDilatancyAngle.Text = "[deg]";
             this.ulbDilatancyAngle.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.ulbDilatancyAngle.UnitType = GTS2D_adp.UnitLable.D_CTRL_UNIT._NONE;
+            this.ulbDilatancyAngle.UnitType = gdbAdapter.D_UNITSYS._NONE;
             // 
             // chkDilatancyAngle
             // 
@@ -176,7 +176,7 @@ namespace CymeVio
             this.txtTensileStrength.Text = "0";
             this.txtTensileStrength.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtTensileStrength.TransValue = true;
-            this.txtTensileStrength.UnitType = GTS2D_adp.UnitText.D_CTRL_UNIT._NONE;
+            this.txtTensileStrength.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.txtTensileStrength.UnitValue = 0;
             this.txtTensileStrength.valueTypeDouble = true;
             // 
@@ -204,7 +204,7 @@ namespace CymeVio
             this.txtReduceShear.Text = "0";
             this.txtReduceShear.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtReduceShear.TransValue = true;
-            this.txtReduceShear.UnitType = GTS2D_adp.UnitText.D_CTRL_UNIT._NONE;
+            this.txtReduceShear.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.txtReduceShear.UnitValue = 0;
             this.txtReduceShear.valueTypeDouble = true;
             // 
@@ -216,7 +216,7 @@ namespace CymeVio
             this.ulbReduceShear.TabIndex = 4;
             this.ulbReduceShear.Text = "tonf/mm^3";
             this.ulbReduceShear.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.ulbReduceShear.UnitType = GTS2D_adp.UnitLable.D_CTRL_UNIT._NONE;
+            this.ulbReduceShear.UnitType = gdbAdapter.D_UNITSYS._NONE;
             // 
             // rdoConstantShear
             // 
@@ -259,7 +259,7 @@ namespace CymeVio
             this.ulbTensileStrength.TabIndex = 3;
             this.ulbTensileStrength.Text = "tonf/mm^3";
             this.ulbTensileStrength.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.ulbTensileStrength.UnitType = GTS2D_adp.UnitLable.D_CTRL_UNIT._NONE;
+            this.ulbTensileStrength.UnitType = gdbAdapter.D_UNITSYS._NONE;
             // 
             // lblTensileStrength
             // 

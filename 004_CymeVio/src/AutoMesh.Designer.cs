@@ -216,7 +216,7 @@ namespace CymeVio {
 			this.txtElementSize.Text = "0";
 			this.txtElementSize.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.txtElementSize.TransValue = true;
-			this.txtElementSize.UnitType = GTS2D_adp.UnitSystemCode._None;
+			this.txtElementSize.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			this.txtElementSize.UnitValue = 0;
 			this.txtElementSize.valueTypeDouble = true;
 			// 
@@ -228,7 +228,7 @@ namespace CymeVio {
 			this.ulbElementSize.TabIndex = 3;
 			this.ulbElementSize.Text = "m";
 			this.ulbElementSize.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.ulbElementSize.UnitType = GTS2D_adp.UnitSystemCode._None;
+			this.ulbElementSize.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			// 
 			// rdoDivision
 			// 

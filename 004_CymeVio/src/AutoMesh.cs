@@ -209,8 +209,8 @@ namespace CymeVio {
 			opt.strMeshSetName = cmbMeshSet.Text;
 			opt.bNewName = chkAddNewMeshset.Checked;
 
-			opt.nMesher				= _advOpt._nMesher;
-			opt.nMeshType			= _advOpt._nMeshType;
+			opt.nMesher				= (uint)_advOpt._nMesher;
+			opt.nMeshType			= (uint)_advOpt._nMeshType;
 			opt.dRefinementFactor	= _advOpt._dblRFac;
 			opt.bReisterEachSetIndpendently = _advOpt._bReisterEachSetIndpendently;
 			opt.bGenerateHighOrderElement = _advOpt._bGenerateHighOrderElement;

@@ -5,16 +5,16 @@ using System.Windows.Forms;
 using GTS2D_adp;
 using gdbAdapter;
 using DATAIO = System.IntPtr;
-using SDEV_t=System.Collections.Generic.List<gds_sdev.SDDOUBLE_t>;
-using VSDEV_t=System.Collections.Generic.List <System.Collections.Generic.List<gds_sdev.SDDOUBLE_t>>;
-using VVSDEV_t = System.Collections.Generic.List<System.Collections.Generic.List<System.Collections.Generic.List<gds_sdev.SDDOUBLE_t>>>;
+using SDEV_t=System.Collections.Generic.List<System.Double>;
+using VSDEV_t=System.Collections.Generic.List <System.Collections.Generic.List<System.Double>>;
+using VVSDEV_t = System.Collections.Generic.List<System.Collections.Generic.List<System.Collections.Generic.List<System.Double>>>;
 
 using MAFUIFORM = System.Windows.Forms.Form;
 using MAF.UI.Forms.Controls;
 using MAF.UI.Forms.Grid;
 using MAF.UI.Forms.TextBox;
 using MAF.UI.Forms;
-using GTS2D_adp.DataManager;
+using GTS2D_adp;
 using MAF.UI.Forms.Controls.PCMAN;
 using GTS2D_adp;
 

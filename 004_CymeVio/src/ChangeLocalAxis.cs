@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using GTS2D_adp;
-using GTS2D_adp.Mesh;
+using GTS2D_adp;
 using GTS2D_db;
-using GTS2D_db.Mesh;
-using GTS2D_db.NMath;
+using GTS2D_db;
+using GTS2D_db;
 using Syncfusion.Windows.Forms.Grid;
 using MLib;
 

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using GTS2D_adp;
 
 using gdbAdapter;
-using GTS2D_adp.Properties;
+using GTS2D_adp;
 using MLib;
 
 namespace CymeVio

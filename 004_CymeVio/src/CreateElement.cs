@@ -428,7 +428,7 @@ namespace CymeVio
 		{
 			if(GetElemType() == (int)T_ELEM_CS._D_ELEM_TYPE_2D)
 			{
-				this.CommandHandler.OnPrivateCommand( this , "GROUNDMATERIAL",
+				CommandHandler.OnPrivateCommand( this , "GROUNDMATERIAL",
 					MFormBaseInitPos._INIT_POS_BOTTOM_RIGHT , null , null );
 			}
 			else
@@ -467,7 +467,7 @@ namespace CymeVio
 						break;
 				}
 
-				this.CommandHandler.OnPrivateCommand( this , "STRUCTURALPROPERTY",
+				CommandHandler.OnPrivateCommand( this , "STRUCTURALPROPERTY",
 					MFormBaseInitPos._INIT_POS_BOTTOM_RIGHT , null , sproType );
 			}
 		}

@@ -85,7 +85,7 @@ namespace CymeVio
             };
             // Only node coordinate-system properties are offered for the constraint.
             this.cmbAttr.ChangeSproType(types);
-            this.edtTolerance.SetUnitType(UnitText.UnitType.UT_COOR);
+            this.edtTolerance.SetUnitType(gdbAdapter.D_UNITSYS._LENGTH);
         }
 
         public override void Data2Dlg()

@@ -694,7 +694,7 @@ namespace CymeVio
 			this.untElementWidth.Size = new System.Drawing.Size(27, 12);
 			this.untElementWidth.TabIndex = 7;
 			this.untElementWidth.Text = "mm";
-			this.untElementWidth.UnitType = GTS2D_adp.Unit_Type._LENGTH;
+			this.untElementWidth.UnitType = gdbAdapter.D_UNITSYS._LENGTH;
 			// 
 			// edtElementWidth
 			// 
@@ -705,7 +705,7 @@ namespace CymeVio
 			this.edtElementWidth.Text = "0";
 			this.edtElementWidth.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.edtElementWidth.TransValue = true;
-			this.edtElementWidth.UnitType = GTS2D_adp.Unit_Type._LENGTH;
+			this.edtElementWidth.UnitType = gdbAdapter.D_UNITSYS._LENGTH;
 			this.edtElementWidth.UnitValue = 0D;
 			this.edtElementWidth.valueTypeDouble = true;
 			// 
@@ -795,7 +795,7 @@ namespace CymeVio
 			this.edtCz.Text = "0";
 			this.edtCz.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.edtCz.TransValue = false;
-			this.edtCz.UnitType = GTS2D_adp.Unit_Type._LENGTH;
+			this.edtCz.UnitType = gdbAdapter.D_UNITSYS._LENGTH;
 			this.edtCz.UnitValue = 0D;
 			this.edtCz.valueTypeDouble = true;
 			// 
@@ -808,7 +808,7 @@ namespace CymeVio
 			this.edtCx.Text = "0";
 			this.edtCx.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.edtCx.TransValue = false;
-			this.edtCx.UnitType = GTS2D_adp.Unit_Type._LENGTH;
+			this.edtCx.UnitType = gdbAdapter.D_UNITSYS._LENGTH;
 			this.edtCx.UnitValue = 0D;
 			this.edtCx.valueTypeDouble = true;
 			// 
@@ -821,7 +821,7 @@ namespace CymeVio
 			this.edtKz.Text = "0";
 			this.edtKz.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.edtKz.TransValue = false;
-			this.edtKz.UnitType = GTS2D_adp.Unit_Type._LENGTH;
+			this.edtKz.UnitType = gdbAdapter.D_UNITSYS._LENGTH;
 			this.edtKz.UnitValue = 0D;
 			this.edtKz.valueTypeDouble = true;
 			// 
@@ -834,7 +834,7 @@ namespace CymeVio
 			this.edtKX.Text = "0";
 			this.edtKX.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.edtKX.TransValue = false;
-			this.edtKX.UnitType = GTS2D_adp.Unit_Type._LENGTH;
+			this.edtKX.UnitType = gdbAdapter.D_UNITSYS._LENGTH;
 			this.edtKX.UnitValue = 0D;
 			this.edtKX.valueTypeDouble = true;
 			// 
@@ -847,7 +847,7 @@ namespace CymeVio
 			this.untCz.TabIndex = 13;
 			this.untCz.Text = "tonf*sec/mm^3";
 			this.untCz.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.untCz.UnitType = GTS2D_adp.Unit_Type._LENGTH;
+			this.untCz.UnitType = gdbAdapter.D_UNITSYS._LENGTH;
 			// 
 			// lblCz
 			// 
@@ -868,7 +868,7 @@ namespace CymeVio
 			this.untCx.TabIndex = 10;
 			this.untCx.Text = "tonf*sec/mm^3";
 			this.untCx.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.untCx.UnitType = GTS2D_adp.Unit_Type._LENGTH;
+			this.untCx.UnitType = gdbAdapter.D_UNITSYS._LENGTH;
 			// 
 			// lblCx
 			// 
@@ -900,7 +900,7 @@ namespace CymeVio
 			this.untKz.TabIndex = 6;
 			this.untKz.Text = "tonf/mm^3";
 			this.untKz.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.untKz.UnitType = GTS2D_adp.Unit_Type._LENGTH;
+			this.untKz.UnitType = gdbAdapter.D_UNITSYS._LENGTH;
 			// 
 			// lblKz
 			// 
@@ -921,7 +921,7 @@ namespace CymeVio
 			this.untKX.TabIndex = 3;
 			this.untKX.Text = "tonf/mm^3";
 			this.untKX.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.untKX.UnitType = GTS2D_adp.Unit_Type._LENGTH;
+			this.untKX.UnitType = gdbAdapter.D_UNITSYS._LENGTH;
 			// 
 			// lblKX
 			// 
@@ -970,7 +970,7 @@ namespace CymeVio
 			this.edtLength.Text = "0";
 			this.edtLength.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.edtLength.TransValue = false;
-			this.edtLength.UnitType = GTS2D_adp.Unit_Type._LENGTH;
+			this.edtLength.UnitType = gdbAdapter.D_UNITSYS._LENGTH;
 			this.edtLength.UnitValue = 0D;
 			this.edtLength.valueTypeDouble = true;
 			// 
@@ -983,7 +983,7 @@ namespace CymeVio
 			this.edtModulus.Text = "0";
 			this.edtModulus.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.edtModulus.TransValue = false;
-			this.edtModulus.UnitType = GTS2D_adp.Unit_Type._LENGTH;
+			this.edtModulus.UnitType = gdbAdapter.D_UNITSYS._LENGTH;
 			this.edtModulus.UnitValue = 0D;
 			this.edtModulus.valueTypeDouble = true;
 			// 
@@ -1018,7 +1018,7 @@ namespace CymeVio
 			this.untLength.TabIndex = 7;
 			this.untLength.Text = "mm";
 			this.untLength.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.untLength.UnitType = GTS2D_adp.Unit_Type._LENGTH;
+			this.untLength.UnitType = gdbAdapter.D_UNITSYS._LENGTH;
 			// 
 			// lblLength
 			// 
@@ -1039,7 +1039,7 @@ namespace CymeVio
 			this.untModulus.TabIndex = 4;
 			this.untModulus.Text = "tonf/mm^3";
 			this.untModulus.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.untModulus.UnitType = GTS2D_adp.Unit_Type._LENGTH;
+			this.untModulus.UnitType = gdbAdapter.D_UNITSYS._LENGTH;
 			// 
 			// lblModulus
 			// 

@@ -621,7 +621,7 @@ namespace CymeVio
             for (int i = 0; i < doc.UpdateCommand.Count; i++)
             {
                 int nCmd = doc.UpdateCommand[i];
-                uint nKey = doc.UpdateKey[i];
+                uint nKey = (uint)doc.UpdateKey[i];
 
                 if (nCmd == D_CMD.STAG_ADD) IsStageUpdate = true;
                 else if (nCmd == D_CMD.STAG_MFD) IsStageUpdate = true;

@@ -66,7 +66,7 @@ namespace CymeVio
 			this.edtAmpiltude.Text = "1";
 			this.edtAmpiltude.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.edtAmpiltude.TransValue = false;
-			this.edtAmpiltude.UnitType = GTS2D_adp.EUnitType.euNone;
+			this.edtAmpiltude.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			this.edtAmpiltude.UnitValue = 1;
 			this.edtAmpiltude.valueTypeDouble = true;
 			// 
@@ -79,7 +79,7 @@ namespace CymeVio
 			this.edtScale.Text = "1";
 			this.edtScale.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.edtScale.TransValue = false;
-			this.edtScale.UnitType = GTS2D_adp.EUnitType.euNone;
+			this.edtScale.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			this.edtScale.UnitValue = 1;
 			this.edtScale.valueTypeDouble = true;
 			// 

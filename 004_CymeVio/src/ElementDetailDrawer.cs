@@ -133,7 +133,7 @@ namespace CymeVio
             // untouched.
             if (!m_DB.meshAdapter.GetInterfaceAdjacent(ElemK, InterfaceAdjacentD))return;
             if (!m_IAR.Restruct(ElemK, InterfaceAdjacentD)) return;
-            if (m_IAR.InterfaceType == INTERFACE_TYPE.INSIDE2D)
+            if (m_IAR.InterfaceType == INTERFACE_TYPE.BETWEEN2D)
             {
                 m_DrawBox.XMARGIN = 35;
                 m_DrawBox.YMARGIN = 20;
@@ -294,7 +294,7 @@ namespace CymeVio
         }
         private void DrawAdjacent2DElem()
         {
-            if (m_IAR.InterfaceType == INTERFACE_TYPE.INSIDE2D)
+            if (m_IAR.InterfaceType == INTERFACE_TYPE.BETWEEN2D)
             {
                 Draw2DElem(m_IAR._2D_NODE1_DATA);
                 Draw2DElem(m_IAR._2D_NODE2_DATA);
@@ -309,7 +309,7 @@ namespace CymeVio
         }
         private void DrawAdjacent2DNodeNum()
         {
-            if (m_IAR.InterfaceType == INTERFACE_TYPE.INSIDE2D)
+            if (m_IAR.InterfaceType == INTERFACE_TYPE.BETWEEN2D)
             {
                 Draw2DNodeNum(m_IAR._2D_NODE1_KEYS, m_IAR._2D_NODE1_DATA, m_IAR._2D_MID1_KEYS, m_IAR._2D_MID1_DATA);
                 Draw2DNodeNum(m_IAR._2D_NODE2_KEYS, m_IAR._2D_NODE2_DATA, m_IAR._2D_MID2_KEYS, m_IAR._2D_MID2_DATA);
@@ -326,7 +326,7 @@ namespace CymeVio
             m_DrawBox.COLOR = Color.Black;
             m_DrawBox.FONT = new Font("Sans Serif", 13, FontStyle.Bold);
             m_DrawBox.DRAW_STRING_ELLIPSE = false;
-            if (m_IAR.InterfaceType == INTERFACE_TYPE.INSIDE2D)
+            if (m_IAR.InterfaceType == INTERFACE_TYPE.BETWEEN2D)
             {
                 if (m_IAR.INTERFACE_KEY > 0)
                 {
@@ -360,7 +360,7 @@ namespace CymeVio
         private void DrawLocalAxisLine()
         {
             m_DrawBox.LINE_SIZE = 1;
-            if (m_IAR.InterfaceType == INTERFACE_TYPE.INSIDE2D)
+            if (m_IAR.InterfaceType == INTERFACE_TYPE.BETWEEN2D)
             {
                 DrawLocalAxisLine(m_IAR.INTERFACE_AXIS);
             }
@@ -384,7 +384,7 @@ namespace CymeVio
             // The caller passes these as (strZ, strX), so the callee's strX parameter receives "N"
             // and its strZ parameter receives "S".
             string strX = "S", strZ = "N";
-            if (m_IAR.InterfaceType == INTERFACE_TYPE.INSIDE2D)
+            if (m_IAR.InterfaceType == INTERFACE_TYPE.BETWEEN2D)
             {
                 DrawLocalAxisString(strZ, strX, m_IAR.STRING_X_POS, m_IAR.STRING_Z_POS);
             }

@@ -2241,7 +2241,7 @@ namespace CymeVio
         /// <summary>
         /// 아직 리본화가 되지 않은 화면에 대해서는, 메뉴에서 바로 화면을 불러올때 화면의 위치를 고정하여 표시 2014.08.09  
         /// </summary>
-        public static DialogResult OnPrivateCommand(Form Caller, string command, MFormBaseInitPos pos, object key, object initData)
+        public static DialogResult OnPrivateCommand(Form Caller, string command, MFormBaseInitPos pos = MFormBaseInitPos.None, object key = null, object initData = null)
         {
             // Same guards as OnCommand: null command gives None; no database or no project gives
             // Cancel.

@@ -1200,13 +1200,13 @@ namespace CymeVio
             // The cast to uint wraps a negative column value to a large unsigned number instead of
             // failing.
             mspring.nRefDisp = (uint)data.IUST;
-            mspring.nDamping = (uint)data.IRYL;
+            mspring.nDamping = (int)data.IRYL;
             mspring.dA = data.alpae;
             mspring.dB = data.betae;
             // Inverted flag, matching the read side: IGKSW 0 means bInitShear true, and any
             // nonzero value stores false.
             mspring.bInitShear = (data.IGKSW == 0) ? true : false;
-            mspring.nTmpMethod = (uint)data.ITMP3;
+            mspring.nTmpMethod = (int)data.ITMP3;
             mspring.nIterationCalc = data.ITEMRD;
             mspring.dTolerance = data.STOL;
             mspring.dSus = data.SUS;
@@ -1268,11 +1268,11 @@ namespace CymeVio
                 mspring.nSRI = lst[i].LR;
                 mspring.bAdjJoint = (lst[i].joints == 0) ? true : false;
                 mspring.nRefDisp = (uint)lst[i].IUST;
-                mspring.nDamping = (uint)lst[i].IRYL;
+                mspring.nDamping = (int)lst[i].IRYL;
                 mspring.dA = lst[i].alpae;
                 mspring.dB = lst[i].betae;
                 mspring.bInitShear = (lst[i].IGKSW == 0) ? true : false;
-                mspring.nTmpMethod = (uint)lst[i].ITMP3;
+                mspring.nTmpMethod = (int)lst[i].ITMP3;
                 mspring.nIterationCalc = lst[i].ITEMRD;
                 mspring.dTolerance = lst[i].STOL;
                 mspring.dSus = lst[i].SUS;
@@ -1301,7 +1301,7 @@ namespace CymeVio
             lplane.nSRI = data.LR;
             lplane.bAdjJoint = (data.joints == 0) ? true : false;
             lplane.nRefDisp = (uint)data.IUST;
-            lplane.nDamping = (uint)data.IRYL;
+            lplane.nDamping = (int)data.IRYL;
             lplane.dA = data.alpae;
             lplane.dB = data.betae;
         }
@@ -1332,7 +1332,7 @@ namespace CymeVio
                 lplane.nSRI = lst[i].LR;
                 lplane.bAdjJoint = (lst[i].joints == 0) ? true : false;
                 lplane.nRefDisp = (uint)lst[i].IUST;
-                lplane.nDamping = (uint)lst[i].IRYL;
+                lplane.nDamping = (int)lst[i].IRYL;
                 lplane.dA = lst[i].alpae;
                 lplane.dB = lst[i].betae;
 
@@ -1395,7 +1395,7 @@ namespace CymeVio
             ctglass.nSRI = data.LR;
             ctglass.bAdjJoint = (data.joints == 0) ? true : false;
             ctglass.nRefDisp = (uint)data.IUST;
-            ctglass.nDamping = (uint)data.IRYL;
+            ctglass.nDamping = (int)data.IRYL;
             ctglass.dA = data.alphae;
             ctglass.dB = data.betae;
             // Inverted flag, matching the read side: IDLSW 0 means bEtcParam true, and any nonzero
@@ -1467,7 +1467,7 @@ namespace CymeVio
                 ctglass.nSRI = lst[i].LR;
                 ctglass.bAdjJoint = (lst[i].joints == 0) ? true : false;
                 ctglass.nRefDisp = (uint)lst[i].IUST;
-                ctglass.nDamping = (uint)lst[i].IRYL;
+                ctglass.nDamping = (int)lst[i].IRYL;
                 ctglass.dA = lst[i].alphae;
                 ctglass.dB = lst[i].betae;
                 ctglass.bEtcParam = (lst[i].IDLSW == 0) ? true : false;
@@ -1519,7 +1519,7 @@ namespace CymeVio
             beam.nGauss = data.L;
             beam.dWidth = data.WIDTH;
             beam.nRefDisp = (uint)data.IUST;
-            beam.nReyleigh = (uint)data.IRYL;
+            beam.nReyleigh = (int)data.IRYL;
             beam.dA = data.alpae;
             beam.dB = data.betae;
 
@@ -1565,7 +1565,7 @@ namespace CymeVio
                 beam.nGauss = lst[i].L;
                 beam.dWidth = lst[i].WIDTH;
                 beam.nRefDisp = (uint)lst[i].IUST;
-                beam.nReyleigh = (uint)lst[i].IRYL;
+                beam.nReyleigh = (int)lst[i].IRYL;
                 beam.dA = lst[i].alpae;
                 beam.dB = lst[i].betae;
 
@@ -1603,7 +1603,7 @@ namespace CymeVio
             beam.nGauss = data.L;
             beam.nRefDisp = (uint)data.IUST;
             beam.dWidth = data.WIDTH;
-            beam.nReyleigh = (uint)data.IRYL;
+            beam.nReyleigh = (int)data.IRYL;
             beam.dA = data.alpae;
             beam.dB = data.betae;
             // A linear beam always saves with the FORMULA1 curve and bNonLinear false; the
@@ -1643,7 +1643,7 @@ namespace CymeVio
                 beam.nGauss = lst[i].L;
                 beam.nRefDisp = (uint)lst[i].IUST;
                 beam.dWidth = lst[i].WIDTH;
-                beam.nReyleigh = (uint)lst[i].IRYL;
+                beam.nReyleigh = (int)lst[i].IRYL;
                 beam.dA = lst[i].alpae;
                 beam.dB = lst[i].betae;
                 beam.nMPCurve = (uint)D_MP_CURVE.FORMULA1;
@@ -1668,7 +1668,7 @@ namespace CymeVio
             spring.dX = data.Kx;
             spring.dZ = data.Ky;
             spring.dRY = data.Kr;
-            spring.nReyleigh = (uint)data.IRYL;
+            spring.nReyleigh = (int)data.IRYL;
             spring.dA = data.alpae;
             spring.dB = data.betae;
             spring.dRefX = data.IUSTX;
@@ -1698,7 +1698,7 @@ namespace CymeVio
                 spring.dX = lst[i].Kx;
                 spring.dZ = lst[i].Ky;
                 spring.dRY = lst[i].Kr;
-                spring.nReyleigh = (uint)lst[i].IRYL;
+                spring.nReyleigh = (int)lst[i].IRYL;
                 spring.dA = lst[i].alpae;
                 spring.dB = lst[i].betae;
                 spring.dRefX = lst[i].IUSTX;

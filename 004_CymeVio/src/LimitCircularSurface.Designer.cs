@@ -158,7 +158,7 @@ namespace CymeVio
             this.untX3.Size = new System.Drawing.Size(16, 12);
             this.untX3.TabIndex = 8;
             this.untX3.Text = "m";
-            this.untX3.UnitType = default(GTS2D_adp.UnitLable.enumType);
+            this.untX3.UnitType = gdbAdapter.D_UNITSYS._NONE;
             // 
             // txtX3
             // 
@@ -169,7 +169,7 @@ namespace CymeVio
             this.txtX3.Text = "0";
             this.txtX3.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtX3.TransValue = true;
-            this.txtX3.UnitType = default(GTS2D_adp.UnitText.enumType);
+            this.txtX3.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.txtX3.UnitValue = 0;
             this.txtX3.valueTypeDouble = true;
             // 
@@ -252,7 +252,7 @@ namespace CymeVio
             this.untX1.Size = new System.Drawing.Size(27, 12);
             this.untX1.TabIndex = 2;
             this.untX1.Text = "mm";
-            this.untX1.UnitType = default(GTS2D_adp.UnitLable.enumType);
+            this.untX1.UnitType = gdbAdapter.D_UNITSYS._NONE;
             // 
             // txtX1
             // 
@@ -263,7 +263,7 @@ namespace CymeVio
             this.txtX1.Text = "0";
             this.txtX1.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtX1.TransValue = true;
-            this.txtX1.UnitType = default(GTS2D_adp.UnitText.enumType);
+            this.txtX1.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.txtX1.UnitValue = 0;
             this.txtX1.valueTypeDouble = true;
             // 
@@ -284,7 +284,7 @@ namespace CymeVio
             this.untX2.Size = new System.Drawing.Size(27, 12);
             this.untX2.TabIndex = 0;
             this.untX2.Text = "mm";
-            this.untX2.UnitType = default(GTS2D_adp.UnitLable.enumType);
+            this.untX2.UnitType = gdbAdapter.D_UNITSYS._NONE;
             // 
             // txtX2
             // 
@@ -295,7 +295,7 @@ namespace CymeVio
             this.txtX2.Text = "0";
             this.txtX2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtX2.TransValue = true;
-            this.txtX2.UnitType = default(GTS2D_adp.UnitText.enumType);
+            this.txtX2.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.txtX2.UnitValue = 0;
             this.txtX2.valueTypeDouble = true;
             // 
@@ -316,7 +316,7 @@ namespace CymeVio
             this.untX4.Size = new System.Drawing.Size(16, 12);
             this.untX4.TabIndex = 11;
             this.untX4.Text = "m";
-            this.untX4.UnitType = default(GTS2D_adp.UnitLable.enumType);
+            this.untX4.UnitType = gdbAdapter.D_UNITSYS._NONE;
             // 
             // txtX4
             // 
@@ -327,7 +327,7 @@ namespace CymeVio
             this.txtX4.Text = "0";
             this.txtX4.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtX4.TransValue = true;
-            this.txtX4.UnitType = default(GTS2D_adp.UnitText.enumType);
+            this.txtX4.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.txtX4.UnitValue = 0;
             this.txtX4.valueTypeDouble = true;
             // 

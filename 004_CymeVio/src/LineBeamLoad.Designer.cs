@@ -355,7 +355,7 @@ namespace CymeVio
 			this.txtW2.TabIndex = 12;
 			this.txtW2.Text = "0";
 			this.txtW2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.txtW2.UnitType = GTS2D_adp.UnitText.Unit_Type.UNIT;
+			this.txtW2.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			this.txtW2.UnitValue = 0;
 			this.txtW2.valueTypeDouble = true;
 			// 
@@ -367,7 +367,7 @@ namespace CymeVio
 			this.txtW1.TabIndex = 9;
 			this.txtW1.Text = "0";
 			this.txtW1.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.txtW1.UnitType = GTS2D_adp.UnitText.Unit_Type.UNIT;
+			this.txtW1.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			this.txtW1.UnitValue = 0;
 			this.txtW1.valueTypeDouble = true;
 			// 
@@ -379,7 +379,7 @@ namespace CymeVio
 			this.txtX2.TabIndex = 6;
 			this.txtX2.Text = "0";
 			this.txtX2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.txtX2.UnitType = GTS2D_adp.UnitText.Unit_Type.UNIT;
+			this.txtX2.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			this.txtX2.UnitValue = 0;
 			this.txtX2.valueTypeDouble = true;
 			// 
@@ -391,7 +391,7 @@ namespace CymeVio
 			this.txtX1.TabIndex = 3;
 			this.txtX1.Text = "0";
 			this.txtX1.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-			this.txtX1.UnitType = GTS2D_adp.UnitText.Unit_Type.UNIT;
+			this.txtX1.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			this.txtX1.UnitValue = 0;
 			this.txtX1.valueTypeDouble = true;
 			// 
@@ -403,7 +403,7 @@ namespace CymeVio
 			this.untX2.TabIndex = 7;
 			this.untX2.Text = "mm";
 			this.untX2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.untX2.UnitType = GTS2D_adp.UnitLable.Unit_Type.UNIT;
+			this.untX2.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			// 
 			// untX1
 			// 
@@ -413,7 +413,7 @@ namespace CymeVio
 			this.untX1.TabIndex = 4;
 			this.untX1.Text = "mm";
 			this.untX1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.untX1.UnitType = GTS2D_adp.UnitLable.Unit_Type.UNIT;
+			this.untX1.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			// 
 			// untW2
 			// 
@@ -423,7 +423,7 @@ namespace CymeVio
 			this.untW2.TabIndex = 13;
 			this.untW2.Text = "tonf/mm";
 			this.untW2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.untW2.UnitType = GTS2D_adp.UnitLable.Unit_Type.UNIT;
+			this.untW2.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			// 
 			// untW1
 			// 
@@ -433,7 +433,7 @@ namespace CymeVio
 			this.untW1.TabIndex = 10;
 			this.untW1.Text = "tonf/mm";
 			this.untW1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-			this.untW1.UnitType = GTS2D_adp.UnitLable.Unit_Type.UNIT;
+			this.untW1.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			// 
 			// lblW2
 			// 

@@ -154,7 +154,7 @@ namespace CymeVio
 			this.unitBb.Size = new System.Drawing.Size(27, 12);
 			this.unitBb.TabIndex = 23;
 			this.unitBb.Text = "mm";
-			this.unitBb.UnitType = ADP.UnitLable.enumUnitType.eNONE;
+			this.unitBb.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			// 
 			// unitBU
 			// 
@@ -164,7 +164,7 @@ namespace CymeVio
 			this.unitBU.Size = new System.Drawing.Size(27, 12);
 			this.unitBU.TabIndex = 22;
 			this.unitBU.Text = "mm";
-			this.unitBU.UnitType = ADP.UnitLable.enumUnitType.eNONE;
+			this.unitBU.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			// 
 			// txtBb
 			// 
@@ -174,7 +174,7 @@ namespace CymeVio
 			this.txtBb.TabIndex = 21;
 			this.txtBb.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.txtBb.TransValue = true;
-			this.txtBb.UnitType = ADP.UnitText.enumUnitType.eNONE;
+			this.txtBb.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			this.txtBb.UnitValue = 0;
 			this.txtBb.valueTypeDouble = true;
 			// 
@@ -195,7 +195,7 @@ namespace CymeVio
 			this.txtBU.TabIndex = 18;
 			this.txtBU.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.txtBU.TransValue = true;
-			this.txtBU.UnitType = ADP.UnitText.enumUnitType.eNONE;
+			this.txtBU.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			this.txtBU.UnitValue = 0;
 			this.txtBU.valueTypeDouble = true;
 			// 
@@ -239,7 +239,7 @@ namespace CymeVio
 			this.txtA2.TabIndex = 16;
 			this.txtA2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.txtA2.TransValue = true;
-			this.txtA2.UnitType = ADP.UnitText.enumUnitType.eNONE;
+			this.txtA2.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			this.txtA2.UnitValue = 0;
 			this.txtA2.valueTypeDouble = true;
 			// 
@@ -272,7 +272,7 @@ namespace CymeVio
 			this.txtAd.TabIndex = 4;
 			this.txtAd.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.txtAd.TransValue = true;
-			this.txtAd.UnitType = ADP.UnitText.enumUnitType.eNONE;
+			this.txtAd.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			this.txtAd.UnitValue = 0;
 			this.txtAd.valueTypeDouble = true;
 			// 
@@ -369,7 +369,7 @@ namespace CymeVio
 			this.txtCz.TabIndex = 11;
 			this.txtCz.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.txtCz.TransValue = true;
-			this.txtCz.UnitType = ADP.UnitText.enumUnitType.eNONE;
+			this.txtCz.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			this.txtCz.UnitValue = 0;
 			this.txtCz.valueTypeDouble = true;
 			// 
@@ -390,7 +390,7 @@ namespace CymeVio
 			this.txtKH.TabIndex = 3;
 			this.txtKH.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.txtKH.TransValue = true;
-			this.txtKH.UnitType = ADP.UnitText.enumUnitType.eNONE;
+			this.txtKH.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			this.txtKH.UnitValue = 0;
 			this.txtKH.valueTypeDouble = true;
 			// 

@@ -53,7 +53,7 @@ namespace CymeVio
             this.untInterval.Size = new System.Drawing.Size(27, 12);
             this.untInterval.TabIndex = 4;
             this.untInterval.Text = "mm";
-            this.untInterval.UnitType = GTS2D_adp.UNITTYPE.LENGTH;
+            this.untInterval.UnitType = gdbAdapter.D_UNITSYS._LENGTH;
             // 
             // txtInterval
             // 
@@ -64,7 +64,7 @@ namespace CymeVio
             this.txtInterval.Text = "0";
             this.txtInterval.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtInterval.TransValue = false;
-            this.txtInterval.UnitType = GTS2D_adp.UNITTYPE.LENGTH;
+            this.txtInterval.UnitType = gdbAdapter.D_UNITSYS._LENGTH;
             this.txtInterval.UnitValue = 0;
             this.txtInterval.valueTypeDouble = true;
             // 

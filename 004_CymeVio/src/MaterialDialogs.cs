@@ -98,7 +98,8 @@ namespace CymeVio
             _data = data;
             DataTable dt = new DataTable("PIPY");
             foreach (string c in _cols) dt.Columns.Add(c, typeof(double));
-            int n = data.dN == null ? 0 : data.dN.Count;
+            // the first nMN points are in use; the lists are kept full length
+            int n = data.dN == null ? 0 : Math.Min(data.nMN, data.dN.Count);
             for (int i = 0; i < n; i++)
                 dt.Rows.Add(data.dN[i], At(data.dMy, i), At(data.dNy, i));
             grid.GridManager.SetDataTable(dt);
@@ -120,10 +121,18 @@ namespace CymeVio
                 my.Add(r[1] == DBNull.Value ? 0 : (double)r[1]);
                 ny.Add(r[2] == DBNull.Value ? 0 : (double)r[2]);
             }
-            _data.dN = n;
-            _data.dMy = my;
-            _data.dNy = ny;
+            _data.nMN = n.Count;
+            _data.dN = Keep(_data.dN, n);
+            _data.dMy = Keep(_data.dMy, my);
+            _data.dNy = Keep(_data.dNy, ny);
             return true;
+        }
+
+        // the new points over the start of the old list, which keeps its length
+        static List<double> Keep(List<double> old, List<double> points)
+        {
+            if (old != null) for (int i = points.Count; i < old.Count; i++) points.Add(old[i]);
+            return points;
         }
     }
 

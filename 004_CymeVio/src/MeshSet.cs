@@ -697,7 +697,7 @@ namespace CymeVio
             _uLineColor = 0;
             uint nUseColor = 0;
             dock.meshAdapter.GetMeshNewColor(ref _uLineColor, ref nUseColor);
-            uint nColor = DBAdapter.ConvertColor(nUseColor);
+            Color nColor = DBAdapter.ConvertColor(nUseColor);
 
             // Column 3 of the grid is the colour column. Column 0 is the row header and column 1
             // is the hidden key.

@@ -216,7 +216,7 @@ namespace CymeVio
             this.txtStartNum.Text = "1";
             this.txtStartNum.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtStartNum.TransValue = false;
-            this.txtStartNum.UnitType = GTS2D_adp.UnitType.utValue;
+            this.txtStartNum.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.txtStartNum.UnitValue = 1D;
             this.txtStartNum.valueTypeDouble = false;
             // 

@@ -10,7 +10,7 @@ using gdbAdapter;
 
 namespace CymeVio
 {
-    public class ResultFileImport : SFormBase
+    public partial class ResultFileImport : SFormBase
     {
         // Col Index
         public const int ColID_Title = 0;

@@ -419,7 +419,7 @@ namespace CymeVio
             // The option values are set first so that UpdateData shows the current settings in the
             // dialog.
             dlg.UpdateData();
-            dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER, -SystemInformation.FrameBorderSize.Width, EventHandler.MENU_HIGHT, true);
+            dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER, -SystemInformation.FrameBorderSize.Width, CommandHandler.MENU_HIGHT, true);
             dlg.ShowDialog(this);
             // The stored options change only when the dialog returns OK; on cancel they are left
             // as they were.

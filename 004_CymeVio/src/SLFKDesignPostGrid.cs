@@ -48,6 +48,7 @@ namespace CymeVio
 		protected int _iMarginWidth;
 		// 결과 값 출력시 사용
 		protected db.T_SDGN_BASE_CS _SdgnD;
+		protected db.T_SDGN_BASE_CS ah { get { return _SdgnD; } }
 		#region Header 리스트-ResetTableHedaerList에서 주로 사용
 		private List<string> _listStrHeader;
 		private List<int> _listUnit;
@@ -213,7 +214,7 @@ namespace CymeVio
 
 			changeToCommonType.BeginUpdate();
 			changeToCommonType.ClearGrid();
-			changeToCommonType.ResizeColsBehavior = Syncfusion.Windows.Forms.Grid.GridResizeCellsBehavior.None;
+			changeToCommonType.ResizeColsBehavior(Syncfusion.Windows.Forms.Grid.GridResizeCellsBehavior.None);
 
 			// Only the header lists are reset; subclasses refill them on every InitTable.
 			_listStrHeader.Clear();

@@ -129,7 +129,7 @@ namespace CymeVio
             this.unitSpacing.Size = new System.Drawing.Size(27, 12);
             this.unitSpacing.TabIndex = 10;
             this.unitSpacing.Text = "mm";
-            this.unitSpacing.UnitType = GTS2D_adp.UnitLable.UNIT.LENGTH;
+            this.unitSpacing.UnitType = gdbAdapter.D_UNITSYS._LENGTH;
             // 
             // txtSpacing
             // 
@@ -140,7 +140,7 @@ namespace CymeVio
             this.txtSpacing.Text = "0";
             this.txtSpacing.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtSpacing.TransValue = true;
-            this.txtSpacing.UnitType = GTS2D_adp.UnitText.UNIT.LENGTH;
+            this.txtSpacing.UnitType = gdbAdapter.D_UNITSYS._LENGTH;
             this.txtSpacing.UnitValue = 0D;
             this.txtSpacing.valueTypeDouble = true;
             this.txtSpacing.TextChanged += new System.EventHandler(this.txtSpacing_TextChanged);
@@ -232,7 +232,7 @@ namespace CymeVio
             this.txtID.Size = new System.Drawing.Size(41, 21);
             this.txtID.TabIndex = 1;
             this.txtID.TransValue = true;
-            this.txtID.UnitType = GTS2D_adp.UnitText.UNIT.LENGTH;
+            this.txtID.UnitType = gdbAdapter.D_UNITSYS._LENGTH;
             this.txtID.UnitValue = 0D;
             this.txtID.valueTypeDouble = true;
             // 

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using MLib;
-using GTS2D_def;
+using GTS2D_adp;
 using gdbAdapter;
 using GTS2D_adp;
 

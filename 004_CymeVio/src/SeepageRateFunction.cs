@@ -628,7 +628,7 @@ namespace CymeVio
         private bool OnInsertRecord(int rowIndex)
         {
             MAF.UI.Forms.Grid.GridValidateErrorInfo errorInfo = GManager.ValidateRowValues(rowIndex);
-            if (errorInfo.ErrorCode != MAF.UI.Forms.Grid.EN_GRID_ERROR_TYPE.GRID_VALIDATE_NOERROR)
+            if (errorInfo.ErrorCode != MAF.UI.Forms.Grid.GridValidateErrorInfo.E_ERROR_CODE.NONE)
             {
                 PreGridMsg.GetInstance().DisplayErrorMessage(errorInfo, GManager);
                 return false;
@@ -639,7 +639,7 @@ namespace CymeVio
         private bool OnModifyRecord(int rowIndex, object DBKeyPrevious)
         {
             MAF.UI.Forms.Grid.GridValidateErrorInfo errorInfo = GManager.ValidateRowValues(rowIndex);
-            if (errorInfo.ErrorCode != MAF.UI.Forms.Grid.EN_GRID_ERROR_TYPE.GRID_VALIDATE_NOERROR)
+            if (errorInfo.ErrorCode != MAF.UI.Forms.Grid.GridValidateErrorInfo.E_ERROR_CODE.NONE)
             {
                 PreGridMsg.GetInstance().DisplayErrorMessage(errorInfo, GManager);
                 return false;

@@ -246,7 +246,7 @@ namespace CymeVio
             this.txtX.TabIndex = 6;
             this.txtX.Text = "0";
             this.txtX.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtX.UnitType = GTS2D_adp.UNIT_TYPE.NONE;
+            this.txtX.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.txtX.UnitValue = 0.0;
             this.txtX.valueTypeDouble = true;
             this.txtZ.Location = new System.Drawing.Point(39, 174);
@@ -255,7 +255,7 @@ namespace CymeVio
             this.txtZ.TabIndex = 7;
             this.txtZ.Text = "0";
             this.txtZ.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.txtZ.UnitType = GTS2D_adp.UNIT_TYPE.NONE;
+            this.txtZ.UnitType = gdbAdapter.D_UNITSYS._NONE;
             this.txtZ.UnitValue = 0.0;
             this.txtZ.valueTypeDouble = true;
             this.AcceptButton = this.btnOK;

@@ -101,7 +101,7 @@ namespace CymeVio
 			this.untD50.Size = new System.Drawing.Size(27, 12);
 			this.untD50.TabIndex = 6;
 			this.untD50.Text = "mm";
-			this.untD50.UnitType = GTS2D_adp.UnitCategory.None;
+			this.untD50.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			// 
 			// edtD50
 			// 
@@ -112,7 +112,7 @@ namespace CymeVio
 			this.edtD50.Text = "0";
 			this.edtD50.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.edtD50.TransValue = false;
-			this.edtD50.UnitType = GTS2D_adp.UnitCategory.None;
+			this.edtD50.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			this.edtD50.UnitValue = 0;
 			this.edtD50.valueTypeDouble = true;
 			// 
@@ -133,7 +133,7 @@ namespace CymeVio
 			this.untMeanEffStress.Size = new System.Drawing.Size(65, 12);
 			this.untMeanEffStress.TabIndex = 2;
 			this.untMeanEffStress.Text = "kgf/cm^2";
-			this.untMeanEffStress.UnitType = GTS2D_adp.UnitCategory.None;
+			this.untMeanEffStress.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			// 
 			// edtMeanEffStress
 			// 
@@ -144,7 +144,7 @@ namespace CymeVio
 			this.edtMeanEffStress.Text = "0";
 			this.edtMeanEffStress.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			this.edtMeanEffStress.TransValue = false;
-			this.edtMeanEffStress.UnitType = GTS2D_adp.UnitCategory.None;
+			this.edtMeanEffStress.UnitType = gdbAdapter.D_UNITSYS._NONE;
 			this.edtMeanEffStress.UnitValue = 0;
 			this.edtMeanEffStress.valueTypeDouble = true;
 			// 

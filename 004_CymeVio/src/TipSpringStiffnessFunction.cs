@@ -979,7 +979,7 @@ namespace CymeVio
         private bool OnInsertRecord(int rowIndex)
         {
             MAF.UI.Forms.Grid.GridValidateErrorInfo validateErrorInfo = GManager.ValidateRowValues(rowIndex);
-            if (validateErrorInfo.ErrorCode != MAF.UI.Forms.Grid.GridPreErrors.NO_ERROR)
+            if (validateErrorInfo.ErrorCode != MAF.UI.Forms.Grid.GridValidateErrorInfo.E_ERROR_CODE.NONE)
             {
                 PreGridMsg.GetInstance().DisplayErrorMessage(validateErrorInfo, GManager);
                 return false;
@@ -994,7 +994,7 @@ namespace CymeVio
         private bool OnModifyRecord(int rowIndex, object DBKeyPrevious)
         {
             MAF.UI.Forms.Grid.GridValidateErrorInfo validateErrorInfo = GManager.ValidateRowValues(rowIndex);
-            if (validateErrorInfo.ErrorCode != MAF.UI.Forms.Grid.GridPreErrors.NO_ERROR)
+            if (validateErrorInfo.ErrorCode != MAF.UI.Forms.Grid.GridValidateErrorInfo.E_ERROR_CODE.NONE)
             {
                 PreGridMsg.GetInstance().DisplayErrorMessage(validateErrorInfo, GManager);
                 return false;

@@ -639,7 +639,7 @@ namespace CymeVio
             {
                 // The collection runs even after a failed release, so any COM wrappers left are
                 // finalized.
-                GC.Collect();
+                System.GC.Collect();
             }
         }
 

@@ -37,7 +37,7 @@ namespace GTS2D_adp
 
         bool AddSproL<TS>(List<uint> keys, List<T_SPRO_D_CS> d, List<TS> s) where TS : class
         {
-            if (keys == null || !SameCount(keys.Count, d, s) || !FreeKeys(_spro, keys)) return false;
+            if (keys == null || !SameCount(keys.Count, d, s) || d.Contains(null) || !FreeKeys(_spro, keys)) return false;
             DB.BeginUpdate();
             try { for (int i = 0; i < keys.Count; i++) if (!AddSproM(keys[i], d[i], s[i])) return false; }
             finally { DB.EndUpdate(); }
@@ -46,7 +46,7 @@ namespace GTS2D_adp
 
         bool ModifySproL<TS>(List<uint> oldKeys, List<uint> newKeys, List<T_SPRO_D_CS> d, List<TS> s) where TS : class
         {
-            if (oldKeys == null || !SameCount(oldKeys.Count, newKeys, d, s) || !MovableKeys(_spro, oldKeys, newKeys)) return false;
+            if (oldKeys == null || !SameCount(oldKeys.Count, newKeys, d, s) || d.Contains(null) || !MovableKeys(_spro, oldKeys, newKeys)) return false;
             DB.BeginUpdate();
             try
             {
@@ -65,7 +65,7 @@ namespace GTS2D_adp
 
         bool ModifyGmatL<TM>(List<uint> oldKeys, List<uint> newKeys, List<T_GMAT_BASE_CS> b, List<TM> m) where TM : class
         {
-            if (oldKeys == null || !SameCount(oldKeys.Count, newKeys, b, m) || !MovableKeys(_gmat, oldKeys, newKeys)) return false;
+            if (oldKeys == null || !SameCount(oldKeys.Count, newKeys, b, m) || b.Contains(null) || !MovableKeys(_gmat, oldKeys, newKeys)) return false;
             DB.BeginUpdate();
             try
             {

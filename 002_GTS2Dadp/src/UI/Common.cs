@@ -53,6 +53,14 @@ namespace GTS2D_adp
         public enum CONS_DATE_TYPE : uint { DATE_DAY = 0, DATE_MONTH = 1, DATE_YEAR = 2 }
     }
 
+    /// <summary>Columns of the material property grids (column 0 holds the row names).</summary>
+    public static class Param
+    {
+        public const int i_FEM_GRID_COLUMN_POS_1 = 1;   // the value
+        public const int i_FEM_GRID_COLUMN_POS_2 = 2;   // a second value of the row
+        public const int i_FEM_GRID_COLUMN_POS_3 = 3;   // the row's button
+    }
+
     /// <summary>Shared fonts and brushes of the charts and grids.</summary>
     public static class CommonParam
     {

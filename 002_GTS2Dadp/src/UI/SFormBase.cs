@@ -36,6 +36,9 @@ namespace GTS2D_adp
 
         public virtual bool Dlg2Data() { return true; }
 
+        /// <summary>Tells the user something in a message box over this dialog, titled with the product name.</summary>
+        protected void ShowMsgBox(string text) { MessageBox.Show(this, text, DBAdapter.GetProductName()); }
+
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);

@@ -120,6 +120,16 @@ namespace GTS2D_adp
             KeysChanged();
         }
 
+        /// <summary>Makes key the only picked key.</summary>
+        public void SetSelectedKey(uint key) { SetSelectedKeyList(new uint[] { key }); }
+
+        /// <summary>Shows the caption in the current language: OrgText with the count of picked keys, else "Select".</summary>
+        public void UpdateText()
+        {
+            if (string.IsNullOrEmpty(OrgText)) Text = TM._LS("IDS_ADP_SELECBTN_SELC_NAME_");
+            else Text = _keys.Count > 0 ? OrgText + " (" + _keys.Count + ")" : OrgText;
+        }
+
         public void DeselectSelectedKeys()
         {
             if (_keys.Count > 0) Sel.Deselect(this, _keys, SelectType);

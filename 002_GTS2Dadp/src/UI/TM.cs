@@ -152,5 +152,6 @@ namespace GTS2D_adp
     public static class TMExtension
     {
         public static string _LS(this string key) { return TM._LS(key); }
+        public static string _LSX(this string text) { return TM._LSX(text); }
     }
 }

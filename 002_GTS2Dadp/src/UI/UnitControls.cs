@@ -110,6 +110,13 @@ namespace GTS2D_adp
             return _value;
         }
 
+        /// <summary>True when the box holds a number (a whole number unless valueTypeDouble); the caller reports a failure.</summary>
+        public bool CheckValue(string msg)
+        {
+            double v;
+            return UnitConv.TryParse(Text, out v) && (valueTypeDouble || v == Math.Round(v));
+        }
+
         protected override void OnLeave(EventArgs e)
         {
             double v;

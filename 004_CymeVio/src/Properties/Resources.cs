@@ -106,5 +106,9 @@ namespace CymeVio.Properties
         internal static Bitmap tri_up { get { return Blank(64); } }
         internal static Bitmap UnselectGray_16 { get { return Blank(16); } }
         internal static Bitmap up_16 { get { return Blank(16); } }
+        internal static Bitmap fdni_16 { get { return Blank(16); } }
+        internal static Bitmap RS_16 { get { return Blank(16); } }
+        internal static Bitmap pile_16 { get { return Blank(16); } }
+        internal static Bitmap plsf_16 { get { return Blank(16); } }
     }
 }

@@ -8,26 +8,26 @@ namespace gdbAdapter
 
 	public partial class T_SDGN_BASE_CS
 	{
-		public List<double> aCompRatio;
-		public List<double> aHorizShear;
+		public List<T_SDGN_COMPRATIO_CS> aCompRatio;
+		public List<T_SDGN_SHEAR_CS> aHorizShear;
 		public List<T_SDGN_LAYR_CS> aLayr;
-		public List<double> aOutPlnShear;
-		public List<double> aSteelMemb;
-		public List<double> aVertShear;
-		public List<double> aWaterPress;
+		public List<T_SDGN_SHEAR_CS> aOutPlnShear;
+		public List<T_SDGN_STEELMEMB_CS> aSteelMemb;
+		public List<T_SDGN_VSHEAR_CS> aVertShear;
+		public List<T_SDGN_WATERPRESS_CS> aWaterPress;
 		public uint nType;
 
 		public T_SDGN_BASE_CS() { Initialize(); }
 
 		public void Initialize()
 		{
-			aCompRatio = new List<double>();
-			aHorizShear = new List<double>();
+			aCompRatio = new List<T_SDGN_COMPRATIO_CS>();
+			aHorizShear = new List<T_SDGN_SHEAR_CS>();
 			aLayr = new List<T_SDGN_LAYR_CS>();
-			aOutPlnShear = new List<double>();
-			aSteelMemb = new List<double>();
-			aVertShear = new List<double>();
-			aWaterPress = new List<double>();
+			aOutPlnShear = new List<T_SDGN_SHEAR_CS>();
+			aSteelMemb = new List<T_SDGN_STEELMEMB_CS>();
+			aVertShear = new List<T_SDGN_VSHEAR_CS>();
+			aWaterPress = new List<T_SDGN_WATERPRESS_CS>();
 			nType = 0;
 		}
 	}
@@ -40,6 +40,10 @@ namespace gdbAdapter
 		public double dL;
 		public double dLmin;
 		public uint GmatK;
+		// earth pressure angles theta, phi', delta' (passive side; _A active side) and coefficients
+		// KP/KA (1 ordinary, 2 seismic, 3 seismic with the modified angles)
+		public double Angle2, Angle3, Angle4, Angle2_A, Angle3_A, Angle4_A;
+		public double dKp1, dKa1, dKp2, dKa2, dKp3, dKa3;
 
 		public T_SDGN_LAYR_CS() { Initialize(); }
 
@@ -51,7 +55,39 @@ namespace gdbAdapter
 			dL = 0;
 			dLmin = 0;
 			GmatK = 0;
+			Angle2 = Angle3 = Angle4 = Angle2_A = Angle3_A = Angle4_A = 0;
+			dKp1 = dKa1 = dKp2 = dKa2 = dKp3 = dKa3 = 0;
 		}
+	}
+
+	// Rows of the design results, one per depth (all zero until the design fills them).
+	public class T_SDGN_COMPRATIO_CS
+	{
+		public double dDepth, dFs, dRatio, dN0, dFc, dSigV, dNf, dDr0, dE0, dRc, dDr1, dE1;
+	}
+
+	// Horizontal and out-of-plane shear rows.
+	public class T_SDGN_SHEAR_CS
+	{
+		public double dDepth, dFs, dTau, dHz, dPAH, dPPH;
+	}
+
+	public class T_SDGN_VSHEAR_CS
+	{
+		public double dDepth, dFs, dTauV, dQvX, dEffWx, dWex;
+	}
+
+	public class T_SDGN_STEELMEMB_CS
+	{
+		public double dDepth;
+		public int nSoil;	// 0 liquefied, 1 semi-liquefied, 2 not liquefied
+		public double dP, dPs, dAlpha1, dAlpha2, dAlpha3, dF, dPd, dAlphaD, dPdMax, dFs, dSig0, dSigR, dM;
+	}
+
+	// Water and earth pressures, passive side then active side (..A).
+	public class T_SDGN_WATERPRESS_CS
+	{
+		public double dDepth, dSigV, dU, dPdw, dSigH, dPH, dPV, dSigVA, dUA, dPdwA, dSigHA, dPHA, dPVA;
 	}
 
 	public partial class T_SDGN_COMP_CS

@@ -49,6 +49,7 @@ namespace MAF.UI.Forms.Grid
         // the form it sits on is its parent form.
         public AutoScaleMode AutoScaleMode { get; set; } = AutoScaleMode.Inherit;
         public System.Drawing.SizeF AutoScaleDimensions { get; set; }
+        public AutoSizeMode AutoSizeMode { get; set; } = AutoSizeMode.GrowOnly;
         [Browsable(false)]
         public Form ParentForm { get { return FindForm(); } }
         /// <summary>The scroll bars: turning one off (Enabled or Visible false) keeps the grid from scrolling that way.</summary>
