@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Drawing;
 using System.Windows.Forms;
 using GTS2D_adp;
+using MLib;
 using gdbAdapter;
 
 namespace GTS2D
@@ -77,7 +79,9 @@ namespace GTS2D
                 if (GTS2D_dyna.EventHandler.OnCommand(this, command, null, null) != DialogResult.None
                     || MLib.MFormBase.FindFormByName(command) != null) return true;
             }
-            CommandLine.PrintAnswer(command + ": not available yet.");
+            PositionEdit position = null;
+            MEditUnit message = null;
+            CymeVio.CommandHandler.OnCommand(this, command, (uint)0, null, ref position, ref message, Point.Empty);
             return true;
         }
     }

@@ -31,7 +31,7 @@ namespace CymeVio
 
         protected override void ApplyLanguage()
         {
-            Text = TM._LS("IDS_SLFK_ALPHA_GUIDE");
+            Text = TM._LS("Alpha Guide", "IDS_SLFK_ALPHA_GUIDE");
             btnClose.Text = TM._LS("IDS_CLOSE");
         }
     }

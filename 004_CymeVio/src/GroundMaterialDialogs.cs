@@ -95,9 +95,9 @@ namespace CymeVio
         protected override void ApplyLanguage()
         {
             Text = TM._LS(_titleKey);
-            lstAttr.Columns[0].Text = TM._LS("IDS_ID");
+            lstAttr.Columns[0].Text = TM._LS("ID", "IDS_ID");
             lstAttr.Columns[1].Text = TM._LS("IDS_NAME");
-            lblID.Text = TM._LS("IDS_ID");
+            lblID.Text = TM._LS("ID", "IDS_ID");
             lblName.Text = TM._LS("IDS_NAME");
             lblColor.Text = TM._LS("IDS_COLOR");
             lblModel.Text = TM._LS("IDS_SWX_COMM_TYPE_MODEL");

@@ -108,7 +108,7 @@ namespace CymeVio
             grpStrata.Text = TM._LS("IDS_CMD_STRNCOMPEQ_STRATA");
             rdoClay.Text = TM._LS("IDS_CMD_STRNCOMPEQ_CLAY");
             rdoSand.Text = TM._LS("IDS_CMD_STRNCOMPEQ_SAND");
-            _labels[0].Text = TM._LS("IDS_CMD_STRNCOMPEQ_REF_STRAIN");
+            _labels[0].Text = TM._LS("Reference Strain", "IDS_CMD_STRNCOMPEQ_REF_STRAIN");
             _labels[1].Text = TM._LS("IDS_CMD_STRNCOMPEQ_MAX_DAMPING");
         }
 
@@ -135,8 +135,8 @@ namespace CymeVio
 
         public override void ApplyLanguage()
         {
-            _labels[0].Text = TM._LS("IDS_CMD_STRNCOMPEQ_REF_STRAIN");
-            _labels[1].Text = TM._LS("IDS_CMD_STRNCOMPEQ_EXPONENT");
+            _labels[0].Text = TM._LS("Reference Strain", "IDS_CMD_STRNCOMPEQ_REF_STRAIN");
+            _labels[1].Text = TM._LS("Curve Exponent", "IDS_CMD_STRNCOMPEQ_EXPONENT");
             _labels[2].Text = TM._LS("IDS_CMD_STRNCOMPEQ_MAX_DAMPING");
         }
 

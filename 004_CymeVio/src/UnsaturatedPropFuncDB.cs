@@ -47,10 +47,10 @@ namespace CymeVio
 
         protected override void ApplyLanguage()
         {
-            Text = TM._LS("IDS_CMD_UNSATFUNC_DB");
+            Text = TM._LS("Unsaturated Property Function Database", "IDS_CMD_UNSATFUNC_DB");
             lblCode.Text = TM._LS("IDS_DATABASE");
             btnSelAll.Text = TM._LS("IDS_SELECT_ALL");
-            btnUnselAll.Text = TM._LS("IDS_UNSELECT_ALL");
+            btnUnselAll.Text = TM._LS("Unselect All", "IDS_UNSELECT_ALL");
             btnApply.Text = TM._LS("IDS_APPLY");
             btnClose.Text = TM._LS("IDS_CLOSE");
         }

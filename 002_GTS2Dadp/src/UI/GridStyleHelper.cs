@@ -141,6 +141,11 @@ namespace GTS2D_adp
             SetRow(gm, row, col, label, value, string.Empty);
         }
 
+        public static void SetDataValueInNonTypeRow(ref GridEditManager gm, int row, int col, string label, int value)
+        {
+            SetRow(gm, row, col, label, value, string.Empty);
+        }
+
         public static void SetDataValueInNonTypeRow(ref GridEditManager gm, int row, int col, string label, object value)
         {
             SetRow(gm, row, col, label, value, string.Empty);

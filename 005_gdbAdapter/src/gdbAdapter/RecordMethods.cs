@@ -94,6 +94,12 @@ namespace gdbAdapter
 
 namespace gdbAdapter
 {
+	public partial class T_GMAT_MODEL_SOHTA_CS
+	{
+		// Takes every value of another record (the grid's saved data).
+		public void Set(T_GMAT_MODEL_SOHTA_CS src) { RecordCopy.Fields(src, this); }
+	}
+
 	// Named only as an alias target (using GDbA = gdbAdapter.CDbAdapter); no member is called.
 	public static class CDbAdapter { }
 }

@@ -1,0 +1,47 @@
+using System.Linq;
+using System.Windows.Forms;
+using GTS2D_adp;
+using MLib;
+using Xunit;
+
+namespace GTS2D.Tests
+{
+    public class CymeVioTests
+    {
+        private static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        private static uint[] NodeKeys(DBAdapter db)
+        {
+            uint[] keys;
+            db.meshAdapter.GetNodeKeyList(out keys);
+            return keys;
+        }
+
+        [Fact]
+        public void MergeNodeMergesTypedNodesWithinTheTolerance()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint a = db.meshAdapter.AddNode(0, 0, "M1");
+            uint b = db.meshAdapter.AddNode(0.0005, 0, "M1");
+            uint c = db.meshAdapter.AddNode(5, 0, "M1");
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                main.ExecuteCommand("MERGENODE");
+                Form dlg = MFormBase.FindFormByName("MERGENODE");
+                Assert.NotNull(dlg);
+                Find<Control>(dlg, "txtTolerance").Text = "0.001";
+                Find<SelectButton>(dlg, "btnSelectNodes").Checked = true;
+                main.CommandLine.Execute(a + " " + b + " " + c);
+                Find<RadioButton>(dlg, "rdoSmallestID").Checked = true;
+                Find<Button>(dlg, "btnApply").PerformClick();
+                dlg.Close();
+            }
+            Assert.Equal(new[] { a, c }, NodeKeys(db));
+        }
+    }
+}
