@@ -122,6 +122,48 @@ namespace CymeVio
                     }
                     break;
 
+                case "CREATENODE":
+                    if (form == null)
+                    {
+                        CreateNode createNodeDlg = new CreateNode();
+                        createNodeDlg.Name = tag;
+                        createNodeDlg.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
+                        createNodeDlg.Show(Caller);
+                    }
+                    else
+                    {
+                        form.Activate();
+                    }
+                    break;
+
+                case "CREATEELEMENT":
+                    if (form == null)
+                    {
+                        CreateElement createElemDlg = new CreateElement();
+                        createElemDlg.Name = tag;
+                        createElemDlg.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
+                        createElemDlg.Show(Caller);
+                    }
+                    else
+                    {
+                        form.Activate();
+                    }
+                    break;
+
+                case "INFINITEBOUNDARY":
+                    if (form == null)
+                    {
+                        InfiniteBoundary infiniteDlg = new InfiniteBoundary();
+                        infiniteDlg.Name = tag;
+                        infiniteDlg.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
+                        infiniteDlg.Show(Caller);
+                    }
+                    else
+                    {
+                        form.Activate();
+                    }
+                    break;
+
                 case "MODIFYNODE":
                     if (form == null)
                     {
