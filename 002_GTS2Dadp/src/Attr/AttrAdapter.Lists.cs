@@ -34,7 +34,7 @@ namespace GTS2D_adp
             }
             else if ((m & (uint)D_PGM_MODULE_TYPE._SLFK) != 0) r.Add(D_GMAT_MODEL._SLFK);
             else if ((m & (uint)D_PGM_MODULE_TYPE._PILE) != 0)
-                r.AddRange(new[] { D_GMAT_MODEL._FDNCL, D_GMAT_MODEL._FDNSN, D_GMAT_MODEL._FDNCP, D_GMAT_MODEL._FDNWR, D_GMAT_MODEL._FDNHR, D_GMAT_MODEL._PYPRM });
+                r.AddRange(new[] { D_GMAT_MODEL._P_LSAND, D_GMAT_MODEL._P_STIFF, D_GMAT_MODEL._P_SILT, D_GMAT_MODEL._P_WEAKR, D_GMAT_MODEL._P_VUGGY1 }); // the soil types GMFEMParamGrid lays out
             else if ((m & (uint)D_PGM_MODULE_TYPE._SEEPAGE) != 0 && (m & ~(uint)D_PGM_MODULE_TYPE._SEEPAGE) == 0)
                 r.AddRange(new[] { D_GMAT_MODEL._SEEPG, D_GMAT_MODEL._ELAST });
             else

@@ -843,7 +843,7 @@ namespace gdbAdapter
 		public void Initialize()
 		{
 			dFX = 0;
-			dFZ = 0;
+			dFZ = -1;
 			LsetK = 0;
 		}
 	}

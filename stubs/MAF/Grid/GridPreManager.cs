@@ -406,7 +406,10 @@ namespace MAF.UI.Forms.Grid
             if (dr == _newRow)
             {
                 dr[tc] = v;
-                if (!RowComplete(dr)) { base.OnCellCommitted(row, col, oldValue); return; }   // wait for the other required values
+                if (!RowComplete(dr, true)) { base.OnCellCommitted(row, col, oldValue); return; }   // wait for the other required values
+                // A required column the user cannot type (a read-only key) is filled by the form's insert.
+                bool byForm = !RowComplete(dr, false);
+                if (byForm && (INSRecord == null || !INSRecord(row) || !RowComplete(dr, false))) { _newRow = null; Sync(); return; }
                 _newRow = null;
                 try { _table.Rows.Add(dr); }
                 catch (Exception ex) when (ex is ConstraintException || ex is NoNullAllowedException || ex is ArgumentException)
@@ -415,7 +418,7 @@ namespace MAF.UI.Forms.Grid
                     Sync();
                     return;
                 }
-                if (INSRecord != null && !INSRecord(row))
+                if (!byForm && INSRecord != null && !INSRecord(row))
                 {
                     if (dr.RowState != DataRowState.Detached) _table.Rows.Remove(dr);
                     Sync();
@@ -445,10 +448,12 @@ namespace MAF.UI.Forms.Grid
             base.OnCellCommitted(row, col, oldValue);
             if (_sortAfterChange && _orderCol > 0) Sort();
         }
-        private bool RowComplete(DataRow dr)
+        private bool RowComplete(DataRow dr, bool typedOnly = false)
         {
+            GridStyleInfo cs;
             foreach (DataColumn dc in _table.Columns)
-                if (!dc.AllowDBNull && !dc.AutoIncrement && dr[dc] == DBNull.Value) return false;
+                if (!dc.AllowDBNull && !dc.AutoIncrement && dr[dc] == DBNull.Value
+                    && !(typedOnly && _colStyles.TryGetValue(dc.ColumnName, out cs) && cs.ReadOnly)) return false;
             return true;
         }
 

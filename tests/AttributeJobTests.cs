@@ -1,0 +1,246 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using gdbAdapter;
+using GTS2D_adp;
+using GTS2D_tb;
+using MLib;
+using Xunit;
+
+namespace GTS2D.Tests
+{
+    public class AttributeJobTests
+    {
+        private static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        private static Button ButtonByText(Form form, string ids)
+        {
+            return form.Controls.OfType<Button>().Single(b => b.Text == TM._LS(ids));
+        }
+
+        // The ground-material dialog names none of its controls: ID and name are its first two text boxes.
+        private static void TypeMaterial(Form dlg, string id, string name)
+        {
+            TextBox[] boxes = dlg.Controls.OfType<TextBox>().ToArray();
+            boxes[0].Text = id;
+            boxes[1].Text = name;
+        }
+
+        /// <summary>Presses a button that must answer with a message box; closes the box; false when none came.</summary>
+        private static bool PressExpectingMessage(Button button)
+        {
+            bool seen = false;
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                    if (box == null) return;
+                    timer.Stop();
+                    seen = true;
+                    box.Close();
+                };
+                timer.Start();
+                button.PerformClick();
+                timer.Stop();
+            }
+            return seen;
+        }
+
+        [Fact]
+        public void GroundMaterialStoresATypedMaterial()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<CymeVio.GroundMaterial>(() => main.ExecuteCommand("GROUNDMATERIAL"), dlg =>
+                {
+                    Assert.True(dlg.Modal);
+                    TypeMaterial(dlg, "7", "Sand");
+                    ButtonByText(dlg, "IDS_ADD").PerformClick();
+                });
+            }
+            var b = new T_GMAT_BASE_CS();
+            Assert.True(db.attrAdapter.GetGmatBase(7, b));
+            Assert.Equal("Sand", b.strName);
+        }
+
+        [Fact]
+        public void GroundMaterialRefusesAnEmptyNameAndATakenId()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<CymeVio.GroundMaterial>(() => main.ExecuteCommand("GROUNDMATERIAL"), dlg =>
+                {
+                    Button add = ButtonByText(dlg, "IDS_ADD");
+                    TypeMaterial(dlg, "1", "Clay");
+                    Assert.False(PressExpectingMessage(add));
+                    TypeMaterial(dlg, "2", "  ");
+                    Assert.True(PressExpectingMessage(add));
+                    TypeMaterial(dlg, "1", "Other");
+                    Assert.True(PressExpectingMessage(add));
+                    TypeMaterial(dlg, "0", "Zero");
+                    Assert.True(PressExpectingMessage(add));
+                });
+            }
+            var b = new T_GMAT_BASE_CS();
+            Assert.True(db.attrAdapter.GetGmatBase(1, b));
+            Assert.Equal("Clay", b.strName);
+            Assert.False(db.attrAdapter.ExistGmat(2));
+            Assert.False(db.attrAdapter.ExistGmat(0));
+        }
+
+        [Fact]
+        public void StructuralPropertyStoresATypedProperty()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<CymeVio.StructuralPropertyForm>(() => main.ExecuteCommand("STRUCTURALPROPERTY"), dlg =>
+                {
+                    Assert.True(dlg.Modal);
+                    Find<TextBox>(dlg, "txtID").Text = "3";
+                    Find<TextBox>(dlg, "txtName").Text = "Wall";
+                    Find<Button>(dlg, "btnAdd").PerformClick();
+                });
+            }
+            var d = new T_SPRO_D_CS();
+            Assert.True(db.attrAdapter.GetSpro(3, d));
+            Assert.Equal("Wall", d.strName);
+        }
+
+        [Fact]
+        public void BeamLoadTableWritesAnEditedRowBack()
+        {
+            Assert.True(Program.OpenProject("TUNNEL"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint lset = 0, key;
+            Assert.True(db.loadAdapter.AddLset("LS1", "", 0, ref lset));
+            Assert.True(db.loadAdapter.AddLbld(new T_LBLD_CS { LsetK = lset, ElemK = 1, w1 = 1, w2 = 1 }, out key));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                main.ExecuteCommand("BEAMLOADTABLE");
+                var form = (PreTableForm)MFormBase.FindFormByName("BEAMLOADTABLE");
+                Assert.NotNull(form);
+                try
+                {
+                    var grid = form.TableCtrl.GetGrid(BeamLoadTableSchema.ID_FE);
+                    var gm = grid.GridManager;
+                    int row = gm.GetRowHeaderCount(), col = gm.ColNameToColIndex(BeamLoadFETableSchema.STR_P1);
+                    Assert.True(grid.CurrentCell.MoveTo(row, col));
+                    grid.CurrentCell.BeginEdit();
+                    grid.CurrentCell.Renderer.ControlText = "12.5";
+                    Assert.True(grid.CurrentCell.EndEdit());
+                }
+                finally { form.Close(); }
+            }
+            var back = new T_LBLD_CS();
+            Assert.True(db.loadAdapter.GetLbld(key, back));
+            Assert.Equal(12.5, back.w1);
+        }
+
+        [Fact]
+        public void UnitSystemChangesTheCurrentUnits()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<CymeVio.UnitSystem>(() => main.ExecuteCommand("UNITSYSTEM"), dlg =>
+                {
+                    Find<RadioButton>(dlg, "rdoForceTonf").Checked = true;
+                    Find<RadioButton>(dlg, "rdoLengthCm").Checked = true;
+                    Find<Button>(dlg, "btnOK").PerformClick();
+                });
+            }
+            var index = new D_UNIT_INDEX();
+            Assert.True(db.mainAdapter.GetUnitIndexCurrent(ref index));
+            Assert.Equal(D_UNITSYS_FORCE._INDEX_TON, index.nBase_Force);
+            Assert.Equal(D_UNITSYS_LENGTH._INDEX_CM, index.nBase_Length);
+        }
+
+        [Fact]
+        public void LayerGridRenamesALayer()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint key = 0;
+            Assert.True(db.geomAdapter.AddLayr("L1", true, 0, 0, ref key));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<CymeVio.LayerForm>(() => main.ExecuteCommand("LAYER"), dlg =>
+                {
+                    var grid = Find<MAF.UI.Forms.Grid.MIDASGridPreComponent>(dlg, "edgLayerGrid");
+                    var gm = dlg.GManager;
+                    int row = 1;
+                    while (Convert.ToUInt32(gm.GetDataValue(row, "ID")) != key) row++;
+                    Assert.True(grid.CurrentCell.MoveTo(row, 2));
+                    grid.CurrentCell.BeginEdit();
+                    grid.CurrentCell.Renderer.ControlText = "Rock";
+                    Assert.True(grid.CurrentCell.EndEdit());
+                });
+            }
+            var r = new T_LAYR_CS();
+            Assert.True(db.geomAdapter.GetLayr(key, r));
+            Assert.Equal("Rock", r.strName);
+        }
+
+        [Fact]
+        public void AnalysisCaseCopiesTheSelectedCase()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Assert.True(db.stagAdapter.AddAcas(new T_ACAS_CS { strName = "Case1" }));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<CymeVio.AnalysisCase>(() => main.ExecuteCommand("ANALYSISCASE"), dlg =>
+                {
+                    ListView list = Find<ListView>(dlg, "lstAnalCase");
+                    list.Items[0].Selected = true;
+                    Find<Button>(dlg, "btnCopy").PerformClick();
+                    Assert.Equal(new[] { "Case1", "Case1_Copy" }, list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray());
+                });
+            }
+            uint[] keys;
+            Assert.Equal(2, db.stagAdapter.GetAcasKeyList(out keys));
+            var c = new T_ACAS_CS();
+            Assert.True(db.stagAdapter.GetAcas(keys[1], c));
+            Assert.Equal("Case1_Copy", c.strName);
+        }
+
+        [Fact]
+        public void DefineStageAddsATypedStage()
+        {
+            Assert.True(Program.OpenProject("CONSOLIDATION"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<CymeVio.DefineConstructionStageNoFac>(() => main.ExecuteCommand("DEFINESTAGE"), dlg =>
+                {
+                    Find<TextBox>(dlg, "txtName").Text = "Excavate";
+                    Find<Button>(dlg, "btnAdd").PerformClick();
+                });
+            }
+            uint[] keys;
+            Assert.Equal(1, db.stagAdapter.GetStagKeyList(out keys));
+            var s = new T_STAG_D_CS();
+            Assert.True(db.stagAdapter.GetStag(keys[0], s));
+            Assert.Equal("Excavate", s.strName);
+        }
+    }
+}
