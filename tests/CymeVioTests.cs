@@ -43,5 +43,29 @@ namespace GTS2D.Tests
             }
             Assert.Equal(new[] { a, c }, NodeKeys(db));
         }
+            [Fact]
+        public void CreateNodeAddsANodeAtTypedCoordinates()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                main.ExecuteCommand("CREATENODE");
+                Form dlg = MFormBase.FindFormByName("CREATENODE");
+                Assert.NotNull(dlg);
+                // The dialog starts point picking; a point typed on the command line is the pick.
+                main.CommandLine.Execute("3,4");
+                Assert.Equal("3.00000000,4.00000000", Find<Control>(dlg, "txtUserText").Text);
+                Find<Button>(dlg, "btnApply").PerformClick();
+                dlg.Close();
+            }
+            uint[] keys = NodeKeys(db);
+            Assert.Single(keys);
+            var node = new gdbAdapter.T_NODE_CS();
+            Assert.True(db.meshAdapter.GetNode(keys[0], node));
+            Assert.Equal(3.0, node.x);
+            Assert.Equal(4.0, node.z);
+        }
     }
 }

@@ -159,7 +159,6 @@ namespace CymeVio
                 case D_GMAT_MODEL._MIESE: return Rec(ref _mieseGmat, reset);
                 case D_GMAT_MODEL._DRUCK: return Rec(ref _druckGmat, reset);
                 case D_GMAT_MODEL._MOHRC: return Rec(ref _mohrcGmat, reset);
-                case D_GMAT_MODEL._HOEKB:
                 case D_GMAT_MODEL._HSOIL: return Rec(ref _hoekbGmat, reset);
                 case D_GMAT_MODEL._HYPBC: return Rec(ref _hypbcGmat, reset);
                 case D_GMAT_MODEL._CCLAY: return Rec(ref _cclayGmat, reset);
@@ -194,6 +193,7 @@ namespace CymeVio
             cmbModelType.Items.Clear();
             foreach (int t in typeList)
             {
+                if (ModelRecord((D_GMAT_MODEL)t, false) == null && t != (int)D_GMAT_MODEL._SEEPG) continue; // no FEM grid layout for this type
                 _types.Add((D_GMAT_MODEL)t);
                 cmbModelType.Items.Add(CAttrAdapter.GetGmatType(t));
             }

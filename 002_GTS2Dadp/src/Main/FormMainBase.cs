@@ -15,6 +15,11 @@ namespace GTS2D_adp
     {
         private readonly Form cadView = new Form();
         private bool cadMode;
+        private string cadCommand;
+
+        // The drawing sub-commands that dialogs start: while one runs, typed "x,z" lines are its points
+        // (the view, which would take them from the mouse, is not rebuilt).
+        private static readonly string[] CadCommands = { "1POINT", "MPOINTS", "L", "D", "M", "Q", "T" };
 
         public MCommandLine CommandLine { get; } = new MCommandLine();
 
@@ -40,6 +45,15 @@ namespace GTS2D_adp
         private void OnCommandLine(string line)
         {
             if (line.Length == 0) return;
+            double x, z;
+            string[] xz = line.Split(',');
+            if (cadMode && xz.Length == 2 && double.TryParse(xz[0], out x) && double.TryParse(xz[1], out z))
+            {
+                // One point ends 1POINT; the dialog that takes it may start it again.
+                if (cadCommand == "1POINT") cadMode = false;
+                ViewCtrl.Instance.SendPoints(new[] { x, z });
+                return;
+            }
             if (DBAdapter.GetDocPoint().SelectControl.HandleTypedKeys(line)) return;
             ExecuteCommand(line.ToUpperInvariant());
         }
@@ -50,6 +64,13 @@ namespace GTS2D_adp
         /// </summary>
         public void ExecuteCommand(string command)
         {
+            if (Array.IndexOf(CadCommands, command.ToUpperInvariant()) >= 0)
+            {
+                cadCommand = command.ToUpperInvariant();
+                cadMode = true;
+                CommandLine.PrintAnswer(cadCommand + ": type points as x,z.");
+                return;
+            }
             DBAdapter db = DBAdapter.GetDocPoint();
             if (!CommandManager.IsExecuteCommandWithoutDB(command))
             {
@@ -108,6 +129,7 @@ namespace GTS2D_adp
         {
             bool was = cadMode;
             cadMode = false;
+            if (was) ViewCtrl.Instance.SendCadModeEnded();
             return was;
         }
 

@@ -284,7 +284,7 @@ namespace gdbAdapter
         _CTGLASS = _FLIP_CTGLASS,
         _FLEXIBLE_BOUNDARY = 49,
         _FLUID = _FLIP_FLUID,
-        _HSOIL = _HARDS,
+        _HSOIL = _HOEKB, // the ground-material grid lays _HSOIL out with the Hoek-Brown record
         _LEMP = 52,
         _LPLANE = _FLIP_LPLANE,
         _MAT_M2 = 54,
