@@ -151,9 +151,7 @@ namespace GTS2D.Tests
                 Assert.True(Find<RadioButton>(dlg, "rdoRigidLink").Checked);
                 Find<SelectButton>(dlg, "btnSelectNode1").Checked = true;
                 main.CommandLine.Execute(a.ToString());
-                var slaves = Find<SelectButton>(dlg, "btnSelectNode2");
-                slaves.Checked = false; // the dialog opens with both pick buttons down
-                slaves.Checked = true;
+                Find<SelectButton>(dlg, "btnSelectNode2").Checked = true;
                 main.CommandLine.Execute(b + " " + c);
                 Find<Button>(dlg, "btnApply").PerformClick();
                 dlg.Close();

@@ -266,6 +266,8 @@ namespace GTS2D_adp
             if (_form != null) _form.Activated -= Form_Activated;
             _form = f;
             if (_form != null) _form.Activated += Form_Activated;
+            // A button checked before it was on its form could not release the others of its group.
+            if (Checked && GroupMode) UncheckOthers();
         }
 
         void Form_Activated(object sender, EventArgs e)
