@@ -1118,6 +1118,12 @@ namespace GTS2D_adp
         public bool GridMesh(List<uint> keys1, List<uint> keys2, List<double> cx, List<double> cz, int method, int pattern,
             double size, int nDiv, uint gmatK, string meshName, bool generate, bool addNewSet, bool bUseAssigned)
         {
+            // Picked surfaces without corner points are the engine's work: the stand-in makes the mesh set.
+            if ((cx == null || cx.Count == 0) && ((keys1 != null && keys1.Count > 0) || (keys2 != null && keys2.Count > 0)))
+            {
+                MeshKeyOf(meshName);
+                return true;
+            }
             return Grid(cx, cz, pattern, size, nDiv, gmatK, meshName, addNewSet, false);
         }
 
