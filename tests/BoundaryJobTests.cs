@@ -1,0 +1,198 @@
+using System.Linq;
+using System.Windows.Forms;
+using CymeVio;
+using GTS2D_adp;
+using MLib;
+using gdbAdapter;
+using Xunit;
+
+namespace GTS2D.Tests
+{
+    public class BoundaryJobTests
+    {
+        private static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        [Fact]
+        public void NodalHeadPutsTypedNodesInTheTypedBoundarySet()
+        {
+            Assert.True(Program.OpenProject("SEEPAGE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint a = db.meshAdapter.AddNode(0, 0, "M1");
+            uint b = db.meshAdapter.AddNode(1, 0, "M1");
+            db.meshAdapter.AddNode(1, 1, "M1");
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                main.ExecuteCommand("NODALHEAD");
+                Form dlg = MFormBase.FindFormByName("NODALHEAD");
+                Assert.NotNull(dlg);
+                Find<Control>(dlg, "cmbBndrSet").Text = "Head";
+                Find<RadioButton>(dlg, "rdoTotal").Checked = true;
+                Find<Control>(dlg, "txtValue").Text = "12.5";
+                Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
+                main.CommandLine.Execute(a + " " + b);
+                Find<Button>(dlg, "btnApply").PerformClick();
+                dlg.Close();
+            }
+            uint[] sets;
+            db.bndrAdapter.GetBsetKeyList(out sets);
+            var set = new T_BSET_CS();
+            Assert.True(db.bndrAdapter.GetBset(sets.Single(), set));
+            Assert.Equal("Head", set.strName);
+            int heads = 0, nodes = 0;
+            Assert.True(db.bndrAdapter.GetNumByBsetNdhd(sets[0], ref heads, ref nodes));
+            Assert.Equal(2, nodes);
+        }
+
+        [Fact]
+        public void TensionCrackSavesATypedAngleUnderTheTypedBoundarySet()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                main.ExecuteCommand("TENSIONCRACK");
+                Form dlg = MFormBase.FindFormByName("TENSIONCRACK");
+                Assert.NotNull(dlg);
+                Find<Control>(dlg, "cmbBndrSet").Text = "Crack";
+                Find<RadioButton>(dlg, "rdoAngle").Checked = true;
+                Find<Control>(dlg, "txtAngle").Text = "30";
+                Find<Button>(dlg, "btnOK").PerformClick();
+                if (!dlg.IsDisposed) dlg.Close();
+            }
+            uint[] sets;
+            db.bndrAdapter.GetBsetKeyList(out sets);
+            var set = new T_BSET_CS();
+            Assert.True(db.bndrAdapter.GetBset(sets.Single(), set));
+            Assert.Equal("Crack", set.strName);
+            var keys = new System.Collections.Generic.List<uint>();
+            db.bndrAdapter.GetKeyByBsetTscr(sets[0], keys);
+            var crack = new T_TSCR_CS();
+            Assert.True(db.bndrAdapter.GetTscr(keys.Single(), crack));
+            Assert.Equal(1, crack.nType);
+            Assert.Equal(30.0, crack.dAngle);
+        }
+
+        [Fact]
+        public void NodalFluxPutsTypedNodesInTheTypedLoadSet()
+        {
+            Assert.True(Program.OpenProject("SEEPAGE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint a = db.meshAdapter.AddNode(0, 0, "M1");
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                main.ExecuteCommand("NODALFLUX");
+                Form dlg = MFormBase.FindFormByName("NODALFLUX");
+                Assert.NotNull(dlg);
+                Find<Control>(dlg, "cmbLoadSet").Text = "Flux";
+                Find<Control>(dlg, "txtValue").Text = "0.5";
+                Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
+                main.CommandLine.Execute(a.ToString());
+                Find<Button>(dlg, "btnApply").PerformClick();
+                dlg.Close();
+            }
+            uint[] sets;
+            db.loadAdapter.GetLsetKeyList(out sets);
+            var set = new T_LSET_CS();
+            Assert.True(db.loadAdapter.GetLset(sets.Single(), set));
+            Assert.Equal("Flux", set.strName);
+        }
+
+        [Fact]
+        public void ChangeAttributeGivesTheTypedMeshSetTheTypedProperty()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Assert.True(db.attrAdapter.AddSpro(1, new T_SPRO_D_CS { strName = "Pile", nElemType = (uint)D_SPRO_TYPE.BEAM }));
+            Assert.True(db.attrAdapter.AddSpro(2, new T_SPRO_D_CS { strName = "Stiff", nElemType = (uint)D_SPRO_TYPE.BEAM }));
+            var nodes = new System.Collections.Generic.List<uint> { db.meshAdapter.AddNode(0, 0, "M1"), db.meshAdapter.AddNode(0, -2, "M1"), db.meshAdapter.AddNode(0, -4, "M1") };
+            Assert.True(db.meshAdapter.Add1DElemPile_FromNode(nodes, 1, "Piles"));
+            uint[] meshes;
+            db.meshAdapter.GetMeshKeyList(out meshes);
+            uint piles = meshes.Single(k => { var m = new T_MESH_CS(); db.meshAdapter.GetMesh(k, m); return m.strName == "Piles"; });
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                main.ExecuteCommand("CHANGEATTRIBUTE");
+                Form dlg = MFormBase.FindFormByName("CHANGEATTRIBUTE");
+                Assert.NotNull(dlg);
+                Find<Control>(dlg, "cmbBset").Text = "Change";
+                Find<RadioButton>(dlg, "rdoStructure").Checked = true;
+                Find<ComboBox>(dlg, "cmbType").SelectedIndex = 1;
+                Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
+                main.CommandLine.Execute(piles.ToString());
+                Find<Control>(dlg, "edtAttr").Text = "2";
+                Find<Button>(dlg, "btnApply").PerformClick();
+                dlg.Close();
+            }
+            uint[] sets;
+            db.bndrAdapter.GetBsetKeyList(out sets);
+            var set = new T_BSET_CS();
+            Assert.True(db.bndrAdapter.GetBset(sets.Single(), set));
+            Assert.Equal("Change", set.strName);
+            uint[] changes;
+            db.bndrAdapter.GetChmtKeyList(sets[0], out changes);
+            Assert.Equal(2, changes.Length);
+            uint[] used; string[] names;
+            db.bndrAdapter.GetUsedSproListInChmt4WT(sets[0], out used, out names);
+            Assert.Equal(new uint[] { 2 }, used);
+        }
+
+        [Fact]
+        public void DrainingPutsTypedElementsInTheTypedBoundarySet()
+        {
+            Assert.True(Program.OpenProject("CONSOLIDATION"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Assert.True(db.attrAdapter.AddSpro(1, new T_SPRO_D_CS { strName = "Drain", nElemType = (uint)D_SPRO_TYPE.BEAM }));
+            var nodes = new System.Collections.Generic.List<uint> { db.meshAdapter.AddNode(0, 0, "M1"), db.meshAdapter.AddNode(0, -2, "M1"), db.meshAdapter.AddNode(0, -4, "M1") };
+            Assert.True(db.meshAdapter.Add1DElemPile_FromNode(nodes, 1, "Drains"));
+            uint[] elems;
+            db.meshAdapter.GetElemKeyList(out elems);
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                main.ExecuteCommand("DRAININGCONDITION");
+                Form dlg = MFormBase.FindFormByName("DRAININGCONDITION");
+                Assert.NotNull(dlg);
+                Find<Control>(dlg, "cmbBndrSet").Text = "Drain";
+                Find<ComboBox>(dlg, "cmbType").SelectedIndex = 1;
+                Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
+                main.CommandLine.Execute(string.Join(" ", elems));
+                Find<Button>(dlg, "btnApply").PerformClick();
+                dlg.Close();
+            }
+            uint[] sets;
+            db.bndrAdapter.GetBsetKeyList(out sets);
+            var set = new T_BSET_CS();
+            Assert.True(db.bndrAdapter.GetBset(sets.Single(), set));
+            Assert.Equal("Drain", set.strName);
+            int drains = 0, targets = 0;
+            Assert.True(db.bndrAdapter.GetNumByBsetDran(sets[0], ref drains, ref targets));
+            Assert.Equal(2, targets);
+        }
+
+        [Fact]
+        public void BoundaryTagsAreRefusedOutsideTheirModules()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            using (var main = new MainWindow())
+            {
+                main.ExecuteCommand("NODALHEAD");
+                Assert.Equal("NODALHEAD: not available in this module.", main.CommandLine.LastAnswer);
+                Assert.Null(MFormBase.FindFormByName("NODALHEAD"));
+            }
+            Assert.True(Program.OpenProject("SEEPAGE"));
+            using (var main = new MainWindow())
+            {
+                main.ExecuteCommand("TENSIONCRACK");
+                Assert.Equal("TENSIONCRACK: not available in this module.", main.CommandLine.LastAnswer);
+                Assert.Null(MFormBase.FindFormByName("TENSIONCRACK"));
+            }
+        }
+    }
+}
