@@ -44,14 +44,7 @@ namespace GTS2D_dyna
             base.Dispose(disposing);
         }
 
-        protected UnitText NewNumber()
-        {
-            UnitText t = new UnitText(components);
-            t.TextAlign = HorizontalAlignment.Right;
-            t.valueTypeDouble = true;
-            t.SetUnitType(D_UNITSYS._NONE);
-            return t;
-        }
+        protected UnitText NewNumber() { return DynaBody.NewNumber(components); }
 
         protected override void ApplyLanguage()
         {

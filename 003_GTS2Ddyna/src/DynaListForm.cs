@@ -47,6 +47,16 @@ namespace GTS2D_dyna
     {
         int _next;
 
+        /// <summary>A number box without unit conversion.</summary>
+        public static UnitText NewNumber(System.ComponentModel.IContainer components)
+        {
+            UnitText t = new UnitText(components);
+            t.TextAlign = HorizontalAlignment.Right;
+            t.valueTypeDouble = true;
+            t.SetUnitType(gdbAdapter.D_UNITSYS._NONE);
+            return t;
+        }
+
         /// <summary>Top of the next row (the height the rows take).</summary>
         public int NextY { get { return _next; } }
 
@@ -132,15 +142,7 @@ namespace GTS2D_dyna
             base.Dispose(disposing);
         }
 
-        /// <summary>A number box without unit conversion.</summary>
-        protected UnitText NewNumber()
-        {
-            UnitText t = new UnitText(components);
-            t.TextAlign = HorizontalAlignment.Right;
-            t.valueTypeDouble = true;
-            t.SetUnitType(gdbAdapter.D_UNITSYS._NONE);
-            return t;
-        }
+        protected UnitText NewNumber() { return DynaBody.NewNumber(components); }
 
         protected static KeyComboBox NewChoice(params string[] texts)
         {
