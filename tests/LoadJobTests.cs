@@ -53,7 +53,8 @@ namespace GTS2D.Tests
             Assert.True(db.loadAdapter.GetNumByLsetNdtp(set, ref loads, ref nodes, ref funcs));
             Assert.Equal(2, nodes);
         }
-            private static uint[] Beams(DBAdapter db)
+
+        private static uint[] Beams(DBAdapter db)
         {
             uint a = db.meshAdapter.AddNode(0, 0, "M1");
             uint b = db.meshAdapter.AddNode(1, 0, "M1");
