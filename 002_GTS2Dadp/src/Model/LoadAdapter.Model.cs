@@ -34,7 +34,12 @@ namespace GTS2D_adp
             { "TE", "Temperature Effect" }, { "EE", "Earthquake Effect" }, { "RI", "Rock Impact" }, { "SE", "Shrinkage Effect" },
             { "FF", "Frost Force" }, { "IWP", "Internal Water Pressure" }, { "EWP", "External Water Pressure" }, { "GP", "Grouting Pressure" } };
 
-        KeyedTable<SetItem> T(string kind) { return Items.Kind(kind, s_cmd[kind]); }
+        KeyedTable<SetItem> T(string kind)
+        {
+            // the seismic settings' dialog tells an added, a modified and a deleted setting apart
+            if (kind == "SEISML") return Items.Kind(kind, D_CMD.SEISML_ADD, D_CMD.SEISML_MFD, D_CMD.SEISML_MFS, D_CMD.SEISML_DEL);
+            return Items.Kind(kind, s_cmd[kind]);
+        }
 
         // kinds put on nodes and kinds put on elements: they follow renumbering, merging and deletion
         static readonly string[] s_nodeKinds = { "PNLD", "NDTP", "NMAS", "FNDFL", "RFOC", "PDIS" };
@@ -201,18 +206,17 @@ namespace GTS2D_adp
         public bool AddSold(string lset, T_SOLD_CS d) { return AddOwn("SOLD", lset, d, k => d.LsetK = k); }
         public bool GetSold(uint key, T_SOLD_CS d) { return Items.GetData("SOLD", key, d); }
 
-        /// <summary>Seismic (time history) setting of a load set: one per set; adding again replaces it.</summary>
+        /// <summary>Seismic (time history) setting of a load set: one per set, kept under the set's key; adding again replaces it.</summary>
         public bool AddSeismL(string lset, T_SEISML_CS d)
         {
             uint lk = LsetKeyOf(lset);
             if (lk == 0 || d == null) return false;
-            uint old = Items.KeysBySet("SEISML", lk).FirstOrDefault();
-            if (old != 0) return Items.SetData("SEISML", old, d);
-            return T("SEISML").Add(new SetItem { SetK = lk, Data = d }) != 0;
+            if (T("SEISML").Exists(lk)) return Items.SetData("SEISML", lk, d);
+            return T("SEISML").Add(lk, new SetItem { SetK = lk, Data = d });
         }
 
         public bool ModifySeismL(string lset, T_SEISML_CS d) { return AddSeismL(lset, d); }
-        public bool GetSeismL(uint key, T_SEISML_CS d) { return Items.GetData("SEISML", key, d); }
+        public bool GetSeismL(uint key, T_SEISML_CS d) { T("SEISML"); return Items.GetData("SEISML", key, d); }
         public int GetSeismLKeyList(out uint[] keys) { return T("SEISML").GetKeyList(out keys); }
 
         public bool DelSeismL(uint[] keys)

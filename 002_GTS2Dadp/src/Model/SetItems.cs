@@ -34,6 +34,14 @@ namespace GTS2D_adp
             return t;
         }
 
+        /// <summary>The kind's table, made (if new) announcing add, modify (before/after) and delete with their own codes.</summary>
+        public KeyedTable<SetItem> Kind(string kind, int add, int mfd, int mfs, int del)
+        {
+            KeyedTable<SetItem> t;
+            if (!_kinds.TryGetValue(kind, out t)) { t = new KeyedTable<SetItem>(add, mfd, mfs, del); _kinds[kind] = t; }
+            return t;
+        }
+
         /// <summary>Adds one item per target (or one free item when targets is null/empty); returns the new keys.</summary>
         public List<uint> Add(string kind, int cmd, uint setK, IList<uint> targets, IList<int> sides, object data)
         {

@@ -1,0 +1,569 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using gdbAdapter;
+using GTS2D_adp;
+using GTS2D_dyna;
+using MLib;
+using Xunit;
+
+namespace GTS2D.Tests
+{
+    public class DynamicModelJobTests
+    {
+        private static Button ButtonByText(Form form, string ids)
+        {
+            return form.Controls.OfType<Button>().Single(b => b.Text == TM._LS(ids));
+        }
+
+        private static T[] All<T>(Control parent) where T : Control
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => (c is T ? new[] { (T)c } : new T[0]).Concat(All<T>(c))).ToArray();
+        }
+
+        private static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        private static void TypeName(Form dlg, string name) { dlg.Controls.OfType<TextBox>().First().Text = name; }
+
+        /// <summary>Presses a button that must answer with a message box; closes it; false when none came.</summary>
+        private static bool PressExpectingMessage(Button button)
+        {
+            bool seen = false;
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                    if (box == null) return;
+                    timer.Stop();
+                    seen = true;
+                    box.Close();
+                };
+                timer.Start();
+                button.PerformClick();
+                timer.Stop();
+            }
+            return seen;
+        }
+
+        /// <summary>Opens a modeless dialog by its tag, lets act work on it, closes it.</summary>
+        private static void Modeless(MainWindow main, string tag, System.Action<Form> act)
+        {
+            main.ExecuteCommand(tag);
+            Form dlg = MFormBase.FindFormByName(tag);
+            Assert.NotNull(dlg);
+            try { act(dlg); }
+            finally { dlg.Close(); }
+        }
+
+        private static T_ELEM_CS[] Elems(DBAdapter db, int type)
+        {
+            uint[] keys;
+            db.meshAdapter.GetElemKeyList(out keys);
+            return keys.Select(k => { var e = new T_ELEM_CS(); db.meshAdapter.GetElem(k, e); return e; }).Where(e => e.nType == type).ToArray();
+        }
+
+        private static T_MESH_CS MeshNamed(DBAdapter db, string name)
+        {
+            uint[] keys;
+            db.meshAdapter.GetMeshKeyList(out keys);
+            return keys.Select(k => { var m = new T_MESH_CS(); db.meshAdapter.GetMesh(k, m); return m; }).SingleOrDefault(m => m.strName == name);
+        }
+
+        private static void TypeCell(MAF.UI.Forms.Grid.MIDASGridPreComponent grid, int row, int col, string text)
+        {
+            Assert.True(grid.CurrentCell.MoveTo(row, col));
+            grid.CurrentCell.BeginEdit();
+            grid.CurrentCell.Renderer.ControlText = text;
+            Assert.True(grid.CurrentCell.EndEdit());
+        }
+
+        private static T_THFC_CS Pulse()
+        {
+            var f = new T_THFC_CS { strName = "Pulse" };
+            f.aTime.AddRange(new[] { 0.0, 0.1 });
+            f.aValue.AddRange(new[] { 0.0, 1.0 });
+            return f;
+        }
+
+        private static uint AddSpectrum(DBAdapter db)
+        {
+            var f = new T_SPFC_CS { strName = "Design" };
+            f.aPeriod.AddRange(new[] { 0.0, 1.0 });
+            f.aValue.AddRange(new[] { 1.0, 0.5 });
+            uint key = 0;
+            Assert.True(db.dynaAdapter.AddSpfc(f, ref key));
+            return key;
+        }
+
+        [Fact]
+        public void ResponseSpectrumLoadCaseStoresTheChosenFunctionAndFactors()
+        {
+            Assert.True(Program.OpenProject("DYNAMIC"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint func = AddSpectrum(db);
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<RSLoadSetForm>(() => main.ExecuteCommand("RSLOADSET"), dlg =>
+                {
+                    TypeName(dlg, "RS-Z");
+                    KeyComboBox[] combos = All<KeyComboBox>(dlg);
+                    combos[0].SelectedKey = func;
+                    combos[1].SelectedKey = 1; // Z
+                    combos[2].SelectedKey = 1; // CQC
+                    All<UnitText>(dlg)[0].Text = "1.5";
+                    Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
+                });
+            }
+            uint[] keys;
+            db.dynaAdapter.GetSplcKeyList(out keys);
+            var d = new T_SPLC_CS();
+            Assert.True(db.dynaAdapter.GetSplc(keys.Single(), d));
+            Assert.Equal("RS-Z", d.strName);
+            Assert.Equal(func, d.SpfcK);
+            Assert.Equal(1, d.nDir);
+            Assert.Equal(1.5, d.dScale);
+            Assert.Equal(1, d.nModeComb);
+        }
+
+        [Fact]
+        public void DynamicNodalLoadPutsTheFunctionOnTypedNodesInTheLoadCase()
+        {
+            Assert.True(Program.OpenProject("DYNAMIC"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint a = db.meshAdapter.AddNode(0, 0, "M1");
+            uint b = db.meshAdapter.AddNode(1, 0, "M1");
+            db.meshAdapter.AddNode(2, 0, "M1");
+            var lc = new T_THLC_CS { strName = "Blast", nAnalType = (int)D_ANLD_LC_TYPE.DYNL, dEndTime = 1, dTimeInc = 0.1, nOutStep = 1 };
+            uint thlc = 0, func = 0;
+            Assert.True(db.dynaAdapter.AddThlc(lc, ref thlc));
+            Assert.True(db.dynaAdapter.AddThfc(Pulse(), ref func));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Modeless(main, "DYNAMICNODALLOAD", dlg =>
+                {
+                    KeyComboBox[] combos = All<KeyComboBox>(dlg);
+                    combos[0].SelectedKey = thlc;
+                    combos[1].SelectedKey = func;
+                    combos[2].SelectedKey = 1; // FZ
+                    UnitText[] numbers = All<UnitText>(dlg);
+                    numbers[0].Text = "-20";
+                    numbers[1].Text = "0.5";
+                    All<SelectButton>(dlg).Single().Checked = true;
+                    main.CommandLine.Execute(a + " " + b);
+                    Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_OK")));
+                    Assert.False(dlg.Visible);
+                });
+            }
+            // The loads have no getter: they are read from the adapter's own store of them.
+            var store = (SetItemStore)typeof(DynaAdapter).GetField("Dnld", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(db.dynaAdapter);
+            uint[] items = store.KeysBySet("DNLD", thlc);
+            Assert.Equal(new[] { a, b }, items.Select(k => store.Kind("DNLD").Peek(k).TargetK).OrderBy(k => k));
+            var d = new T_DNLD_CS();
+            Assert.True(store.GetData("DNLD", items[0], d));
+            Assert.Equal(func, d.FuncK);
+            Assert.Equal(1, d.nDir);
+            Assert.Equal(-20.0, d.dScale);
+            Assert.Equal(0.5, d.dArrivalTime);
+            Assert.False(db.dynaAdapter.DelThfc(func));
+        }
+
+        [Fact]
+        public void BoundaryElementPutsViscousBoundariesOnTheSidesAndBaseOfATypedMeshSet()
+        {
+            Assert.True(Program.OpenProject("DYNAMIC"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Assert.True(db.meshAdapter.GridMesh(null, null, new List<double> { 0, 2, 2, 0 }, new List<double> { 0, 0, 1, 1 }, 0, 1, 1.0, 0, 0, "Soil", true, false, false));
+            uint[] meshes;
+            db.meshAdapter.GetMeshKeyList(out meshes);
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Modeless(main, "BOUNDARYELEMENT", dlg =>
+                {
+                    TextBox[] names = All<TextBox>(dlg);
+                    names[0].Text = "Sides";
+                    names[1].Text = "Bottom";
+                    All<SelectButton>(dlg).Single().Checked = true;
+                    main.CommandLine.Execute(meshes.Single().ToString());
+                    Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_OK")));
+                });
+            }
+            Assert.Equal(4, Elems(db, T_ELEM_CS._D_ELEM_TYPE_1D_VBOUND).Length);
+            Assert.Equal(2, MeshNamed(db, "Sides").aElemK.Count);
+            Assert.Equal(2, MeshNamed(db, "Bottom").aElemK.Count);
+        }
+
+        [Fact]
+        public void BoundaryElementOnLinesPutsBoundariesOnTheMeshEdgesAlongATypedCurve()
+        {
+            Assert.True(Program.OpenProject("DYNAMIC"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Assert.True(db.meshAdapter.GridMesh(null, null, new List<double> { 0, 2, 2, 0 }, new List<double> { 0, 0, 1, 1 }, 0, 1, 1.0, 0, 0, "Soil", true, false, false));
+            // The geometry modeller is not part of the program: the right side's line is put in its tables.
+            FieldInfo table(string name) => typeof(GeomAdapter).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+            var points = (KeyedTable<T_PONT_CS>)table("PontTable").GetValue(db.geomAdapter);
+            var curves = (KeyedTable<T_CURV_CS>)table("CurvTable").GetValue(db.geomAdapter);
+            var line = new T_CURV_CS();
+            line.aPontK.Add(points.Add(new T_PONT_CS { x = 2, z = 0 }));
+            line.aPontK.Add(points.Add(new T_PONT_CS { x = 2, z = 1 }));
+            uint curve = curves.Add(line);
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Modeless(main, "BOUNDARYELEMENT2DLN", dlg =>
+                {
+                    All<TextBox>(dlg)[0].Text = "Right";
+                    All<SelectButton>(dlg).Single().Checked = true;
+                    main.CommandLine.Execute(curve.ToString());
+                    Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_OK")));
+                });
+            }
+            uint[][] edges = Elems(db, T_ELEM_CS._D_ELEM_TYPE_1D_VBOUND).Select(e => e.aNodeK.ToArray()).ToArray();
+            Assert.Single(edges);
+            Assert.All(edges[0], n => { var node = new T_NODE_CS(); db.meshAdapter.GetNode(n, node); Assert.Equal(2.0, node.x); });
+            Assert.Single(MeshNamed(db, "Right").aElemK);
+        }
+
+        [Fact]
+        public void TimeHistoryResultFunctionStoresThePickedNodeAndComponent()
+        {
+            Assert.True(Program.OpenProject("DYNAMIC"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            db.meshAdapter.AddNode(0, 0, "M1");
+            uint top = db.meshAdapter.AddNode(0, 5, "M1");
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Modeless(main, "THRESULTFUNCTION", dlg =>
+                {
+                    TypeName(dlg, "TopAcc");
+                    All<SelectButton>(dlg).Single().Checked = true;
+                    main.CommandLine.Execute(top.ToString());
+                    KeyComboBox[] combos = All<KeyComboBox>(dlg);
+                    combos[0].SelectedKey = (uint)D_NOUT_TYPE._ACCL;
+                    combos[1].SelectedKey = (uint)D_NOUT_CMP._Z;
+                    Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
+                });
+            }
+            uint[] keys;
+            db.dynaAdapter.GetThrfKeyList(out keys);
+            var d = new T_THRF_CS();
+            Assert.True(db.dynaAdapter.GetThrf(keys.Single(), d));
+            Assert.Equal("TopAcc", d.strName);
+            Assert.Equal(top, d.NodeK);
+            Assert.Equal((uint)D_NOUT_TYPE._ACCL, d.nType);
+            Assert.Equal((uint)D_NOUT_CMP._Z, d.nComp);
+        }
+
+        [Fact]
+        public void ElementOutputSetStoresTypedElementsAndTheirModel()
+        {
+            Assert.True(Program.OpenProject("FLIP"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint a = db.meshAdapter.AddNode(0, 0, "M1");
+            uint b = db.meshAdapter.AddNode(1, 0, "M1");
+            uint c = db.meshAdapter.AddNode(2, 0, "M1");
+            Assert.True(db.meshAdapter.Add1DElemPile_FromNode(new List<uint> { a, b, c }, 0, "Pile"));
+            uint[] elems;
+            db.meshAdapter.GetElemKeyList(out elems);
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Modeless(main, "ELEMENTOUTSET", dlg =>
+                {
+                    TypeName(dlg, "PileForces");
+                    All<SelectButton>(dlg).Single().Checked = true;
+                    main.CommandLine.Execute(string.Join(" ", elems));
+                    KeyComboBox[] combos = All<KeyComboBox>(dlg);
+                    combos[0].SelectedKey = (uint)D_EOUT_ELTYP._BEAM;
+                    combos[1].SelectedKey = (uint)D_EOUT_TYPE._RSLT;
+                    Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
+                });
+            }
+            uint[] keys;
+            db.stagAdapter.GetEoutKeyList(out keys);
+            var d = new T_EOUT_CS();
+            Assert.True(db.stagAdapter.GetEout(keys.Single(), d));
+            Assert.Equal("PileForces", d.strName);
+            Assert.Equal(elems, d.aElemK.OrderBy(k => k));
+            Assert.Equal((uint)D_EOUT_ELTYP._BEAM, d.nElemType);
+            Assert.Equal((uint)D_EOUT_TYPE._RSLT, d.nType);
+        }
+
+        [Fact]
+        public void NodalMassPutsTheTypedMassesOnTypedNodesInTheLoadSet()
+        {
+            Assert.True(Program.OpenProject("DYNAMIC"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint a = db.meshAdapter.AddNode(0, 0, "M1");
+            uint b = db.meshAdapter.AddNode(1, 0, "M1");
+            db.meshAdapter.AddNode(2, 0, "M1");
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Modeless(main, "NODALMASS", dlg =>
+                {
+                    Find<Control>(dlg, "cmbLset").Text = "Masses";
+                    Find<Control>(dlg, "edtMX").Text = "3";
+                    Find<Control>(dlg, "edtMZ").Text = "3";
+                    Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
+                    main.CommandLine.Execute(a + " " + b);
+                    Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnOK")));
+                    Assert.False(dlg.Visible);
+                });
+            }
+            uint[] sets;
+            db.loadAdapter.GetLsetKeyList(out sets);
+            var lset = new T_LSET_CS();
+            Assert.True(db.loadAdapter.GetLset(sets.Single(), lset));
+            Assert.Equal("Masses", lset.strName);
+            int loads = 0, nodes = 0, funcs = 0;
+            Assert.True(db.loadAdapter.GetNumByLsetNmas(sets.Single(), ref loads, ref nodes, ref funcs));
+            Assert.Equal(2, nodes);
+        }
+
+        [Fact]
+        public void NodalMassElementPutsAMassElementOfThePropertyOnEachTypedNode()
+        {
+            Assert.True(Program.OpenProject("FLIP"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint a = db.meshAdapter.AddNode(0, 0, "M1");
+            uint b = db.meshAdapter.AddNode(1, 0, "M1");
+            Assert.True(db.attrAdapter.AddSpro(4, new T_SPRO_D_CS { strName = "Tank", nElemType = (uint)D_SPRO_TYPE.D_SPRO_TYPE_NODEMASS }));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Modeless(main, "NODALMASSELEMENT", dlg =>
+                {
+                    Find<Control>(dlg, "edtAttr").Text = "4";
+                    Find<Control>(dlg, "cmbMeshSet").Text = "Tanks";
+                    Find<SelectButton>(dlg, "btnSelectNode").Checked = true;
+                    main.CommandLine.Execute(b + " " + a);
+                    Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnOK")));
+                    Assert.False(dlg.Visible);
+                });
+            }
+            T_ELEM_CS[] masses = Elems(db, T_ELEM_CS._D_ELEM_TYPE_0D_NODALMASS);
+            Assert.Equal(new[] { a, b }, masses.Select(e => e.aNodeK.Single()).OrderBy(k => k));
+            Assert.All(masses, e => Assert.Equal(4u, e.SproK));
+            Assert.Equal(2, MeshNamed(db, "Tanks").aElemK.Count);
+        }
+
+        [Fact]
+        public void EarthquakeFunctionStoresTheTypedWaveAndScale()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<CymeVio.EarthQFunctionForm>(() => main.ExecuteCommand("EARTHQUAKEJAPANFUNCTION"), dlg =>
+                {
+                    Find<Control>(dlg, "txtName").Text = "Level2";
+                    Find<RadioButton>(dlg, "rdoScale").Checked = true;
+                    Find<Control>(dlg, "edtScaling").Text = "2";
+                    var grid = Find<MAF.UI.Forms.Grid.MIDASGridPreComponent>(dlg, "edgFuncGrid");
+                    int r = grid.GridManager.GetRowHeaderCount();
+                    TypeCell(grid, r, 1, "0"); TypeCell(grid, r, 2, "0.5");
+                    TypeCell(grid, r + 1, 1, "0.01"); TypeCell(grid, r + 1, 2, "-1.5");
+                    Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnAdd")));
+                    Assert.Equal(new[] { "Level2" }, Find<ListView>(dlg, "lstFunction").Items.Cast<ListViewItem>().Select(i => i.Text));
+                });
+            }
+            uint[] keys;
+            db.bndrAdapter.GetEarthQKeyList(out keys);
+            var d = new T_EARTHQ_CS();
+            Assert.True(db.bndrAdapter.GetEarthQ(keys.Single(), d));
+            Assert.Equal("Level2", d.strName);
+            Assert.Equal(0, d.nScaleMethod);
+            Assert.Equal(2.0, d.dScaleFactor);
+            Assert.Equal(new[] { 0.0, 0.01 }, d.aTime);
+            Assert.Equal(new[] { 0.5, -1.5 }, d.aValue);
+        }
+
+        [Fact]
+        public void SeismicLoadStoresTheWaveAndTimesUnderTheTypedLoadSet()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            var wave = new T_EARTHQ_CS { strName = "Level1" };
+            wave.aTime.AddRange(new[] { 0.0, 1.0 });
+            wave.aValue.AddRange(new[] { 0.0, 2.0 });
+            Assert.True(db.bndrAdapter.AddEarthQ(wave));
+            uint waveKey = db.bndrAdapter.GetEarthQKey("Level1"), dead = 0;
+            Assert.True(db.loadAdapter.AddLset("Dead", "", 0, ref dead));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<CymeVio.SeismicJapanLoad>(() => main.ExecuteCommand("SEISMICJAPANLOAD"), dlg =>
+                {
+                    Find<Control>(dlg, "cmbLoadSet").Text = "Quake";
+                    Find<CheckBox>(dlg, "chkSetAnalTime").Checked = true;
+                    Find<Control>(dlg, "edtStartTime").Text = "0.5";
+                    Find<Control>(dlg, "edtEndTime").Text = "8";
+                    Find<RadioButton>(dlg, "rdoManual").Checked = true;
+                    Find<Control>(dlg, "edtYieldProgress").Text = "150";
+                    Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnAdd")));
+                    Assert.Equal(new[] { "Quake" }, Find<ListView>(dlg, "lstSeismL").Items.Cast<ListViewItem>().Select(i => i.Text));
+                });
+            }
+            uint[] sets;
+            db.loadAdapter.GetLsetKeyList(out sets);
+            var d = new T_SEISML_CS();
+            Assert.True(db.loadAdapter.GetSeismL(sets.Single(k => k != dead), d)); // the dialog reads a load set's setting by the set's key
+            Assert.Equal(waveKey, d.EarthQK);
+            Assert.True(d.bSetAnalTime);
+            Assert.Equal(0.5, d.dStartTime);
+            Assert.Equal(8.0, d.dEndTime);
+            Assert.Equal(1, d.nSettingYield);
+            Assert.Equal(150.0, d.dYieldProgress);
+        }
+
+        [Fact]
+        public void TimeHistoryGraphIsOpenedThroughTheMainAdapterInPostModeOnly()
+        {
+            Assert.True(Program.OpenProject("DYNAMIC"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            int opened = 0;
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                db.mainAdapter.TimeHistoryGraphHandler = () => opened++;
+                try
+                {
+                    main.ExecuteCommand("THRESULTGRAPH");
+                    Assert.Equal(0, opened);
+                    db.mainAdapter.PostMode = true;
+                    main.ExecuteCommand("THRESULTGRAPH");
+                    Assert.Equal(1, opened);
+                }
+                finally { db.mainAdapter.TimeHistoryGraphHandler = null; db.mainAdapter.PostMode = false; }
+            }
+        }
+
+        [Fact]
+        public void DynamicApplyDialogsRefuseAMissingLoadCaseNothingPickedAndNoBoundary()
+        {
+            Assert.True(Program.OpenProject("DYNAMIC"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Assert.True(db.meshAdapter.GridMesh(null, null, new List<double> { 0, 1, 1, 0 }, new List<double> { 0, 0, 1, 1 }, 0, 1, 1.0, 0, 0, "Soil", true, false, false));
+            uint func = 0, thlc = 0;
+            Assert.True(db.dynaAdapter.AddThfc(Pulse(), ref func));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Modeless(main, "DYNAMICNODALLOAD", dlg =>
+                {
+                    All<SelectButton>(dlg).Single().Checked = true;
+                    main.CommandLine.Execute("1");
+                    Assert.True(PressExpectingMessage(ButtonByText(dlg, "IDS_APPLY")));
+                });
+                Assert.True(db.dynaAdapter.AddThlc(new T_THLC_CS { strName = "Blast", dEndTime = 1, dTimeInc = 0.1, nOutStep = 1 }, ref thlc));
+                Modeless(main, "DYNAMICNODALLOAD", dlg => Assert.True(PressExpectingMessage(ButtonByText(dlg, "IDS_APPLY"))));
+                Modeless(main, "BOUNDARYELEMENT", dlg =>
+                {
+                    All<SelectButton>(dlg).Single().Checked = true;
+                    main.CommandLine.Execute("1");
+                    All<CheckBox>(dlg)[0].Checked = false;
+                    All<TextBox>(dlg)[1].Text = "";
+                    Assert.True(PressExpectingMessage(ButtonByText(dlg, "IDS_APPLY")));
+                    All<CheckBox>(dlg)[1].Checked = false;
+                    Assert.True(PressExpectingMessage(ButtonByText(dlg, "IDS_APPLY")));
+                });
+            }
+            Assert.True(db.dynaAdapter.DelThfc(func));
+            Assert.Empty(Elems(db, T_ELEM_CS._D_ELEM_TYPE_1D_VBOUND));
+        }
+
+        [Fact]
+        public void DynamicListDialogsRefuseAMissingFunctionAndAnUnknownNode()
+        {
+            Assert.True(Program.OpenProject("DYNAMIC"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            db.meshAdapter.AddNode(0, 0, "M1");
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<RSLoadSetForm>(() => main.ExecuteCommand("RSLOADSET"), dlg =>
+                {
+                    TypeName(dlg, "RS-X");
+                    Assert.True(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
+                });
+                Modeless(main, "THRESULTFUNCTION", dlg =>
+                {
+                    TypeName(dlg, "Nowhere");
+                    All<UnitText>(dlg)[0].Text = "99";
+                    Assert.True(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
+                });
+            }
+            uint[] keys;
+            Assert.Equal(0, db.dynaAdapter.GetSplcKeyList(out keys));
+            Assert.Equal(0, db.dynaAdapter.GetThrfKeyList(out keys));
+        }
+
+        [Fact]
+        public void NodalMassRefusesNothingPickedAndNoLoadSet()
+        {
+            Assert.True(Program.OpenProject("DYNAMIC"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            db.meshAdapter.AddNode(0, 0, "M1");
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Modeless(main, "NODALMASS", dlg =>
+                {
+                    Find<Control>(dlg, "cmbLset").Text = "Masses";
+                    Assert.True(PressExpectingMessage(Find<Button>(dlg, "btnApply")));
+                    Find<Control>(dlg, "cmbLset").Text = "";
+                    Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
+                    main.CommandLine.Execute("1");
+                    Assert.True(PressExpectingMessage(Find<Button>(dlg, "btnApply")));
+                });
+            }
+            uint[] sets;
+            Assert.Equal(0, db.loadAdapter.GetLsetKeyList(out sets));
+        }
+
+        [Fact]
+        public void JapaneseSeismicDialogsRefuseNoNameAndKeepOneSettingPerLoadSetTillDeleted()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<CymeVio.EarthQFunctionForm>(() => main.ExecuteCommand("EARTHQUAKEJAPANFUNCTION"),
+                    dlg => Assert.True(PressExpectingMessage(Find<Button>(dlg, "btnAdd"))));
+                Driver.WhileOpen<CymeVio.SeismicJapanLoad>(() => main.ExecuteCommand("SEISMICJAPANLOAD"), dlg =>
+                {
+                    Assert.True(PressExpectingMessage(Find<Button>(dlg, "btnAdd")));
+                    Find<Control>(dlg, "cmbLoadSet").Text = "Quake";
+                    Find<Control>(dlg, "edtEndTime").Text = "5";
+                    Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnAdd")));
+                    Find<Control>(dlg, "edtEndTime").Text = "9";
+                    Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnAdd")));
+                    var list = Find<ListView>(dlg, "lstSeismL");
+                    uint[] settings;
+                    db.loadAdapter.GetSeismLKeyList(out settings);
+                    var d = new T_SEISML_CS();
+                    Assert.True(db.loadAdapter.GetSeismL(settings.Single(), d));
+                    Assert.Equal(9.0, d.dEndTime);
+                    Assert.Single(list.Items);
+                    list.Items[0].Selected = true;
+                    Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnDelete")));
+                    Assert.Empty(list.Items);
+                });
+            }
+            uint[] keys;
+            Assert.Equal(0, db.bndrAdapter.GetEarthQKeyList(out keys));
+            Assert.Equal(0, db.loadAdapter.GetSeismLKeyList(out keys));
+        }
+    }
+}
