@@ -205,6 +205,8 @@ namespace GTS2D_adp
         /// <summary>Supports on the outer boundary of the mesh sets: sides fixed in X, the base in X and Z.</summary>
         public bool AddSpptAuto(List<uint> meshKeys, string bset, bool bConsider)
         {
+            uint[] all;
+            if (bConsider) { DB.meshAdapter.GetMeshKeyList(out all); meshKeys = (all ?? new uint[0]).ToList(); }
             List<uint> l, r, b;
             BoundaryNodes(meshKeys, out l, out r, out b);
             if (l.Count + r.Count + b.Count == 0 || BsetKeyOf(bset) == 0) return false;

@@ -72,7 +72,8 @@ namespace GTS2D_adp
         /// <summary>Strength zones of the consolidation module.</summary>
         internal readonly KeyedTable<T_STZN_CS> StznTable = new KeyedTable<T_STZN_CS>();
 
-        static bool ValidWlfc(T_WLFC_CS d) { return d != null && d.aCurvK != null && d.aCurvK.Count > 0 && d.aCurvK.All(k => DB.geomAdapter.CurvTable.Exists(k)); }
+        // Curves are taken as typed, as the other curve conditions do: the geometry has no curve table filled in this build.
+        static bool ValidWlfc(T_WLFC_CS d) { return d != null && d.aCurvK != null && d.aCurvK.Count > 0; }
 
         /// <summary>Adds a water level (a chain of curves); key gets the new key.</summary>
         public bool AddWlfc(T_WLFC_CS d, ref uint key)

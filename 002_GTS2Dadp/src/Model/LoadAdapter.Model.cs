@@ -304,6 +304,7 @@ namespace GTS2D_adp
         public bool GetNumByLsetCvld(uint k, ref int n) { return Num("CVLD", k, ref n); }
         public bool GetNumByLsetEltp(uint k, ref int n, ref int t, ref int f) { f = Items.KeysBySet("ELTP", k).Count(i => ((T_ELTP_CS)T("ELTP").Peek(i).Data).BaseFuncK != 0); return Num("ELTP", k, ref n, ref t); }
         public bool GetNumByLsetFprs(uint k, ref int n, ref int t) { return Num("FPRS", k, ref n, ref t); }
+        public bool GetNumByLsetFSffl(uint k, ref int n, ref int t) { return Num("FSFFL", k, ref n, ref t); }
         public bool GetNumByLsetInst(uint k, ref int n) { return Num("INST", k, ref n); }
         public bool GetNumByLsetLbld(uint k, ref int n) { n = LbldTable.CountWhere(l => l.LsetK == k); return n > 0; }
         public bool GetNumByLsetLins(uint k, ref int n) { return Num("LINS", k, ref n); }

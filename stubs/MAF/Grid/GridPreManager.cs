@@ -407,7 +407,7 @@ namespace MAF.UI.Forms.Grid
             {
                 dr[tc] = v;
                 if (!RowComplete(dr, true)) { base.OnCellCommitted(row, col, oldValue); return; }   // wait for the other required values
-                // A required column the user cannot type (a read-only key) is filled by the form's insert.
+                // A required column the user cannot type (a read-only or hidden key) is filled by the form's insert.
                 bool byForm = !RowComplete(dr, false);
                 if (byForm && (INSRecord == null || !INSRecord(row) || !RowComplete(dr, false))) { _newRow = null; Sync(); return; }
                 _newRow = null;
@@ -453,7 +453,7 @@ namespace MAF.UI.Forms.Grid
             GridStyleInfo cs;
             foreach (DataColumn dc in _table.Columns)
                 if (!dc.AllowDBNull && !dc.AutoIncrement && dr[dc] == DBNull.Value
-                    && !(typedOnly && _colStyles.TryGetValue(dc.ColumnName, out cs) && cs.ReadOnly)) return false;
+                    && !(typedOnly && ((_colStyles.TryGetValue(dc.ColumnName, out cs) && cs.ReadOnly) || _grid.Model.HideCols[dc.Ordinal + _colHeaderCount]))) return false;
             return true;
         }
 

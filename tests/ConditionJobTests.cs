@@ -1,0 +1,798 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using CymeVio;
+using GTS2D_adp;
+using MLib;
+using gdbAdapter;
+using Xunit;
+
+namespace GTS2D.Tests
+{
+    public class ConditionJobTests
+    {
+        private static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        private static T[] All<T>(Control parent) where T : Control
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => (c is T ? new[] { (T)c } : new T[0]).Concat(All<T>(c))).ToArray();
+        }
+
+        private static Button Pressable(Form dlg, string ids)
+        {
+            return All<Button>(dlg).Single(b => b.Text == TM._LS(ids));
+        }
+
+        private static uint LoadSetKey(DBAdapter db, string name)
+        {
+            uint[] sets;
+            db.loadAdapter.GetLsetKeyList(out sets);
+            return (sets ?? new uint[0]).FirstOrDefault(k => { var s = new T_LSET_CS(); return db.loadAdapter.GetLset(k, s) && s.strName == name; });
+        }
+
+        private static uint BndrSetKey(DBAdapter db, string name)
+        {
+            uint[] sets;
+            db.bndrAdapter.GetBsetKeyList(out sets);
+            return (sets ?? new uint[0]).FirstOrDefault(k => { var s = new T_BSET_CS(); return db.bndrAdapter.GetBset(k, s) && s.strName == name; });
+        }
+
+        // A square frame of four beams (a pile property of beam type) with nodes at (0,0) (1,0) (1,1) (0,1).
+        private static uint[] Frame(DBAdapter db)
+        {
+            Assert.True(db.attrAdapter.AddSpro(1, new T_SPRO_D_CS { strName = "Beam", nElemType = (uint)D_SPRO_TYPE.BEAM }));
+            uint a = db.meshAdapter.AddNode(0, 0, "M1"), b = db.meshAdapter.AddNode(1, 0, "M1");
+            uint c = db.meshAdapter.AddNode(1, 1, "M1"), d = db.meshAdapter.AddNode(0, 1, "M1");
+            Assert.True(db.meshAdapter.Add1DElemPile_FromNode(new List<uint> { a, b, c, d, a }, 1, "M1"));
+            uint[] keys;
+            db.meshAdapter.GetElemKeyList(out keys);
+            return keys;
+        }
+
+        /// <summary>Presses a button that must answer with a message box; closes the box; false when none came.</summary>
+        private static bool PressExpectingMessage(Button button)
+        {
+            bool seen = false;
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                    if (box == null) return;
+                    timer.Stop();
+                    seen = true;
+                    box.Close();
+                };
+                timer.Start();
+                button.PerformClick();
+                timer.Stop();
+            }
+            return seen;
+        }
+
+        [Fact]
+        public void PrestressPutsForceOverAreaOnTypedElementsAsInitialAxialStress()
+        {
+            Assert.True(Program.OpenProject("TUNNEL"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint[] elems = Frame(db);
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                main.ExecuteCommand("PRESTRESSLOAD");
+                Form dlg = MFormBase.FindFormByName("PRESTRESSLOAD");
+                Assert.NotNull(dlg);
+                All<ComboBox>(dlg).Single().Text = "Anchors";
+                UnitText[] values = All<UnitText>(dlg);
+                values[0].Text = "100";
+                values[1].Text = "0.5";
+                All<SelectButton>(dlg).Single().Checked = true;
+                main.CommandLine.Execute(elems[0] + " " + elems[1]);
+                Pressable(dlg, "IDS_OK").PerformClick();
+                Assert.False(dlg.Visible);
+                dlg.Close();
+            }
+            uint set = LoadSetKey(db, "Anchors");
+            Assert.NotEqual(0u, set);
+            int n = 0;
+            Assert.True(db.loadAdapter.GetNumByLsetLins(set, ref n));
+            Assert.Equal(2, n);
+        }
+
+        [Fact]
+        public void TemperatureGradientPutsTheGradientOnTypedFaces()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                main.ExecuteCommand("TEMPERATUREGRADIENT");
+                Form dlg = MFormBase.FindFormByName("TEMPERATUREGRADIENT");
+                Assert.NotNull(dlg);
+                Find<Control>(dlg, "cmbLoadSet").Text = "Sun";
+                Find<Control>(dlg, "txtT2zT1z").Text = "15";
+                Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
+                main.CommandLine.Execute("3 4");
+                Find<Button>(dlg, "btnOK").PerformClick();
+                Assert.False(dlg.Visible);
+                dlg.Close();
+            }
+            uint set = LoadSetKey(db, "Sun");
+            Assert.NotEqual(0u, set);
+            int loads = 0, targets = 0;
+            Assert.True(db.loadAdapter.GetNumByLsetTpgr(set, ref loads, ref targets));
+            Assert.Equal(2, targets);
+        }
+
+        [Fact]
+        public void StaticSeismicLoadStoresTheTypedFactorsUnderTheTypedLoadSet()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                main.ExecuteCommand("STATICSEISMICLOAD");
+                Form dlg = MFormBase.FindFormByName("STATICSEISMICLOAD");
+                Assert.NotNull(dlg);
+                Find<Control>(dlg, "cmbLoadSet").Text = "Quake";
+                Find<Control>(dlg, "txtX").Text = "0.15";
+                Find<Control>(dlg, "txtZ").Text = "0.05";
+                Find<Button>(dlg, "btnOK").PerformClick();
+                Assert.False(dlg.Visible);
+                dlg.Close();
+            }
+            uint set = LoadSetKey(db, "Quake");
+            Assert.NotEqual(0u, set);
+            var keys = new List<uint>();
+            db.loadAdapter.GetKeyByLsetSeis(set, keys);
+            var seis = new T_SEIS_CS();
+            Assert.True(db.loadAdapter.GetSeis(keys.Single(), seis));
+            Assert.Equal(0.15, seis.dX, 6);
+            Assert.Equal(0.05, seis.dZ, 6);
+        }
+
+        [Fact]
+        public void AutoSupportFixesTheSidesAndBaseOfAllMeshSets()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Frame(db);
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                main.ExecuteCommand("AUTOSUPPORT");
+                Form dlg = MFormBase.FindFormByName("AUTOSUPPORT");
+                Assert.NotNull(dlg);
+                Find<Control>(dlg, "cmbBndrSet").Text = "Fixity";
+                Assert.True(Find<CheckBox>(dlg, "chkConsider").Checked);
+                Find<Button>(dlg, "btnOK").PerformClick();
+                Assert.False(dlg.Visible);
+                dlg.Close();
+            }
+            uint set = BndrSetKey(db, "Fixity");
+            Assert.NotEqual(0u, set);
+            int supports = 0, nodes = 0;
+            Assert.True(db.bndrAdapter.GetNumByBsetSppt(set, ref supports, ref nodes));
+            Assert.Equal(4, nodes);
+        }
+
+        [Fact]
+        public void RepeatBoundaryPairsLeftAndRightNodesOfAllMeshSets()
+        {
+            Assert.True(Program.OpenProject("LIQCA"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Frame(db);
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                main.ExecuteCommand("REPEATBOUNDARY");
+                Form dlg = MFormBase.FindFormByName("REPEATBOUNDARY");
+                Assert.NotNull(dlg);
+                Find<Control>(dlg, "cmbBndrSet").Text = "Periodic";
+                Find<CheckBox>(dlg, "chkAllMeshSet").Checked = true;
+                Find<CheckBox>(dlg, "chkCheckFreeGround").Checked = true;
+                Find<Control>(dlg, "unitTxtDia").Text = "20";
+                Find<Button>(dlg, "btnOK").PerformClick();
+                Assert.False(dlg.Visible);
+                dlg.Close();
+            }
+            uint set = BndrSetKey(db, "Periodic");
+            Assert.NotEqual(0u, set);
+            int pairs = 0;
+            Assert.True(db.bndrAdapter.GetNumByBsetRpbd(set, ref pairs));
+            Assert.Equal(2, pairs);
+            bool free = false;
+            double width = 0;
+            db.bndrAdapter.GetFGValueByBsetRpbd(set, ref free, ref width);
+            Assert.True(free);
+            Assert.Equal(20, width, 6);
+        }
+
+        [Fact]
+        public void EditRepeatBoundaryChangesTheFreeGroundOfTheGivenSet()
+        {
+            Assert.True(Program.OpenProject("LIQCA"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Frame(db);
+            uint[] meshes;
+            db.meshAdapter.GetMeshKeyList(out meshes);
+            Assert.True(db.bndrAdapter.AddRpbdAuto(meshes.ToList(), "Periodic", true, 50));
+            uint set = BndrSetKey(db, "Periodic");
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                // The works tree opens the editor on the boundary set it was called from.
+                PositionEdit pos = null;
+                MEditUnit msg = null;
+                CommandHandler.OnCommand(main, "EDITREPEATBOUNDARY", set, null, ref pos, ref msg, System.Drawing.Point.Empty);
+                Form dlg = MFormBase.FindFormByName("EDITREPEATBOUNDARY");
+                Assert.NotNull(dlg);
+                Assert.Equal("Periodic", Find<Control>(dlg, "cmbBndrSet").Text);
+                Assert.Equal(50, Find<UnitText>(dlg, "unitTxtDia").GetValue(), 6);
+                Find<Control>(dlg, "unitTxtDia").Text = "30";
+                Find<Button>(dlg, "btnOK").PerformClick();
+                Assert.False(dlg.Visible);
+                dlg.Close();
+            }
+            bool free = false;
+            double width = 0;
+            db.bndrAdapter.GetFGValueByBsetRpbd(set, ref free, ref width);
+            Assert.True(free);
+            Assert.Equal(30, width, 6);
+        }
+
+        [Fact]
+        public void ReviewBoundaryPutsTypedPointsInTheTypedBoundarySet()
+        {
+            Assert.True(Program.OpenProject("SEEPAGE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                main.ExecuteCommand("REVIEWBOUNDARY");
+                Form dlg = MFormBase.FindFormByName("REVIEWBOUNDARY");
+                Assert.NotNull(dlg);
+                Find<Control>(dlg, "cmbBndrSet").Text = "Seepage face";
+                Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
+                main.CommandLine.Execute("2 5");
+                Find<Button>(dlg, "btnOK").PerformClick();
+                Assert.False(dlg.Visible);
+                dlg.Close();
+            }
+            uint set = BndrSetKey(db, "Seepage face");
+            Assert.NotEqual(0u, set);
+            int n = 0, targets = 0;
+            Assert.True(db.bndrAdapter.GetNumByBsetRebn(set, ref n, ref targets));
+            Assert.Equal(2, targets);
+        }
+
+        [Fact]
+        public void WaterBoundaryStoresTheTypedCurvesUnderTheTypedBoundarySet()
+        {
+            Assert.True(Program.OpenProject("SEEPAGE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                main.ExecuteCommand("WATERBOUNDARY");
+                Form dlg = MFormBase.FindFormByName("WATERBOUNDARY");
+                Assert.NotNull(dlg);
+                Find<Control>(dlg, "cmbBndrSet").Text = "Reservoir";
+                Find<SelectButton>(dlg, "btnSelectCurvs").Checked = true;
+                main.CommandLine.Execute("4 7");
+                Find<Button>(dlg, "btnOK").PerformClick();
+                Assert.False(dlg.Visible);
+                dlg.Close();
+            }
+            uint set = BndrSetKey(db, "Reservoir");
+            Assert.NotEqual(0u, set);
+            int n = 0;
+            Assert.True(db.bndrAdapter.GetNumByBsetWbnd(set, ref n));
+            Assert.Equal(1, n);
+        }
+
+        [Fact]
+        public void WaterLevelAddsALevelOnTheTypedCurves()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                main.ExecuteCommand("WATERLEVEL");
+                var dlg = Assert.IsType<WaterLevelLiqca>(MFormBase.FindFormByName("WATERLEVEL"));
+                All<SelectButton>(dlg).Single().Checked = true;
+                main.CommandLine.Execute("3 4");
+                Pressable(dlg, "IDS_ADD").PerformClick();
+                Assert.Equal(1, All<ListView>(dlg).Single().Items.Count);
+                dlg.Close();
+            }
+            uint[] keys;
+            db.bndrAdapter.GetWlfcKeyList(out keys);
+            var level = new T_WLFC_CS();
+            Assert.True(db.bndrAdapter.GetWlfc(keys.Single(), level));
+            Assert.Equal(new uint[] { 3, 4 }, level.aCurvK);
+        }
+
+        [Fact]
+        public void WaterLevelInFoundationListsTheLevelsAndModifiesTheChosenOne()
+        {
+            Assert.True(Program.OpenProject("FOUNDATION"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint key = 0;
+            Assert.True(db.bndrAdapter.AddWlfc(new T_WLFC_CS { aCurvK = new List<uint> { 1, 2 } }, ref key));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                main.ExecuteCommand("WATERLEVEL");
+                var dlg = Assert.IsType<WaterLevelFdnForm>(MFormBase.FindFormByName("WATERLEVEL"));
+                ListView list = All<ListView>(dlg).Single();
+                Assert.Equal("1, 2", list.Items.Cast<ListViewItem>().Single().SubItems[1].Text);
+                list.Items[0].Selected = true;
+                All<SelectButton>(dlg).Single().Checked = true;
+                main.CommandLine.Execute("6");
+                Pressable(dlg, "IDS_MODIFY").PerformClick();
+                Assert.Equal("6", list.Items.Cast<ListViewItem>().Single().SubItems[1].Text);
+                dlg.Close();
+            }
+            var level = new T_WLFC_CS();
+            Assert.True(db.bndrAdapter.GetWlfc(key, level));
+            Assert.Equal(new uint[] { 6 }, level.aCurvK);
+        }
+
+        [Fact]
+        public void LimitCircularSurfaceStoresTheTypedRangeUnderTheTypedBoundarySet()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                main.ExecuteCommand("LIMITCIRCULARSURFACE");
+                Form dlg = MFormBase.FindFormByName("LIMITCIRCULARSURFACE");
+                Assert.NotNull(dlg);
+                Find<Control>(dlg, "cmbBndrSet").Text = "Limit";
+                Find<Control>(dlg, "txtX1").Text = "5";
+                Find<Control>(dlg, "txtX2").Text = "25";
+                Find<Button>(dlg, "btnOK").PerformClick();
+                Assert.False(dlg.Visible);
+                dlg.Close();
+            }
+            uint set = BndrSetKey(db, "Limit");
+            Assert.NotEqual(0u, set);
+            var keys = new List<uint>();
+            db.bndrAdapter.GetKeyByBsetLccs(set, keys);
+            var limit = new T_LCCS_CS();
+            Assert.True(db.bndrAdapter.GetLccs(keys.Single(), limit));
+            Assert.Equal(0, limit.nBndrType);
+            Assert.Equal(5, limit.dX1, 6);
+            Assert.Equal(25, limit.dX2, 6);
+        }
+
+        [Fact]
+        public void SurfaceFluxInFlipPutsTheTypedFluxOnTypedEdges()
+        {
+            Assert.True(Program.OpenProject("FLIP"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                main.ExecuteCommand("SURFACEFLUX");
+                var dlg = Assert.IsType<FLIPSurfcaeFlux>(MFormBase.FindFormByName("SURFACEFLUX"));
+                Find<Control>(dlg, "cmbLoadSet").Text = "Rain";
+                Find<RadioButton>(dlg, "rdoUniform").Checked = true;
+                Find<Control>(dlg, "txtP1").Text = "0.01";
+                dlg.Controls.Find("groupSelectObject", true).OfType<GroupSelectObject>().Single().SelectedIndex = 1;
+                Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
+                main.CommandLine.Execute("8 9");
+                Find<Button>(dlg, "btnOK").PerformClick();
+                Assert.False(dlg.Visible);
+                dlg.Close();
+            }
+            uint set = LoadSetKey(db, "Rain");
+            Assert.NotEqual(0u, set);
+            int n = 0, targets = 0;
+            Assert.True(db.loadAdapter.GetNumByLsetFSffl(set, ref n, ref targets));
+            Assert.Equal(2, targets);
+        }
+
+        [Fact]
+        public void NonConsolidationElementPutsTypedLinesInTheTypedBoundarySet()
+        {
+            Assert.True(Program.OpenProject("CONSOLIDATION"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint[] elems = Frame(db);
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                main.ExecuteCommand("NONCONSOLIDATIONELEMENT");
+                Form dlg = MFormBase.FindFormByName("NONCONSOLIDATIONELEMENT");
+                Assert.NotNull(dlg);
+                Find<Control>(dlg, "cmbBndrSet").Text = "Sand";
+                Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
+                main.CommandLine.Execute(elems[0] + " " + elems[1] + " " + elems[2]);
+                Find<Button>(dlg, "btnOK").PerformClick();
+                Assert.False(dlg.Visible);
+                dlg.Close();
+            }
+            uint set = BndrSetKey(db, "Sand");
+            Assert.NotEqual(0u, set);
+            int n = 0, targets = 0;
+            Assert.True(db.bndrAdapter.GetNumByBsetNcne(set, ref n, ref targets));
+            Assert.Equal(3, targets);
+        }
+
+        [Fact]
+        public void ChangeDrainPropertyGivesTypedSurfacesTheChosenDrainProperty()
+        {
+            Assert.True(Program.OpenProject("CONSOLIDATION"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Assert.True(db.attrAdapter.AddDpro(4, new T_DPRO_CS { strName = "Wick" }));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                main.ExecuteCommand("CHANGEDRAINPROPERTY1D");
+                Form dlg = MFormBase.FindFormByName("CHANGEDRAINPROPERTY1D");
+                Assert.NotNull(dlg);
+                Find<Control>(dlg, "cmbBndrSet").Text = "Drains";
+                Assert.Equal(4u, (uint)Find<ComboAttr>(dlg, "cmbAttr").GetCurSelKey());
+                Find<SelectButton>(dlg, "btnSelectSurface").Checked = true;
+                main.CommandLine.Execute("2 3");
+                Find<Button>(dlg, "btnOK").PerformClick();
+                Assert.False(dlg.Visible);
+                dlg.Close();
+            }
+            uint set = BndrSetKey(db, "Drains");
+            Assert.NotEqual(0u, set);
+            uint[] keys;
+            db.bndrAdapter.GetChdpKeyList(set, out keys);
+            Assert.Equal(2, keys.Length);
+            var change = new T_CHDP_CS();
+            Assert.True(db.bndrAdapter.GetChdp(keys[0], change));
+            Assert.Equal(4u, change.TgtAttrK);
+        }
+
+        [Fact]
+        public void BeamEndReleaseStoresTheChosenConditionOnTypedBeams()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint[] elems = Frame(db);
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                main.ExecuteCommand("BEAMENDRELEASE");
+                Form dlg = MFormBase.FindFormByName("BEAMENDRELEASE");
+                Assert.NotNull(dlg);
+                Find<Control>(dlg, "cmbBndrSet").Text = "Hinges";
+                Find<RadioButton>(dlg, "radioPF").Checked = true;
+                Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
+                main.CommandLine.Execute(elems[1].ToString());
+                Find<Button>(dlg, "btnOK").PerformClick();
+                Assert.False(dlg.Visible);
+                dlg.Close();
+            }
+            uint set = BndrSetKey(db, "Hinges");
+            Assert.NotEqual(0u, set);
+            int n = 0;
+            Assert.True(db.bndrAdapter.GetNumByBsetBeun(set, ref n));
+            Assert.Equal(1, n);
+        }
+
+        [Fact]
+        public void StrengthZoneAddsTheTypedZoneWithTheCheckedMaterials()
+        {
+            Assert.True(Program.OpenProject("CONSOLIDATION"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Assert.True(db.attrAdapter.AddGmatBaseByModel(new List<T_GMAT_BASE_CS> { new T_GMAT_BASE_CS { strName = "Clay" } }));
+            uint[] gmats, models;
+            db.attrAdapter.GetGmatKeyList(out gmats, out models);
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                main.ExecuteCommand("DEFINESTRENGTHZONE");
+                Form dlg = MFormBase.FindFormByName("DEFINESTRENGTHZONE");
+                Assert.NotNull(dlg);
+                All<TextBox>(dlg).First(t => !(t is UnitText)).Text = "Berm";
+                UnitText[] xs = All<UnitText>(dlg);
+                xs[0].Text = "2";
+                xs[1].Text = "12";
+                All<CheckedListBox>(dlg).Single().SetItemChecked(0, true);
+                Pressable(dlg, "IDS_ADD").PerformClick();
+                Assert.Equal("Berm", All<ListView>(dlg).Single().Items.Cast<ListViewItem>().Single().Text);
+                dlg.Close();
+            }
+            uint[] keys;
+            db.bndrAdapter.GetStznKeyList(out keys);
+            var zone = new T_STZN_CS();
+            Assert.True(db.bndrAdapter.GetStzn(keys.Single(), zone));
+            Assert.Equal("Berm", zone.strName);
+            Assert.Equal(2, zone.dX1, 6);
+            Assert.Equal(12, zone.dX2, 6);
+            Assert.Equal(gmats, zone.aGmatK);
+        }
+
+        [Fact]
+        public void CalculationPositionTakesTheXOfATypedNode()
+        {
+            Assert.True(Program.OpenProject("CONSOLIDATION"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint node = db.meshAdapter.AddNode(7.5, -2, "M1");
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                main.ExecuteCommand("DEFINECALCULATIONPOSITIONS");
+                Form dlg = MFormBase.FindFormByName("DEFINECALCULATIONPOSITIONS");
+                Assert.NotNull(dlg);
+                All<SelectButton>(dlg).Single().Checked = true;
+                main.CommandLine.Execute(node.ToString());
+                Assert.Equal(7.5, All<UnitText>(dlg).Single().GetValue(), 6);
+                Pressable(dlg, "IDS_ADD").PerformClick();
+                Assert.Single(All<ListView>(dlg).Single().Items);
+                dlg.Close();
+            }
+            uint[] keys;
+            db.bndrAdapter.GetStlpKeyList(out keys);
+            var pos = new T_STLP_CS();
+            Assert.True(db.bndrAdapter.GetStlp(keys.Single(), pos));
+            Assert.Equal(7.5, pos.X, 6);
+            Assert.True(pos.bCalc);
+        }
+
+        [Fact]
+        public void DrainCtcPutsDrainsOnTypedNodesAtTheTypedSpacing()
+        {
+            Assert.True(Program.OpenProject("CONSOLIDATION"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            string nodes = string.Join(" ", new[] { 0, 0.5, 1, 1.5, 2 }.Select(x => db.meshAdapter.AddNode(x, 0, "M1")));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                main.ExecuteCommand("DEFINEDRAINCTC");
+                Form dlg = MFormBase.FindFormByName("DEFINEDRAINCTC");
+                Assert.NotNull(dlg);
+                All<ComboBox>(dlg).Single().Text = "Drains";
+                All<UnitText>(dlg)[0].Text = "1";
+                All<SelectButton>(dlg).Single().Checked = true;
+                main.CommandLine.Execute(nodes);
+                Pressable(dlg, "IDS_OK").PerformClick();
+                Assert.False(dlg.Visible);
+                dlg.Close();
+            }
+            uint set = BndrSetKey(db, "Drains");
+            Assert.NotEqual(0u, set);
+            int n = 0, targets = 0;
+            Assert.True(db.bndrAdapter.GetNumByBsetDran(set, ref n, ref targets));
+            Assert.Equal(3, targets);
+        }
+
+        private static void TypeCell(MAF.UI.Forms.Grid.MIDASGridPreComponent grid, int row, string column, string text)
+        {
+            Assert.True(grid.CurrentCell.MoveTo(row, grid.GridManager.ColNameToColIndex(column)));
+            grid.CurrentCell.BeginEdit();
+            grid.CurrentCell.Renderer.ControlText = text;
+            Assert.True(grid.CurrentCell.EndEdit());
+        }
+
+        [Fact]
+        public void CombinedLoadSetAddsAFactoredCombinationOfTheTypedLoadSets()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint dead = 0, live = 0;
+            Assert.True(db.loadAdapter.AddLset("Dead", "", 0, ref dead));
+            Assert.True(db.loadAdapter.AddLset("Live", "", 0, ref live));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<CombinedLoadSet>(() => main.ExecuteCommand("COMBINEDLOADSET"), dlg =>
+                {
+                    CombinedLoadSetNormalForm factored = All<CombinedLoadSetNormalForm>(Find<TabPage>(dlg, "tabPage1")).Single();
+                    var combinations = Find<MAF.UI.Forms.Grid.MIDASGridPreComponent>(factored, "preLComGrid");
+                    var members = All<MAF.UI.Forms.Grid.MIDASGridPreComponent>(factored).Single(g => g != combinations);
+                    string loadSet = TM._LS("IDS_LOAD_SET"), factor = TM._LS("IDS_FACTOR");
+                    // The members of a new combination are typed first, then its name.
+                    int newCombination = combinations.GridManager.GetRowCount();
+                    Assert.True(combinations.CurrentCell.MoveTo(newCombination, combinations.GridManager.ColNameToColIndex(loadSet)));
+                    int row = members.GridManager.GetRowHeaderCount();
+                    TypeCell(members, row, loadSet, "Dead");
+                    TypeCell(members, row, factor, "1.2");
+                    TypeCell(members, row + 1, loadSet, "Live");
+                    TypeCell(members, row + 1, factor, "1.6");
+                    TypeCell(combinations, newCombination, loadSet, "ULS");
+                });
+            }
+            uint key = LoadSetKey(db, "ULS");
+            Assert.NotEqual(0u, key);
+            var comb = new T_LSET_CS();
+            Assert.True(db.loadAdapter.GetLset(key, comb));
+            Assert.Equal(CombinedLoadSet.D_LSET_CASE_FCLM, comb.nCase);
+            Assert.Equal(new[] { dead, live }, comb.aBase.Select(b => b.LsetK));
+            Assert.Equal(new[] { 1.2, 1.6 }, comb.aBase.Select(b => b.dFactor));
+        }
+
+        [Fact]
+        public void PrestressAndDrainCtcRefuseMissingInputAndNonPositiveSizes()
+        {
+            Assert.True(Program.OpenProject("CONSOLIDATION"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint[] elems = Frame(db);
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                main.ExecuteCommand("PRESTRESSLOAD");
+                Form dlg = MFormBase.FindFormByName("PRESTRESSLOAD");
+                All<ComboBox>(dlg).Single().Text = "";
+                Assert.True(PressExpectingMessage(Pressable(dlg, "IDS_APPLY")));
+                All<ComboBox>(dlg).Single().Text = "Anchors";
+                Assert.True(PressExpectingMessage(Pressable(dlg, "IDS_APPLY")));
+                All<SelectButton>(dlg).Single().Checked = true;
+                main.CommandLine.Execute(elems[0].ToString());
+                All<UnitText>(dlg)[1].Text = "0";
+                Assert.True(PressExpectingMessage(Pressable(dlg, "IDS_APPLY")));
+                dlg.Close();
+
+                main.ExecuteCommand("DEFINEDRAINCTC");
+                dlg = MFormBase.FindFormByName("DEFINEDRAINCTC");
+                All<SelectButton>(dlg).Single().Checked = true;
+                main.CommandLine.Execute("1 2");
+                All<UnitText>(dlg)[0].Text = "-1";
+                Assert.True(PressExpectingMessage(Pressable(dlg, "IDS_APPLY")));
+                dlg.Close();
+            }
+            uint[] sets;
+            Assert.Equal(0, db.loadAdapter.GetLsetKeyList(out sets));
+            Assert.Equal(0, db.bndrAdapter.GetBsetKeyList(out sets));
+        }
+
+        [Fact]
+        public void StrengthZoneAndCalculationPositionRefuseBadRangesNamesAndRepeats()
+        {
+            Assert.True(Program.OpenProject("CONSOLIDATION"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint key = 0;
+            Assert.True(db.bndrAdapter.AddStzn(new T_STZN_CS { strName = "Berm", dX1 = 0, dX2 = 5 }, ref key));
+            Assert.True(db.bndrAdapter.AddStlp(new T_STLP_CS { X = 4, bCalc = true }, ref key));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                main.ExecuteCommand("DEFINESTRENGTHZONE");
+                Form dlg = MFormBase.FindFormByName("DEFINESTRENGTHZONE");
+                TextBox name = All<TextBox>(dlg).First(t => !(t is UnitText));
+                UnitText[] xs = All<UnitText>(dlg);
+                name.Text = "";
+                Assert.True(PressExpectingMessage(Pressable(dlg, "IDS_ADD")));
+                name.Text = "Core";
+                xs[0].Text = "8";
+                xs[1].Text = "3";
+                Assert.True(PressExpectingMessage(Pressable(dlg, "IDS_ADD")));
+                name.Text = "Berm";
+                xs[1].Text = "9";
+                Assert.True(PressExpectingMessage(Pressable(dlg, "IDS_ADD")));
+                dlg.Close();
+
+                main.ExecuteCommand("DEFINECALCULATIONPOSITIONS");
+                dlg = MFormBase.FindFormByName("DEFINECALCULATIONPOSITIONS");
+                All<UnitText>(dlg).Single().Text = "4";
+                Assert.True(PressExpectingMessage(Pressable(dlg, "IDS_ADD")));
+                dlg.Close();
+            }
+            uint[] keys;
+            Assert.Equal(1, db.bndrAdapter.GetStznKeyList(out keys));
+            Assert.Equal(1, db.bndrAdapter.GetStlpKeyList(out keys));
+        }
+
+        [Fact]
+        public void BeamEndReleaseRefusesElementsThatAreNotBeams()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Assert.True(db.attrAdapter.AddSpro(2, new T_SPRO_D_CS { strName = "Strut", nElemType = (uint)D_SPRO_TYPE._TRUS }));
+            uint a = db.meshAdapter.AddNode(0, 0, "M1"), b = db.meshAdapter.AddNode(1, 0, "M1");
+            Assert.True(db.meshAdapter.Add1DElemPile_FromNode(new List<uint> { a, b }, 2, "M1"));
+            uint[] elems;
+            db.meshAdapter.GetElemKeyList(out elems);
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                main.ExecuteCommand("BEAMENDRELEASE");
+                Form dlg = MFormBase.FindFormByName("BEAMENDRELEASE");
+                Find<Control>(dlg, "cmbBndrSet").Text = "Hinges";
+                Assert.True(PressExpectingMessage(Find<Button>(dlg, "btnApply")));
+                Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
+                main.CommandLine.Execute(elems.Single().ToString());
+                Assert.True(PressExpectingMessage(Find<Button>(dlg, "btnApply")));
+                dlg.Close();
+            }
+            int n = 0;
+            Assert.False(db.bndrAdapter.GetNumByBsetBeun(BndrSetKey(db, "Hinges"), ref n));
+        }
+
+        [Fact]
+        public void AutoSupportAndRepeatBoundaryRefuseWhenNoMeshSetIsChosen()
+        {
+            Assert.True(Program.OpenProject("LIQCA"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Frame(db);
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                main.ExecuteCommand("AUTOSUPPORT");
+                Form dlg = MFormBase.FindFormByName("AUTOSUPPORT");
+                Find<CheckBox>(dlg, "chkConsider").Checked = false;
+                Assert.True(PressExpectingMessage(Find<Button>(dlg, "btnOK")));
+                Find<Control>(dlg, "cmbBndrSet").Text = "";
+                Assert.True(PressExpectingMessage(Find<Button>(dlg, "btnOK")));
+                dlg.Close();
+
+                main.ExecuteCommand("REPEATBOUNDARY");
+                dlg = MFormBase.FindFormByName("REPEATBOUNDARY");
+                Find<CheckBox>(dlg, "chkAllMeshSet").Checked = false;
+                Assert.True(PressExpectingMessage(Find<Button>(dlg, "btnOK")));
+                dlg.Close();
+            }
+            uint[] sets;
+            Assert.Equal(0, db.bndrAdapter.GetBsetKeyList(out sets));
+        }
+
+        [Fact]
+        public void CombinedLoadSetRefusesACombinationWithoutMembers()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint dead = 0;
+            Assert.True(db.loadAdapter.AddLset("Dead", "", 0, ref dead));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<CombinedLoadSet>(() => main.ExecuteCommand("COMBINEDLOADSET"), dlg =>
+                {
+                    var combinations = Find<MAF.UI.Forms.Grid.MIDASGridPreComponent>(Find<TabPage>(dlg, "tabPage1"), "preLComGrid");
+                    int row = combinations.GridManager.GetRowCount();
+                    Assert.True(combinations.CurrentCell.MoveTo(row, combinations.GridManager.ColNameToColIndex(TM._LS("IDS_LOAD_SET"))));
+                    combinations.CurrentCell.BeginEdit();
+                    combinations.CurrentCell.Renderer.ControlText = "Empty";
+                    bool seen = false;
+                    using (var timer = new Timer { Interval = 50 })
+                    {
+                        timer.Tick += (s, e) =>
+                        {
+                            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                            if (box == null) return;
+                            timer.Stop();
+                            seen = true;
+                            box.Close();
+                        };
+                        timer.Start();
+                        combinations.CurrentCell.EndEdit();
+                        timer.Stop();
+                    }
+                    Assert.True(seen);
+                });
+            }
+            uint[] sets;
+            Assert.Equal(1, db.loadAdapter.GetLsetKeyList(out sets));
+        }
+
+        [Fact]
+        public void ConditionTagsAreRefusedOutsideTheirModules()
+        {
+            foreach (var c in new[] { new[] { "TUNNEL", "STATICSEISMICLOAD" }, new[] { "FLIP", "REPEATBOUNDARY" }, new[] { "SLOPE", "WATERBOUNDARY" },
+                new[] { "SEEPAGE", "PRESTRESSLOAD" }, new[] { "SLOPE", "DEFINEDRAINCTC" }, new[] { "FOUNDATION", "COMBINEDLOADSET" } })
+            {
+                Assert.True(Program.OpenProject(c[0]));
+                using (var main = new MainWindow())
+                {
+                    main.ExecuteCommand(c[1]);
+                    Assert.Equal(c[1] + ": not available in this module.", main.CommandLine.LastAnswer);
+                    Assert.Null(MFormBase.FindFormByName(c[1]));
+                }
+            }
+        }
+    }
+}
