@@ -96,7 +96,7 @@ namespace GTS2D_adp
 
         /// <summary>
         /// Import of a model written by the SWX program: its file format is that program's own and no
-        /// reader for it exists here, so nothing is imported (the dialog closes with the model unchanged).
+        /// reader for it exists here, so nothing is imported (the dialog has already closed the open project).
         /// </summary>
         public void ImportSWX(string file, List<string> resultFiles) { }
     }

@@ -80,7 +80,7 @@ namespace GTS2D_adp
             DB.BeginUpdate();
             try
             {
-                foreach (string f in files)
+                foreach (string f in files.SelectMany(Converted))
                 {
                     ResultFile r = ResultFile.Read(f);
                     if (r == null) { ok = false; continue; }
@@ -104,6 +104,16 @@ namespace GTS2D_adp
             finally { DB.EndUpdate(); }
             if (ResultTable.Count > 0) DB.mainAdapter.PostEnabled = true;
             return ok;
+        }
+
+        // The import dialog names a FLIP output folder by the Flip.gnp its conversion writes; the conversion
+        // here (ConvertFilpResult) reads the folder instead, so a missing Flip.gnp stands for the folder's results.
+        static IEnumerable<string> Converted(string f)
+        {
+            string path = f.Replace('\\', Path.DirectorySeparatorChar);
+            if (File.Exists(path) || !Path.GetFileName(path).Equals("Flip.gnp", StringComparison.OrdinalIgnoreCase)) return new[] { f };
+            List<string> found = Candidates(Path.GetDirectoryName(path)).Where(x => ResultFile.Read(x) != null).ToList();
+            return found.Count > 0 ? found : new List<string> { f };
         }
 
         void DeleteResult(uint key)
