@@ -105,6 +105,36 @@ namespace GTS2D.Tests
         }
 
         [Fact]
+        public void LanguageListsTheShippedLanguageAndClosesTheOpenWindowsOnOk()
+        {
+            // The dialog lists the language files beside the running program; the start ships them in its Resources.
+            string shipped = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "../../../../start/bin/Debug/net48/Resources"));
+            string here = Path.Combine(Application.StartupPath, "Resources");
+            bool made = !Directory.Exists(here);
+            if (made) Directory.CreateDirectory(here);
+            foreach (string f in Directory.GetFiles(shipped)) File.Copy(f, Path.Combine(here, Path.GetFileName(f)), true);
+            try
+            {
+                Assert.True(Program.OpenProject("SLOPE"));
+                using (var main = new MainWindow())
+                {
+                    main.Show();
+                    main.ExecuteCommand("MERGENODE");
+                    Assert.NotNull(MFormBase.FindFormByName("MERGENODE"));
+                    Driver.WhileOpen<LanguageSelect>(() => main.ExecuteCommand("LANGUAGE"), dlg =>
+                    {
+                        ComboBox languages = Find<ComboBox>(dlg, "cmbLanguage");
+                        Assert.Equal(new object[] { TM._LS("IDS_CMD_LANGSEL_EN") }, languages.Items.Cast<object>().ToArray());
+                        Find<Button>(dlg, "btnOK").PerformClick();
+                    });
+                    Assert.Null(MFormBase.FindFormByName("MERGENODE"));
+                    Assert.Equal("en", TM.INSTANCE.Language);
+                }
+            }
+            finally { if (made) Directory.Delete(here, true); }
+        }
+
+        [Fact]
         public void PreferenceStoresTypedTolerancesAndSolverPath()
         {
             Assert.True(Program.OpenProject("FLIP"));

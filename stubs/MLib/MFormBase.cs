@@ -61,7 +61,12 @@ namespace MLib
             foreach (Form f in Application.OpenForms)
                 if (f is MFormBase) all.Add((MFormBase)f);
             foreach (MFormBase f in all)
-                if (!f.IsDisposed) f.Close();
+            {
+                if (f.IsDisposed) continue;
+                f.Close();
+                // Mono ignores a close sent to a window that an open modal dialog has disabled.
+                if (!f.IsDisposed && f.Visible) { f.Enabled = true; f.Close(); }
+            }
         }
 
         protected override void OnLoad(EventArgs e)
