@@ -270,22 +270,24 @@ namespace CymeVio
 
             T_ULFC_PAGE nPageType = (T_ULFC_PAGE)cmbFuncType.GetCurSelKey();
 
+            // A page that refuses its values (a bad cell, a point outside the span) refuses the save.
+            bool ok = true;
             switch (nPageType)
             {
                 case T_ULFC_PAGE._PAGE_HALF_SINE:
-                    _pageHalfSine.Dlg2Data(ref _UlfcD);
+                    ok = _pageHalfSine.Dlg2Data(ref _UlfcD);
                     break;
                 case T_ULFC_PAGE._PAGE_CLIPPED_SINE:
-                    _pageClippedSine.Dlg2Data(ref _UlfcD);
+                    ok = _pageClippedSine.Dlg2Data(ref _UlfcD);
                     break;
                 case T_ULFC_PAGE._PAGE_TRAPEZOID:
-                    _pageTrapezoid.Dlg2Data(ref _UlfcD);
+                    ok = _pageTrapezoid.Dlg2Data(ref _UlfcD);
                     break;
                 case T_ULFC_PAGE._PAGE_USER_DEFINED:
-                    _pageUserDefined.Dlg2Data(ref _UlfcD);
+                    ok = _pageUserDefined.Dlg2Data(ref _UlfcD);
                     break;
             }
-            return true;
+            return ok;
         }
 
         #endregion
