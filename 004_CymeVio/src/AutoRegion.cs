@@ -37,7 +37,7 @@ namespace CymeVio
             if (bl.Count < 1) return DlgLayout.Error("IDS_CMD_ERR_SELECT_BOUNDARY_LINE");
             T_BANK_CS bank = new T_BANK_CS();
             db.meshAdapter.GetBank(bank);
-            if (!db.meshAdapter.AutoRegion(bl, btnSelectWL.GetSelectedKeyList(), btnSelectGL.GetSelectedKeyList(), bank, chkSurface.Checked))
+            if (!db.meshAdapter.AutoRegion(btnSelectGL.GetSelectedKeyList(), btnSelectWL.GetSelectedKeyList(), bl, bank, chkSurface.Checked))
                 return DlgLayout.Error("IDS_CMD_ERR_MODEL_AREA");
             db.SelectControl.DeselectAll(this);
             return true;

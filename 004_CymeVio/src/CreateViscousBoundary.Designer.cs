@@ -96,7 +96,7 @@ namespace CymeVio
             this.cmbSideVBoundMeshSet.FormattingEnabled = true;
             this.cmbSideVBoundMeshSet.IntegralHeight = false;
             this.cmbSideVBoundMeshSet.Location = new System.Drawing.Point(7, 23);
-            this.cmbSideVBoundMeshSet.Name = "cmbBaseVBoundMeshSet";
+            this.cmbSideVBoundMeshSet.Name = "cmbSideVBoundMeshSet";
             this.cmbSideVBoundMeshSet.Size = new System.Drawing.Size(244, 20);
             this.cmbSideVBoundMeshSet.TabIndex = 2;
             this.cmbSideVBoundMeshSet.ValueMember = "Key";

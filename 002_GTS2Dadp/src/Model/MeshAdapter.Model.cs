@@ -645,9 +645,24 @@ namespace GTS2D_adp
             return opt != null && beams != null && MakeLineElems(BeamSegments(beams), JointType(), opt.SproK, opt.strMeshSetName);
         }
 
-        public bool Add1DElemJoint_FromElemBoundary(List<uint> set1, List<uint> set2, T_JOINT_OPT opt)
+        /// <summary>
+        /// Joints where the picked 2D elements (elems) or each picked mesh set (meshes; the dialogs fill one
+        /// of the two lists and leave the other empty) meet the other 2D elements.
+        /// </summary>
+        public bool Add1DElemJoint_FromElemBoundary(List<uint> elems, List<uint> meshes, T_JOINT_OPT opt)
         {
-            return opt != null && set1 != null && set2 != null && MakeLineElems(SharedEdges(set1, set2), JointType(), opt.SproK, opt.strMeshSetName);
+            if (opt == null || elems == null || meshes == null) return false;
+            List<List<uint>> groups = new List<List<uint>>();
+            if (elems.Count > 0) groups.Add(elems);
+            foreach (uint m in meshes) { List<uint> g; if (GetElemKeyListByMeshK(new List<uint> { m }, out g)) groups.Add(g); }
+            List<uint> all = ElemTable.KeysWhere(e => e.nType == T_ELEM_CS._D_ELEM_TYPE_2D).ToList();
+            Dictionary<ulong, uint[]> segs = new Dictionary<ulong, uint[]>();
+            foreach (List<uint> g in groups)
+            {
+                HashSet<ulong> others = new HashSet<ulong>(all.Except(g).SelectMany(Edges).Select(s => EdgeKey(s[0], s[1])));
+                foreach (uint[] s in OuterEdges(g)) if (others.Contains(EdgeKey(s[0], s[1]))) segs[EdgeKey(s[0], s[1])] = s;
+            }
+            return MakeLineElems(segs.Values, JointType(), opt.SproK, opt.strMeshSetName);
         }
 
         public bool Add1DElemJoint_FromMeshSet(List<uint> meshKeys, T_JOINT_OPT opt)
@@ -724,12 +739,27 @@ namespace GTS2D_adp
             return MakeLineElems(slaves.Where(s => s != primary && NodeTable.Exists(s)).Select(s => new[] { primary, s }), T_ELEM_CS._D_ELEM_TYPE_1D_RLINK, sproK, meshName, created);
         }
 
-        /// <summary>MPC elements from the master node to each other node.</summary>
+        /// <summary>MPC elements from the master node to each other node; method 1: within each group of coincident nodes, from its first.</summary>
         public bool AddMPC(T_MPC_CS mpc)
         {
-            if (mpc == null || mpc.aNodeK == null || !NodeTable.Exists(mpc.masterNodeK)) return false;
-            return MakeLineElems(mpc.aNodeK.Where(n => n != mpc.masterNodeK && NodeTable.Exists(n)).Select(n => new[] { mpc.masterNodeK, n }),
-                MpcType(), mpc.SproK, string.IsNullOrEmpty(mpc.strMeshName) ? mpc.strMPCName : mpc.strMeshName);
+            if (mpc == null || mpc.aNodeK == null) return false;
+            string name = string.IsNullOrEmpty(mpc.strMeshName) ? mpc.strMPCName : mpc.strMeshName;
+            List<uint[]> segs;
+            if (mpc.nMethod == 1) segs = CoincidentGroups(mpc.aNodeK, mpc.dTolerance).SelectMany(g => g.Skip(1).Select(n => new[] { g[0], n })).ToList();
+            else if (NodeTable.Exists(mpc.masterNodeK)) segs = mpc.aNodeK.Where(n => n != mpc.masterNodeK && NodeTable.Exists(n)).Select(n => new[] { mpc.masterNodeK, n }).ToList();
+            else return false;
+            if (segs.Count == 0) return false;
+            uint spro = mpc.SproK;
+            // Typed degrees of freedom (nSproMethod 0) become an MPC structural property of the typed name.
+            if (mpc.nSproMethod == 0 && !string.IsNullOrEmpty(mpc.strMPCName))
+            {
+                bool liqca = MpcType() == T_ELEM_CS._D_ELEM_TYPE_1D_LIQC_MPC;
+                spro = DB.attrAdapter.GetSproNewKey();
+                T_SPRO_D_CS d = new T_SPRO_D_CS { strName = mpc.strMPCName, nElemType = (uint)(liqca ? D_SPRO_TYPE._LIQC_MPC : D_SPRO_TYPE._FLIP_MPC) };
+                if (!(liqca ? DB.attrAdapter.AddSproLiqcaMpc(spro, d, new T_SPRO_LIQCA_MPC_CS { bDX = mpc.bDX, bDZ = mpc.bDZ, bRY = mpc.bRY })
+                            : DB.attrAdapter.AddSproFlipMpc(spro, d, new T_SPRO_FLIP_MPC_CS { bDX = mpc.bDX, bDZ = mpc.bDZ, bRY = mpc.bRY, bP = mpc.bP }))) return false;
+            }
+            return MakeLineElems(segs, MpcType(), spro, name);
         }
 
         /// <summary>
@@ -752,7 +782,18 @@ namespace GTS2D_adp
                 if (opt.bSide)
                     any |= MakeLineElems(outer.Where(s => on(s, n => n.x, minX) || on(s, n => n.x, maxX)), T_ELEM_CS._D_ELEM_TYPE_1D_VBOUND, 0, opt.strSideName);
                 if (opt.bBase)
-                    any |= MakeLineElems(outer.Where(s => on(s, n => n.z, minZ)), T_ELEM_CS._D_ELEM_TYPE_1D_VBOUND, 0, opt.strBaseName);
+                {
+                    List<uint[]> bases = outer.Where(s => on(s, n => n.z, minZ)).ToList();
+                    // In FLIP the base elements take a viscous-boundary property (named as their mesh set) of the typed wave speeds, density and width.
+                    uint spro = 0;
+                    if (bases.Count > 0 && JointType() == T_ELEM_CS._D_ELEM_TYPE_1D_FLIP_JOINT)
+                    {
+                        spro = DB.attrAdapter.GetSproNewKey();
+                        T_SPRO_D_CS d = new T_SPRO_D_CS { strName = string.IsNullOrEmpty(opt.strBaseName) ? "VBound " + spro : opt.strBaseName, nElemType = (uint)D_SPRO_TYPE._FLIP_VBOUND };
+                        if (!DB.attrAdapter.AddSproFlipVBound(spro, d, new T_SPRO_FLIP_VBOUND_CS { dPSpeed = opt.dVp, dSSpeed = opt.dVs, dMassDensity = opt.dMDens, dDepth = opt.dWidth })) spro = 0;
+                    }
+                    any |= MakeLineElems(bases, T_ELEM_CS._D_ELEM_TYPE_1D_VBOUND, spro, opt.strBaseName);
+                }
             }
             finally { DB.EndUpdate(); }
             return any;
@@ -1064,18 +1105,27 @@ namespace GTS2D_adp
         }
 
         /// <summary>
-        /// Regions of the slope from boundary, water and ground lines: the generator is not rebuilt; the
-        /// bank and the lines are kept (slope boundary line = boundary lines, slope layer = ground lines).
+        /// Regions of the slope from ground, water and base (boundary) lines, in the order the design
+        /// dialog passes them: the generator is not rebuilt; the bank and the lines are kept (slope
+        /// layer = ground lines, which the dialogs read back as such; slope boundary line = base lines;
+        /// the first water-level line = water lines).
         /// </summary>
-        public bool AutoRegion(List<uint> boundaryLines, List<uint> waterLines, List<uint> groundLines, T_BANK_CS bank, bool bGenerateSurface)
+        public bool AutoRegion(List<uint> groundLines, List<uint> waterLines, List<uint> baseLines, T_BANK_CS bank, bool bGenerateSurface)
         {
-            if (boundaryLines == null || boundaryLines.Count == 0) return false;
+            if (baseLines == null || baseLines.Count == 0) return false;
             DB.BeginUpdate();
             try
             {
                 if (bank != null) BankTable.Set(1, bank);
-                T_SBLN_CS bl = new T_SBLN_CS(); bl.aCurvK = new List<uint>(boundaryLines); SblnTable.Set(1, bl);
+                T_SBLN_CS bl = new T_SBLN_CS(); bl.aCurvK = new List<uint>(baseLines); SblnTable.Set(1, bl);
                 T_SLYR_CS gl = new T_SLYR_CS(); gl.aCurvK = new List<uint>(groundLines ?? new List<uint>()); SlyrTable.Set(1, gl);
+                // the water lines become the first water-level line, where the design dialog reads them back
+                if (waterLines != null && waterLines.Count > 0)
+                {
+                    T_WLFC_CS wl = new T_WLFC_CS(); wl.aCurvK = new List<uint>(waterLines);
+                    uint first = DB.bndrAdapter.WlfcTable.Keys().FirstOrDefault();
+                    if (first != 0) DB.bndrAdapter.WlfcTable.Modify(first, wl); else DB.bndrAdapter.WlfcTable.Add(wl);
+                }
             }
             finally { DB.EndUpdate(); }
             return true;

@@ -1,0 +1,774 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using CymeVio;
+using gdbAdapter;
+using GTS2D_adp;
+using MAF.UI.Forms.Grid;
+using MLib;
+using Xunit;
+
+namespace GTS2D.Tests
+{
+    public class FlipSoilJobTests
+    {
+        private static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        private static T[] All<T>(Control parent) where T : Control
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => (c is T ? new[] { (T)c } : new T[0]).Concat(All<T>(c))).ToArray();
+        }
+
+        private static Button ButtonByText(Form form, string ids)
+        {
+            return All<Button>(form).Single(b => b.Text == TM._LS(ids));
+        }
+
+        /// <summary>Presses a button that must answer with a message box; closes it; false when none came.</summary>
+        private static bool PressExpectingMessage(Button button)
+        {
+            bool seen = false;
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                    if (box == null) return;
+                    timer.Stop();
+                    seen = true;
+                    box.Close();
+                };
+                timer.Start();
+                button.PerformClick();
+                timer.Stop();
+            }
+            return seen;
+        }
+
+        private static void TypeCell(MIDASGridPreComponent grid, int row, int col, string text)
+        {
+            Assert.True(grid.CurrentCell.MoveTo(row, col));
+            grid.CurrentCell.BeginEdit();
+            grid.CurrentCell.Renderer.ControlText = text;
+            Assert.True(grid.CurrentCell.EndEdit());
+        }
+
+        private static uint SetKey(DBAdapter db, string name, bool load)
+        {
+            uint[] keys;
+            if (load) db.loadAdapter.GetLsetKeyList(out keys); else db.bndrAdapter.GetBsetKeyList(out keys);
+            var l = new T_LSET_CS();
+            var b = new T_BSET_CS();
+            return keys.FirstOrDefault(k => load ? db.loadAdapter.GetLset(k, l) && l.strName == name : db.bndrAdapter.GetBset(k, b) && b.strName == name);
+        }
+
+        private static T_ELEM_CS[] Elems(DBAdapter db, int type)
+        {
+            uint[] keys;
+            db.meshAdapter.GetElemKeyList(out keys);
+            return keys.Select(k => { var e = new T_ELEM_CS(); Assert.True(db.meshAdapter.GetElem(k, e)); return e; }).Where(e => e.nType == type).ToArray();
+        }
+
+        // A 2 x 2 grid of unit quads over (0,0)-(2,2) in the named mesh set.
+        private static uint Ground(DBAdapter db, string name)
+        {
+            Assert.True(db.meshAdapter.GridMesh(null, null, new List<double> { 0, 2, 2, 0 }, new List<double> { 0, 0, 2, 2 }, 0, 1, 1, 0, 0, name, true, false, false));
+            return MeshKey(db, name);
+        }
+
+        private static uint MeshKey(DBAdapter db, string name)
+        {
+            uint[] keys;
+            db.meshAdapter.GetMeshKeyList(out keys);
+            return keys.FirstOrDefault(k => { var m = new T_MESH_CS(); db.meshAdapter.GetMesh(k, m); return m.strName == name; });
+        }
+
+        private static uint AcasKey(DBAdapter db, string name)
+        {
+            uint[] keys;
+            db.stagAdapter.GetAcasKeyList(out keys);
+            var a = new T_ACAS_CS();
+            return keys.First(k => db.stagAdapter.GetAcas(k, a) && a.strName == name);
+        }
+
+        private static Form Open(MainWindow main, string tag)
+        {
+            main.ExecuteCommand(tag);
+            Form dlg = MFormBase.FindFormByName(tag);
+            Assert.NotNull(dlg);
+            return dlg;
+        }
+
+        [Fact]
+        public void JointElementInFlipJoinsTheTypedNodesWithTheJointProperty()
+        {
+            Assert.True(Program.OpenProject("FLIP"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Assert.True(db.attrAdapter.AddSpro(3, new T_SPRO_D_CS { strName = "Joint", nElemType = (uint)D_SPRO_TYPE.SPRO_JOINT }));
+            uint a = db.meshAdapter.AddNode(0, 0, "M1");
+            uint b = db.meshAdapter.AddNode(1, 0, "M1");
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "JOINTELEMENT");
+                Find<ComboBox>(dlg, "cmbMethod").SelectedIndex = 2;
+                Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
+                main.CommandLine.Execute(a + " " + b);
+                Find<Control>(dlg, "edtAttr").Text = "3";
+                Find<Control>(dlg, "cmbMeshSet").Text = "Joints";
+                Find<Button>(dlg, "btnApply").PerformClick();
+                dlg.Close();
+            }
+            T_ELEM_CS j = Elems(db, T_ELEM_CS._D_ELEM_TYPE_1D_FLIP_JOINT).Single();
+            Assert.Equal(3u, j.SproK);
+            Assert.Equal(new[] { a, b }, j.aNodeK.OrderBy(k => k).ToArray());
+            Assert.NotEqual(0u, MeshKey(db, "Joints"));
+        }
+
+        [Fact]
+        public void SpringDamperJoinsTheTwoTypedNodesWithTheDamperProperty()
+        {
+            Assert.True(Program.OpenProject("FLIP"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Assert.True(db.attrAdapter.AddSpro(4, new T_SPRO_D_CS { strName = "Dash", nElemType = (uint)D_SPRO_TYPE.DAMPER_LINEAR }));
+            uint a = db.meshAdapter.AddNode(0, 0, "M1");
+            uint b = db.meshAdapter.AddNode(0, 1, "M1");
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "SPRINGDAMPERELEMENT");
+                Find<RadioButton>(dlg, "rdoDamper").Checked = true;
+                Find<SelectButton>(dlg, "btnSelectNode1").Checked = true;
+                main.CommandLine.Execute(a.ToString());
+                Find<SelectButton>(dlg, "btnSelectNode2").Checked = true;
+                main.CommandLine.Execute(b.ToString());
+                Find<Control>(dlg, "edtAttr").Text = "4";
+                Find<Button>(dlg, "btnApply").PerformClick();
+                dlg.Close();
+            }
+            T_ELEM_CS s = Elems(db, T_ELEM_CS._D_ELEM_TYPE_1D_SPRING).Single();
+            Assert.Equal(4u, s.SproK);
+            Assert.Equal(new[] { a, b }, s.aNodeK.ToArray());
+        }
+
+        [Fact]
+        public void ViscousBoundaryInFlipLinesTheSidesAndBaseOfThePickedMeshWithTheTypedBaseWaves()
+        {
+            Assert.True(Program.OpenProject("FLIP"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint ground = Ground(db, "Ground");
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "VISCOUSBOUNDARYELEMENT");
+                Find<SelectButton>(dlg, "btnSelectMeshSet").Checked = true;
+                main.CommandLine.Execute(ground.ToString());
+                Find<CheckBox>(dlg, "chkSideVBound").Checked = true;
+                Find<Control>(dlg, "cmbSideVBoundMeshSet").Text = "Sides";
+                Find<CheckBox>(dlg, "chkBaseVBound").Checked = true;
+                Find<Control>(dlg, "edtVs").Text = "250";
+                Find<Control>(dlg, "edtWidth").Text = "1.5";
+                Find<Button>(dlg, "btnApply").PerformClick();
+                dlg.Close();
+            }
+            // two sides of two edges each, and the two base edges
+            T_ELEM_CS[] vb = Elems(db, T_ELEM_CS._D_ELEM_TYPE_1D_VBOUND);
+            Assert.Equal(6, vb.Length);
+            uint spro = vb.Select(e => e.SproK).Distinct().Single(k => k != 0);
+            Assert.Equal(2, vb.Count(e => e.SproK == spro));
+            var wave = new T_SPRO_FLIP_VBOUND_CS();
+            Assert.True(db.attrAdapter.GetSproFlipVBound(spro, wave));
+            Assert.Equal(250, wave.dSSpeed, 6);
+            Assert.Equal(1.5, wave.dDepth, 6);
+            var sides = new T_MESH_CS();
+            Assert.True(db.meshAdapter.GetMesh(MeshKey(db, "Sides"), sides));
+            Assert.Equal(4, sides.aElemK.Count);
+            Assert.NotEqual(0u, MeshKey(db, TM._LS("IDS_CMD_FLIP_BASE_VBOUND_SHORT")));
+        }
+
+        [Fact]
+        public void PileGroundSpringTiesEachTypedPileNodeToTheNearestGroundNode()
+        {
+            Assert.True(Program.OpenProject("FLIP"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Ground(db, "Ground");
+            uint p1 = db.meshAdapter.AddNode(1.1, 0.9, "Pile");
+            uint p2 = db.meshAdapter.AddNode(1.1, 0.1, "Pile");
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "PILEGROUNDSPRING");
+                Find<ComboBox>(dlg, "cmbCreateMethod").SelectedIndex = 1;
+                Find<SelectButton>(dlg, "btnSelect").Checked = true;
+                main.CommandLine.Execute(p1 + " " + p2);
+                Find<Control>(dlg, "cmbMeshSet").Text = "PGS";
+                Find<Button>(dlg, "btnApply").PerformClick();
+                dlg.Close();
+            }
+            var n = new T_NODE_CS();
+            var ends = Elems(db, T_ELEM_CS._D_ELEM_TYPE_1D_PGSPRING).ToDictionary(e => e.aNodeK[0], e => { db.meshAdapter.GetNode(e.aNodeK[1], n); return new[] { n.x, n.z }; });
+            Assert.Equal(new[] { 1.0, 1.0 }, ends[p1]);
+            Assert.Equal(new[] { 1.0, 0.0 }, ends[p2]);
+        }
+
+        [Fact]
+        public void MpcTiesTheTypedSlavesToThePrimaryNodeUnderAPropertyOfTheTypedFreedoms()
+        {
+            Assert.True(Program.OpenProject("FLIP"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint a = db.meshAdapter.AddNode(0, 0, "M1");
+            uint b = db.meshAdapter.AddNode(1, 0, "M1");
+            uint c = db.meshAdapter.AddNode(2, 0, "M1");
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "MPC");
+                Find<SelectButton>(dlg, "btnSelectNode1").Checked = true;
+                main.CommandLine.Execute(a.ToString());
+                Find<SelectButton>(dlg, "btnSelectNode2").Checked = true;
+                main.CommandLine.Execute(b + " " + c);
+                Find<Control>(dlg, "cmbMeshSet").Text = "Tie";
+                Find<Control>(dlg, "txtMPCName").Text = "Fixed X";
+                Find<CheckBox>(dlg, "chkDX").Checked = true;
+                Find<CheckBox>(dlg, "chkP").Checked = true;
+                Find<Button>(dlg, "btnApply").PerformClick();
+                dlg.Close();
+            }
+            T_ELEM_CS[] mpc = Elems(db, T_ELEM_CS._D_ELEM_TYPE_1D_FLIP_MPC);
+            uint spro = mpc.First().SproK;
+            var d = new T_SPRO_D_CS();
+            Assert.True(db.attrAdapter.GetSpro(spro, d));
+            Assert.Equal("Fixed X", d.strName);
+            var dof = new T_SPRO_FLIP_MPC_CS();
+            Assert.True(db.attrAdapter.GetSproFlipMpc(spro, dof));
+            Assert.True(dof.bDX && dof.bP && !dof.bDZ && !dof.bRY);
+            Assert.All(mpc, e => { Assert.Equal(a, e.aNodeK[0]); Assert.Equal(spro, e.SproK); });
+            Assert.Equal(new[] { b, c }, mpc.Select(e => e.aNodeK[1]).OrderBy(k => k).ToArray());
+            Assert.NotEqual(0u, MeshKey(db, "Tie"));
+        }
+
+        [Fact]
+        public void RunAnalysisFlipAddsASetStartingFromThePickedStaticCase()
+        {
+            Assert.True(Program.OpenProject("FLIP"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Assert.True(db.stagAdapter.AddAcas(new T_ACAS_CS { strName = "Dyn", nAnalysisType = (int)D_ANAL_TYPE.ANAL_DYNA_FLIP }));
+            Assert.True(db.stagAdapter.AddAcas(new T_ACAS_CS { strName = "Init", nAnalysisType = (int)D_ANAL_TYPE.ANAL_STC_FLIP }));
+            uint init = AcasKey(db, "Init");
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<FlipAnalSetForm>(() => main.ExecuteCommand("RUNANALYSISFLIP"), dlg =>
+                {
+                    Find<Control>(dlg, "txtName").Text = "Set A";
+                    Find<RadioButton>(dlg, "rdoLiquefaction").Checked = true;
+                    Find<RadioButton>(dlg, "rdoStatic").Checked = true;
+                    var cases = Find<AcasComboBox>(dlg, "cmbStcAcas");
+                    Assert.Equal(new[] { "Init" }, cases.Items.Cast<object>().Select(cases.GetItemText));
+                    Assert.True(cases.SetCurrentSelByKey(init));
+                    Find<Button>(dlg, "btnAdd").PerformClick();
+                    Assert.Equal(1, Find<ListView>(dlg, "lstAset").Items.Count);
+                });
+            }
+            var set = new T_ASET_CS();
+            Assert.True(db.stagAdapter.GetAset(db.stagAdapter.GetAsetKey("Set A"), set));
+            Assert.Equal((uint)D_ASET_TYPE.ASET_LIQUEFACTION, set.nAnalSetType);
+            Assert.Equal(init, set.aData.Single().AcasK);
+        }
+
+        [Fact]
+        public void RunAnalysisLiqcaSavesASetOfTheTickedCases()
+        {
+            Assert.True(Program.OpenProject("LIQCA"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Assert.True(db.stagAdapter.AddAcas(new T_ACAS_CS { strName = "Self weight" }));
+            Assert.True(db.stagAdapter.AddAcas(new T_ACAS_CS { strName = "Quake" }));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<AnalysisSetLiqca>(() => main.ExecuteCommand("RUNANALYSISLIQCA"), dlg =>
+                {
+                    All<TextBox>(dlg).Single().Text = "L1";
+                    All<CheckedListBox>(dlg).Single().SetItemChecked(1, true);
+                    ButtonByText(dlg, "IDS_ADD_MODIFY").PerformClick();
+                    Assert.Equal(1, All<ListBox>(dlg).Count(l => !(l is CheckedListBox) && l.Items.Count == 1));
+                });
+            }
+            var set = new T_ASET_CS();
+            Assert.True(db.stagAdapter.GetAset(db.stagAdapter.GetAsetKey("L1"), set));
+            Assert.Equal(new[] { AcasKey(db, "Quake") }, set.aData.Select(b => b.AcasK));
+        }
+
+        [Fact]
+        public void ReplaceInConsolidationTakesTheTypedFacesAndClearsThemForTheNext()
+        {
+            Assert.True(Program.OpenProject("CONSOLIDATION"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Assert.True(db.attrAdapter.AddGmatBaseByModel(new List<T_GMAT_BASE_CS> { new T_GMAT_BASE_CS { strName = "Sand mat", nModel = (uint)D_GMAT_MODEL.REP_MAT } }));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "REPLACE");
+                try
+                {
+                    var faces = Find<SelectButton>(dlg, "btnSelectSurface");
+                    faces.Checked = true;
+                    main.CommandLine.Execute("5 6");
+                    Find<ComboBox>(dlg, "cmbAttr").SelectedIndex = 0;
+                    Find<Control>(dlg, "cmbBndrSet").Text = "";
+                    Assert.True(PressExpectingMessage(Find<Button>(dlg, "btnApply")));
+                    Assert.Equal(2, faces.GetSelectedKeyList().Count);
+                    Find<Control>(dlg, "cmbBndrSet").Text = "Replace";
+                    Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnApply")));
+                    Assert.Empty(faces.GetSelectedKeyList());
+                }
+                finally { dlg.Close(); }
+            }
+        }
+
+        [Fact]
+        public void SoilFlukMaterialAddsASoilFlukMaterial()
+        {
+            Assert.True(Program.OpenProject("SOILFLUK"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<SGroundMaterial>(() => main.ExecuteCommand("SOLIFLUKMATERIAL"), dlg =>
+                {
+                    TextBox[] boxes = All<TextBox>(dlg);
+                    Assert.Equal("1", boxes[0].Text);
+                    boxes[1].Text = "Clay";
+                    Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
+                });
+            }
+            var b = new T_GMAT_BASE_CS();
+            Assert.True(db.attrAdapter.GetGmatSoliFluk(1, b, new T_GMAT_MODEL_SOLIFLUK_CS()));
+            Assert.Equal("Clay", b.strName);
+            Assert.Equal((uint)D_GMAT_MODEL._SLFK, b.nModel);
+        }
+
+        [Fact]
+        public void ModelAreaInSoilFlukKeepsTheTypedBoundaryAndGroundLines()
+        {
+            Assert.True(Program.OpenProject("SOILFLUK"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "MODELAREA");
+                try
+                {
+                    Assert.IsType<AutoRegion>(dlg);
+                    SelectButton[] picks = All<SelectButton>(dlg);
+                    picks[0].Checked = true;
+                    main.CommandLine.Execute("7 8");
+                    picks[2].Checked = true;
+                    main.CommandLine.Execute("9");
+                    ButtonByText(dlg, "IDS_APPLY").PerformClick();
+                }
+                finally { dlg.Close(); }
+            }
+            var bl = new T_SBLN_CS();
+            Assert.True(db.meshAdapter.GetSbln(bl));
+            Assert.Equal(new uint[] { 7, 8 }, bl.aCurvK.OrderBy(k => k).ToArray());
+            var gl = new T_SLYR_CS();
+            Assert.True(db.meshAdapter.GetSlyr(gl));
+            Assert.Equal(new uint[] { 9 }, gl.aCurvK.ToArray());
+        }
+
+        [Fact]
+        public void BorderLineAddsABorderAtTheTypedX()
+        {
+            Assert.True(Program.OpenProject("SOILFLUK"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "BORDERLINE");
+                try
+                {
+                    Find<Control>(dlg, "txtX").Text = "12";
+                    Find<Button>(dlg, "btnApply").PerformClick();
+                }
+                finally { dlg.Close(); }
+            }
+            uint[] keys;
+            db.meshAdapter.GetSbdlKeyList(out keys);
+            var d = new T_SBDL_CS();
+            Assert.True(db.meshAdapter.GetSbdl(keys.Single(), d));
+            Assert.Equal(12, d.X, 6);
+        }
+
+        [Fact]
+        public void AnalysisBoundaryInSoilFlukStoresTheTwoPickedBordersInTheTypedSet()
+        {
+            Assert.True(Program.OpenProject("SOILFLUK"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Assert.True(db.meshAdapter.AddSbdl(new T_SBDL_CS { CurvK = 7 }));
+            Assert.True(db.meshAdapter.AddSbdl(new T_SBDL_CS { CurvK = 8 }));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "ANALBNDR");
+                try
+                {
+                    Find<Control>(dlg, "cmbBndrSet").Text = "Sides";
+                    Find<SelectButton>(dlg, "btnSelectBase").Checked = true;
+                    main.CommandLine.Execute("7");
+                    Find<SelectButton>(dlg, "btnSelectPeek").Checked = true;
+                    main.CommandLine.Execute("8");
+                    Find<Control>(dlg, "txtPeek").Text = "2.5";
+                    Find<Button>(dlg, "btnApply").PerformClick();
+                }
+                finally { dlg.Close(); }
+            }
+            var keys = new List<uint>();
+            db.bndrAdapter.GetKeyByBsetSbnd(SetKey(db, "Sides", false), keys);
+            var d = new T_SBND_CS();
+            Assert.True(db.bndrAdapter.GetSbnd(keys.Single(), d));
+            Assert.Equal(db.meshAdapter.GetSbdlKByCurvK(7), d.LeftSbdlK);
+            Assert.Equal(db.meshAdapter.GetSbdlKByCurvK(8), d.RightSbdlK);
+            Assert.Equal(2.5, d.dRightOffset, 6);
+        }
+
+        [Fact]
+        public void SoilAnalysisCaseInSoilDesignAddsACaseOfTheChosenMethod()
+        {
+            Assert.True(Program.OpenProject("SOILDESIGN"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<SoliAnalysisCase>(() => main.ExecuteCommand("SOLIANALYSISCASE"), dlg =>
+                {
+                    Find<Control>(dlg, "txtName").Text = "Steel";
+                    Find<ComboBox>(dlg, "cmbAnalCase").SelectedIndex = 2;
+                    Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnApply")));
+                });
+            }
+            uint key = AcasKey(db, "Steel");
+            Assert.Equal(D_ANAL_TYPE._SLFD_STEL, db.stagAdapter.GetAnalType(key));
+            var ctl = new T_ACTL_BASE_CS();
+            Assert.True(db.stagAdapter.GetActlBase(key, ctl, null, null));
+            Assert.Equal((uint)D_ACTL_TYPE._SLFD, ctl.nActlType);
+        }
+
+        [Fact]
+        public void SoilLoadInSoilDesignStoresTheCompactionLoadInTheTypedSet()
+        {
+            Assert.True(Program.OpenProject("SOILDESIGN"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "SOLILOAD");
+                try
+                {
+                    Find<Control>(dlg, "cmbLoadSet").Text = "Compaction";
+                    Find<ComboBox>(dlg, "cmbType").SelectedIndex = 0;
+                    Find<Control>(dlg, "txtN1").Text = "3";
+                    Find<Button>(dlg, "btnModify").PerformClick();
+                }
+                finally { dlg.Close(); }
+            }
+            var keys = new List<uint>();
+            db.loadAdapter.GetKeyByLsetSlod(SetKey(db, "Compaction", true), keys);
+            var d = new T_SLOD_CS();
+            Assert.True(db.loadAdapter.GetSlod(keys.Single(), d));
+            Assert.Equal(0, d.nType);
+            Assert.Equal(3, d.dN1, 6);
+        }
+
+        [Fact]
+        public void CountermeasureInSoilDesignAddsAConsolidationProperty()
+        {
+            Assert.True(Program.OpenProject("SOILDESIGN"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "COUNTERMEASURE");
+                try
+                {
+                    Assert.Equal(1, Find<ComboBox>(dlg, "cmbType").SelectedIndex);
+                    Find<Control>(dlg, "txtName").Text = "Block";
+                    Find<ComboBox>(dlg, "cmbStandard").SelectedIndex = 1;
+                    Find<Button>(dlg, "btnAdd").PerformClick();
+                    Assert.Equal("Block", Find<ListView>(dlg, "lstAttr").Items.Cast<ListViewItem>().Single().SubItems[1].Text);
+                }
+                finally { dlg.Close(); }
+            }
+            var b = new T_SPRO_D_CS();
+            Assert.True(db.attrAdapter.GetSpro(1, b));
+            Assert.Equal("Block", b.strName);
+            Assert.Equal((uint)D_CMD.SPRO_SLFD_CONS, b.nElemType);
+            var cons = new T_SPRO_SLFD_CONS_CS();
+            Assert.True(db.attrAdapter.GetSproSlfdCons(1, cons));
+            Assert.Equal(1u, cons.nType);
+        }
+
+        [Fact]
+        public void PreventionPanelPropertyButtonOpensThePropertyFormOnThePanelMethod()
+        {
+            Assert.True(Program.OpenProject("SOILDESIGN"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                using (var prev = new PreventionDesign())
+                {
+                    prev.Show(main);
+                    try
+                    {
+                        Driver.WhileOpen<SLFKPropertyForm>(() => Find<Button>(prev, "btnSpro").PerformClick(), dlg =>
+                        {
+                            Assert.Equal(0, Find<ComboBox>(dlg, "cmbType").SelectedIndex);
+                            Find<Control>(dlg, "txtName").Text = "Sand pile";
+                            Find<Button>(dlg, "btnAdd").PerformClick();
+                        });
+                    }
+                    finally { prev.Close(); }
+                }
+            }
+            var b = new T_SPRO_D_CS();
+            Assert.True(db.attrAdapter.GetSpro(1, b));
+            Assert.Equal("Sand pile", b.strName);
+            Assert.Equal((uint)D_CMD.SPRO_SLFD_COMP, b.nElemType);
+        }
+
+        [Fact]
+        public void MaterialTableInSoilDesignShowsTheMaterialsAndWritesAnEditedName()
+        {
+            Assert.True(Program.OpenProject("SOILDESIGN"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Assert.True(db.attrAdapter.AddGmatSoliFluk(4, new T_GMAT_BASE_CS { strName = "Clay", nModel = (uint)D_GMAT_MODEL._SLFK }, new T_GMAT_MODEL_SOLIFLUK_CS()));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "MATERIALTABLE");
+                try
+                {
+                    var grid = All<MIDASGridPreComponent>(dlg).Single();
+                    int r = grid.GridManager.GetRowHeaderCount();
+                    Assert.Equal("4", grid.Model[r, 1].Text);
+                    Assert.Equal("Clay", grid.Model[r, 2].Text);
+                    TypeCell(grid, r, 2, "Silt");
+                }
+                finally { dlg.Close(); }
+            }
+            var b = new T_GMAT_BASE_CS();
+            Assert.True(db.attrAdapter.GetGmatSoliFluk(4, b, new T_GMAT_MODEL_SOLIFLUK_CS()));
+            Assert.Equal("Silt", b.strName);
+        }
+
+        [Fact]
+        public void ModelAreaInSoilDesignKeepsGroundWaterAndBaseLinesAndShowsThemAgain()
+        {
+            Assert.True(Program.OpenProject("SOILDESIGN"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "MODELAREA");
+                Assert.IsType<AutoRegionSLFD>(dlg);
+                Find<SelectButton>(dlg, "btnSelectGL").Checked = true;
+                main.CommandLine.Execute("9");
+                Find<SelectButton>(dlg, "btnSelectWL").Checked = true;
+                main.CommandLine.Execute("8");
+                Find<SelectButton>(dlg, "btnSelectBL").Checked = true;
+                main.CommandLine.Execute("7");
+                Find<Button>(dlg, "btnOK").PerformClick();
+                Assert.True(dlg.IsDisposed || !dlg.Visible);
+                if (!dlg.IsDisposed) dlg.Close();
+
+                dlg = Open(main, "MODELAREA");
+                try
+                {
+                    Assert.Equal(new uint[] { 9 }, Find<SelectButton>(dlg, "btnSelectGL").GetSelectedKeyList());
+                    Assert.Equal(new uint[] { 7 }, Find<SelectButton>(dlg, "btnSelectBL").GetSelectedKeyList());
+                    Assert.Equal(new uint[] { 8 }, Find<SelectButton>(dlg, "btnSelectWL").GetSelectedKeyList());
+                }
+                finally { dlg.Close(); }
+            }
+            var gl = new T_SLYR_CS();
+            Assert.True(db.meshAdapter.GetSlyr(gl));
+            Assert.Equal(new uint[] { 9 }, gl.aCurvK.ToArray());
+            var bl = new T_SBLN_CS();
+            Assert.True(db.meshAdapter.GetSbln(bl));
+            Assert.Equal(new uint[] { 7 }, bl.aCurvK.ToArray());
+        }
+
+        [Fact]
+        public void MpcOnCoincidentNodesTiesEachGroupWithinTheTolerance()
+        {
+            Assert.True(Program.OpenProject("FLIP"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint a = db.meshAdapter.AddNode(0, 0, "M1");
+            uint b = db.meshAdapter.AddNode(0.001, 0, "M1");
+            uint c = db.meshAdapter.AddNode(1, 0, "M1");
+            uint d = db.meshAdapter.AddNode(1, 0, "M2");
+            uint far = db.meshAdapter.AddNode(0.5, 0, "M1");
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "MPC");
+                try
+                {
+                    var dup = Find<RadioButton>(dlg, "rdoDuplicate");
+                    dup.Checked = true;
+                    dup.PerformClick();
+                    Find<SelectButton>(dlg, "btnSelectNode1").Checked = true;
+                    main.CommandLine.Execute(string.Join(" ", a, b, c, d, far));
+                    Find<Control>(dlg, "edtTolerance").Text = "0.01";
+                    Find<Button>(dlg, "btnApply").PerformClick();
+                }
+                finally { dlg.Close(); }
+            }
+            var pairs = Elems(db, T_ELEM_CS._D_ELEM_TYPE_1D_FLIP_MPC).Select(e => e.aNodeK.OrderBy(k => k).ToArray()).ToList();
+            Assert.Equal(2, pairs.Count);
+            Assert.Contains(pairs, p => p.SequenceEqual(new[] { a, b }));
+            Assert.Contains(pairs, p => p.SequenceEqual(new[] { c, d }));
+        }
+
+        [Fact]
+        public void JointAndViscousBoundaryRefuseAnEmptySelection()
+        {
+            Assert.True(Program.OpenProject("FLIP"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Ground(db, "Ground");
+            int before = Elems(db, T_ELEM_CS._D_ELEM_TYPE_2D).Length;
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                foreach (string tag in new[] { "JOINTELEMENT", "VISCOUSBOUNDARYELEMENT" })
+                {
+                    Form dlg = Open(main, tag);
+                    try
+                    {
+                        if (tag == "VISCOUSBOUNDARYELEMENT") Find<CheckBox>(dlg, "chkBaseVBound").Checked = true;
+                        Assert.True(PressExpectingMessage(Find<Button>(dlg, "btnApply")));
+                    }
+                    finally { dlg.Close(); }
+                }
+            }
+            uint[] keys;
+            db.meshAdapter.GetElemKeyList(out keys);
+            Assert.Equal(before, keys.Length);
+        }
+
+        [Fact]
+        public void AnalysisSetsRefuseAMissingStartCaseAnEmptyNameAndNoTickedCase()
+        {
+            Assert.True(Program.OpenProject("FLIP"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Assert.True(db.stagAdapter.AddAcas(new T_ACAS_CS { strName = "Init", nAnalysisType = (int)D_ANAL_TYPE.ANAL_STC_FLIP }));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<FlipAnalSetForm>(() => main.ExecuteCommand("RUNANALYSISFLIP"), dlg =>
+                {
+                    Find<Control>(dlg, "txtName").Text = "No start";
+                    Find<RadioButton>(dlg, "rdoDyna").Checked = true;
+                    Assert.True(PressExpectingMessage(Find<Button>(dlg, "btnAdd")));
+                });
+            }
+            Assert.Equal(0u, db.stagAdapter.GetAsetKey("No start"));
+
+            Assert.True(Program.OpenProject("LIQCA"));
+            db = DBAdapter.GetDocPoint();
+            Assert.True(db.stagAdapter.AddAcas(new T_ACAS_CS { strName = "Quake" }));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<AnalysisSetLiqca>(() => main.ExecuteCommand("RUNANALYSISLIQCA"), dlg =>
+                {
+                    TextBox name = All<TextBox>(dlg).Single();
+                    Button save = ButtonByText(dlg, "IDS_ADD_MODIFY");
+                    name.Text = "L1";
+                    Assert.True(PressExpectingMessage(save));
+                    All<CheckedListBox>(dlg).Single().SetItemChecked(0, true);
+                    name.Text = " ";
+                    Assert.True(PressExpectingMessage(save));
+                });
+            }
+            uint[] sets;
+            Assert.Equal(0, db.stagAdapter.GetAsetKeyList(out sets));
+        }
+
+        [Fact]
+        public void SoilFlukMaterialRefusesAnEmptyNameAndATakenId()
+        {
+            Assert.True(Program.OpenProject("SOILFLUK"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Assert.True(db.attrAdapter.AddGmatSoliFluk(1, new T_GMAT_BASE_CS { strName = "Clay", nModel = (uint)D_GMAT_MODEL._SLFK }, new T_GMAT_MODEL_SOLIFLUK_CS()));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<SGroundMaterial>(() => main.ExecuteCommand("SOLIFLUKMATERIAL"), dlg =>
+                {
+                    TextBox[] boxes = All<TextBox>(dlg);
+                    Button add = ButtonByText(dlg, "IDS_ADD");
+                    boxes[0].Text = "2";
+                    boxes[1].Text = "";
+                    Assert.True(PressExpectingMessage(add));
+                    boxes[0].Text = "1";
+                    boxes[1].Text = "Sand";
+                    Assert.True(PressExpectingMessage(add));
+                });
+            }
+            uint[] keys, models;
+            db.attrAdapter.GetGmatKeyList(out keys, out models);
+            Assert.Equal(new uint[] { 1 }, keys);
+            var b = new T_GMAT_BASE_CS();
+            Assert.True(db.attrAdapter.GetGmatBase(1, b));
+            Assert.Equal("Clay", b.strName);
+        }
+
+        [Fact]
+        public void JointElementLinesWherePickedElementsOrMeshSetsMeetTheOthers()
+        {
+            Assert.True(Program.OpenProject("FLIP"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint left = Ground(db, "Left");
+            Assert.True(db.meshAdapter.GridMesh(null, null, new List<double> { 2, 3, 3, 2 }, new List<double> { 0, 0, 2, 2 }, 0, 1, 1, 0, 0, "Right", true, false, false));
+            var leftMesh = new T_MESH_CS();
+            db.meshAdapter.GetMesh(left, leftMesh);
+            var n = new T_NODE_CS();
+            uint[] column = leftMesh.aElemK.Where(k => { var e = new T_ELEM_CS(); db.meshAdapter.GetElem(k, e); return e.aNodeK.All(v => db.meshAdapter.GetNode(v, n) && n.x <= 1); }).ToArray();
+            Assert.Equal(2, column.Length);
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "JOINTELEMENT");
+                try
+                {
+                    Find<ComboBox>(dlg, "cmbMethod").SelectedIndex = 1;
+                    Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
+                    main.CommandLine.Execute(string.Join(" ", column));
+                    Find<Control>(dlg, "cmbMeshSet").Text = "Inner";
+                    Find<Button>(dlg, "btnApply").PerformClick();
+                    Find<ComboBox>(dlg, "cmbMethod").SelectedIndex = 0;
+                    Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
+                    main.CommandLine.Execute(MeshKey(db, "Right").ToString());
+                    Find<Control>(dlg, "cmbMeshSet").Text = "Between";
+                    Find<Button>(dlg, "btnApply").PerformClick();
+                }
+                finally { dlg.Close(); }
+            }
+            Func<string, double[]> xs = name =>
+            {
+                var m = new T_MESH_CS();
+                Assert.True(db.meshAdapter.GetMesh(MeshKey(db, name), m));
+                return m.aElemK.SelectMany(k => { var e = new T_ELEM_CS(); db.meshAdapter.GetElem(k, e); Assert.Equal(T_ELEM_CS._D_ELEM_TYPE_1D_FLIP_JOINT, e.nType); return e.aNodeK; })
+                    .Select(v => { db.meshAdapter.GetNode(v, n); return n.x; }).Distinct().ToArray();
+            };
+            Assert.Equal(new[] { 1.0 }, xs("Inner"));
+            Assert.Equal(new[] { 2.0 }, xs("Between"));
+        }
+    }
+}
