@@ -553,8 +553,9 @@ namespace gdbAdapter
         _DRAW = 0x00000200,
         _SLFK = 0x00000400,
         _SLFD = 0x00000800,
+        // The 2D mesh (soil flow analysis) module under the name the soil analysis-case dialog uses.
+        _MPG_MGT2D = _SLFK,
         // Members used by the callers, numbered after the existing ones.
-        _MPG_MGT2D = 0x00001000,
         BELO = 0x00002000,
         DGN_GSA_STATIC = 0x00004000,
         FIAN = 0x00008000,
