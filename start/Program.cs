@@ -67,6 +67,7 @@ namespace GTS2D
                 if (result != null)
                     DBAdapter.GetDocPoint().postAdapter.ConvertFilpResult(new List<string> { Path.GetDirectoryName(result) }, 0, true);
             };
+            DBAdapter.GetDocPoint().mainAdapter.SeeElementDetailHandler = () => { MFormBase f = MFormBase.FindFormByName("SeeElementDetail"); if (f != null) f.Activate(); else new CymeVio.SeeElementDetailForm().Show(this); };
         }
 
         protected override bool Dispatch(string command)

@@ -479,7 +479,7 @@ namespace CymeVio
             // SDP is the only nullable column read here, so DBNull is treated as blank rather than
             // as an error.
             string strSDP = System.DBNull.Value.Equals(obj) ? string.Empty : obj.ToString();
-            if (strSDP == string.Empty)
+            if (strSDP == string.Empty || strSDP == "0")
             {
                 stcoK = 0;
             }

@@ -900,7 +900,7 @@ namespace CymeVio
                 case "INITIALSTRESS":
                     if (form == null)
                     {
-                        InitialStress stressLoad = new InitialStress();
+                        LFormBase stressLoad = module == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_MOD_GRD && type == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_TYP_3LIQCA ? (LFormBase)new LiqcaInitStress() : new InitialStress();
                         stressLoad.Name = tag;
                         stressLoad.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
                         stressLoad.Show(Caller);
@@ -1210,7 +1210,7 @@ namespace CymeVio
                 case "SURFACEFLUX":
                     if (form == null)
                     {
-                        FLIPSurfcaeFlux flipSurfaceFluxForm = new FLIPSurfcaeFlux();
+                        LFormBase flipSurfaceFluxForm = module == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_MOD_GRD ? (LFormBase)new FLIPSurfcaeFlux() : new SurfcaeFlux();
                         flipSurfaceFluxForm.Name = tag;
                         flipSurfaceFluxForm.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
                         flipSurfaceFluxForm.Show(Caller);
@@ -1829,7 +1829,7 @@ namespace CymeVio
                 case "JOINTELEMENT":
                     if (form == null)
                     {
-                        CreateJointFlip jointFlip = new CreateJointFlip();
+                        SFormBase jointFlip = module == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_MOD_GRD && type == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_TYP_3LIQCA ? (SFormBase)new CreateJointLiqca() : new CreateJointFlip();
                         jointFlip.Name = tag;
                         jointFlip.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
                         jointFlip.Show(Caller);
@@ -1857,7 +1857,7 @@ namespace CymeVio
                 case "VISCOUSBOUNDARYELEMENT":
                     if (form == null)
                     {
-                        CreateViscousBoundary rf = new CreateViscousBoundary();
+                        SFormBase rf = module == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_MOD_GRD && type == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_TYP_3LIQCA ? (SFormBase)new VBoundLiqca() : new CreateViscousBoundary();
                         rf.Name = tag;
                         rf.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
                         rf.Show(Caller);
@@ -2061,7 +2061,7 @@ namespace CymeVio
                     return DialogResult.OK;
 
                 case "IMPORTGNP":
-                    ResultFileImport resultFileImport = new ResultFileImport();
+                    SFormBase resultFileImport = module == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_MOD_GRD && type == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_TYP_3LIQCA ? (SFormBase)new ResultFileImportLiqca() : new ResultFileImport();
                     resultFileImport.Name = tag;
                     resultFileImport.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
                     return resultFileImport.ShowDialog(Caller);
@@ -2087,7 +2087,7 @@ namespace CymeVio
                     return g.ShowDialog(Caller);
 
                 case "PROPERTYTABLE":
-                    FPropTable pt = new FPropTable();
+                    SFormBase pt = module == (UInt32)gdbAdapter.D_PGM_MODULE_TYPE._DYNAMIC ? (SFormBase)new EqlnPropTable() : new FPropTable();
                     pt.Name = tag;
                     pt.SetInitPos(MFormBaseInitPos.CENTER, 0, 0);
                     return pt.ShowDialog(Caller);

@@ -52,7 +52,7 @@ namespace CymeVio
         private readonly GMFEMParamGrid GridFEM = new GMFEMParamGrid();
         private readonly Label lblID = new Label(), lblName = new Label(), lblColor = new Label(), lblModel = new Label();
         private readonly GroupBox grpCommon = new GroupBox(), grpFEM = new GroupBox();
-        private readonly Button btnAdd = new Button(), btnModify = new Button(), btnDelete = new Button(), btnClose = new Button();
+        private readonly Button btnAdd = new Button(), btnModify = new Button(), btnDelete = new Button(), btnClose = new Button(), btnDB = new Button();
         private readonly List<D_GMAT_MODEL> _types = new List<D_GMAT_MODEL>();
         private bool _isLoading;
 
@@ -80,7 +80,8 @@ namespace CymeVio
             grpFEM.Controls.Add(GridFEM);
             int x = 640 - 4 * 72;
             foreach (Button b in new[] { btnAdd, btnModify, btnDelete, btnClose }) { b.SetBounds(x, 568, 66, 24); x += 72; }
-            Controls.AddRange(new Control[] { lstAttr, lblID, txtID, lblName, txtName, lblColor, btnColor, lblModel, cmbModelType, grpCommon, grpFEM, btnAdd, btnModify, btnDelete, btnClose });
+            btnDB.SetBounds(8, 568, 230, 24);
+            Controls.AddRange(new Control[] { lstAttr, lblID, txtID, lblName, txtName, lblColor, btnColor, lblModel, cmbModelType, grpCommon, grpFEM, btnAdd, btnModify, btnDelete, btnClose, btnDB });
             CancelButton = btnClose;
 
             btnColor.Click += (s, e) =>
@@ -99,6 +100,8 @@ namespace CymeVio
             btnModify.Click += (s, e) => Save(true);
             btnDelete.Click += (s, e) => DeleteSelected();
             btnClose.Click += (s, e) => { DialogResult = DialogResult.Cancel; Close(); };
+            // The ground-property database: its checked rows become materials of the chosen model (the list follows through notifyUpdate).
+            btnDB.Click += (s, e) => { using (GroundMaterialDB dlg = new GroundMaterialDB()) { dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER, 0, 0, false); dlg.ShowDialog(this); } };
             Load += (s, e) =>
             {
                 _isLoading = true;
@@ -127,6 +130,7 @@ namespace CymeVio
             btnModify.Text = TM._LS("IDS_MODIFY");
             btnDelete.Text = TM._LS("IDS_DEL");
             btnClose.Text = TM._LS("IDS_CLOSE");
+            btnDB.Text = TM._LS("IDS_CMD_GROUNDMATERIAL_DATABASE");
         }
 
         #region Called by the parameter grids

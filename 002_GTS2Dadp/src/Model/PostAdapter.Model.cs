@@ -62,11 +62,17 @@ namespace GTS2D_adp
             return ImportResultFiles(dirs.SelectMany(Candidates).Where(f => ResultFile.Read(f) != null).ToList(), null, made) && made.Count > 0;
         }
 
+        /// <summary>Converts the LIQCA output of each folder into &lt;folder&gt;/Liqca.gnp, which the import dialog then reads.</summary>
         public bool ConvertLiqcaResult(List<string> paths, bool bQuiet, List<bool> isStatic)
         {
-            if (paths == null) return false;
-            List<uint> made = new List<uint>();
-            return ImportResultFiles(paths.SelectMany(Candidates).Where(f => ResultFile.Read(f) != null).ToList(), null, made) && made.Count > 0;
+            if (paths == null || paths.Count == 0) return false;
+            foreach (string p in paths)
+            {
+                string f = Candidates(p).FirstOrDefault(c => ResultFile.Read(c) != null);
+                if (f == null) return false;
+                File.Copy(f, Path.Combine(p, "Liqca.gnp"), true);
+            }
+            return true;
         }
 
         /// <summary>

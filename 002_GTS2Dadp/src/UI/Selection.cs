@@ -90,7 +90,9 @@ namespace GTS2D_adp
             MultiSelectionMode = true;
         }
 
-        public SelectType SelectType { get; set; }
+        SelectType _selectType;
+        /// <summary>The kind of keys picked; a change while picking goes on with the new kind.</summary>
+        public SelectType SelectType { get { return _selectType; } set { _selectType = value; if (_picking && ReferenceEquals(Sel.PickOwner, this)) Sel.BeginPick(this, value, OnPicked); } }
         /// <summary>The caption without the count of picked keys.</summary>
         public string OrgText { get; set; }
         public bool MultiSelectionMode { get; set; }
