@@ -45,9 +45,7 @@ namespace CymeVio
             if (!db.isConnectDB()) return false;
             List<uint> nodes = btnSelectNodes.GetSelectedKeyList();
             if (nodes.Count < 1) return DlgLayout.Error("IDS_CMD_ERR_SELECT_NODE");
-            // Deleting the elements also removes the nodes that no other element uses.
-            List<uint> elems = ElemsOnNodes(db, nodes);
-            if (elems.Count < 1 || !db.meshAdapter.DelElem(elems.ToArray())) return DlgLayout.Error("IDS_CMD_ERR_DELETE_NODE");
+            if (!db.meshAdapter.DelNode(nodes.ToArray())) return DlgLayout.Error("IDS_CMD_ERR_DELETE_NODE");
             db.SelectControl.DeselectAll(this);
             btnSelectNodes.DeselectSelectedKeys();
             return true;

@@ -60,8 +60,8 @@ namespace CymeVio
             T_GMAT_BASE_CS g = new T_GMAT_BASE_CS();
             foreach (KeyValuePair<uint, List<uint>> p in byGmat)
             {
-                string name = txtPrefix.Text + (db.attrAdapter.GetGmatBase(p.Key, g) ? g.strName : p.Key.ToString());
-                for (int i = 2; NameUsed(db, name); i++) name = txtPrefix.Text + g.strName + "-" + i;
+                string first = txtPrefix.Text + (db.attrAdapter.GetGmatBase(p.Key, g) ? g.strName : p.Key.ToString()), name = first;
+                for (int i = 2; NameUsed(db, name); i++) name = first + "-" + i;
                 T_MESH_CS m = new T_MESH_CS();
                 m.strName = name;
                 db.meshAdapter.GetMeshNewColor(ref m.nLineColor, ref m.nFaceColor);

@@ -125,12 +125,17 @@ namespace GTS2D_adp
 
         public bool IsCadMode() { return cadMode; }
 
+        /// <summary>
+        /// Ends the drawing sub-command; true unless the view refuses (it never does here). As in the
+        /// view, the end is told to the listeners after the caller's own work (posted).
+        /// </summary>
         public bool CancelCadMode()
         {
             bool was = cadMode;
             cadMode = false;
-            if (was) ViewCtrl.Instance.SendCadModeEnded();
-            return was;
+            if (was && IsHandleCreated) BeginInvoke((Action)(() => { if (!IsDisposed) ViewCtrl.Instance.SendCadModeEnded(); }));
+            else if (was) ViewCtrl.Instance.SendCadModeEnded();
+            return true;
         }
 
         public void ExecuteOnlineHelp(object sender, HelpEventArgs hlpevent)

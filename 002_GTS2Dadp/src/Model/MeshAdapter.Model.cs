@@ -529,9 +529,19 @@ namespace GTS2D_adp
             return d.Values.Where(l => l.Count == 1).Select(l => l[0]).ToList();
         }
 
-        /// <summary>Edges shared by an element of set1 and an element of set2 (oriented as in set1).</summary>
+        /// <summary>
+        /// Edges shared by an element of set1 and an element of set2 (oriented as in set1). The dialogs pass
+        /// one list empty: set1 alone holds picked 2D elements (edges they share with the other elements),
+        /// set2 alone holds picked mesh sets (edges shared by elements of two of those sets).
+        /// </summary>
         List<uint[]> SharedEdges(IEnumerable<uint> set1, IEnumerable<uint> set2)
         {
+            if (!set1.Any() && set2.Any())
+            {
+                List<List<uint>> sets = set2.Select(m => { List<uint> e; GetElemKeyListByMeshK(new List<uint> { m }, out e); return e; }).Where(e => e.Count > 0).ToList();
+                return sets.SelectMany((a, i) => sets.Skip(i + 1).SelectMany(b => SharedEdges(a, b))).ToList();
+            }
+            if (!set2.Any()) { HashSet<uint> picked = new HashSet<uint>(set1); set2 = ElemTable.KeysWhere(e => true).Where(k => !picked.Contains(k)).ToList(); }
             HashSet<ulong> e2 = new HashSet<ulong>(set2.SelectMany(Edges).Select(s => EdgeKey(s[0], s[1])));
             return set1.SelectMany(Edges).Where(s => e2.Contains(EdgeKey(s[0], s[1]))).ToList();
         }
@@ -901,12 +911,22 @@ namespace GTS2D_adp
             return a == null || b == null ? new double[] { 1, 0 } : new[] { b.x - a.x, b.z - a.z };
         }
 
-        /// <summary>Links coincident nodes: each given node is tied (rigid link) to the nodes of the given elements within the tolerance.</summary>
+        /// <summary>
+        /// Links coincident nodes: each given node is tied (rigid link) to the nodes of the given elements
+        /// within the tolerance; without elements (the dialog picks nodes only) each group of coincident
+        /// given nodes is tied to its first node.
+        /// </summary>
         public bool ExecuteCoincidentLink(T_ELEMCON_OPT opt)
         {
-            if (opt == null || opt.aNodeK == null || opt.aElemK == null) return false;
-            List<uint> other = NodesOf(opt.aElemK).ToList();
+            if (opt == null || opt.aNodeK == null) return false;
             List<uint[]> segs = new List<uint[]>();
+            if (opt.aElemK == null || opt.aElemK.Count == 0)
+            {
+                foreach (List<uint> g in CoincidentGroups(opt.aNodeK, Math.Max(opt.dTolerance, 1e-9)))
+                    for (int i = 1; i < g.Count; i++) segs.Add(new[] { g[0], g[i] });
+                return MakeLineElems(segs, T_ELEM_CS._D_ELEM_TYPE_1D_RLINK, opt.SproK, opt.strMset);
+            }
+            List<uint> other = NodesOf(opt.aElemK).ToList();
             foreach (uint n in opt.aNodeK.Where(NodeTable.Exists))
                 foreach (uint o in other)
                     if (o != n && Dist(NodeTable.Peek(n), NodeTable.Peek(o)) <= Math.Max(opt.dTolerance, 1e-9)) segs.Add(new[] { n, o });
@@ -1107,8 +1127,18 @@ namespace GTS2D_adp
         /// <summary>Smart mesh of the whole model (not rebuilt): accepted with nothing to add.</summary>
         public bool HyperMesh(bool bHighOrder, int nRefinement, bool bRegister, bool bTriangle) { return DB.isConnectDB(); }
 
-        /// <summary>Surfaces from closed curves (not rebuilt): accepted when curves are given.</summary>
-        public bool AutoMakeSurface2(List<uint> curves, double interval, bool bLayerEach, bool bIntersect) { return curves != null && curves.Count > 0; }
+        /// <summary>
+        /// Surface from closed curves: the surface finder is not rebuilt; one surface bounded by the given
+        /// curves is made in the current layer.
+        /// </summary>
+        public bool AutoMakeSurface2(List<uint> curves, double interval, bool bLayerEach, bool bIntersect)
+        {
+            if (curves == null || curves.Count == 0) return false;
+            T_SURF_CS s = new T_SURF_CS();
+            s.lkey = DB.geomAdapter.GetCurLayrKey();
+            s.aCurvK = curves.Distinct().ToList();
+            return DB.geomAdapter.SurfTable.Add(s) != 0;
+        }
 
         /// <summary>
         /// Grid mesh on the quadrilateral of the corner points (X list, Z list): size is the element
