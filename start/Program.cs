@@ -65,7 +65,7 @@ namespace GTS2D
             {
                 string result = GTS2DSolver.SolverStandIn.Run(program, file);
                 if (result != null)
-                    DBAdapter.GetDocPoint().postAdapter.ConvertFilpResult(new List<string> { Path.GetDirectoryName(result) }, 0, true);
+                    DBAdapter.GetDocPoint().postAdapter.ConvertFilpResult(new List<string> { result }, 0, true);
             };
         }
 

@@ -11,7 +11,7 @@ namespace CymeVio
     /// the model has none, the analysis cases), hands the ticked ones to the solver (FLIP for the
     /// FLIP projects, DALBETEC otherwise), which writes the solver input, runs the solver and reads
     /// its results back, and shows the progress and the end of each run. The run type decides
-    /// whether the analysis, the design report, or both are done.
+    /// whether the analysis, the design report (from the results read back), or both are done.
     /// </summary>
     public class PerformAnalysisForm : SFormBase
     {
@@ -82,6 +82,33 @@ namespace CymeVio
             lstLog.Refresh();
         }
 
+        /// <summary>
+        /// The design report of a case, made from the results read back for it: per step its time and
+        /// stage, the node and element counts and the largest displacement. Written as
+        /// "&lt;program&gt;_&lt;case key&gt;_report.txt" in the project folder; fails when the case has no results.
+        /// </summary>
+        private static string WriteReport(DBAdapter db, KeyItem c, string program)
+        {
+            PostResult r = db.postAdapter.GetResult(c.Name);
+            if (r == null) throw new InvalidOperationException(TM._LS("IDS_CMD_RUN_NO_RESULT"));
+            string folder = "";
+            db.mainAdapter.GetDBPath(ref folder);
+            string file = System.IO.Path.Combine(folder, program + "_" + c.Key + "_report.txt");
+            using (System.IO.StreamWriter w = new System.IO.StreamWriter(file, false))
+            {
+                w.WriteLine("# " + program + " design report");
+                w.WriteLine("CASE " + r.nAnalType + " " + r.strName);
+                foreach (ResultFile.Step st in r.aStep)
+                {
+                    double max = 0;
+                    foreach (double[] v in st.Node.Values) max = Math.Max(max, Math.Sqrt(v[0] * v[0] + (v.Length > 1 ? v[1] * v[1] : 0)));
+                    w.WriteLine(string.Format(System.Globalization.CultureInfo.InvariantCulture, "STEP {0} {1} {2} NODES {3} ELEMS {4} MAXDISP {5:G6}",
+                        st.ID, st.Time, st.StagName.Length > 0 ? st.StagName : "-", st.Node.Count, st.Elem.Count, max));
+                }
+            }
+            return file;
+        }
+
         /// <summary>Runs the ticked cases one after the other; the window stays open to show the log.</summary>
         public override bool Dlg2Data()
         {
@@ -114,10 +141,8 @@ namespace CymeVio
                         }
                         if (_runType != RunType.AnalysisOnly)
                         {
-                            // The report is made from the results read back; the input is written again so
-                            // the report lists the model the results belong to.
-                            if (flip) db.mainAdapter.WriteFLIPData(key); else db.mainAdapter.WriteDALBETECData(key);
-                            Log(TM._LS(_onlyReportModBlock ? "IDS_CMD_RUN_REPORT_MOD" : "IDS_CMD_RUN_REPORT") + " : " + c.Name);
+                            string report = WriteReport(db, c, flip ? "FLIP" : "DALBETEC");
+                            Log(TM._LS(_onlyReportModBlock ? "IDS_CMD_RUN_REPORT_MOD" : "IDS_CMD_RUN_REPORT") + " : " + c.Name + " - " + report);
                         }
                         Log(TM._LS("IDS_CMD_RUN_END") + " : " + c.Name);
                     }

@@ -152,8 +152,10 @@ namespace CymeVio
         public bool DataApply(bool bClose)
         {
             if (!_DB.isConnectDB()) return false;
-            bool bOK = (_curPage == tabModel) ? stageModel.SaveTreeData() : SaveTables();
+            // Cleared first: the saved records are announced while saving, and a page refilled by
+            // them must not ask to save the same edits again.
             IsModifiedData = false;
+            bool bOK = (_curPage == tabModel) ? stageModel.SaveTreeData() : SaveTables();
             if (bOK && bClose)
             {
                 DialogResult = DialogResult.OK;

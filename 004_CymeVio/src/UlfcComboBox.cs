@@ -6,7 +6,7 @@ using gdbAdapter;
 
 namespace CymeVio
 {
-    /// <summary>Combo box of the user-defined LEM functions (interslice force functions) of the model.</summary>
+    /// <summary>Combo box of the user-defined LEM functions (interslice force functions) of the model, after "None".</summary>
     public class UlfcComboBox : ComboBox
     {
         public class Item
@@ -27,6 +27,8 @@ namespace CymeVio
         {
             uint cur = GetCurFuncKey();
             Items.Clear();
+            // The first item is no function (key 0): the pages select it when a method uses none.
+            Items.Add(new Item { Key = 0, strValue = TM._LS("IDS_NONE") });
             DBAdapter db = DBAdapter.GetDocPoint();
             if (!db.isConnectDB()) return;
             uint[] keys;

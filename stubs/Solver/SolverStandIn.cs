@@ -20,7 +20,7 @@ namespace GTS2DSolver
         public static string Run(string program, string inputFile)
         {
             if (string.IsNullOrEmpty(inputFile) || !File.Exists(inputFile)) return null;
-            string aset = "", table = "";
+            string aset = "", table = "", asetName = "", acasName = "";
             bool isInput = false;
             List<string> nodes = new List<string>(), elems = new List<string>(), stages = new List<string>();
             foreach (string raw in File.ReadLines(inputFile))
@@ -41,6 +41,8 @@ namespace GTS2DSolver
                         if (table == "T_NODE_CS") nodes.Add(f[0]);
                         else if (table == "T_ELEM_CS") elems.Add(f[0]);
                         else if (table == "T_STAG_D_CS") stages.Add(Field(line, "strName"));
+                        else if (f[0] == aset && table == "T_ASET_CS") asetName = Field(line, "strName");
+                        else if (f[0] == aset && table == "AcasEntry") acasName = Field(line, "strName");
                         break;
                 }
             }
@@ -50,7 +52,9 @@ namespace GTS2DSolver
             using (StreamWriter w = new StreamWriter(output, false, new UTF8Encoding(false)))
             {
                 int type = string.Equals(program, "FLIP", StringComparison.OrdinalIgnoreCase) ? FLIP_STC : LIQC_STC;
-                w.WriteLine("CASE " + type + " " + program + "_" + aset);
+                // The case is named as the analysis set run (or, in a model without sets, the analysis case).
+                string name = asetName.Length > 0 ? asetName : acasName.Length > 0 ? acasName : program + "_" + aset;
+                w.WriteLine("CASE " + type + " " + name);
                 for (int s = 0; s < stages.Count; s++)
                 {
                     w.WriteLine("STEP " + (s + 1) + " " + (s + 1) + (stages[s].Length > 0 ? " " + stages[s] : ""));

@@ -57,6 +57,8 @@ namespace Syncfusion.Windows.Forms.Grid
             Controls.Add(textEditor); Controls.Add(comboEditor);
             textEditor.TextChanged += (s, e) => OnEditorTextChanged();
             comboEditor.TextChanged += (s, e) => OnEditorTextChanged();
+            // Mono raises no TextChanged when a drop-down list changes its item.
+            comboEditor.SelectedIndexChanged += (s, e) => OnEditorTextChanged();
             comboEditor.SelectionChangeCommitted += (s, e) => { editorModified = true; RaiseCurrentCellChanged(); };
             textEditor.KeyDown += OnEditorKeyDown;
             comboEditor.KeyDown += OnEditorKeyDown;
