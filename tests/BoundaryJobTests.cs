@@ -177,6 +177,38 @@ namespace GTS2D.Tests
         }
 
         [Fact]
+        public void InfiniteBoundaryPutsTheTypedEdgesInTheTypedBoundarySet()
+        {
+            Assert.True(Program.OpenProject("SEEPAGE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Assert.True(db.meshAdapter.GridMesh(null, null, new System.Collections.Generic.List<double> { 0, 2, 2, 0 }, new System.Collections.Generic.List<double> { 0, 0, 2, 2 }, 0, 1, 1, 0, 0, "Ground", true, false, false));
+            uint[] elems;
+            db.meshAdapter.GetElemKeyList(out elems);
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                main.ExecuteCommand("INFINITEBOUNDARY");
+                Form dlg = MFormBase.FindFormByName("INFINITEBOUNDARY");
+                Assert.NotNull(dlg);
+                Find<Control>(dlg, "cmbBndrSet").Text = "Far field";
+                Find<ComboBox>(dlg, "cmbType").SelectedIndex = 0;
+                Find<SelectButton>(dlg, "btnSelect").Checked = true;
+                main.CommandLine.Execute(elems[0] * EdgeSide.SideFactor + 1 + " " + (elems[1] * EdgeSide.SideFactor + 2));
+                Find<Button>(dlg, "btnOK").PerformClick();
+                Assert.True(dlg.IsDisposed);
+            }
+            uint[] sets;
+            db.bndrAdapter.GetBsetKeyList(out sets);
+            var set = new T_BSET_CS();
+            Assert.True(db.bndrAdapter.GetBset(sets.Single(), set));
+            Assert.Equal("Far field", set.strName);
+            int edges = 0, targets = 0;
+            Assert.True(db.bndrAdapter.GetNumByBsetIfbn(sets[0], ref edges, ref targets));
+            Assert.Equal(2, edges);
+            Assert.Equal(2, targets);
+        }
+
+        [Fact]
         public void BoundaryTagsAreRefusedOutsideTheirModules()
         {
             Assert.True(Program.OpenProject("SLOPE"));

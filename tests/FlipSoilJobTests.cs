@@ -7,6 +7,7 @@ using gdbAdapter;
 using GTS2D_adp;
 using MAF.UI.Forms.Grid;
 using MLib;
+using Syncfusion.Windows.Forms.Tools;
 using Xunit;
 
 namespace GTS2D.Tests
@@ -281,26 +282,41 @@ namespace GTS2D.Tests
         }
 
         [Fact]
-        public void RunAnalysisLiqcaSavesASetOfTheTickedCases()
+        public void RunAnalysisLiqcaAddsAStaticSetWithARestartCaseAndRunsIt()
         {
             Assert.True(Program.OpenProject("LIQCA"));
             DBAdapter db = DBAdapter.GetDocPoint();
-            Assert.True(db.stagAdapter.AddAcas(new T_ACAS_CS { strName = "Self weight" }));
-            Assert.True(db.stagAdapter.AddAcas(new T_ACAS_CS { strName = "Quake" }));
+            Assert.True(db.stagAdapter.AddAcas(new T_ACAS_CS { strName = "Self weight", nAnalysisType = (int)D_ANAL_TYPE._LIQC_STC }));
+            Assert.True(db.stagAdapter.AddAcas(new T_ACAS_CS { strName = "Quake", nAnalysisType = (int)D_ANAL_TYPE._LIQC_DYN }));
+            DateTime start = DateTime.UtcNow.AddSeconds(-1);
             using (var main = new MainWindow())
             {
                 main.Show();
                 Driver.WhileOpen<AnalysisSetLiqca>(() => main.ExecuteCommand("RUNANALYSISLIQCA"), dlg =>
                 {
-                    All<TextBox>(dlg).Single().Text = "L1";
-                    All<CheckedListBox>(dlg).Single().SetItemChecked(1, true);
-                    ButtonByText(dlg, "IDS_ADD_MODIFY").PerformClick();
-                    Assert.Equal(1, All<ListBox>(dlg).Count(l => !(l is CheckedListBox) && l.Items.Count == 1));
+                    Find<Control>(dlg, "txtName").Text = "L1";
+                    Assert.True(Find<AcasComboBox>(dlg, "cmbStcAcas").SetCurrentSelByKey(AcasKey(db, "Self weight")));
+                    Tick(Find<CheckBox>(dlg, "chkRestart1"));
+                    Assert.True(Find<AcasComboBox>(dlg, "cmbDynAcas").SetCurrentSelByKey(AcasKey(db, "Quake")));
+                    Find<Button>(dlg, "btnAdd").PerformClick();
+                    Assert.Equal(1, Find<ListView>(dlg, "lstAset").Items.Count);
+                    Find<Button>(dlg, "btnAnaysis").PerformClick();
                 });
             }
             var set = new T_ASET_CS();
-            Assert.True(db.stagAdapter.GetAset(db.stagAdapter.GetAsetKey("L1"), set));
-            Assert.Equal(new[] { AcasKey(db, "Quake") }, set.aData.Select(b => b.AcasK));
+            uint key = db.stagAdapter.GetAsetKey("L1");
+            Assert.True(db.stagAdapter.GetAset(key, set));
+            Assert.Equal(1u, set.nAnalSetType);
+            Assert.Equal(new[] { AcasKey(db, "Self weight"), AcasKey(db, "Quake") }, set.aData.Select(b => b.AcasK));
+            string folder = "";
+            Assert.True(db.mainAdapter.GetDBPath(ref folder));
+            Assert.True(System.IO.File.GetLastWriteTimeUtc(System.IO.Path.Combine(folder, "DALBETEC_" + key + ".gres")) >= start);
+        }
+
+        // A user's click on a check box: it toggles and raises Click.
+        private static void Tick(CheckBox box)
+        {
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
         }
 
         [Fact]
@@ -456,6 +472,58 @@ namespace GTS2D.Tests
             var ctl = new T_ACTL_BASE_CS();
             Assert.True(db.stagAdapter.GetActlBase(key, ctl, null, null));
             Assert.Equal((uint)D_ACTL_TYPE._SLFD, ctl.nActlType);
+        }
+
+        [Fact]
+        public void SoilAnalysisCaseInSoilFlukTakesTheBoundarySetMovedToItsActivatedTree()
+        {
+            Assert.True(Program.OpenProject("SOILFLUK"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Assert.True(db.bndrAdapter.AddSbnd(new T_SBND_CS(), "Slope bound"));
+            uint bset = SetKey(db, "Slope bound", false);
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<SoliAnalysisCase>(() => main.ExecuteCommand("SOLIANALYSISCASE"), dlg =>
+                {
+                    Find<Control>(dlg, "txtName").Text = "Stress";
+                    var sets = Find<MTreeView>(dlg, "trvSetTree");
+                    var used = Find<MTreeView>(dlg, "trvActivated");
+                    MTreeNode node = sets.FindNode2(6, bset); // the dialog's node kinds: 6 a boundary set, 12 an activated one
+                    Assert.NotNull(node);
+                    sets.SelectedNode = node;
+                    Drag(sets, node, used);
+                    Assert.NotNull(used.FindNode2(12, bset));
+                    Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnApply")));
+                });
+            }
+            uint key = AcasKey(db, "Stress");
+            var acas = new T_ACAS_CS();
+            Assert.True(db.stagAdapter.GetAcas(key, acas));
+            Assert.Equal((int)D_ANAL_TYPE._SLFK, acas.nAnalysisType);
+            Assert.Equal(new[] { bset }, acas.aActiveBsetK);
+        }
+
+        // A user's drag of a tree node onto another tree: the drag starts on the node (the tree's own DoDragDrop
+        // loop runs); while it runs, the target gets the drag over and the drop, then Escape ends the loop.
+        private static void Drag(MTreeView from, MTreeNode node, MTreeView to)
+        {
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    timer.Stop();
+                    var args = new DragEventArgs(new DataObject(new TreeNodeAdv[] { node }), 1, 0, 0, DragDropEffects.Move, DragDropEffects.Move);
+                    typeof(Control).GetMethod("OnDragOver", flags).Invoke(to, new object[] { args });
+                    typeof(Control).GetMethod("OnDragDrop", flags).Invoke(to, new object[] { args });
+                    Type msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+                    typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", flags, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
+                        .Invoke(null, new object[] { from.Handle, Enum.ToObject(msg, 0x100), (IntPtr)27, IntPtr.Zero });
+                };
+                timer.Start();
+                typeof(TreeView).GetMethod("OnItemDrag", flags).Invoke(from, new object[] { new ItemDragEventArgs(MouseButtons.Left, node) });
+            }
         }
 
         [Fact]
@@ -662,7 +730,7 @@ namespace GTS2D.Tests
         }
 
         [Fact]
-        public void AnalysisSetsRefuseAMissingStartCaseAnEmptyNameAndNoTickedCase()
+        public void AnalysisSetsRefuseAMissingStartCaseAndTwoNeighbouringRestartCasesTheSame()
         {
             Assert.True(Program.OpenProject("FLIP"));
             DBAdapter db = DBAdapter.GetDocPoint();
@@ -681,19 +749,22 @@ namespace GTS2D.Tests
 
             Assert.True(Program.OpenProject("LIQCA"));
             db = DBAdapter.GetDocPoint();
-            Assert.True(db.stagAdapter.AddAcas(new T_ACAS_CS { strName = "Quake" }));
+            Assert.True(db.stagAdapter.AddAcas(new T_ACAS_CS { strName = "Quake", nAnalysisType = (int)D_ANAL_TYPE._LIQC_DYN }));
             using (var main = new MainWindow())
             {
                 main.Show();
                 Driver.WhileOpen<AnalysisSetLiqca>(() => main.ExecuteCommand("RUNANALYSISLIQCA"), dlg =>
                 {
-                    TextBox name = All<TextBox>(dlg).Single();
-                    Button save = ButtonByText(dlg, "IDS_ADD_MODIFY");
-                    name.Text = "L1";
-                    Assert.True(PressExpectingMessage(save));
-                    All<CheckedListBox>(dlg).Single().SetItemChecked(0, true);
-                    name.Text = " ";
-                    Assert.True(PressExpectingMessage(save));
+                    Find<Control>(dlg, "txtName").Text = "L1";
+                    Button add = Find<Button>(dlg, "btnAdd");
+                    Assert.True(PressExpectingMessage(add));
+                    Assert.True(db.stagAdapter.AddAcas(new T_ACAS_CS { strName = "Self weight", nAnalysisType = (int)D_ANAL_TYPE._LIQC_STC }));
+                    Assert.True(Find<AcasComboBox>(dlg, "cmbStcAcas").SetCurrentSelByKey(AcasKey(db, "Self weight")));
+                    Tick(Find<CheckBox>(dlg, "chkRestart1"));
+                    Tick(Find<CheckBox>(dlg, "chkRestart2"));
+                    Assert.True(Find<AcasComboBox>(dlg, "cmbDynAcas").SetCurrentSelByKey(AcasKey(db, "Quake")));
+                    Assert.True(Find<AcasComboBox>(dlg, "cmbDynAcas1").SetCurrentSelByKey(AcasKey(db, "Quake")));
+                    Assert.True(PressExpectingMessage(add));
                 });
             }
             uint[] sets;

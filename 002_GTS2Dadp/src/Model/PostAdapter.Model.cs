@@ -62,17 +62,10 @@ namespace GTS2D_adp
             return ImportResultFiles(dirs.SelectMany(Candidates).Where(f => ResultFile.Read(f) != null).ToList(), null, made) && made.Count > 0;
         }
 
-        /// <summary>Converts the LIQCA output of each folder into &lt;folder&gt;/Liqca.gnp, which the import dialog then reads.</summary>
+        /// <summary>The LIQCA output folders hold results; the import reads them in place of &lt;folder&gt;/Liqca.gnp (see Converted).</summary>
         public bool ConvertLiqcaResult(List<string> paths, bool bQuiet, List<bool> isStatic)
         {
-            if (paths == null || paths.Count == 0) return false;
-            foreach (string p in paths)
-            {
-                string f = Candidates(p).FirstOrDefault(c => ResultFile.Read(c) != null);
-                if (f == null) return false;
-                File.Copy(f, Path.Combine(p, "Liqca.gnp"), true);
-            }
-            return true;
+            return paths != null && paths.Count > 0 && paths.All(HasResult);
         }
 
         /// <summary>
@@ -112,12 +105,13 @@ namespace GTS2D_adp
             return ok;
         }
 
-        // The import dialog names a FLIP output folder by the Flip.gnp its conversion writes; the conversion
-        // here (ConvertFilpResult) reads the folder instead, so a missing Flip.gnp stands for the folder's results.
+        // The import dialogs name a FLIP or LIQCA output folder by the Flip.gnp / Liqca.gnp their conversion
+        // writes; the conversion here reads the folder instead, so a missing Flip.gnp or Liqca.gnp stands for
+        // the folder's results.
         static IEnumerable<string> Converted(string f)
         {
-            string path = f.Replace('\\', Path.DirectorySeparatorChar);
-            if (File.Exists(path) || !Path.GetFileName(path).Equals("Flip.gnp", StringComparison.OrdinalIgnoreCase)) return new[] { f };
+            string path = f.Replace('\\', Path.DirectorySeparatorChar), name = Path.GetFileName(path);
+            if (File.Exists(path) || !(name.Equals("Flip.gnp", StringComparison.OrdinalIgnoreCase) || name.Equals("Liqca.gnp", StringComparison.OrdinalIgnoreCase))) return new[] { f };
             List<string> found = Candidates(Path.GetDirectoryName(path)).Where(x => ResultFile.Read(x) != null).ToList();
             return found.Count > 0 ? found : new List<string> { f };
         }

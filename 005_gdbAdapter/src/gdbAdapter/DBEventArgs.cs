@@ -104,10 +104,11 @@ namespace gdbAdapter
         _LIQC_DYN_SEEP,
         // Members used by the callers, numbered after the existing ones.
         _LEMP = 29,
-        _SEEP_TRANSIENT_RESPONSE_ANALYSIS = 30,
-        _STATIC_ANALYSIS = 31,
-        _STATIC_TO_SEEP_ANALYSIS = 32,
-        _TRANSIENT_RESPONSE_ANALYSIS = 33,
+        // The LIQCA analysis-set dialog's names of the LIQCA case types.
+        _SEEP_TRANSIENT_RESPONSE_ANALYSIS = _LIQC_DYN_SEEP,
+        _STATIC_ANALYSIS = _LIQC_STC,
+        _STATIC_TO_SEEP_ANALYSIS = _LIQC_STC_SEEP,
+        _TRANSIENT_RESPONSE_ANALYSIS = _LIQC_DYN,
         ANAL_CN1D = _CN1D,
         ANAL_COMPLETED = 35,
         ANAL_COMPOSITE_SLIP = 36,
@@ -137,7 +138,7 @@ namespace gdbAdapter
         THCL_CL = 60,
         THCL_IPF = 61,
         THCL_PUMPING = 62,
-        THCL_STRESS = 63,
+        THCL_STRESS = _SLFK,   // the soil analysis-case dialog's name of the SoilFluk (stress) analysis
         UNKNOWN = 64,
         VAXIAL = 65,
         VLATERAL = 66,
