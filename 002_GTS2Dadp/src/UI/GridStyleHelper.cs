@@ -60,6 +60,9 @@ namespace GTS2D_adp
             style = New(range, GridCellTypeName.ComboBox);
             style.StyleInfo.ExclusiveChoiceList = true;
             style.StyleInfo.DropDownStyle = GridDropDownStyle.Exclusive;
+            // The dialogs' choice tables hold a "display" and a "value" column.
+            style.StyleInfo.DisplayMember = "display";
+            style.StyleInfo.ValueMember = "value";
             if (valueType != null) style.StyleInfo.CellValueType = valueType;
         }
 
