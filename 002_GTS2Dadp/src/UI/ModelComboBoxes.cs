@@ -333,14 +333,19 @@ namespace GTS2D_adp
 namespace GTS2D_adp
 {
     /// <summary>
-    /// Partial factor sets of a construction stage (T_STAG_D_CS.PaftK). The model keeps no list of
-    /// partial factor sets yet, so only the entry "None" (key 0) is offered.
+    /// Partial factor sets of a construction stage (T_STAG_D_CS.PaftK), after the entry "None" (key 0).
     /// </summary>
     public class PaftComboBox : ModelComboBox
     {
         public PaftComboBox() { DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList; }
         public PaftComboBox(System.ComponentModel.IContainer container) : base(container) { DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList; }
         protected override string NoneText { get { return TM._LS("IDS_NONE"); } }
-        protected override void Collect(DBAdapter db, System.Collections.Generic.List<ComboKeyItem> items) { }
+        protected override void Collect(DBAdapter db, System.Collections.Generic.List<ComboKeyItem> items)
+        {
+            uint[] keys; db.attrAdapter.GetPaftKeyList(out keys);
+            string name = string.Empty;
+            foreach (uint k in keys ?? new uint[0])
+                if (db.attrAdapter.GetPaft(k, ref name, new T_PAFT_D_CS())) items.Add(new ComboKeyItem(k, name));
+        }
     }
 }
