@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -6,42 +5,12 @@ using gdbAdapter;
 using GTS2D_adp;
 using MLib;
 using Xunit;
+using static GTS2D.Tests.Ui;
 
 namespace GTS2D.Tests
 {
     public class AnalysisJobTests
     {
-        private static T Find<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
-        private static Button ButtonByText(Control form, string ids)
-        {
-            return form.Controls.OfType<Button>().Single(b => b.Text == TM._LS(ids));
-        }
-
-        /// <summary>Presses a button that must answer with a message box; closes the box; false when none came.</summary>
-        private static bool PressExpectingMessage(Button button)
-        {
-            bool seen = false;
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
-                    if (box == null) return;
-                    timer.Stop();
-                    seen = true;
-                    box.Close();
-                };
-                timer.Start();
-                button.PerformClick();
-                timer.Stop();
-            }
-            return seen;
-        }
-
         // Mesh set "M1" of three nodes and two pile elements; returns its key.
         private static uint PileMesh(DBAdapter db, string name = "M1")
         {
@@ -122,11 +91,7 @@ namespace GTS2D.Tests
                     Find<Button>(dlg, "btnImport").PerformClick();
                 });
             }
-            uint[] sets;
-            db.loadAdapter.GetLsetKeyList(out sets);
-            var l = new T_LSET_CS();
-            Assert.True(db.loadAdapter.GetLset(sets.Single(), l));
-            Assert.Equal("Other / 1", l.strName);
+            OnlyLoadSet(db, "Other / 1");
         }
 
         // Answers the open-file dialog that open() shows with the given file.
@@ -140,17 +105,12 @@ namespace GTS2D.Tests
                     if (f == null) return;
                     timer.Stop();
                     // Mono's file dialog: the file-name box is the combo box that is not the file-type list.
-                    AllControls(f).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList).Text = file;
-                    AllControls(f).OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+                    All<ComboBox>(f).Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList).Text = file;
+                    All<Button>(f).Single(b => b.Text == "Open").PerformClick();
                 };
                 timer.Start();
                 open();
             }
-        }
-
-        private static IEnumerable<Control> AllControls(Control c)
-        {
-            foreach (Control x in c.Controls) { yield return x; foreach (Control y in AllControls(x)) yield return y; }
         }
 
         [Fact]
@@ -209,20 +169,15 @@ namespace GTS2D.Tests
         [Fact]
         public void PartialFactorStoresTheFactorsItsDefinitionPageShows()
         {
-            Assert.True(Program.OpenProject("SLOPE"));
-            DBAdapter db = DBAdapter.GetDocPoint();
-            using (var main = new MainWindow())
+            Run<CymeVio.PartialFactorForm>("SLOPE", "PARTIALFACTOR", dlg =>
             {
-                main.Show();
-                Driver.WhileOpen<CymeVio.PartialFactorForm>(() => main.ExecuteCommand("PARTIALFACTOR"), dlg =>
-                {
-                    dlg.Controls.OfType<TextBox>().Single().Text = "EC7";
-                    Find<ComboBox>(dlg, "cmbDB").SelectedIndex = 4;
-                    Find<Button>(dlg, "btnApply").PerformClick();
-                    Find<UnitText>(dlg, "txtReinf").Text = "1.2";
-                    ButtonByText(dlg, "IDS_ADD").PerformClick();
-                });
-            }
+                dlg.Controls.OfType<TextBox>().Single().Text = "EC7";
+                Find<ComboBox>(dlg, "cmbDB").SelectedIndex = 4;
+                Find<Button>(dlg, "btnApply").PerformClick();
+                Find<UnitText>(dlg, "txtReinf").Text = "1.2";
+                ButtonByText(dlg, "IDS_ADD").PerformClick();
+            });
+            DBAdapter db = DBAdapter.GetDocPoint();
             uint[] keys;
             db.attrAdapter.GetPaftKeyList(out keys);
             string name = "";
@@ -238,24 +193,19 @@ namespace GTS2D.Tests
         [Fact]
         public void PartialFactorRefusesAZeroFactorAnEmptyNameAndATakenName()
         {
-            Assert.True(Program.OpenProject("SLOPE"));
-            DBAdapter db = DBAdapter.GetDocPoint();
-            using (var main = new MainWindow())
+            Run<CymeVio.PartialFactorForm>("SLOPE", "PARTIALFACTOR", dlg =>
             {
-                main.Show();
-                Driver.WhileOpen<CymeVio.PartialFactorForm>(() => main.ExecuteCommand("PARTIALFACTOR"), dlg =>
-                {
-                    TextBox name = dlg.Controls.OfType<TextBox>().Single();
-                    Button add = ButtonByText(dlg, "IDS_ADD");
-                    Assert.True(PressExpectingMessage(add));
-                    name.Text = "Set";
-                    Find<UnitText>(dlg, "txtCoh").Text = "0";
-                    Assert.True(PressExpectingMessage(add));
-                    Find<UnitText>(dlg, "txtCoh").Text = "1.5";
-                    Assert.False(PressExpectingMessage(add));
-                    Assert.True(PressExpectingMessage(add));
-                });
-            }
+                TextBox name = dlg.Controls.OfType<TextBox>().Single();
+                Button add = ButtonByText(dlg, "IDS_ADD");
+                Assert.True(PressExpectingMessage(add));
+                name.Text = "Set";
+                Find<UnitText>(dlg, "txtCoh").Text = "0";
+                Assert.True(PressExpectingMessage(add));
+                Find<UnitText>(dlg, "txtCoh").Text = "1.5";
+                Assert.False(PressExpectingMessage(add));
+                Assert.True(PressExpectingMessage(add));
+            });
+            DBAdapter db = DBAdapter.GetDocPoint();
             uint[] keys;
             Assert.Equal(1, db.attrAdapter.GetPaftKeyList(out keys));
             string n = "";
@@ -300,9 +250,7 @@ namespace GTS2D.Tests
                 dlg.Controls.OfType<ComboBox>().Single().Text = "Clay";
                 dlg.Controls.OfType<SelectButton>().Single().Checked = true;
                 main.CommandLine.Execute(mesh.ToString());
-                ButtonByText(dlg, "IDS_OK").PerformClick();
-                Assert.False(dlg.Visible);
-                dlg.Close();
+                Accept(ButtonByText(dlg, "IDS_OK"));
             }
             uint[] sets;
             db.bndrAdapter.GetBsetKeyList(out sets);
@@ -320,12 +268,8 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("K0ANALYSIS");
-                Form dlg = MFormBase.FindFormByName("K0ANALYSIS");
-                Assert.NotNull(dlg);
-                ButtonByText(dlg, "IDS_OK").PerformClick();
-                Assert.False(dlg.Visible);
-                dlg.Close();
+                Form dlg = Open(main, "K0ANALYSIS");
+                Accept(ButtonByText(dlg, "IDS_OK"));
             }
             T_ACAS_CS a = Acas(db, AcasKeys(db).Single());
             Assert.Equal("K0 Analysis", a.strName);
@@ -341,8 +285,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("K0ANALYSIS");
-                Form k0 = MFormBase.FindFormByName("K0ANALYSIS");
+                Form k0 = Open(main, "K0ANALYSIS");
                 try
                 {
                     Button ok = ButtonByText(k0, "IDS_OK");
@@ -360,8 +303,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("PRELOADING");
-                Form pre = MFormBase.FindFormByName("PRELOADING");
+                Form pre = Open(main, "PRELOADING");
                 try { Assert.True(PressExpectingMessage(ButtonByText(pre, "IDS_OK"))); }
                 finally { pre.Close(); }
             }
@@ -379,16 +321,12 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("PRELOADING");
-                Form dlg = MFormBase.FindFormByName("PRELOADING");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "PRELOADING");
                 DataGridView grid = dlg.Controls.OfType<DataGridView>().Single();
                 grid.Rows[0].Cells[0].Value = true;
                 grid.Rows[0].Cells[2].Value = true;
                 grid.Rows[1].Cells[0].Value = true;
-                ButtonByText(dlg, "IDS_OK").PerformClick();
-                Assert.False(dlg.Visible);
-                dlg.Close();
+                Accept(ButtonByText(dlg, "IDS_OK"));
             }
             uint[] sets;
             db.stagAdapter.GetAsetKeyList(out sets);
@@ -409,9 +347,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("MAXEMBANK");
-                Form dlg = MFormBase.FindFormByName("MAXEMBANK");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "MAXEMBANK");
                 try
                 {
                     Find<TextBox>(dlg, "txtName").Text = "Study";
@@ -442,8 +378,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("MAXEMBANK");
-                Form dlg = MFormBase.FindFormByName("MAXEMBANK");
+                Form dlg = Open(main, "MAXEMBANK");
                 try
                 {
                     Button add = Find<Button>(dlg, "btnAdd");
@@ -465,7 +400,7 @@ namespace GTS2D.Tests
         {
             CheckedListBox cases = dlg.Controls.OfType<CheckedListBox>().Single();
             for (int i = 0; i < cases.Items.Count; i++) cases.SetItemChecked(i, true);
-            dlg.Controls.OfType<Button>().Single(b => b.Text == TM._LS("IDS_RUN")).PerformClick();
+            ButtonByText(dlg, "IDS_RUN").PerformClick();
             return dlg.Controls.OfType<ListBox>().Single(l => !(l is CheckedListBox)).Items.Cast<string>().ToArray();
         }
 

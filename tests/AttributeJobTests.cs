@@ -6,21 +6,12 @@ using GTS2D_adp;
 using GTS2D_tb;
 using MLib;
 using Xunit;
+using static GTS2D.Tests.Ui;
 
 namespace GTS2D.Tests
 {
     public class AttributeJobTests
     {
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
-        private static Button ButtonByText(Form form, string ids)
-        {
-            return form.Controls.OfType<Button>().Single(b => b.Text == TM._LS(ids));
-        }
-
         // The ground-material dialog names none of its controls: ID and name are its first two text boxes.
         private static void TypeMaterial(Form dlg, string id, string name)
         {
@@ -29,42 +20,16 @@ namespace GTS2D.Tests
             boxes[1].Text = name;
         }
 
-        /// <summary>Presses a button that must answer with a message box; closes the box; false when none came.</summary>
-        private static bool PressExpectingMessage(Button button)
-        {
-            bool seen = false;
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
-                    if (box == null) return;
-                    timer.Stop();
-                    seen = true;
-                    box.Close();
-                };
-                timer.Start();
-                button.PerformClick();
-                timer.Stop();
-            }
-            return seen;
-        }
-
         [Fact]
         public void GroundMaterialStoresATypedMaterial()
         {
-            Assert.True(Program.OpenProject("SLOPE"));
-            DBAdapter db = DBAdapter.GetDocPoint();
-            using (var main = new MainWindow())
+            Run<CymeVio.GroundMaterial>("SLOPE", "GROUNDMATERIAL", dlg =>
             {
-                main.Show();
-                Driver.WhileOpen<CymeVio.GroundMaterial>(() => main.ExecuteCommand("GROUNDMATERIAL"), dlg =>
-                {
-                    Assert.True(dlg.Modal);
-                    TypeMaterial(dlg, "7", "Sand");
-                    ButtonByText(dlg, "IDS_ADD").PerformClick();
-                });
-            }
+                Assert.True(dlg.Modal);
+                TypeMaterial(dlg, "7", "Sand");
+                ButtonByText(dlg, "IDS_ADD").PerformClick();
+            });
+            DBAdapter db = DBAdapter.GetDocPoint();
             var b = new T_GMAT_BASE_CS();
             Assert.True(db.attrAdapter.GetGmatBase(7, b));
             Assert.Equal("Sand", b.strName);
@@ -73,24 +38,19 @@ namespace GTS2D.Tests
         [Fact]
         public void GroundMaterialRefusesAnEmptyNameAndATakenId()
         {
-            Assert.True(Program.OpenProject("SLOPE"));
-            DBAdapter db = DBAdapter.GetDocPoint();
-            using (var main = new MainWindow())
+            Run<CymeVio.GroundMaterial>("SLOPE", "GROUNDMATERIAL", dlg =>
             {
-                main.Show();
-                Driver.WhileOpen<CymeVio.GroundMaterial>(() => main.ExecuteCommand("GROUNDMATERIAL"), dlg =>
-                {
-                    Button add = ButtonByText(dlg, "IDS_ADD");
-                    TypeMaterial(dlg, "1", "Clay");
-                    Assert.False(PressExpectingMessage(add));
-                    TypeMaterial(dlg, "2", "  ");
-                    Assert.True(PressExpectingMessage(add));
-                    TypeMaterial(dlg, "1", "Other");
-                    Assert.True(PressExpectingMessage(add));
-                    TypeMaterial(dlg, "0", "Zero");
-                    Assert.True(PressExpectingMessage(add));
-                });
-            }
+                Button add = ButtonByText(dlg, "IDS_ADD");
+                TypeMaterial(dlg, "1", "Clay");
+                Assert.False(PressExpectingMessage(add));
+                TypeMaterial(dlg, "2", "  ");
+                Assert.True(PressExpectingMessage(add));
+                TypeMaterial(dlg, "1", "Other");
+                Assert.True(PressExpectingMessage(add));
+                TypeMaterial(dlg, "0", "Zero");
+                Assert.True(PressExpectingMessage(add));
+            });
+            DBAdapter db = DBAdapter.GetDocPoint();
             var b = new T_GMAT_BASE_CS();
             Assert.True(db.attrAdapter.GetGmatBase(1, b));
             Assert.Equal("Clay", b.strName);
@@ -101,19 +61,14 @@ namespace GTS2D.Tests
         [Fact]
         public void StructuralPropertyStoresATypedProperty()
         {
-            Assert.True(Program.OpenProject("SLOPE"));
-            DBAdapter db = DBAdapter.GetDocPoint();
-            using (var main = new MainWindow())
+            Run<CymeVio.StructuralPropertyForm>("SLOPE", "STRUCTURALPROPERTY", dlg =>
             {
-                main.Show();
-                Driver.WhileOpen<CymeVio.StructuralPropertyForm>(() => main.ExecuteCommand("STRUCTURALPROPERTY"), dlg =>
-                {
-                    Assert.True(dlg.Modal);
-                    Find<TextBox>(dlg, "txtID").Text = "3";
-                    Find<TextBox>(dlg, "txtName").Text = "Wall";
-                    Find<Button>(dlg, "btnAdd").PerformClick();
-                });
-            }
+                Assert.True(dlg.Modal);
+                Find<TextBox>(dlg, "txtID").Text = "3";
+                Find<TextBox>(dlg, "txtName").Text = "Wall";
+                Find<Button>(dlg, "btnAdd").PerformClick();
+            });
+            DBAdapter db = DBAdapter.GetDocPoint();
             var d = new T_SPRO_D_CS();
             Assert.True(db.attrAdapter.GetSpro(3, d));
             Assert.Equal("Wall", d.strName);
@@ -153,18 +108,13 @@ namespace GTS2D.Tests
         [Fact]
         public void UnitSystemChangesTheCurrentUnits()
         {
-            Assert.True(Program.OpenProject("SLOPE"));
-            DBAdapter db = DBAdapter.GetDocPoint();
-            using (var main = new MainWindow())
+            Run<CymeVio.UnitSystem>("SLOPE", "UNITSYSTEM", dlg =>
             {
-                main.Show();
-                Driver.WhileOpen<CymeVio.UnitSystem>(() => main.ExecuteCommand("UNITSYSTEM"), dlg =>
-                {
-                    Find<RadioButton>(dlg, "rdoForceTonf").Checked = true;
-                    Find<RadioButton>(dlg, "rdoLengthCm").Checked = true;
-                    Find<Button>(dlg, "btnOK").PerformClick();
-                });
-            }
+                Find<RadioButton>(dlg, "rdoForceTonf").Checked = true;
+                Find<RadioButton>(dlg, "rdoLengthCm").Checked = true;
+                Find<Button>(dlg, "btnOK").PerformClick();
+            });
+            DBAdapter db = DBAdapter.GetDocPoint();
             var index = new D_UNIT_INDEX();
             Assert.True(db.mainAdapter.GetUnitIndexCurrent(ref index));
             Assert.Equal(D_UNITSYS_FORCE._INDEX_TON, index.nBase_Force);
@@ -225,17 +175,12 @@ namespace GTS2D.Tests
         [Fact]
         public void DefineStageAddsATypedStage()
         {
-            Assert.True(Program.OpenProject("CONSOLIDATION"));
-            DBAdapter db = DBAdapter.GetDocPoint();
-            using (var main = new MainWindow())
+            Run<CymeVio.DefineConstructionStageNoFac>("CONSOLIDATION", "DEFINESTAGE", dlg =>
             {
-                main.Show();
-                Driver.WhileOpen<CymeVio.DefineConstructionStageNoFac>(() => main.ExecuteCommand("DEFINESTAGE"), dlg =>
-                {
-                    Find<TextBox>(dlg, "txtName").Text = "Excavate";
-                    Find<Button>(dlg, "btnAdd").PerformClick();
-                });
-            }
+                Find<TextBox>(dlg, "txtName").Text = "Excavate";
+                Find<Button>(dlg, "btnAdd").PerformClick();
+            });
+            DBAdapter db = DBAdapter.GetDocPoint();
             uint[] keys;
             Assert.Equal(1, db.stagAdapter.GetStagKeyList(out keys));
             var s = new T_STAG_D_CS();

@@ -1,20 +1,15 @@
 using System.Linq;
 using System.Windows.Forms;
-using CymeVio;
 using GTS2D_adp;
 using MLib;
 using gdbAdapter;
 using Xunit;
+using static GTS2D.Tests.Ui;
 
 namespace GTS2D.Tests
 {
     public class BoundaryJobTests
     {
-        private static T Find<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
         [Fact]
         public void NodalHeadPutsTypedNodesInTheTypedBoundarySet()
         {
@@ -26,9 +21,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("NODALHEAD");
-                Form dlg = MFormBase.FindFormByName("NODALHEAD");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "NODALHEAD");
                 Find<Control>(dlg, "cmbBndrSet").Text = "Head";
                 Find<RadioButton>(dlg, "rdoTotal").Checked = true;
                 Find<Control>(dlg, "txtValue").Text = "12.5";
@@ -37,13 +30,9 @@ namespace GTS2D.Tests
                 Find<Button>(dlg, "btnApply").PerformClick();
                 dlg.Close();
             }
-            uint[] sets;
-            db.bndrAdapter.GetBsetKeyList(out sets);
-            var set = new T_BSET_CS();
-            Assert.True(db.bndrAdapter.GetBset(sets.Single(), set));
-            Assert.Equal("Head", set.strName);
+            uint set = OnlyBndrSet(db, "Head");
             int heads = 0, nodes = 0;
-            Assert.True(db.bndrAdapter.GetNumByBsetNdhd(sets[0], ref heads, ref nodes));
+            Assert.True(db.bndrAdapter.GetNumByBsetNdhd(set, ref heads, ref nodes));
             Assert.Equal(2, nodes);
         }
 
@@ -55,22 +44,16 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("TENSIONCRACK");
-                Form dlg = MFormBase.FindFormByName("TENSIONCRACK");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "TENSIONCRACK");
                 Find<Control>(dlg, "cmbBndrSet").Text = "Crack";
                 Find<RadioButton>(dlg, "rdoAngle").Checked = true;
                 Find<Control>(dlg, "txtAngle").Text = "30";
                 Find<Button>(dlg, "btnOK").PerformClick();
                 if (!dlg.IsDisposed) dlg.Close();
             }
-            uint[] sets;
-            db.bndrAdapter.GetBsetKeyList(out sets);
-            var set = new T_BSET_CS();
-            Assert.True(db.bndrAdapter.GetBset(sets.Single(), set));
-            Assert.Equal("Crack", set.strName);
+            uint set = OnlyBndrSet(db, "Crack");
             var keys = new System.Collections.Generic.List<uint>();
-            db.bndrAdapter.GetKeyByBsetTscr(sets[0], keys);
+            db.bndrAdapter.GetKeyByBsetTscr(set, keys);
             var crack = new T_TSCR_CS();
             Assert.True(db.bndrAdapter.GetTscr(keys.Single(), crack));
             Assert.Equal(1, crack.nType);
@@ -86,9 +69,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("NODALFLUX");
-                Form dlg = MFormBase.FindFormByName("NODALFLUX");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "NODALFLUX");
                 Find<Control>(dlg, "cmbLoadSet").Text = "Flux";
                 Find<Control>(dlg, "txtValue").Text = "0.5";
                 Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
@@ -96,11 +77,7 @@ namespace GTS2D.Tests
                 Find<Button>(dlg, "btnApply").PerformClick();
                 dlg.Close();
             }
-            uint[] sets;
-            db.loadAdapter.GetLsetKeyList(out sets);
-            var set = new T_LSET_CS();
-            Assert.True(db.loadAdapter.GetLset(sets.Single(), set));
-            Assert.Equal("Flux", set.strName);
+            OnlyLoadSet(db, "Flux");
         }
 
         [Fact]
@@ -118,9 +95,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("CHANGEATTRIBUTE");
-                Form dlg = MFormBase.FindFormByName("CHANGEATTRIBUTE");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "CHANGEATTRIBUTE");
                 Find<Control>(dlg, "cmbBset").Text = "Change";
                 Find<RadioButton>(dlg, "rdoStructure").Checked = true;
                 Find<ComboBox>(dlg, "cmbType").SelectedIndex = 1;
@@ -130,16 +105,12 @@ namespace GTS2D.Tests
                 Find<Button>(dlg, "btnApply").PerformClick();
                 dlg.Close();
             }
-            uint[] sets;
-            db.bndrAdapter.GetBsetKeyList(out sets);
-            var set = new T_BSET_CS();
-            Assert.True(db.bndrAdapter.GetBset(sets.Single(), set));
-            Assert.Equal("Change", set.strName);
+            uint set = OnlyBndrSet(db, "Change");
             uint[] changes;
-            db.bndrAdapter.GetChmtKeyList(sets[0], out changes);
+            db.bndrAdapter.GetChmtKeyList(set, out changes);
             Assert.Equal(2, changes.Length);
             uint[] used; string[] names;
-            db.bndrAdapter.GetUsedSproListInChmt4WT(sets[0], out used, out names);
+            db.bndrAdapter.GetUsedSproListInChmt4WT(set, out used, out names);
             Assert.Equal(new uint[] { 2 }, used);
         }
 
@@ -151,14 +122,11 @@ namespace GTS2D.Tests
             Assert.True(db.attrAdapter.AddSpro(1, new T_SPRO_D_CS { strName = "Drain", nElemType = (uint)D_SPRO_TYPE.BEAM }));
             var nodes = new System.Collections.Generic.List<uint> { db.meshAdapter.AddNode(0, 0, "M1"), db.meshAdapter.AddNode(0, -2, "M1"), db.meshAdapter.AddNode(0, -4, "M1") };
             Assert.True(db.meshAdapter.Add1DElemPile_FromNode(nodes, 1, "Drains"));
-            uint[] elems;
-            db.meshAdapter.GetElemKeyList(out elems);
+            uint[] elems = ElemKeys(db);
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("DRAININGCONDITION");
-                Form dlg = MFormBase.FindFormByName("DRAININGCONDITION");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "DRAININGCONDITION");
                 Find<Control>(dlg, "cmbBndrSet").Text = "Drain";
                 Find<ComboBox>(dlg, "cmbType").SelectedIndex = 1;
                 Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
@@ -166,13 +134,9 @@ namespace GTS2D.Tests
                 Find<Button>(dlg, "btnApply").PerformClick();
                 dlg.Close();
             }
-            uint[] sets;
-            db.bndrAdapter.GetBsetKeyList(out sets);
-            var set = new T_BSET_CS();
-            Assert.True(db.bndrAdapter.GetBset(sets.Single(), set));
-            Assert.Equal("Drain", set.strName);
+            uint set = OnlyBndrSet(db, "Drain");
             int drains = 0, targets = 0;
-            Assert.True(db.bndrAdapter.GetNumByBsetDran(sets[0], ref drains, ref targets));
+            Assert.True(db.bndrAdapter.GetNumByBsetDran(set, ref drains, ref targets));
             Assert.Equal(2, targets);
         }
 
@@ -182,14 +146,11 @@ namespace GTS2D.Tests
             Assert.True(Program.OpenProject("SEEPAGE"));
             DBAdapter db = DBAdapter.GetDocPoint();
             Assert.True(db.meshAdapter.GridMesh(null, null, new System.Collections.Generic.List<double> { 0, 2, 2, 0 }, new System.Collections.Generic.List<double> { 0, 0, 2, 2 }, 0, 1, 1, 0, 0, "Ground", true, false, false));
-            uint[] elems;
-            db.meshAdapter.GetElemKeyList(out elems);
+            uint[] elems = ElemKeys(db);
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("INFINITEBOUNDARY");
-                Form dlg = MFormBase.FindFormByName("INFINITEBOUNDARY");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "INFINITEBOUNDARY");
                 Find<Control>(dlg, "cmbBndrSet").Text = "Far field";
                 Find<ComboBox>(dlg, "cmbType").SelectedIndex = 0;
                 Find<SelectButton>(dlg, "btnSelect").Checked = true;
@@ -197,13 +158,9 @@ namespace GTS2D.Tests
                 Find<Button>(dlg, "btnOK").PerformClick();
                 Assert.True(dlg.IsDisposed);
             }
-            uint[] sets;
-            db.bndrAdapter.GetBsetKeyList(out sets);
-            var set = new T_BSET_CS();
-            Assert.True(db.bndrAdapter.GetBset(sets.Single(), set));
-            Assert.Equal("Far field", set.strName);
+            uint set = OnlyBndrSet(db, "Far field");
             int edges = 0, targets = 0;
-            Assert.True(db.bndrAdapter.GetNumByBsetIfbn(sets[0], ref edges, ref targets));
+            Assert.True(db.bndrAdapter.GetNumByBsetIfbn(set, ref edges, ref targets));
             Assert.Equal(2, edges);
             Assert.Equal(2, targets);
         }

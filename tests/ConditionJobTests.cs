@@ -6,40 +6,12 @@ using GTS2D_adp;
 using MLib;
 using gdbAdapter;
 using Xunit;
+using static GTS2D.Tests.Ui;
 
 namespace GTS2D.Tests
 {
     public class ConditionJobTests
     {
-        private static T Find<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
-        private static T[] All<T>(Control parent) where T : Control
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => (c is T ? new[] { (T)c } : new T[0]).Concat(All<T>(c))).ToArray();
-        }
-
-        private static Button Pressable(Form dlg, string ids)
-        {
-            return All<Button>(dlg).Single(b => b.Text == TM._LS(ids));
-        }
-
-        private static uint LoadSetKey(DBAdapter db, string name)
-        {
-            uint[] sets;
-            db.loadAdapter.GetLsetKeyList(out sets);
-            return (sets ?? new uint[0]).FirstOrDefault(k => { var s = new T_LSET_CS(); return db.loadAdapter.GetLset(k, s) && s.strName == name; });
-        }
-
-        private static uint BndrSetKey(DBAdapter db, string name)
-        {
-            uint[] sets;
-            db.bndrAdapter.GetBsetKeyList(out sets);
-            return (sets ?? new uint[0]).FirstOrDefault(k => { var s = new T_BSET_CS(); return db.bndrAdapter.GetBset(k, s) && s.strName == name; });
-        }
-
         // A square frame of four beams (a pile property of beam type) with nodes at (0,0) (1,0) (1,1) (0,1).
         private static uint[] Frame(DBAdapter db)
         {
@@ -47,30 +19,7 @@ namespace GTS2D.Tests
             uint a = db.meshAdapter.AddNode(0, 0, "M1"), b = db.meshAdapter.AddNode(1, 0, "M1");
             uint c = db.meshAdapter.AddNode(1, 1, "M1"), d = db.meshAdapter.AddNode(0, 1, "M1");
             Assert.True(db.meshAdapter.Add1DElemPile_FromNode(new List<uint> { a, b, c, d, a }, 1, "M1"));
-            uint[] keys;
-            db.meshAdapter.GetElemKeyList(out keys);
-            return keys;
-        }
-
-        /// <summary>Presses a button that must answer with a message box; closes the box; false when none came.</summary>
-        private static bool PressExpectingMessage(Button button)
-        {
-            bool seen = false;
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
-                    if (box == null) return;
-                    timer.Stop();
-                    seen = true;
-                    box.Close();
-                };
-                timer.Start();
-                button.PerformClick();
-                timer.Stop();
-            }
-            return seen;
+            return ElemKeys(db);
         }
 
         [Fact]
@@ -82,21 +31,16 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("PRESTRESSLOAD");
-                Form dlg = MFormBase.FindFormByName("PRESTRESSLOAD");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "PRESTRESSLOAD");
                 All<ComboBox>(dlg).Single().Text = "Anchors";
                 UnitText[] values = All<UnitText>(dlg);
                 values[0].Text = "100";
                 values[1].Text = "0.5";
                 All<SelectButton>(dlg).Single().Checked = true;
                 main.CommandLine.Execute(elems[0] + " " + elems[1]);
-                Pressable(dlg, "IDS_OK").PerformClick();
-                Assert.False(dlg.Visible);
-                dlg.Close();
+                Accept(ButtonByText(dlg, "IDS_OK"));
             }
-            uint set = LoadSetKey(db, "Anchors");
-            Assert.NotEqual(0u, set);
+            uint set = Stored(LoadSetKey(db, "Anchors"));
             int n = 0;
             Assert.True(db.loadAdapter.GetNumByLsetLins(set, ref n));
             Assert.Equal(2, n);
@@ -110,19 +54,14 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("TEMPERATUREGRADIENT");
-                Form dlg = MFormBase.FindFormByName("TEMPERATUREGRADIENT");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "TEMPERATUREGRADIENT");
                 Find<Control>(dlg, "cmbLoadSet").Text = "Sun";
                 Find<Control>(dlg, "txtT2zT1z").Text = "15";
                 Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
                 main.CommandLine.Execute("3 4");
-                Find<Button>(dlg, "btnOK").PerformClick();
-                Assert.False(dlg.Visible);
-                dlg.Close();
+                Accept(Find<Button>(dlg, "btnOK"));
             }
-            uint set = LoadSetKey(db, "Sun");
-            Assert.NotEqual(0u, set);
+            uint set = Stored(LoadSetKey(db, "Sun"));
             int loads = 0, targets = 0;
             Assert.True(db.loadAdapter.GetNumByLsetTpgr(set, ref loads, ref targets));
             Assert.Equal(2, targets);
@@ -136,18 +75,13 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("STATICSEISMICLOAD");
-                Form dlg = MFormBase.FindFormByName("STATICSEISMICLOAD");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "STATICSEISMICLOAD");
                 Find<Control>(dlg, "cmbLoadSet").Text = "Quake";
                 Find<Control>(dlg, "txtX").Text = "0.15";
                 Find<Control>(dlg, "txtZ").Text = "0.05";
-                Find<Button>(dlg, "btnOK").PerformClick();
-                Assert.False(dlg.Visible);
-                dlg.Close();
+                Accept(Find<Button>(dlg, "btnOK"));
             }
-            uint set = LoadSetKey(db, "Quake");
-            Assert.NotEqual(0u, set);
+            uint set = Stored(LoadSetKey(db, "Quake"));
             var keys = new List<uint>();
             db.loadAdapter.GetKeyByLsetSeis(set, keys);
             var seis = new T_SEIS_CS();
@@ -165,17 +99,12 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("AUTOSUPPORT");
-                Form dlg = MFormBase.FindFormByName("AUTOSUPPORT");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "AUTOSUPPORT");
                 Find<Control>(dlg, "cmbBndrSet").Text = "Fixity";
                 Assert.True(Find<CheckBox>(dlg, "chkConsider").Checked);
-                Find<Button>(dlg, "btnOK").PerformClick();
-                Assert.False(dlg.Visible);
-                dlg.Close();
+                Accept(Find<Button>(dlg, "btnOK"));
             }
-            uint set = BndrSetKey(db, "Fixity");
-            Assert.NotEqual(0u, set);
+            uint set = Stored(BndrSetKey(db, "Fixity"));
             int supports = 0, nodes = 0;
             Assert.True(db.bndrAdapter.GetNumByBsetSppt(set, ref supports, ref nodes));
             Assert.Equal(4, nodes);
@@ -190,19 +119,14 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("REPEATBOUNDARY");
-                Form dlg = MFormBase.FindFormByName("REPEATBOUNDARY");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "REPEATBOUNDARY");
                 Find<Control>(dlg, "cmbBndrSet").Text = "Periodic";
                 Find<CheckBox>(dlg, "chkAllMeshSet").Checked = true;
                 Find<CheckBox>(dlg, "chkCheckFreeGround").Checked = true;
                 Find<Control>(dlg, "unitTxtDia").Text = "20";
-                Find<Button>(dlg, "btnOK").PerformClick();
-                Assert.False(dlg.Visible);
-                dlg.Close();
+                Accept(Find<Button>(dlg, "btnOK"));
             }
-            uint set = BndrSetKey(db, "Periodic");
-            Assert.NotEqual(0u, set);
+            uint set = Stored(BndrSetKey(db, "Periodic"));
             int pairs = 0;
             Assert.True(db.bndrAdapter.GetNumByBsetRpbd(set, ref pairs));
             Assert.Equal(2, pairs);
@@ -235,9 +159,7 @@ namespace GTS2D.Tests
                 Assert.Equal("Periodic", Find<Control>(dlg, "cmbBndrSet").Text);
                 Assert.Equal(50, Find<UnitText>(dlg, "unitTxtDia").GetValue(), 6);
                 Find<Control>(dlg, "unitTxtDia").Text = "30";
-                Find<Button>(dlg, "btnOK").PerformClick();
-                Assert.False(dlg.Visible);
-                dlg.Close();
+                Accept(Find<Button>(dlg, "btnOK"));
             }
             bool free = false;
             double width = 0;
@@ -254,18 +176,13 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("REVIEWBOUNDARY");
-                Form dlg = MFormBase.FindFormByName("REVIEWBOUNDARY");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "REVIEWBOUNDARY");
                 Find<Control>(dlg, "cmbBndrSet").Text = "Seepage face";
                 Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
                 main.CommandLine.Execute("2 5");
-                Find<Button>(dlg, "btnOK").PerformClick();
-                Assert.False(dlg.Visible);
-                dlg.Close();
+                Accept(Find<Button>(dlg, "btnOK"));
             }
-            uint set = BndrSetKey(db, "Seepage face");
-            Assert.NotEqual(0u, set);
+            uint set = Stored(BndrSetKey(db, "Seepage face"));
             int n = 0, targets = 0;
             Assert.True(db.bndrAdapter.GetNumByBsetRebn(set, ref n, ref targets));
             Assert.Equal(2, targets);
@@ -279,18 +196,13 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("WATERBOUNDARY");
-                Form dlg = MFormBase.FindFormByName("WATERBOUNDARY");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "WATERBOUNDARY");
                 Find<Control>(dlg, "cmbBndrSet").Text = "Reservoir";
                 Find<SelectButton>(dlg, "btnSelectCurvs").Checked = true;
                 main.CommandLine.Execute("4 7");
-                Find<Button>(dlg, "btnOK").PerformClick();
-                Assert.False(dlg.Visible);
-                dlg.Close();
+                Accept(Find<Button>(dlg, "btnOK"));
             }
-            uint set = BndrSetKey(db, "Reservoir");
-            Assert.NotEqual(0u, set);
+            uint set = Stored(BndrSetKey(db, "Reservoir"));
             int n = 0;
             Assert.True(db.bndrAdapter.GetNumByBsetWbnd(set, ref n));
             Assert.Equal(1, n);
@@ -304,11 +216,10 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("WATERLEVEL");
-                var dlg = Assert.IsType<WaterLevelLiqca>(MFormBase.FindFormByName("WATERLEVEL"));
+                var dlg = Open<WaterLevelLiqca>(main, "WATERLEVEL");
                 All<SelectButton>(dlg).Single().Checked = true;
                 main.CommandLine.Execute("3 4");
-                Pressable(dlg, "IDS_ADD").PerformClick();
+                ButtonByText(dlg, "IDS_ADD").PerformClick();
                 Assert.Equal(1, All<ListView>(dlg).Single().Items.Count);
                 dlg.Close();
             }
@@ -329,14 +240,13 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("WATERLEVEL");
-                var dlg = Assert.IsType<WaterLevelFdnForm>(MFormBase.FindFormByName("WATERLEVEL"));
+                var dlg = Open<WaterLevelFdnForm>(main, "WATERLEVEL");
                 ListView list = All<ListView>(dlg).Single();
                 Assert.Equal("1, 2", list.Items.Cast<ListViewItem>().Single().SubItems[1].Text);
                 list.Items[0].Selected = true;
                 All<SelectButton>(dlg).Single().Checked = true;
                 main.CommandLine.Execute("6");
-                Pressable(dlg, "IDS_MODIFY").PerformClick();
+                ButtonByText(dlg, "IDS_MODIFY").PerformClick();
                 Assert.Equal("6", list.Items.Cast<ListViewItem>().Single().SubItems[1].Text);
                 dlg.Close();
             }
@@ -353,18 +263,13 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("LIMITCIRCULARSURFACE");
-                Form dlg = MFormBase.FindFormByName("LIMITCIRCULARSURFACE");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "LIMITCIRCULARSURFACE");
                 Find<Control>(dlg, "cmbBndrSet").Text = "Limit";
                 Find<Control>(dlg, "txtX1").Text = "5";
                 Find<Control>(dlg, "txtX2").Text = "25";
-                Find<Button>(dlg, "btnOK").PerformClick();
-                Assert.False(dlg.Visible);
-                dlg.Close();
+                Accept(Find<Button>(dlg, "btnOK"));
             }
-            uint set = BndrSetKey(db, "Limit");
-            Assert.NotEqual(0u, set);
+            uint set = Stored(BndrSetKey(db, "Limit"));
             var keys = new List<uint>();
             db.bndrAdapter.GetKeyByBsetLccs(set, keys);
             var limit = new T_LCCS_CS();
@@ -382,20 +287,16 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("SURFACEFLUX");
-                var dlg = Assert.IsType<FLIPSurfcaeFlux>(MFormBase.FindFormByName("SURFACEFLUX"));
+                var dlg = Open<FLIPSurfcaeFlux>(main, "SURFACEFLUX");
                 Find<Control>(dlg, "cmbLoadSet").Text = "Rain";
                 Find<RadioButton>(dlg, "rdoUniform").Checked = true;
                 Find<Control>(dlg, "txtP1").Text = "0.01";
                 dlg.Controls.Find("groupSelectObject", true).OfType<GroupSelectObject>().Single().SelectedIndex = 1;
                 Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
                 main.CommandLine.Execute("8 9");
-                Find<Button>(dlg, "btnOK").PerformClick();
-                Assert.False(dlg.Visible);
-                dlg.Close();
+                Accept(Find<Button>(dlg, "btnOK"));
             }
-            uint set = LoadSetKey(db, "Rain");
-            Assert.NotEqual(0u, set);
+            uint set = Stored(LoadSetKey(db, "Rain"));
             int n = 0, targets = 0;
             Assert.True(db.loadAdapter.GetNumByLsetFSffl(set, ref n, ref targets));
             Assert.Equal(2, targets);
@@ -410,18 +311,13 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("NONCONSOLIDATIONELEMENT");
-                Form dlg = MFormBase.FindFormByName("NONCONSOLIDATIONELEMENT");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "NONCONSOLIDATIONELEMENT");
                 Find<Control>(dlg, "cmbBndrSet").Text = "Sand";
                 Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
                 main.CommandLine.Execute(elems[0] + " " + elems[1] + " " + elems[2]);
-                Find<Button>(dlg, "btnOK").PerformClick();
-                Assert.False(dlg.Visible);
-                dlg.Close();
+                Accept(Find<Button>(dlg, "btnOK"));
             }
-            uint set = BndrSetKey(db, "Sand");
-            Assert.NotEqual(0u, set);
+            uint set = Stored(BndrSetKey(db, "Sand"));
             int n = 0, targets = 0;
             Assert.True(db.bndrAdapter.GetNumByBsetNcne(set, ref n, ref targets));
             Assert.Equal(3, targets);
@@ -436,19 +332,14 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("CHANGEDRAINPROPERTY1D");
-                Form dlg = MFormBase.FindFormByName("CHANGEDRAINPROPERTY1D");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "CHANGEDRAINPROPERTY1D");
                 Find<Control>(dlg, "cmbBndrSet").Text = "Drains";
                 Assert.Equal(4u, (uint)Find<ComboAttr>(dlg, "cmbAttr").GetCurSelKey());
                 Find<SelectButton>(dlg, "btnSelectSurface").Checked = true;
                 main.CommandLine.Execute("2 3");
-                Find<Button>(dlg, "btnOK").PerformClick();
-                Assert.False(dlg.Visible);
-                dlg.Close();
+                Accept(Find<Button>(dlg, "btnOK"));
             }
-            uint set = BndrSetKey(db, "Drains");
-            Assert.NotEqual(0u, set);
+            uint set = Stored(BndrSetKey(db, "Drains"));
             uint[] keys;
             db.bndrAdapter.GetChdpKeyList(set, out keys);
             Assert.Equal(2, keys.Length);
@@ -466,19 +357,14 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("BEAMENDRELEASE");
-                Form dlg = MFormBase.FindFormByName("BEAMENDRELEASE");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "BEAMENDRELEASE");
                 Find<Control>(dlg, "cmbBndrSet").Text = "Hinges";
                 Find<RadioButton>(dlg, "radioPF").Checked = true;
                 Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
                 main.CommandLine.Execute(elems[1].ToString());
-                Find<Button>(dlg, "btnOK").PerformClick();
-                Assert.False(dlg.Visible);
-                dlg.Close();
+                Accept(Find<Button>(dlg, "btnOK"));
             }
-            uint set = BndrSetKey(db, "Hinges");
-            Assert.NotEqual(0u, set);
+            uint set = Stored(BndrSetKey(db, "Hinges"));
             int n = 0;
             Assert.True(db.bndrAdapter.GetNumByBsetBeun(set, ref n));
             Assert.Equal(1, n);
@@ -495,15 +381,13 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("DEFINESTRENGTHZONE");
-                Form dlg = MFormBase.FindFormByName("DEFINESTRENGTHZONE");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "DEFINESTRENGTHZONE");
                 All<TextBox>(dlg).First(t => !(t is UnitText)).Text = "Berm";
                 UnitText[] xs = All<UnitText>(dlg);
                 xs[0].Text = "2";
                 xs[1].Text = "12";
                 All<CheckedListBox>(dlg).Single().SetItemChecked(0, true);
-                Pressable(dlg, "IDS_ADD").PerformClick();
+                ButtonByText(dlg, "IDS_ADD").PerformClick();
                 Assert.Equal("Berm", All<ListView>(dlg).Single().Items.Cast<ListViewItem>().Single().Text);
                 dlg.Close();
             }
@@ -526,13 +410,11 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("DEFINECALCULATIONPOSITIONS");
-                Form dlg = MFormBase.FindFormByName("DEFINECALCULATIONPOSITIONS");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "DEFINECALCULATIONPOSITIONS");
                 All<SelectButton>(dlg).Single().Checked = true;
                 main.CommandLine.Execute(node.ToString());
                 Assert.Equal(7.5, All<UnitText>(dlg).Single().GetValue(), 6);
-                Pressable(dlg, "IDS_ADD").PerformClick();
+                ButtonByText(dlg, "IDS_ADD").PerformClick();
                 Assert.Single(All<ListView>(dlg).Single().Items);
                 dlg.Close();
             }
@@ -553,30 +435,17 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("DEFINEDRAINCTC");
-                Form dlg = MFormBase.FindFormByName("DEFINEDRAINCTC");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "DEFINEDRAINCTC");
                 All<ComboBox>(dlg).Single().Text = "Drains";
                 All<UnitText>(dlg)[0].Text = "1";
                 All<SelectButton>(dlg).Single().Checked = true;
                 main.CommandLine.Execute(nodes);
-                Pressable(dlg, "IDS_OK").PerformClick();
-                Assert.False(dlg.Visible);
-                dlg.Close();
+                Accept(ButtonByText(dlg, "IDS_OK"));
             }
-            uint set = BndrSetKey(db, "Drains");
-            Assert.NotEqual(0u, set);
+            uint set = Stored(BndrSetKey(db, "Drains"));
             int n = 0, targets = 0;
             Assert.True(db.bndrAdapter.GetNumByBsetDran(set, ref n, ref targets));
             Assert.Equal(3, targets);
-        }
-
-        private static void TypeCell(MAF.UI.Forms.Grid.MIDASGridPreComponent grid, int row, string column, string text)
-        {
-            Assert.True(grid.CurrentCell.MoveTo(row, grid.GridManager.ColNameToColIndex(column)));
-            grid.CurrentCell.BeginEdit();
-            grid.CurrentCell.Renderer.ControlText = text;
-            Assert.True(grid.CurrentCell.EndEdit());
         }
 
         [Fact]
@@ -607,8 +476,7 @@ namespace GTS2D.Tests
                     TypeCell(combinations, newCombination, loadSet, "ULS");
                 });
             }
-            uint key = LoadSetKey(db, "ULS");
-            Assert.NotEqual(0u, key);
+            uint key = Stored(LoadSetKey(db, "ULS"));
             var comb = new T_LSET_CS();
             Assert.True(db.loadAdapter.GetLset(key, comb));
             Assert.Equal(CombinedLoadSet.D_LSET_CASE_FCLM, comb.nCase);
@@ -625,24 +493,22 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("PRESTRESSLOAD");
-                Form dlg = MFormBase.FindFormByName("PRESTRESSLOAD");
+                Form dlg = Open(main, "PRESTRESSLOAD");
                 All<ComboBox>(dlg).Single().Text = "";
-                Assert.True(PressExpectingMessage(Pressable(dlg, "IDS_APPLY")));
+                Assert.True(PressExpectingMessage(ButtonByText(dlg, "IDS_APPLY")));
                 All<ComboBox>(dlg).Single().Text = "Anchors";
-                Assert.True(PressExpectingMessage(Pressable(dlg, "IDS_APPLY")));
+                Assert.True(PressExpectingMessage(ButtonByText(dlg, "IDS_APPLY")));
                 All<SelectButton>(dlg).Single().Checked = true;
                 main.CommandLine.Execute(elems[0].ToString());
                 All<UnitText>(dlg)[1].Text = "0";
-                Assert.True(PressExpectingMessage(Pressable(dlg, "IDS_APPLY")));
+                Assert.True(PressExpectingMessage(ButtonByText(dlg, "IDS_APPLY")));
                 dlg.Close();
 
-                main.ExecuteCommand("DEFINEDRAINCTC");
-                dlg = MFormBase.FindFormByName("DEFINEDRAINCTC");
+                dlg = Open(main, "DEFINEDRAINCTC");
                 All<SelectButton>(dlg).Single().Checked = true;
                 main.CommandLine.Execute("1 2");
                 All<UnitText>(dlg)[0].Text = "-1";
-                Assert.True(PressExpectingMessage(Pressable(dlg, "IDS_APPLY")));
+                Assert.True(PressExpectingMessage(ButtonByText(dlg, "IDS_APPLY")));
                 dlg.Close();
             }
             uint[] sets;
@@ -661,25 +527,23 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("DEFINESTRENGTHZONE");
-                Form dlg = MFormBase.FindFormByName("DEFINESTRENGTHZONE");
+                Form dlg = Open(main, "DEFINESTRENGTHZONE");
                 TextBox name = All<TextBox>(dlg).First(t => !(t is UnitText));
                 UnitText[] xs = All<UnitText>(dlg);
                 name.Text = "";
-                Assert.True(PressExpectingMessage(Pressable(dlg, "IDS_ADD")));
+                Assert.True(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
                 name.Text = "Core";
                 xs[0].Text = "8";
                 xs[1].Text = "3";
-                Assert.True(PressExpectingMessage(Pressable(dlg, "IDS_ADD")));
+                Assert.True(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
                 name.Text = "Berm";
                 xs[1].Text = "9";
-                Assert.True(PressExpectingMessage(Pressable(dlg, "IDS_ADD")));
+                Assert.True(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
                 dlg.Close();
 
-                main.ExecuteCommand("DEFINECALCULATIONPOSITIONS");
-                dlg = MFormBase.FindFormByName("DEFINECALCULATIONPOSITIONS");
+                dlg = Open(main, "DEFINECALCULATIONPOSITIONS");
                 All<UnitText>(dlg).Single().Text = "4";
-                Assert.True(PressExpectingMessage(Pressable(dlg, "IDS_ADD")));
+                Assert.True(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
                 dlg.Close();
             }
             uint[] keys;
@@ -695,13 +559,11 @@ namespace GTS2D.Tests
             Assert.True(db.attrAdapter.AddSpro(2, new T_SPRO_D_CS { strName = "Strut", nElemType = (uint)D_SPRO_TYPE._TRUS }));
             uint a = db.meshAdapter.AddNode(0, 0, "M1"), b = db.meshAdapter.AddNode(1, 0, "M1");
             Assert.True(db.meshAdapter.Add1DElemPile_FromNode(new List<uint> { a, b }, 2, "M1"));
-            uint[] elems;
-            db.meshAdapter.GetElemKeyList(out elems);
+            uint[] elems = ElemKeys(db);
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("BEAMENDRELEASE");
-                Form dlg = MFormBase.FindFormByName("BEAMENDRELEASE");
+                Form dlg = Open(main, "BEAMENDRELEASE");
                 Find<Control>(dlg, "cmbBndrSet").Text = "Hinges";
                 Assert.True(PressExpectingMessage(Find<Button>(dlg, "btnApply")));
                 Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
@@ -722,16 +584,14 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("AUTOSUPPORT");
-                Form dlg = MFormBase.FindFormByName("AUTOSUPPORT");
+                Form dlg = Open(main, "AUTOSUPPORT");
                 Find<CheckBox>(dlg, "chkConsider").Checked = false;
                 Assert.True(PressExpectingMessage(Find<Button>(dlg, "btnOK")));
                 Find<Control>(dlg, "cmbBndrSet").Text = "";
                 Assert.True(PressExpectingMessage(Find<Button>(dlg, "btnOK")));
                 dlg.Close();
 
-                main.ExecuteCommand("REPEATBOUNDARY");
-                dlg = MFormBase.FindFormByName("REPEATBOUNDARY");
+                dlg = Open(main, "REPEATBOUNDARY");
                 Find<CheckBox>(dlg, "chkAllMeshSet").Checked = false;
                 Assert.True(PressExpectingMessage(Find<Button>(dlg, "btnOK")));
                 dlg.Close();
@@ -757,22 +617,7 @@ namespace GTS2D.Tests
                     Assert.True(combinations.CurrentCell.MoveTo(row, combinations.GridManager.ColNameToColIndex(TM._LS("IDS_LOAD_SET"))));
                     combinations.CurrentCell.BeginEdit();
                     combinations.CurrentCell.Renderer.ControlText = "Empty";
-                    bool seen = false;
-                    using (var timer = new Timer { Interval = 50 })
-                    {
-                        timer.Tick += (s, e) =>
-                        {
-                            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
-                            if (box == null) return;
-                            timer.Stop();
-                            seen = true;
-                            box.Close();
-                        };
-                        timer.Start();
-                        combinations.CurrentCell.EndEdit();
-                        timer.Stop();
-                    }
-                    Assert.True(seen);
+                    Assert.True(ExpectingMessage(() => combinations.CurrentCell.EndEdit()));
                 });
             }
             uint[] sets;

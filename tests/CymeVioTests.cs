@@ -1,25 +1,12 @@
-using System.Linq;
 using System.Windows.Forms;
 using GTS2D_adp;
-using MLib;
 using Xunit;
+using static GTS2D.Tests.Ui;
 
 namespace GTS2D.Tests
 {
     public class CymeVioTests
     {
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
-        private static uint[] NodeKeys(DBAdapter db)
-        {
-            uint[] keys;
-            db.meshAdapter.GetNodeKeyList(out keys);
-            return keys;
-        }
-
         [Fact]
         public void MergeNodeMergesTypedNodesWithinTheTolerance()
         {
@@ -31,9 +18,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("MERGENODE");
-                Form dlg = MFormBase.FindFormByName("MERGENODE");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "MERGENODE");
                 Find<Control>(dlg, "txtTolerance").Text = "0.001";
                 Find<SelectButton>(dlg, "btnSelectNodes").Checked = true;
                 main.CommandLine.Execute(a + " " + b + " " + c);
@@ -51,9 +36,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("CREATENODE");
-                Form dlg = MFormBase.FindFormByName("CREATENODE");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "CREATENODE");
                 // The dialog starts point picking; a point typed on the command line is the pick.
                 main.CommandLine.Execute("3,4");
                 Assert.Equal("3.00000000,4.00000000", Find<Control>(dlg, "txtUserText").Text);

@@ -7,53 +7,12 @@ using GTS2D_tb;
 using MAF.UI.Forms.Grid;
 using MLib;
 using Xunit;
+using static GTS2D.Tests.Ui;
 
 namespace GTS2D.Tests
 {
     public class DynaJobTests
     {
-        private static Button ButtonByText(Form form, string ids)
-        {
-            return form.Controls.OfType<Button>().Single(b => b.Text == TM._LS(ids));
-        }
-
-        private static T[] All<T>(Control parent) where T : Control
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => (c is T ? new[] { (T)c } : new T[0]).Concat(All<T>(c))).ToArray();
-        }
-
-        // The list dialogs name none of their controls: the name is the form's own text box.
-        private static void TypeName(Form dlg, string name) { dlg.Controls.OfType<TextBox>().First().Text = name; }
-
-        private static void TypeCell(MIDASGridPreComponent grid, int row, int col, string text)
-        {
-            Assert.True(grid.CurrentCell.MoveTo(row, col));
-            grid.CurrentCell.BeginEdit();
-            grid.CurrentCell.Renderer.ControlText = text;
-            Assert.True(grid.CurrentCell.EndEdit());
-        }
-
-        /// <summary>Presses a button that must answer with a message box; closes it; false when none came.</summary>
-        private static bool PressExpectingMessage(Button button)
-        {
-            bool seen = false;
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
-                    if (box == null) return;
-                    timer.Stop();
-                    seen = true;
-                    box.Close();
-                };
-                timer.Start();
-                button.PerformClick();
-                timer.Stop();
-            }
-            return seen;
-        }
-
         private static uint AddThfc(DBAdapter db, string name, int analType)
         {
             var f = new T_THFC_CS { strName = name, nAnalType = analType };
@@ -67,22 +26,17 @@ namespace GTS2D.Tests
         [Fact]
         public void TimeHistoryFunctionStoresTypedPoints()
         {
-            Assert.True(Program.OpenProject("DYNAMIC"));
-            DBAdapter db = DBAdapter.GetDocPoint();
-            using (var main = new MainWindow())
+            Run<THFunctionForm>("DYNAMIC", "THFUNCTION", dlg =>
             {
-                main.Show();
-                Driver.WhileOpen<THFunctionForm>(() => main.ExecuteCommand("THFUNCTION"), dlg =>
-                {
-                    TypeName(dlg, "Wave1");
-                    All<KeyComboBox>(dlg)[0].SelectedIndex = 1; // force
-                    var grid = All<MIDASGridPreComponent>(dlg).Single();
-                    int r = grid.GridManager.GetRowHeaderCount();
-                    TypeCell(grid, r, 1, "0"); TypeCell(grid, r, 2, "0.5");
-                    TypeCell(grid, r + 1, 1, "0.2"); TypeCell(grid, r + 1, 2, "-1.5");
-                    Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
-                });
-            }
+                TypeName(dlg, "Wave1");
+                All<KeyComboBox>(dlg)[0].SelectedIndex = 1; // force
+                var grid = All<MIDASGridPreComponent>(dlg).Single();
+                int r = grid.GridManager.GetRowHeaderCount();
+                TypeCell(grid, r, 1, "0"); TypeCell(grid, r, 2, "0.5");
+                TypeCell(grid, r + 1, 1, "0.2"); TypeCell(grid, r + 1, 2, "-1.5");
+                Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
+            });
+            DBAdapter db = DBAdapter.GetDocPoint();
             uint[] keys;
             db.dynaAdapter.GetThfcKeyList(out keys);
             var d = new T_THFC_CS();
@@ -97,22 +51,17 @@ namespace GTS2D.Tests
         [Fact]
         public void TimeHistoryLoadCaseStoresTypedTimes()
         {
-            Assert.True(Program.OpenProject("DYNAMIC"));
-            DBAdapter db = DBAdapter.GetDocPoint();
-            using (var main = new MainWindow())
+            Run<THLoadSetForm>("DYNAMIC", "THLOADSET", dlg =>
             {
-                main.Show();
-                Driver.WhileOpen<THLoadSetForm>(() => main.ExecuteCommand("THLOADSET"), dlg =>
-                {
-                    TypeName(dlg, "EQ");
-                    All<KeyComboBox>(dlg)[0].SelectedKey = (uint)D_ANLD_LC_TYPE.WAVE;
-                    UnitText[] numbers = All<UnitText>(dlg);
-                    numbers[0].Text = "20";
-                    numbers[1].Text = "0.01";
-                    numbers[2].Text = "5";
-                    Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
-                });
-            }
+                TypeName(dlg, "EQ");
+                All<KeyComboBox>(dlg)[0].SelectedKey = (uint)D_ANLD_LC_TYPE.WAVE;
+                UnitText[] numbers = All<UnitText>(dlg);
+                numbers[0].Text = "20";
+                numbers[1].Text = "0.01";
+                numbers[2].Text = "5";
+                Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
+            });
+            DBAdapter db = DBAdapter.GetDocPoint();
             uint[] keys;
             db.dynaAdapter.GetThlcKeyListByAnalType((int)D_ANLD_LC_TYPE.WAVE, out keys);
             var d = new T_THLC_CS();
@@ -165,9 +114,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("NODEOUTSET");
-                Form dlg = MFormBase.FindFormByName("NODEOUTSET");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "NODEOUTSET");
                 try
                 {
                     TypeName(dlg, "Top");

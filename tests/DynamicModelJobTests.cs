@@ -5,81 +5,38 @@ using System.Windows.Forms;
 using gdbAdapter;
 using GTS2D_adp;
 using GTS2D_dyna;
-using MLib;
 using Xunit;
+using static GTS2D.Tests.Ui;
 
 namespace GTS2D.Tests
 {
     public class DynamicModelJobTests
     {
-        private static Button ButtonByText(Form form, string ids)
-        {
-            return form.Controls.OfType<Button>().Single(b => b.Text == TM._LS(ids));
-        }
-
-        private static T[] All<T>(Control parent) where T : Control
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => (c is T ? new[] { (T)c } : new T[0]).Concat(All<T>(c))).ToArray();
-        }
-
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
-        private static void TypeName(Form dlg, string name) { dlg.Controls.OfType<TextBox>().First().Text = name; }
-
-        /// <summary>Presses a button that must answer with a message box; closes it; false when none came.</summary>
-        private static bool PressExpectingMessage(Button button)
-        {
-            bool seen = false;
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
-                    if (box == null) return;
-                    timer.Stop();
-                    seen = true;
-                    box.Close();
-                };
-                timer.Start();
-                button.PerformClick();
-                timer.Stop();
-            }
-            return seen;
-        }
-
         /// <summary>Opens a modeless dialog by its tag, lets act work on it, closes it.</summary>
         private static void Modeless(MainWindow main, string tag, System.Action<Form> act)
         {
-            main.ExecuteCommand(tag);
-            Form dlg = MFormBase.FindFormByName(tag);
-            Assert.NotNull(dlg);
+            Form dlg = Open(main, tag);
             try { act(dlg); }
             finally { dlg.Close(); }
         }
 
-        private static T_ELEM_CS[] Elems(DBAdapter db, int type)
+        // The output dialogs: a name, the typed picks, the two kinds in their combos, Add (no message).
+        private static void AddOutput(string tag, string name, string picks, uint kind, uint part)
         {
-            uint[] keys;
-            db.meshAdapter.GetElemKeyList(out keys);
-            return keys.Select(k => { var e = new T_ELEM_CS(); db.meshAdapter.GetElem(k, e); return e; }).Where(e => e.nType == type).ToArray();
-        }
-
-        private static T_MESH_CS MeshNamed(DBAdapter db, string name)
-        {
-            uint[] keys;
-            db.meshAdapter.GetMeshKeyList(out keys);
-            return keys.Select(k => { var m = new T_MESH_CS(); db.meshAdapter.GetMesh(k, m); return m; }).SingleOrDefault(m => m.strName == name);
-        }
-
-        private static void TypeCell(MAF.UI.Forms.Grid.MIDASGridPreComponent grid, int row, int col, string text)
-        {
-            Assert.True(grid.CurrentCell.MoveTo(row, col));
-            grid.CurrentCell.BeginEdit();
-            grid.CurrentCell.Renderer.ControlText = text;
-            Assert.True(grid.CurrentCell.EndEdit());
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Modeless(main, tag, dlg =>
+                {
+                    TypeName(dlg, name);
+                    All<SelectButton>(dlg).Single().Checked = true;
+                    main.CommandLine.Execute(picks);
+                    KeyComboBox[] combos = All<KeyComboBox>(dlg);
+                    combos[0].SelectedKey = kind;
+                    combos[1].SelectedKey = part;
+                    Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
+                });
+            }
         }
 
         private static T_THFC_CS Pulse()
@@ -238,20 +195,7 @@ namespace GTS2D.Tests
             DBAdapter db = DBAdapter.GetDocPoint();
             db.meshAdapter.AddNode(0, 0, "M1");
             uint top = db.meshAdapter.AddNode(0, 5, "M1");
-            using (var main = new MainWindow())
-            {
-                main.Show();
-                Modeless(main, "THRESULTFUNCTION", dlg =>
-                {
-                    TypeName(dlg, "TopAcc");
-                    All<SelectButton>(dlg).Single().Checked = true;
-                    main.CommandLine.Execute(top.ToString());
-                    KeyComboBox[] combos = All<KeyComboBox>(dlg);
-                    combos[0].SelectedKey = (uint)D_NOUT_TYPE._ACCL;
-                    combos[1].SelectedKey = (uint)D_NOUT_CMP._Z;
-                    Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
-                });
-            }
+            AddOutput("THRESULTFUNCTION", "TopAcc", top.ToString(), (uint)D_NOUT_TYPE._ACCL, (uint)D_NOUT_CMP._Z);
             uint[] keys;
             db.dynaAdapter.GetThrfKeyList(out keys);
             var d = new T_THRF_CS();
@@ -271,22 +215,8 @@ namespace GTS2D.Tests
             uint b = db.meshAdapter.AddNode(1, 0, "M1");
             uint c = db.meshAdapter.AddNode(2, 0, "M1");
             Assert.True(db.meshAdapter.Add1DElemPile_FromNode(new List<uint> { a, b, c }, 0, "Pile"));
-            uint[] elems;
-            db.meshAdapter.GetElemKeyList(out elems);
-            using (var main = new MainWindow())
-            {
-                main.Show();
-                Modeless(main, "ELEMENTOUTSET", dlg =>
-                {
-                    TypeName(dlg, "PileForces");
-                    All<SelectButton>(dlg).Single().Checked = true;
-                    main.CommandLine.Execute(string.Join(" ", elems));
-                    KeyComboBox[] combos = All<KeyComboBox>(dlg);
-                    combos[0].SelectedKey = (uint)D_EOUT_ELTYP._BEAM;
-                    combos[1].SelectedKey = (uint)D_EOUT_TYPE._RSLT;
-                    Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
-                });
-            }
+            uint[] elems = ElemKeys(db);
+            AddOutput("ELEMENTOUTSET", "PileForces", string.Join(" ", elems), (uint)D_EOUT_ELTYP._BEAM, (uint)D_EOUT_TYPE._RSLT);
             uint[] keys;
             db.stagAdapter.GetEoutKeyList(out keys);
             var d = new T_EOUT_CS();
@@ -319,13 +249,9 @@ namespace GTS2D.Tests
                     Assert.False(dlg.Visible);
                 });
             }
-            uint[] sets;
-            db.loadAdapter.GetLsetKeyList(out sets);
-            var lset = new T_LSET_CS();
-            Assert.True(db.loadAdapter.GetLset(sets.Single(), lset));
-            Assert.Equal("Masses", lset.strName);
+            uint set = OnlyLoadSet(db, "Masses");
             int loads = 0, nodes = 0, funcs = 0;
-            Assert.True(db.loadAdapter.GetNumByLsetNmas(sets.Single(), ref loads, ref nodes, ref funcs));
+            Assert.True(db.loadAdapter.GetNumByLsetNmas(set, ref loads, ref nodes, ref funcs));
             Assert.Equal(2, nodes);
         }
 
@@ -359,24 +285,19 @@ namespace GTS2D.Tests
         [Fact]
         public void EarthquakeFunctionStoresTheTypedWaveAndScale()
         {
-            Assert.True(Program.OpenProject("SLOPE"));
-            DBAdapter db = DBAdapter.GetDocPoint();
-            using (var main = new MainWindow())
+            Run<CymeVio.EarthQFunctionForm>("SLOPE", "EARTHQUAKEJAPANFUNCTION", dlg =>
             {
-                main.Show();
-                Driver.WhileOpen<CymeVio.EarthQFunctionForm>(() => main.ExecuteCommand("EARTHQUAKEJAPANFUNCTION"), dlg =>
-                {
-                    Find<Control>(dlg, "txtName").Text = "Level2";
-                    Find<RadioButton>(dlg, "rdoScale").Checked = true;
-                    Find<Control>(dlg, "edtScaling").Text = "2";
-                    var grid = Find<MAF.UI.Forms.Grid.MIDASGridPreComponent>(dlg, "edgFuncGrid");
-                    int r = grid.GridManager.GetRowHeaderCount();
-                    TypeCell(grid, r, 1, "0"); TypeCell(grid, r, 2, "0.5");
-                    TypeCell(grid, r + 1, 1, "0.01"); TypeCell(grid, r + 1, 2, "-1.5");
-                    Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnAdd")));
-                    Assert.Equal(new[] { "Level2" }, Find<ListView>(dlg, "lstFunction").Items.Cast<ListViewItem>().Select(i => i.Text));
-                });
-            }
+                Find<Control>(dlg, "txtName").Text = "Level2";
+                Find<RadioButton>(dlg, "rdoScale").Checked = true;
+                Find<Control>(dlg, "edtScaling").Text = "2";
+                var grid = Find<MAF.UI.Forms.Grid.MIDASGridPreComponent>(dlg, "edgFuncGrid");
+                int r = grid.GridManager.GetRowHeaderCount();
+                TypeCell(grid, r, 1, "0"); TypeCell(grid, r, 2, "0.5");
+                TypeCell(grid, r + 1, 1, "0.01"); TypeCell(grid, r + 1, 2, "-1.5");
+                Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnAdd")));
+                Assert.Equal(new[] { "Level2" }, Find<ListView>(dlg, "lstFunction").Items.Cast<ListViewItem>().Select(i => i.Text));
+            });
+            DBAdapter db = DBAdapter.GetDocPoint();
             uint[] keys;
             db.bndrAdapter.GetEarthQKeyList(out keys);
             var d = new T_EARTHQ_CS();

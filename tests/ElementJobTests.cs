@@ -2,18 +2,13 @@ using System.Linq;
 using System.Windows.Forms;
 using GTS2D_adp;
 using gdbAdapter;
-using MLib;
 using Xunit;
+using static GTS2D.Tests.Ui;
 
 namespace GTS2D.Tests
 {
     public class ElementJobTests
     {
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
         [Fact]
         public void ModifyNodeMovesTypedNodesByTheTypedOffset()
         {
@@ -25,9 +20,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("MODIFYNODE");
-                Form dlg = MFormBase.FindFormByName("MODIFYNODE");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "MODIFYNODE");
                 Find<RadioButton>(dlg, "rdoMove").Checked = true;
                 Find<SelectButton>(dlg, "btnSelectNodes").Checked = true;
                 main.CommandLine.Execute(a + " " + b);
@@ -53,17 +46,14 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("NODERENUMBERING");
-                Form dlg = MFormBase.FindFormByName("NODERENUMBERING");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "NODERENUMBERING");
                 Find<RadioButton>(dlg, "rdowhich").Checked = true;
                 Find<ComboBox>(dlg, "cmbFirst").SelectedIndex = 0;
                 Find<Control>(dlg, "txtNodes").Text = "10";
                 Find<Button>(dlg, "btnOK").PerformClick();
                 if (!dlg.IsDisposed) dlg.Close();
             }
-            uint[] keys;
-            db.meshAdapter.GetNodeKeyList(out keys);
+            uint[] keys = NodeKeys(db);
             Assert.Equal(new uint[] { 10, 11, 12 }, keys.OrderBy(k => k).ToArray());
             var n = new T_NODE_CS();
             Assert.True(db.meshAdapter.GetNode(10, n)); Assert.Equal(1, n.x, 6);
@@ -82,9 +72,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("PILEELEMENT");
-                Form dlg = MFormBase.FindFormByName("PILEELEMENT");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "PILEELEMENT");
                 Find<RadioButton>(dlg, "rdoFromNode").Checked = true;
                 Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
                 main.CommandLine.Execute(a + " " + b + " " + c);
@@ -93,18 +81,11 @@ namespace GTS2D.Tests
                 Find<Button>(dlg, "btnApply").PerformClick();
                 dlg.Close();
             }
-            uint[] keys;
-            db.meshAdapter.GetElemKeyList(out keys);
+            uint[] keys = ElemKeys(db);
             Assert.Equal(2, keys.Length);
             var pairs = keys.Select(k => { var e = new T_ELEM_CS(); Assert.True(db.meshAdapter.GetElem(k, e)); Assert.Equal(T_ELEM_CS._D_ELEM_TYPE_1D_PILE, e.nType); Assert.Equal(1u, e.SproK); return e.aNodeK.OrderBy(x => x).ToArray(); }).ToList();
             Assert.Contains(pairs, p => p.SequenceEqual(new[] { a, b }.OrderBy(x => x)));
             Assert.Contains(pairs, p => p.SequenceEqual(new[] { b, c }.OrderBy(x => x)));
-        }
-            private static T_ELEM_CS[] Elems(DBAdapter db)
-        {
-            uint[] keys;
-            db.meshAdapter.GetElemKeyList(out keys);
-            return keys.Select(k => { var e = new T_ELEM_CS(); Assert.True(db.meshAdapter.GetElem(k, e)); return e; }).ToArray();
         }
 
         [Fact]
@@ -119,9 +100,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("SPRINGELEMENT");
-                Form dlg = MFormBase.FindFormByName("SPRINGELEMENT");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "SPRINGELEMENT");
                 Find<SelectButton>(dlg, "btnSelectNodes").Checked = true;
                 main.CommandLine.Execute(a + " " + b);
                 Find<Control>(dlg, "edtAttr").Text = "2";
@@ -145,9 +124,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("LINKELEMENT");
-                Form dlg = MFormBase.FindFormByName("LINKELEMENT");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "LINKELEMENT");
                 Assert.True(Find<RadioButton>(dlg, "rdoRigidLink").Checked);
                 Find<SelectButton>(dlg, "btnSelectNode1").Checked = true;
                 main.CommandLine.Execute(a.ToString());
@@ -169,9 +146,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("EDGESEED");
-                Form dlg = MFormBase.FindFormByName("EDGESEED");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "EDGESEED");
                 Find<ComboBox>(dlg, "cmbSeedingMethod").SelectedIndex = 1;
                 Find<Control>(dlg, "txtInterval").Text = "4";
                 Find<Control>(dlg, "txtName").Text = "Seed A";

@@ -9,71 +9,12 @@ using MAF.UI.Forms.Grid;
 using MLib;
 using Syncfusion.Windows.Forms.Tools;
 using Xunit;
+using static GTS2D.Tests.Ui;
 
 namespace GTS2D.Tests
 {
     public class FlipSoilJobTests
     {
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
-        private static T[] All<T>(Control parent) where T : Control
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => (c is T ? new[] { (T)c } : new T[0]).Concat(All<T>(c))).ToArray();
-        }
-
-        private static Button ButtonByText(Form form, string ids)
-        {
-            return All<Button>(form).Single(b => b.Text == TM._LS(ids));
-        }
-
-        /// <summary>Presses a button that must answer with a message box; closes it; false when none came.</summary>
-        private static bool PressExpectingMessage(Button button)
-        {
-            bool seen = false;
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
-                    if (box == null) return;
-                    timer.Stop();
-                    seen = true;
-                    box.Close();
-                };
-                timer.Start();
-                button.PerformClick();
-                timer.Stop();
-            }
-            return seen;
-        }
-
-        private static void TypeCell(MIDASGridPreComponent grid, int row, int col, string text)
-        {
-            Assert.True(grid.CurrentCell.MoveTo(row, col));
-            grid.CurrentCell.BeginEdit();
-            grid.CurrentCell.Renderer.ControlText = text;
-            Assert.True(grid.CurrentCell.EndEdit());
-        }
-
-        private static uint SetKey(DBAdapter db, string name, bool load)
-        {
-            uint[] keys;
-            if (load) db.loadAdapter.GetLsetKeyList(out keys); else db.bndrAdapter.GetBsetKeyList(out keys);
-            var l = new T_LSET_CS();
-            var b = new T_BSET_CS();
-            return keys.FirstOrDefault(k => load ? db.loadAdapter.GetLset(k, l) && l.strName == name : db.bndrAdapter.GetBset(k, b) && b.strName == name);
-        }
-
-        private static T_ELEM_CS[] Elems(DBAdapter db, int type)
-        {
-            uint[] keys;
-            db.meshAdapter.GetElemKeyList(out keys);
-            return keys.Select(k => { var e = new T_ELEM_CS(); Assert.True(db.meshAdapter.GetElem(k, e)); return e; }).Where(e => e.nType == type).ToArray();
-        }
-
         // A 2 x 2 grid of unit quads over (0,0)-(2,2) in the named mesh set.
         private static uint Ground(DBAdapter db, string name)
         {
@@ -94,14 +35,6 @@ namespace GTS2D.Tests
             db.stagAdapter.GetAcasKeyList(out keys);
             var a = new T_ACAS_CS();
             return keys.First(k => db.stagAdapter.GetAcas(k, a) && a.strName == name);
-        }
-
-        private static Form Open(MainWindow main, string tag)
-        {
-            main.ExecuteCommand(tag);
-            Form dlg = MFormBase.FindFormByName(tag);
-            Assert.NotNull(dlg);
-            return dlg;
         }
 
         [Fact]
@@ -349,19 +282,14 @@ namespace GTS2D.Tests
         [Fact]
         public void SoilFlukMaterialAddsASoilFlukMaterial()
         {
-            Assert.True(Program.OpenProject("SOILFLUK"));
-            DBAdapter db = DBAdapter.GetDocPoint();
-            using (var main = new MainWindow())
+            Run<SGroundMaterial>("SOILFLUK", "SOLIFLUKMATERIAL", dlg =>
             {
-                main.Show();
-                Driver.WhileOpen<SGroundMaterial>(() => main.ExecuteCommand("SOLIFLUKMATERIAL"), dlg =>
-                {
-                    TextBox[] boxes = All<TextBox>(dlg);
-                    Assert.Equal("1", boxes[0].Text);
-                    boxes[1].Text = "Clay";
-                    Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
-                });
-            }
+                TextBox[] boxes = All<TextBox>(dlg);
+                Assert.Equal("1", boxes[0].Text);
+                boxes[1].Text = "Clay";
+                Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
+            });
+            DBAdapter db = DBAdapter.GetDocPoint();
             var b = new T_GMAT_BASE_CS();
             Assert.True(db.attrAdapter.GetGmatSoliFluk(1, b, new T_GMAT_MODEL_SOLIFLUK_CS()));
             Assert.Equal("Clay", b.strName);
@@ -444,7 +372,7 @@ namespace GTS2D.Tests
                 finally { dlg.Close(); }
             }
             var keys = new List<uint>();
-            db.bndrAdapter.GetKeyByBsetSbnd(SetKey(db, "Sides", false), keys);
+            db.bndrAdapter.GetKeyByBsetSbnd(BndrSetKey(db, "Sides"), keys);
             var d = new T_SBND_CS();
             Assert.True(db.bndrAdapter.GetSbnd(keys.Single(), d));
             Assert.Equal(db.meshAdapter.GetSbdlKByCurvK(7), d.LeftSbdlK);
@@ -455,18 +383,13 @@ namespace GTS2D.Tests
         [Fact]
         public void SoilAnalysisCaseInSoilDesignAddsACaseOfTheChosenMethod()
         {
-            Assert.True(Program.OpenProject("SOILDESIGN"));
-            DBAdapter db = DBAdapter.GetDocPoint();
-            using (var main = new MainWindow())
+            Run<SoliAnalysisCase>("SOILDESIGN", "SOLIANALYSISCASE", dlg =>
             {
-                main.Show();
-                Driver.WhileOpen<SoliAnalysisCase>(() => main.ExecuteCommand("SOLIANALYSISCASE"), dlg =>
-                {
-                    Find<Control>(dlg, "txtName").Text = "Steel";
-                    Find<ComboBox>(dlg, "cmbAnalCase").SelectedIndex = 2;
-                    Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnApply")));
-                });
-            }
+                Find<Control>(dlg, "txtName").Text = "Steel";
+                Find<ComboBox>(dlg, "cmbAnalCase").SelectedIndex = 2;
+                Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnApply")));
+            });
+            DBAdapter db = DBAdapter.GetDocPoint();
             uint key = AcasKey(db, "Steel");
             Assert.Equal(D_ANAL_TYPE._SLFD_STEL, db.stagAdapter.GetAnalType(key));
             var ctl = new T_ACTL_BASE_CS();
@@ -480,7 +403,7 @@ namespace GTS2D.Tests
             Assert.True(Program.OpenProject("SOILFLUK"));
             DBAdapter db = DBAdapter.GetDocPoint();
             Assert.True(db.bndrAdapter.AddSbnd(new T_SBND_CS(), "Slope bound"));
-            uint bset = SetKey(db, "Slope bound", false);
+            uint bset = BndrSetKey(db, "Slope bound");
             using (var main = new MainWindow())
             {
                 main.Show();
@@ -545,7 +468,7 @@ namespace GTS2D.Tests
                 finally { dlg.Close(); }
             }
             var keys = new List<uint>();
-            db.loadAdapter.GetKeyByLsetSlod(SetKey(db, "Compaction", true), keys);
+            db.loadAdapter.GetKeyByLsetSlod(LoadSetKey(db, "Compaction"), keys);
             var d = new T_SLOD_CS();
             Assert.True(db.loadAdapter.GetSlod(keys.Single(), d));
             Assert.Equal(0, d.nType);
@@ -724,8 +647,7 @@ namespace GTS2D.Tests
                     finally { dlg.Close(); }
                 }
             }
-            uint[] keys;
-            db.meshAdapter.GetElemKeyList(out keys);
+            uint[] keys = ElemKeys(db);
             Assert.Equal(before, keys.Length);
         }
 

@@ -2,33 +2,15 @@ using System.Linq;
 using System.Windows.Forms;
 using gdbAdapter;
 using GTS2D_adp;
-using GTS2D_tb;
 using MAF.UI.Forms.Grid;
 using MLib;
 using Xunit;
+using static GTS2D.Tests.Ui;
 
 namespace GTS2D.Tests
 {
     public class FunctionJobTests
     {
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
-        private static T[] All<T>(Control parent) where T : Control
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => (c is T ? new[] { (T)c } : new T[0]).Concat(All<T>(c))).ToArray();
-        }
-
-        private static void TypeCell(MIDASGridComponent grid, int row, int col, string text)
-        {
-            Assert.True(grid.CurrentCell.MoveTo(row, col));
-            grid.CurrentCell.BeginEdit();
-            grid.CurrentCell.Renderer.ControlText = text;
-            Assert.True(grid.CurrentCell.EndEdit());
-        }
-
         // Types (x, y) pairs into the grid's new-record rows below its header.
         private static void TypeRows(MIDASGridPreComponent grid, params double[][] rows)
         {
@@ -36,44 +18,6 @@ namespace GTS2D.Tests
             for (int i = 0; i < rows.Length; i++)
                 for (int c = 0; c < rows[i].Length; c++)
                     TypeCell(grid, r + i, c + 1, rows[i][c].ToString(System.Globalization.CultureInfo.InvariantCulture));
-        }
-
-        private static bool PressExpectingMessage(Button button) { return ExpectingMessage(button.PerformClick); }
-
-        /// <summary>Does what may answer with a message box; closes it; false when none came.</summary>
-        private static bool ExpectingMessage(System.Action act)
-        {
-            Form seen = null;
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    seen = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
-                    if (seen == null) return;
-                    timer.Stop();
-                    seen.Close();
-                };
-                timer.Start();
-                act();
-                timer.Stop();
-            }
-            seen?.Dispose();
-            return seen != null;
-        }
-
-        private static Button ButtonByText(Form form, string ids)
-        {
-            return All<Button>(form).Single(b => b.Text == TM._LS(ids));
-        }
-
-        private static void Run<T>(string module, string tag, System.Action<T> act) where T : Form
-        {
-            Assert.True(Program.OpenProject(module));
-            using (var main = new MainWindow())
-            {
-                main.Show();
-                Driver.WhileOpen<T>(() => main.ExecuteCommand(tag), act);
-            }
         }
 
         // The table dialogs: a name, two typed rows (0, 1) and (2, 3.5), Add.
@@ -196,9 +140,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand(tag);
-                Form dlg = MFormBase.FindFormByName(tag);
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, tag);
                 dlg.Controls.OfType<TextBox>().Single().Text = name;
                 TypeCell(All<CymeVio.RecordFieldGrid>(dlg).Single(), 1, 2, type);
                 Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
@@ -290,9 +232,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("STRAINCOMPFUNCTION");
-                Form dlg = MFormBase.FindFormByName("STRAINCOMPFUNCTION");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "STRAINCOMPFUNCTION");
                 Find<TextBox>(dlg, "txtName").Text = "SC1";
                 TypeRows(Find<MIDASGridPreComponent>(dlg, "StiffGrid"), new[] { 0.0001, 1.0 }, new[] { 0.01, 0.5 });
                 TypeRows(Find<MIDASGridPreComponent>(dlg, "DampGrid"), new[] { 0.0001, 0.02 }, new[] { 0.01, 0.15 });
@@ -314,9 +254,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("AXIALSPRINGFUNCTION");
-                Form dlg = MFormBase.FindFormByName("AXIALSPRINGFUNCTION");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "AXIALSPRINGFUNCTION");
                 Find<TextBox>(dlg, "txtName").Text = "AX1";
                 Find<ComboBox>(dlg, "cmbType").SelectedIndex = 2; // a table of points
                 TypeRows(Find<MIDASGridPreComponent>(dlg, "SpringGrid"), new[] { 0.0, 0.0 }, new[] { 0.01, 150.0 });
@@ -439,8 +377,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("SHEARSPRINGFUNCTION");
-                Form dlg = MFormBase.FindFormByName("SHEARSPRINGFUNCTION");
+                Form dlg = Open(main, "SHEARSPRINGFUNCTION");
                 TextBox name = dlg.Controls.OfType<TextBox>().Single();
                 var fields = All<CymeVio.RecordFieldGrid>(dlg).Single();
                 Button add = ButtonByText(dlg, "IDS_ADD");

@@ -5,91 +5,17 @@ using GTS2D_adp;
 using gdbAdapter;
 using MLib;
 using Xunit;
+using static GTS2D.Tests.Ui;
 
 namespace GTS2D.Tests
 {
     public class JoinTests
     {
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
-        private static T[] All<T>(Control parent) where T : Control
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => (c is T ? new[] { (T)c } : new T[0]).Concat(All<T>(c))).ToArray();
-        }
-
-        private static void TypeCell(MAF.UI.Forms.Grid.MIDASGridComponent grid, int row, int col, string text)
-        {
-            Assert.True(grid.CurrentCell.MoveTo(row, col));
-            grid.CurrentCell.BeginEdit();
-            grid.CurrentCell.Renderer.ControlText = text;
-            Assert.True(grid.CurrentCell.EndEdit());
-        }
-
-        /// <summary>Presses a button that must answer with a message box; closes it; false when none came.</summary>
-        private static bool PressExpectingMessage(Button button)
-        {
-            bool seen = false;
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
-                    if (box == null) return;
-                    timer.Stop();
-                    seen = true;
-                    box.Close();
-                };
-                timer.Start();
-                button.PerformClick();
-                timer.Stop();
-            }
-            return seen;
-        }
-
-        private static Button DatabaseButton(Form groundMaterial)
-        {
-            return All<Button>(groundMaterial).Single(b => b.Text == TM._LS("IDS_CMD_GROUNDMATERIAL_DATABASE"));
-        }
-
-        // Answers the windows act opens (pickers, message boxes) until act returns; a window nobody answers is
-        // closed after 10 s so the test fails instead of hanging.
-        private static void Answering(System.Func<Form, bool> answer, System.Action act)
-        {
-            var done = new System.Collections.Generic.HashSet<Form>();
-            int ticks = 0;
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    if (++ticks > 200) foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close();
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !done.Contains(f)).ToList())
-                        if (answer(f)) done.Add(f);
-                };
-                timer.Start();
-                act();
-                timer.Stop();
-            }
-        }
-
         private static uint[] Piles(DBAdapter db)
         {
             var nodes = new System.Collections.Generic.List<uint> { db.meshAdapter.AddNode(0, 0, "M1"), db.meshAdapter.AddNode(0, -2, "M1"), db.meshAdapter.AddNode(0, -4, "M1") };
             Assert.True(db.meshAdapter.Add1DElemPile_FromNode(nodes, 0, "M1"));
-            uint[] keys;
-            db.meshAdapter.GetElemKeyList(out keys);
-            return keys;
-        }
-
-        // Opens a modeless dialog by its tag and checks which form the module chose.
-        private static Form Open<T>(MainWindow main, string tag) where T : Form
-        {
-            main.ExecuteCommand(tag);
-            Form dlg = MFormBase.FindFormByName(tag);
-            Assert.IsType<T>(dlg);
-            return dlg;
+            return ElemKeys(db);
         }
 
         [Fact]
@@ -110,8 +36,7 @@ namespace GTS2D.Tests
                 Find<Button>(dlg, "btnApply").PerformClick();
                 dlg.Close();
             }
-            uint[] keys;
-            db.meshAdapter.GetElemKeyList(out keys);
+            uint[] keys = ElemKeys(db);
             Assert.Equal(2, keys.Length);
             foreach (uint k in keys)
             {
@@ -136,17 +61,11 @@ namespace GTS2D.Tests
                 Find<Control>(dlg, "txtSigX").Text = "-50";
                 Find<SelectButton>(dlg, "btnSelectElements").Checked = true;
                 main.CommandLine.Execute(string.Join(" ", elems));
-                Find<Button>(dlg, "btnOK").PerformClick();
-                Assert.False(dlg.Visible);
-                dlg.Close();
+                Accept(Find<Button>(dlg, "btnOK"));
             }
-            uint[] sets;
-            db.loadAdapter.GetLsetKeyList(out sets);
-            var set = new T_LSET_CS();
-            Assert.True(db.loadAdapter.GetLset(sets.Single(), set));
-            Assert.Equal("Initial", set.strName);
+            uint set = OnlyLoadSet(db, "Initial");
             int n = 0;
-            Assert.True(db.loadAdapter.GetNumByLsetLins(sets[0], ref n));
+            Assert.True(db.loadAdapter.GetNumByLsetLins(set, ref n));
             Assert.Equal(2, n);
         }
 
@@ -169,13 +88,9 @@ namespace GTS2D.Tests
                 Find<Button>(dlg, "btnApply").PerformClick();
                 dlg.Close();
             }
-            uint[] sets;
-            db.bndrAdapter.GetBsetKeyList(out sets);
-            var set = new T_BSET_CS();
-            Assert.True(db.bndrAdapter.GetBset(sets.Single(), set));
-            Assert.Equal("Viscous", set.strName);
+            uint set = OnlyBndrSet(db, "Viscous");
             int n = 0;
-            Assert.True(db.bndrAdapter.GetNumByBsetVbud(sets[0], ref n));
+            Assert.True(db.bndrAdapter.GetNumByBsetVbud(set, ref n));
             Assert.Equal(2, n);
         }
 
@@ -196,13 +111,9 @@ namespace GTS2D.Tests
                 Find<Button>(dlg, "btnApply").PerformClick();
                 dlg.Close();
             }
-            uint[] sets;
-            db.bndrAdapter.GetBsetKeyList(out sets);
-            var set = new T_BSET_CS();
-            Assert.True(db.bndrAdapter.GetBset(sets.Single(), set));
-            Assert.Equal("Rain", set.strName);
+            uint set = OnlyBndrSet(db, "Rain");
             int n = 0, t = 0;
-            Assert.True(db.bndrAdapter.GetNumByBsetSffl(sets[0], ref n, ref t));
+            Assert.True(db.bndrAdapter.GetNumByBsetSffl(set, ref n, ref t));
             Assert.Equal(2, t);
         }
 
@@ -220,20 +131,14 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                Driver.WhileOpen<CymeVio.ResultFileImportLiqca>(() => main.ExecuteCommand("IMPORTGNP"), dlg => Answering(f =>
-                {
-                    if (f.GetType() == typeof(Form) && f.AcceptButton is Button && ((Button)f.AcceptButton).Enabled) { ((Button)f.AcceptButton).PerformClick(); return true; }
-                    if (f is CymeVio.UnitSystemImport) { Find<Button>(f, "btnApply").PerformClick(); return true; }
-                    if (f.GetType().Name == "MessageBoxForm") { messages++; f.Close(); return true; }
-                    return false;
-                }, () =>
+                Driver.WhileOpen<CymeVio.ResultFileImportLiqca>(() => main.ExecuteCommand("IMPORTGNP"), dlg => messages = CountingMessages(() =>
                 {
                     Find<RadioButton>(dlg, "rdoDynamic").Checked = true;
                     Find<Button>(dlg, "btnAddLiqca").PerformClick();
                     Assert.Equal(dir, Find<ListView>(dlg, "lstResultFile").Items.Cast<ListViewItem>().Single().SubItems[CymeVio.ResultFileImportLiqca.ColID_PathName].Text);
                     Find<Button>(dlg, "btnOK").PerformClick();
                     Assert.Equal(DialogResult.OK, dlg.DialogResult);
-                }));
+                }, AnswerImport));
             }
             Assert.Equal(1, messages); // the notice that the folder has no unit system
             uint[] results;
@@ -264,22 +169,17 @@ namespace GTS2D.Tests
         [Fact]
         public void SoilFlukMaterialInSoilFlukStoresTheLayerAndModulusOfItsPage()
         {
-            Assert.True(Program.OpenProject("SOILFLUK"));
-            DBAdapter db = DBAdapter.GetDocPoint();
-            using (var main = new MainWindow())
+            Run<CymeVio.SGroundMaterial>("SOILFLUK", "SOLIFLUKMATERIAL", dlg =>
             {
-                main.Show();
-                Driver.WhileOpen<CymeVio.SGroundMaterial>(() => main.ExecuteCommand("SOLIFLUKMATERIAL"), dlg =>
-                {
-                    TextBox[] boxes = All<TextBox>(dlg);
-                    boxes[1].Text = "Fill";
-                    Find<ComboBox>(dlg, "cmbLayr").SelectedIndex = 1;
-                    Assert.False(Find<Control>(dlg, "txtTauR").Enabled);
-                    Find<Control>(dlg, "txtE").Text = "5000";
-                    Find<Control>(dlg, "txtWD").Text = "18";
-                    All<Button>(dlg).Single(b => b.Text == TM._LS("IDS_ADD")).PerformClick();
-                });
-            }
+                TextBox[] boxes = All<TextBox>(dlg);
+                boxes[1].Text = "Fill";
+                Find<ComboBox>(dlg, "cmbLayr").SelectedIndex = 1;
+                Assert.False(Find<Control>(dlg, "txtTauR").Enabled);
+                Find<Control>(dlg, "txtE").Text = "5000";
+                Find<Control>(dlg, "txtWD").Text = "18";
+                ButtonByText(dlg, "IDS_ADD").PerformClick();
+            });
+            DBAdapter db = DBAdapter.GetDocPoint();
             var b = new T_GMAT_BASE_CS();
             var d = new T_GMAT_MODEL_SOLIFLUK_CS();
             Assert.True(db.attrAdapter.GetGmatSoliFluk(1, b, d));
@@ -292,19 +192,14 @@ namespace GTS2D.Tests
         [Fact]
         public void PropertyTableInDynamicAddsATypedEquivalentLinearMaterial()
         {
-            Assert.True(Program.OpenProject("DYNAMIC"));
-            DBAdapter db = DBAdapter.GetDocPoint();
-            using (var main = new MainWindow())
+            Run<CymeVio.EqlnPropTable>("DYNAMIC", "PROPERTYTABLE", dlg =>
             {
-                main.Show();
-                Driver.WhileOpen<CymeVio.EqlnPropTable>(() => main.ExecuteCommand("PROPERTYTABLE"), dlg =>
-                {
-                    var grid = Find<MAF.UI.Forms.Grid.MIDASGridPreComponent>(dlg, "EqlnGrid");
-                    int row = grid.GridManager.GetRowCount();
-                    TypeCell(grid, row, 2, "Gravel");
-                    TypeCell(grid, row, 3, "80000");
-                });
-            }
+                var grid = Find<MAF.UI.Forms.Grid.MIDASGridPreComponent>(dlg, "EqlnGrid");
+                int row = grid.GridManager.GetRowCount();
+                TypeCell(grid, row, 2, "Gravel");
+                TypeCell(grid, row, 3, "80000");
+            });
+            DBAdapter db = DBAdapter.GetDocPoint();
             uint[] keys, models;
             db.attrAdapter.GetGmatKeyList(out keys, out models);
             var b = new T_GMAT_BASE_CS();
@@ -326,7 +221,7 @@ namespace GTS2D.Tests
             {
                 main.Show();
                 Driver.WhileOpen<CymeVio.GroundMaterial>(() => main.ExecuteCommand("GROUNDMATERIAL"), dlg =>
-                    Driver.WhileOpen<CymeVio.GroundMaterialDB>(() => DatabaseButton(dlg).PerformClick(), dbDlg =>
+                    Driver.WhileOpen<CymeVio.GroundMaterialDB>(() => ButtonByText(dlg, "IDS_CMD_GROUNDMATERIAL_DATABASE").PerformClick(), dbDlg =>
                     {
                         Assert.Equal("Soils", Find<ComboBox>(dbDlg, "cmbDBList").Text);
                         Assert.Equal(CAttrAdapter.GetGmatType((int)D_GMAT_MODEL._MOHRC), Find<Control>(dbDlg, "cmbModelType").Text);
@@ -359,16 +254,11 @@ namespace GTS2D.Tests
                 main.Show();
                 Open<CymeVio.InitialStress>(main, "INITIALSTRESS").Close();
             }
-            Assert.True(Program.OpenProject("SOILDESIGN"));
-            using (var main = new MainWindow())
+            Run<CymeVio.SGroundMaterial>("SOILDESIGN", "SOLIFLUKMATERIAL", dlg =>
             {
-                main.Show();
-                Driver.WhileOpen<CymeVio.SGroundMaterial>(() => main.ExecuteCommand("SOLIFLUKMATERIAL"), dlg =>
-                {
-                    Assert.Empty(dlg.Controls.Find("cmbLayr", true));
-                    Assert.Single(All<CymeVio.SGMCommonParamGrid>(dlg));
-                });
-            }
+                Assert.Empty(dlg.Controls.Find("cmbLayr", true));
+                Assert.Single(All<CymeVio.SGMCommonParamGrid>(dlg));
+            });
         }
 
         [Fact]
@@ -397,7 +287,7 @@ namespace GTS2D.Tests
             {
                 main.Show();
                 Driver.WhileOpen<CymeVio.GroundMaterial>(() => main.ExecuteCommand("GROUNDMATERIAL"), dlg =>
-                    Driver.WhileOpen<CymeVio.GroundMaterialDB>(() => DatabaseButton(dlg).PerformClick(), dbDlg =>
+                    Driver.WhileOpen<CymeVio.GroundMaterialDB>(() => ButtonByText(dlg, "IDS_CMD_GROUNDMATERIAL_DATABASE").PerformClick(), dbDlg =>
                     {
                         Find<Button>(dbDlg, "btnDeselect").PerformClick();
                         Assert.True(PressExpectingMessage(Find<Button>(dbDlg, "btnAssign")));

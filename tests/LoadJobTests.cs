@@ -3,28 +3,12 @@ using System.Windows.Forms;
 using GTS2D_adp;
 using MLib;
 using Xunit;
+using static GTS2D.Tests.Ui;
 
 namespace GTS2D.Tests
 {
     public class LoadJobTests
     {
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
-        private static uint LoadSetKey(DBAdapter db, string name)
-        {
-            uint[] sets;
-            db.loadAdapter.GetLsetKeyList(out sets);
-            foreach (uint k in sets)
-            {
-                var lset = new gdbAdapter.T_LSET_CS();
-                if (db.loadAdapter.GetLset(k, lset) && lset.strName == name) return k;
-            }
-            return 0;
-        }
-
         [Fact]
         public void NodalTemperaturePutsTheTemperatureOnTypedNodes()
         {
@@ -36,19 +20,14 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("NODALTEMPERATURE");
-                Form dlg = MFormBase.FindFormByName("NODALTEMPERATURE");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "NODALTEMPERATURE");
                 Find<Control>(dlg, "cmbLoadSet").Text = "Heat";
                 Find<Control>(dlg, "txtTemperature").Text = "25";
                 Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
                 main.CommandLine.Execute(a + " " + b);
-                Find<Button>(dlg, "btnOK").PerformClick();
-                Assert.False(dlg.Visible);
-                dlg.Close();
+                Accept(Find<Button>(dlg, "btnOK"));
             }
-            uint set = LoadSetKey(db, "Heat");
-            Assert.NotEqual(0u, set);
+            uint set = Stored(LoadSetKey(db, "Heat"));
             int loads = 0, nodes = 0, funcs = 0;
             Assert.True(db.loadAdapter.GetNumByLsetNdtp(set, ref loads, ref nodes, ref funcs));
             Assert.Equal(2, nodes);
@@ -60,9 +39,7 @@ namespace GTS2D.Tests
             uint b = db.meshAdapter.AddNode(1, 0, "M1");
             uint c = db.meshAdapter.AddNode(2, 0, "M1");
             Assert.True(db.meshAdapter.Add1DElemPile_FromNode(new System.Collections.Generic.List<uint> { a, b, c }, 0, "M1"));
-            uint[] keys;
-            db.meshAdapter.GetElemKeyList(out keys);
-            return keys;
+            return ElemKeys(db);
         }
 
         [Fact]
@@ -74,19 +51,14 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("ELEMENTTEMPERATURE");
-                Form dlg = MFormBase.FindFormByName("ELEMENTTEMPERATURE");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "ELEMENTTEMPERATURE");
                 Find<Control>(dlg, "cmbLoadSet").Text = "Heat";
                 Find<Control>(dlg, "txtTemperature").Text = "30";
                 Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
                 main.CommandLine.Execute(elems[0].ToString());
-                Find<Button>(dlg, "btnOK").PerformClick();
-                Assert.False(dlg.Visible);
-                dlg.Close();
+                Accept(Find<Button>(dlg, "btnOK"));
             }
-            uint set = LoadSetKey(db, "Heat");
-            Assert.NotEqual(0u, set);
+            uint set = Stored(LoadSetKey(db, "Heat"));
             int loads = 0, targets = 0, funcs = 0;
             Assert.True(db.loadAdapter.GetNumByLsetEltp(set, ref loads, ref targets, ref funcs));
             Assert.Equal(1, targets);
@@ -101,19 +73,14 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("INITIALSTRESS");
-                Form dlg = MFormBase.FindFormByName("INITIALSTRESS");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "INITIALSTRESS");
                 Find<Control>(dlg, "cmbLoadSet").Text = "Initial";
                 Find<Control>(dlg, "txtSigX").Text = "-50";
                 Find<SelectButton>(dlg, "btnSelectElements").Checked = true;
                 main.CommandLine.Execute(elems[0] + " " + elems[1]);
-                Find<Button>(dlg, "btnOK").PerformClick();
-                Assert.False(dlg.Visible);
-                dlg.Close();
+                Accept(Find<Button>(dlg, "btnOK"));
             }
-            uint set = LoadSetKey(db, "Initial");
-            Assert.NotEqual(0u, set);
+            uint set = Stored(LoadSetKey(db, "Initial"));
             int n = 0;
             Assert.True(db.loadAdapter.GetNumByLsetInst(set, ref n));
         }
@@ -125,20 +92,15 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("LINELOAD");
-                Form dlg = MFormBase.FindFormByName("LINELOAD");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "LINELOAD");
                 Find<Control>(dlg, "cmbLoadSet").Text = loadSet;
                 Find<ComboBox>(dlg, "cmbType").SelectedIndex = 1;
                 Find<Control>(dlg, "txtW1").Text = "-10";
                 Find<SelectButton>(dlg, "btnSelectCurve").Checked = true;
                 main.CommandLine.Execute("7");
-                Find<Button>(dlg, "btnOK").PerformClick();
-                Assert.False(dlg.Visible);
-                dlg.Close();
+                Accept(Find<Button>(dlg, "btnOK"));
             }
-            uint set = LoadSetKey(db, loadSet);
-            Assert.NotEqual(0u, set);
+            uint set = Stored(LoadSetKey(db, loadSet));
             int n = 0;
             if (module == "SLOPE") db.loadAdapter.GetNumByLsetCvld(set, ref n);
             else db.loadAdapter.GetNumByLsetCsld(set, ref n);
@@ -156,16 +118,6 @@ namespace GTS2D.Tests
         {
             Assert.Equal(1, LineLoads("CONSOLIDATION", "Embankment"));
         }
-            private static T[] All<T>(Control parent) where T : Control
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => (c is T ? new[] { (T)c } : new T[0]).Concat(All<T>(c))).ToArray();
-        }
-
-        private static void PressOk(Form dlg)
-        {
-            All<Button>(dlg).Single(b => b.Text == TM._LS("IDS_OK")).PerformClick();
-        }
-
         [Fact]
         public void PressureLoadPutsTheTypedPressureOnTypedElements()
         {
@@ -175,19 +127,14 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("PRESSURELOAD");
-                Form dlg = MFormBase.FindFormByName("PRESSURELOAD");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "PRESSURELOAD");
                 All<ComboBox>(dlg).Single().Text = "Water";
                 All<UnitText>(dlg)[0].Text = "-20";
                 All<SelectButton>(dlg).Single().Checked = true;
                 main.CommandLine.Execute(elems[0] + " " + elems[1]);
-                PressOk(dlg);
-                Assert.False(dlg.Visible);
-                dlg.Close();
+                Accept(ButtonByText(dlg, "IDS_OK"));
             }
-            uint set = LoadSetKey(db, "Water");
-            Assert.NotEqual(0u, set);
+            uint set = Stored(LoadSetKey(db, "Water"));
             int loads = 0, targets = 0;
             Assert.True(db.loadAdapter.GetNumByLsetFprs(set, ref loads, ref targets));
             Assert.Equal(2, targets);
@@ -203,19 +150,14 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("PRESCRIBEDDISPLACEMENT");
-                Form dlg = MFormBase.FindFormByName("PRESCRIBEDDISPLACEMENT");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "PRESCRIBEDDISPLACEMENT");
                 All<ComboBox>(dlg).Single().Text = "Settlement";
                 All<UnitText>(dlg)[1].Text = "-0.05";
                 All<SelectButton>(dlg).Single().Checked = true;
                 main.CommandLine.Execute(a.ToString());
-                PressOk(dlg);
-                Assert.False(dlg.Visible);
-                dlg.Close();
+                Accept(ButtonByText(dlg, "IDS_OK"));
             }
-            uint set = LoadSetKey(db, "Settlement");
-            Assert.NotEqual(0u, set);
+            uint set = Stored(LoadSetKey(db, "Settlement"));
             int loads = 0, targets = 0;
             Assert.True(db.loadAdapter.GetNumByLsetPdis(set, ref loads, ref targets));
             Assert.Equal(1, targets);
@@ -229,21 +171,16 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("BEAMLOAD");
-                Form dlg = MFormBase.FindFormByName("BEAMLOAD");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "BEAMLOAD");
                 Find<Control>(dlg, "cmbLoadSet").Text = "Rail";
                 Find<ComboBox>(dlg, "cmbSelection").SelectedIndex = 2;
                 Find<Control>(dlg, "txtW1").Text = "-5";
                 Find<Control>(dlg, "txtW2").Text = "-5";
                 Find<SelectButton>(dlg, "btnEl").Checked = true;
                 main.CommandLine.Execute(elems[0] + " " + elems[1]);
-                Find<Button>(dlg, "btnOK").PerformClick();
-                Assert.False(dlg.Visible);
-                dlg.Close();
+                Accept(Find<Button>(dlg, "btnOK"));
             }
-            uint set = LoadSetKey(db, "Rail");
-            Assert.NotEqual(0u, set);
+            uint set = Stored(LoadSetKey(db, "Rail"));
             int n = 0;
             Assert.True(db.loadAdapter.GetNumByLsetLbld(set, ref n));
             Assert.Equal(2, n);
@@ -258,21 +195,16 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("OVERBURDENLOAD");
-                Form dlg = MFormBase.FindFormByName("OVERBURDENLOAD");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "OVERBURDENLOAD");
                 Find<Control>(dlg, "cmbLoadSet").Text = "Fill";
                 Find<Control>(dlg, "txtP1").Text = "15";
                 Find<SelectButton>(dlg, "btnSelectP1").Checked = true;
                 main.CommandLine.Execute("7");
                 Find<SelectButton>(dlg, "btnSelectP2").Checked = true;
                 main.CommandLine.Execute("8");
-                Find<Button>(dlg, "btnOK").PerformClick();
-                Assert.False(dlg.Visible);
-                dlg.Close();
+                Accept(Find<Button>(dlg, "btnOK"));
             }
-            uint set = LoadSetKey(db, "Fill");
-            Assert.NotEqual(0u, set);
+            uint set = Stored(LoadSetKey(db, "Fill"));
             int n = 0;
             Assert.True(db.loadAdapter.GetNumByLsetSold(set, ref n));
             Assert.Equal(1, n);
@@ -286,8 +218,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("NODALTEMPERATURE");
-                Form dlg = MFormBase.FindFormByName("NODALTEMPERATURE");
+                Form dlg = Open(main, "NODALTEMPERATURE");
                 Find<Control>(dlg, "cmbLoadSet").Text = "";
                 Find<Control>(dlg, "txtTemperature").Text = "25";
                 Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;

@@ -8,30 +8,12 @@ using gdbAdapter;
 using GTS2D_adp;
 using MLib;
 using Xunit;
+using static GTS2D.Tests.Ui;
 
 namespace GTS2D.Tests
 {
     public class MeshJobTests
     {
-        private static T Find<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
-        // The code-built dialogs name none of their controls: buttons are found by text, the rest by kind.
-        private static Button ButtonByText(Form form, string ids)
-        {
-            return form.Controls.OfType<Button>().Single(b => b.Text == TM._LS(ids));
-        }
-
-        private static Form Open(MainWindow main, string tag)
-        {
-            main.ExecuteCommand(tag);
-            Form dlg = MFormBase.FindFormByName(tag);
-            Assert.NotNull(dlg);
-            return dlg;
-        }
-
         // Tags no module's allow-list holds are opened through the dispatcher itself.
         private static Form Dispatch(MainWindow main, string tag)
         {
@@ -41,27 +23,6 @@ namespace GTS2D.Tests
             Form dlg = MFormBase.FindFormByName(tag);
             Assert.NotNull(dlg);
             return dlg;
-        }
-
-        /// <summary>Presses a button that must answer with a message box; closes the box; false when none came.</summary>
-        private static bool PressExpectingMessage(Button button)
-        {
-            bool seen = false;
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
-                    if (box == null) return;
-                    timer.Stop();
-                    seen = true;
-                    box.Close();
-                };
-                timer.Start();
-                button.PerformClick();
-                timer.Stop();
-            }
-            return seen;
         }
 
         // Geometry is drawn in the model view, which is not rebuilt: tests put curves in its table.
@@ -82,35 +43,6 @@ namespace GTS2D.Tests
                 0, 1, 1, 1, gmat, set, true, false, false));
         }
 
-        private static T_ELEM_CS[] Elems(DBAdapter db)
-        {
-            uint[] keys;
-            db.meshAdapter.GetElemKeyList(out keys);
-            return (keys ?? new uint[0]).Select(k => { var e = new T_ELEM_CS(); Assert.True(db.meshAdapter.GetElem(k, e)); return e; }).ToArray();
-        }
-
-        private static uint[] ElemKeys(DBAdapter db)
-        {
-            uint[] keys;
-            db.meshAdapter.GetElemKeyList(out keys);
-            return keys ?? new uint[0];
-        }
-
-        private static uint[] NodeKeys(DBAdapter db)
-        {
-            uint[] keys;
-            db.meshAdapter.GetNodeKeyList(out keys);
-            return keys ?? new uint[0];
-        }
-
-        private static T_MESH_CS MeshSet(DBAdapter db, string name)
-        {
-            uint[] keys;
-            db.meshAdapter.GetMeshKeyList(out keys);
-            var m = new T_MESH_CS();
-            return (keys ?? new uint[0]).Any(k => db.meshAdapter.GetMesh(k, m) && m.strName == name) ? m : null;
-        }
-
         private static T_NODE_CS Node(DBAdapter db, uint key)
         {
             var n = new T_NODE_CS();
@@ -128,23 +60,27 @@ namespace GTS2D.Tests
 
         // ---- mesh generation -------------------------------------------------------------------
 
-        [Fact]
-        public void AutoMeshMakesTheTypedMeshSetForTheTypedSurfaces()
+        // Picks the typed surfaces in a mesh dialog, names the mesh set, applies: the set is made.
+        private static void MeshSurfaces(string tag, string surfaces, string set, System.Action<Form> check = null)
         {
             Assert.True(Program.OpenProject("SLOPE"));
             DBAdapter db = DBAdapter.GetDocPoint();
             using (var main = new MainWindow())
             {
                 main.Show();
-                Form dlg = Open(main, "AUTOMESH");
+                Form dlg = Open(main, tag);
+                check?.Invoke(dlg);
                 Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
-                main.CommandLine.Execute("1 2");
-                Find<Control>(dlg, "cmbMeshSet").Text = "Embankment";
+                main.CommandLine.Execute(surfaces);
+                Find<Control>(dlg, "cmbMeshSet").Text = set;
                 Find<Button>(dlg, "btnApply").PerformClick();
                 dlg.Close();
             }
-            Assert.NotNull(MeshSet(db, "Embankment"));
+            Assert.NotNull(MeshNamed(db, set));
         }
+
+        [Fact]
+        public void AutoMeshMakesTheTypedMeshSetForTheTypedSurfaces() { MeshSurfaces("AUTOMESH", "1 2", "Embankment"); }
 
         [Fact]
         public void SmartMeshIsAcceptedAndCloses()
@@ -177,7 +113,7 @@ namespace GTS2D.Tests
                 ButtonByText(dlg, "IDS_APPLY").PerformClick();
                 dlg.Close();
             }
-            Assert.NotNull(MeshSet(db, "Core"));
+            Assert.NotNull(MeshNamed(db, "Core"));
         }
 
         [Fact]
@@ -189,20 +125,7 @@ namespace GTS2D.Tests
         [Fact]
         public void GridMeshOnTypedSurfacesMakesTheTypedMeshSet()
         {
-            Assert.True(Program.OpenProject("SLOPE"));
-            DBAdapter db = DBAdapter.GetDocPoint();
-            using (var main = new MainWindow())
-            {
-                main.Show();
-                Form dlg = Open(main, "GRIDMESH");
-                Assert.True(Find<RadioButton>(dlg, "rdoSurface").Checked);
-                Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
-                main.CommandLine.Execute("1");
-                Find<Control>(dlg, "cmbMeshSet").Text = "Grid";
-                Find<Button>(dlg, "btnApply").PerformClick();
-                dlg.Close();
-            }
-            Assert.NotNull(MeshSet(db, "Grid"));
+            MeshSurfaces("GRIDMESH", "1", "Grid", dlg => Assert.True(Find<RadioButton>(dlg, "rdoSurface").Checked));
         }
 
         [Fact]
@@ -226,7 +149,7 @@ namespace GTS2D.Tests
                 Find<Button>(dlg, "btnApply").PerformClick();
                 dlg.Close();
             }
-            T_MESH_CS set = MeshSet(db, "Base");
+            T_MESH_CS set = MeshNamed(db, "Base");
             Assert.NotNull(set);
             var e = new T_ELEM_CS();
             Assert.True(db.meshAdapter.GetElem(set.aElemK.Single(), e));
@@ -324,8 +247,8 @@ namespace GTS2D.Tests
                 ButtonByText(dlg, "IDS_APPLY").PerformClick();
                 dlg.Close();
             }
-            Assert.Equal(2, MeshSet(db, "M-Clay").aElemK.Count);
-            Assert.Single(MeshSet(db, "M-Sand").aElemK);
+            Assert.Equal(2, MeshNamed(db, "M-Clay").aElemK.Count);
+            Assert.Single(MeshNamed(db, "M-Sand").aElemK);
         }
 
         [Fact]
@@ -463,7 +386,7 @@ namespace GTS2D.Tests
             var e = new T_ELEM_CS();
             Assert.True(db.meshAdapter.GetElem(right, e));
             Assert.Empty(e.aNodeK.Intersect(middle));
-            T_MESH_CS links = MeshSet(db, "Links");
+            T_MESH_CS links = MeshNamed(db, "Links");
             Assert.Equal(2, links.aElemK.Count);
             Assert.All(links.aElemK, k => { var l = new T_ELEM_CS(); db.meshAdapter.GetElem(k, l); Assert.Equal(T_ELEM_CS._D_ELEM_TYPE_1D_RLINK, l.nType); Assert.Contains(l.aNodeK[0], middle); });
         }
@@ -610,7 +533,7 @@ namespace GTS2D.Tests
             Assert.Equal(2, elems.Length);
             Assert.All(elems, e => Assert.Equal(T_ELEM_CS._D_ELEM_TYPE_2D_INTERFACE, e.nType));
             Assert.Equal(new[] { new[] { a, b }, new[] { b, c } }.Select(p => string.Join(",", p)), elems.Select(e => string.Join(",", e.aNodeK)).OrderBy(s => s));
-            Assert.Equal(2, MeshSet(db, "Wall").aElemK.Count);
+            Assert.Equal(2, MeshNamed(db, "Wall").aElemK.Count);
         }
 
         [Fact]
@@ -644,7 +567,7 @@ namespace GTS2D.Tests
             T_ELEM_CS[] springs = Elems(db).Where(e => e.nType == T_ELEM_CS._D_ELEM_TYPE_0D_SPRING).ToArray();
             Assert.Equal(2, springs.Length);
             Assert.All(springs, s => Assert.Equal(0.0, Node(db, s.aNodeK.Single()).z));
-            Assert.Equal(2, MeshSet(db, "Springs").aElemK.Count);
+            Assert.Equal(2, MeshNamed(db, "Springs").aElemK.Count);
         }
 
         // ---- rules the jobs rest on ------------------------------------------------------------
@@ -775,7 +698,7 @@ namespace GTS2D.Tests
                 Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_APPLY")));
                 dlg.Close();
             }
-            Assert.Single(MeshSet(db, "Clay-2").aElemK);
+            Assert.Single(MeshNamed(db, "Clay-2").aElemK);
         }
 
         [Fact]
@@ -832,7 +755,7 @@ namespace GTS2D.Tests
             foreach (string set in new[] { "Between sets", "Around element" })
             {
                 var e = new T_ELEM_CS();
-                Assert.True(db.meshAdapter.GetElem(MeshSet(db, set).aElemK.Single(), e));
+                Assert.True(db.meshAdapter.GetElem(MeshNamed(db, set).aElemK.Single(), e));
                 Assert.Equal(T_ELEM_CS._D_ELEM_TYPE_2D_INTERFACE, e.nType);
                 Assert.All(e.aNodeK, n => Assert.Equal(1.0, Node(db, n).x));
             }
@@ -863,7 +786,7 @@ namespace GTS2D.Tests
                 dlg.Close();
             }
             var link = new T_ELEM_CS();
-            Assert.True(db.meshAdapter.GetElem(MeshSet(db, "Ties").aElemK.Single(), link));
+            Assert.True(db.meshAdapter.GetElem(MeshNamed(db, "Ties").aElemK.Single(), link));
             Assert.Equal(T_ELEM_CS._D_ELEM_TYPE_1D_RLINK, link.nType);
             Assert.Equal(new[] { a, b }, link.aNodeK);
         }

@@ -3,19 +3,14 @@ using System.Windows.Forms;
 using CymeVio;
 using GTS2D_adp;
 using MAF.UI.Forms.Grid;
-using MLib;
 using gdbAdapter;
 using Xunit;
+using static GTS2D.Tests.Ui;
 
 namespace GTS2D.Tests
 {
     public class ModellingJobTests
     {
-        private static T Find<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
         // Types a value into the append row of a record grid, as a user clicks the last row and types.
         private static void TypeNewRecord(MIDASGridPreComponent grid, string column, string text)
         {
@@ -36,14 +31,9 @@ namespace GTS2D.Tests
         [Fact]
         public void LoadSetAddsTheTypedName()
         {
-            Assert.True(Program.OpenProject("SLOPE"));
+            Run<LoadSet>("SLOPE", "LOADSET", dlg =>
+                TypeNewRecord(Find<MIDASGridPreComponent>(dlg, "edgBndrSetGrid"), LoadSet.STR_NAME, "Surcharge"));
             DBAdapter db = DBAdapter.GetDocPoint();
-            using (var main = new MainWindow())
-            {
-                main.Show();
-                Driver.WhileOpen<LoadSet>(() => main.ExecuteCommand("LOADSET"), dlg =>
-                    TypeNewRecord(Find<MIDASGridPreComponent>(dlg, "edgBndrSetGrid"), LoadSet.STR_NAME, "Surcharge"));
-            }
             Assert.Equal(new[] { "Surcharge" }, LoadSetNames(db));
         }
 
@@ -58,16 +48,12 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("NODALLOAD");
-                Form dlg = MFormBase.FindFormByName("NODALLOAD");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "NODALLOAD");
                 Find<Control>(dlg, "cmbLoadSet").Text = "Traffic";
                 Find<Control>(dlg, "txtFZ").Text = "-10";
                 Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
                 main.CommandLine.Execute(a + " " + b);
-                Find<Button>(dlg, "btnOK").PerformClick();
-                Assert.False(dlg.Visible);
-                dlg.Close();
+                Accept(Find<Button>(dlg, "btnOK"));
             }
             Assert.Equal(new[] { "Traffic" }, LoadSetNames(db));
             uint[] sets;
@@ -80,14 +66,9 @@ namespace GTS2D.Tests
         [Fact]
         public void MeshSetAddsTheTypedName()
         {
-            Assert.True(Program.OpenProject("SLOPE"));
+            Run<MeshSet>("SLOPE", "MESHSET", dlg =>
+                TypeNewRecord(Find<MIDASGridPreComponent>(dlg, "edgMeshSetGrid"), dlg.STR_NAME, "Embankment"));
             DBAdapter db = DBAdapter.GetDocPoint();
-            using (var main = new MainWindow())
-            {
-                main.Show();
-                Driver.WhileOpen<MeshSet>(() => main.ExecuteCommand("MESHSET"), dlg =>
-                    TypeNewRecord(Find<MIDASGridPreComponent>(dlg, "edgMeshSetGrid"), dlg.STR_NAME, "Embankment"));
-            }
             uint[] keys;
             db.meshAdapter.GetMeshKeyList(out keys);
             var mesh = new T_MESH_CS();
@@ -98,14 +79,9 @@ namespace GTS2D.Tests
         [Fact]
         public void BoundarySetAddsTheTypedName()
         {
-            Assert.True(Program.OpenProject("SLOPE"));
+            Run<BoundarySet>("SLOPE", "BOUNDARYSET", dlg =>
+                TypeNewRecord(Find<MIDASGridPreComponent>(dlg, "edgBndrSetGrid"), BoundarySet.STR_NAME, "Fixed base"));
             DBAdapter db = DBAdapter.GetDocPoint();
-            using (var main = new MainWindow())
-            {
-                main.Show();
-                Driver.WhileOpen<BoundarySet>(() => main.ExecuteCommand("BOUNDARYSET"), dlg =>
-                    TypeNewRecord(Find<MIDASGridPreComponent>(dlg, "edgBndrSetGrid"), BoundarySet.STR_NAME, "Fixed base"));
-            }
             uint[] keys;
             db.bndrAdapter.GetBsetKeyList(out keys);
             Assert.Single(keys);
@@ -117,19 +93,14 @@ namespace GTS2D.Tests
         [Fact]
         public void SelfWeightStoresTheFactorsUnderTheTypedLoadSet()
         {
-            Assert.True(Program.OpenProject("SLOPE"));
-            DBAdapter db = DBAdapter.GetDocPoint();
-            using (var main = new MainWindow())
+            Run<SelfWeight>("SLOPE", "SELFWEIGHT", dlg =>
             {
-                main.Show();
-                Driver.WhileOpen<SelfWeight>(() => main.ExecuteCommand("SELFWEIGHT"), dlg =>
-                {
-                    Find<Control>(dlg, "cmbLoadSet").Text = "Gravity";
-                    Find<Control>(dlg, "txtX").Text = "0.2";
-                    Find<Control>(dlg, "txtZ").Text = "-1";
-                    Find<Button>(dlg, "btnOK").PerformClick();
-                });
-            }
+                Find<Control>(dlg, "cmbLoadSet").Text = "Gravity";
+                Find<Control>(dlg, "txtX").Text = "0.2";
+                Find<Control>(dlg, "txtZ").Text = "-1";
+                Find<Button>(dlg, "btnOK").PerformClick();
+            });
+            DBAdapter db = DBAdapter.GetDocPoint();
             Assert.Equal(new[] { "Gravity" }, LoadSetNames(db));
             uint[] sets;
             db.loadAdapter.GetLsetKeyList(out sets);
@@ -153,9 +124,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("RENAME");
-                Form dlg = MFormBase.FindFormByName("RENAME");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "RENAME");
                 Find<SelectButton>(dlg, "btnSelection").Checked = true;
                 main.CommandLine.Execute(string.Join(" ", meshes));
                 Find<RadioButton>(dlg, "rdCenter").Checked = true;
@@ -180,9 +149,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("SUPPORT");
-                Form dlg = MFormBase.FindFormByName("SUPPORT");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "SUPPORT");
                 Find<ComboBox>(dlg, "cmbType").SelectedIndex = 0;
                 Find<Control>(dlg, "cmbBndrSet").Text = "Base";
                 Find<CheckBox>(dlg, "chkDX").Checked = true;
@@ -192,13 +159,9 @@ namespace GTS2D.Tests
                 Find<Button>(dlg, "btnOK").PerformClick();
                 dlg.Close();
             }
-            uint[] sets;
-            db.bndrAdapter.GetBsetKeyList(out sets);
-            var set = new T_BSET_CS();
-            Assert.True(db.bndrAdapter.GetBset(sets.Single(), set));
-            Assert.Equal("Base", set.strName);
+            uint set = OnlyBndrSet(db, "Base");
             int supports = 0, nodes = 0;
-            Assert.True(db.bndrAdapter.GetNumByBsetSppt(sets[0], ref supports, ref nodes));
+            Assert.True(db.bndrAdapter.GetNumByBsetSppt(set, ref supports, ref nodes));
             Assert.Equal(2, nodes);
         }
 

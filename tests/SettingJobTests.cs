@@ -11,69 +11,17 @@ using Syncfusion.Windows.Forms.Grid;
 using MLib;
 using gdbAdapter;
 using Xunit;
+using static GTS2D.Tests.Ui;
 
 namespace GTS2D.Tests
 {
     public class SettingJobTests
     {
-        private static T Find<T>(Control form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
-        private static T[] All<T>(Control parent) where T : Control
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => (c is T ? new[] { (T)c } : new T[0]).Concat(All<T>(c))).ToArray();
-        }
-
-        private static T ByText<T>(Control parent, string ids) where T : Control
-        {
-            return All<T>(parent).Single(c => c.Text == TM._LS(ids));
-        }
-
-        /// <summary>Runs act while a timer answers each window it opens (answer: true when handled).</summary>
-        private static void Answering(Func<Form, bool> answer, Action act)
-        {
-            var done = new HashSet<Form>();
-            int ticks = 0;
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    // A window nobody answers: close the modal ones after 10 s so the test fails instead of hanging.
-                    if (++ticks > 200) foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close();
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !done.Contains(f)).ToList())
-                        if (answer(f)) done.Add(f);
-                };
-                timer.Start();
-                act();
-                timer.Stop();
-            }
-        }
-
-        /// <summary>Runs act; every message box it raises is closed; returns how many came.</summary>
-        private static int CountingMessages(Action act)
-        {
-            int seen = 0;
-            Answering(f => { if (f.GetType().Name != "MessageBoxForm") return false; seen++; f.Close(); return true; }, act);
-            return seen;
-        }
-
-        private static void TypeCell(MIDASGridComponent grid, int row, int col, string text)
-        {
-            Assert.True(grid.CurrentCell.MoveTo(row, col));
-            grid.CurrentCell.BeginEdit();
-            grid.CurrentCell.Renderer.ControlText = text;
-            Assert.True(grid.CurrentCell.EndEdit());
-        }
-
         // A 2 x 2 quadrilateral mesh set "Soil" (four 2D elements).
         private static uint[] SoilElements(DBAdapter db, uint gmat = 0)
         {
             Assert.True(db.meshAdapter.GridMesh(null, null, new List<double> { 0, 2, 2, 0 }, new List<double> { 0, 0, -2, -2 }, 0, 1, 1.0, 0, gmat, "Soil", true, false, false));
-            uint[] keys;
-            db.meshAdapter.GetElemKeyList(out keys);
-            return keys;
+            return ElemKeys(db);
         }
 
         private static uint AddGmat(DBAdapter db, string name)
@@ -137,22 +85,17 @@ namespace GTS2D.Tests
         [Fact]
         public void PreferenceStoresTypedTolerancesAndSolverPath()
         {
-            Assert.True(Program.OpenProject("FLIP"));
-            DBAdapter db = DBAdapter.GetDocPoint();
-            using (var main = new MainWindow())
+            Run<Preference>("FLIP", "PREFERENCE", dlg =>
             {
-                main.Show();
-                Driver.WhileOpen<Preference>(() => main.ExecuteCommand("PREFERENCE"), dlg =>
-                {
-                    UnitText[] tol = All<UnitText>(All<PreferenceDataTolerances>(dlg).Single());
-                    tol[0].Text = "0.002";
-                    tol[1].Text = "0.003";
-                    Find<TextBox>(dlg, "txtFLIPDirectory").Text = "/opt/flip/flip.exe";
-                    Find<CheckBox>(dlg, "chkSolver64bit").Checked = true;
-                    Assert.Equal(0, CountingMessages(() => Find<Button>(dlg, "btnOK").PerformClick()));
-                    Assert.Equal(DialogResult.OK, dlg.DialogResult);
-                });
-            }
+                UnitText[] tol = All<UnitText>(All<PreferenceDataTolerances>(dlg).Single());
+                tol[0].Text = "0.002";
+                tol[1].Text = "0.003";
+                Find<TextBox>(dlg, "txtFLIPDirectory").Text = "/opt/flip/flip.exe";
+                Find<CheckBox>(dlg, "chkSolver64bit").Checked = true;
+                Assert.Equal(0, CountingMessages(() => Find<Button>(dlg, "btnOK").PerformClick()));
+                Assert.Equal(DialogResult.OK, dlg.DialogResult);
+            });
+            DBAdapter db = DBAdapter.GetDocPoint();
             var p = new T_PREFERENCE_CS();
             db.mainAdapter.GetPreference(p);
             Assert.Equal(0.002, p.Data.dblDuplicateTolerance, 9);
@@ -186,19 +129,14 @@ namespace GTS2D.Tests
         [Fact]
         public void AnalysisOptionStoresTheSolverPage()
         {
-            Assert.True(Program.OpenProject("TUNNEL"));
-            DBAdapter db = DBAdapter.GetDocPoint();
-            using (var main = new MainWindow())
+            Run<PreferenceAnalOptForm>("TUNNEL", "ANALYSISOPTION", dlg =>
             {
-                main.Show();
-                Driver.WhileOpen<PreferenceAnalOptForm>(() => main.ExecuteCommand("ANALYSISOPTION"), dlg =>
-                {
-                    Find<TextBox>(dlg, "txtFLIPDirectory").Text = "/opt/solver.exe";
-                    Find<CheckBox>(dlg, "chkSolver64bit").Checked = true;
-                    ByText<Button>(dlg, "IDS_OK").PerformClick();
-                    Assert.Equal(DialogResult.OK, dlg.DialogResult);
-                });
-            }
+                Find<TextBox>(dlg, "txtFLIPDirectory").Text = "/opt/solver.exe";
+                Find<CheckBox>(dlg, "chkSolver64bit").Checked = true;
+                ButtonByText(dlg, "IDS_OK").PerformClick();
+                Assert.Equal(DialogResult.OK, dlg.DialogResult);
+            });
+            DBAdapter db = DBAdapter.GetDocPoint();
             var p = new T_PREFERENCE_CS();
             db.mainAdapter.GetPreference(p);
             Assert.Equal("/opt/solver.exe", p.AnalOpt.strSolverPath);
@@ -208,19 +146,14 @@ namespace GTS2D.Tests
         [Fact]
         public void DisplaySettingStoresTheTickedOptions()
         {
-            Assert.True(Program.OpenProject("SLOPE"));
-            DBAdapter db = DBAdapter.GetDocPoint();
-            using (var main = new MainWindow())
+            Run<DisplaySetting>("SLOPE", "DISPLAYSETTING", dlg =>
             {
-                main.Show();
-                Driver.WhileOpen<DisplaySetting>(() => main.ExecuteCommand("DISPLAYSETTING"), dlg =>
-                {
-                    ByText<CheckBox>(dlg, "IDS_CMD_DISP_RULER").Checked = true;
-                    ByText<CheckBox>(dlg, "IDS_CMD_DISP_MAT_NAME").Checked = false;
-                    dlg.Controls.OfType<ComboBox>().Single().SelectedIndex = 1;
-                    ByText<Button>(dlg, "IDS_OK").PerformClick();
-                });
-            }
+                ByText<CheckBox>(dlg, "IDS_CMD_DISP_RULER").Checked = true;
+                ByText<CheckBox>(dlg, "IDS_CMD_DISP_MAT_NAME").Checked = false;
+                dlg.Controls.OfType<ComboBox>().Single().SelectedIndex = 1;
+                ButtonByText(dlg, "IDS_OK").PerformClick();
+            });
+            DBAdapter db = DBAdapter.GetDocPoint();
             var o = new T_DISP_OPT_CS();
             db.mainAdapter.GetDisplayOption(o);
             Assert.True(o.ViewDisplay.bDispalyRuler);
@@ -231,19 +164,14 @@ namespace GTS2D.Tests
         [Fact]
         public void InitialParameterStoresGravityAndOptions()
         {
-            Assert.True(Program.OpenProject("FLIP"));
-            DBAdapter db = DBAdapter.GetDocPoint();
-            using (var main = new MainWindow())
+            Run<InitialParameterFLIP>("FLIP", "INITIALPARAMETER", dlg =>
             {
-                main.Show();
-                Driver.WhileOpen<InitialParameterFLIP>(() => main.ExecuteCommand("INITIALPARAMETER"), dlg =>
-                {
-                    Find<UnitText>(dlg, "txtGroundAcceleration").Text = "9.81";
-                    Find<CheckBox>(dlg, "chkReaction").Checked = true;
-                    Find<Button>(dlg, "btnOK").PerformClick();
-                    Assert.Equal(DialogResult.OK, dlg.DialogResult);
-                });
-            }
+                Find<UnitText>(dlg, "txtGroundAcceleration").Text = "9.81";
+                Find<CheckBox>(dlg, "chkReaction").Checked = true;
+                Find<Button>(dlg, "btnOK").PerformClick();
+                Assert.Equal(DialogResult.OK, dlg.DialogResult);
+            });
+            DBAdapter db = DBAdapter.GetDocPoint();
             var i = new T_INIP_CS();
             Assert.True(db.mainAdapter.GetInip(i));
             Assert.Equal(9.81, i.dGravity, 9);
@@ -270,7 +198,7 @@ namespace GTS2D.Tests
                 {
                     All<SelectButton>(dlg)[0].Checked = true;
                     main.CommandLine.Execute(elems[0] + " " + elems[1]);
-                    ByText<Button>(dlg, "IDS_OK").PerformClick();
+                    ButtonByText(dlg, "IDS_OK").PerformClick();
                     Assert.Equal(DialogResult.OK, dlg.DialogResult);
                 });
             }
@@ -284,20 +212,15 @@ namespace GTS2D.Tests
         [Fact]
         public void DrainPropertyStoresATypedProperty()
         {
-            Assert.True(Program.OpenProject("CONSOLIDATION"));
-            DBAdapter db = DBAdapter.GetDocPoint();
-            using (var main = new MainWindow())
+            Run<CymeVio.Model.Attributes.Drain_Property.DrainPropertyForm>("CONSOLIDATION", "DRAINPROPERTY", dlg =>
             {
-                main.Show();
-                Driver.WhileOpen<CymeVio.Model.Attributes.Drain_Property.DrainPropertyForm>(() => main.ExecuteCommand("DRAINPROPERTY"), dlg =>
-                {
-                    dlg.Controls.OfType<TextBox>().Single().Text = "PVD";
-                    var grid = All<RecordFieldGrid>(dlg).Single();
-                    int row = Enumerable.Range(1, grid.GridManager.GetRowCount()).First(r => (string)grid.GridManager.GetGridModel()[r, 1].CellValue == TM._LS("Dw"));
-                    TypeCell(grid, row, 2, "0.05");
-                    Assert.Equal(0, CountingMessages(() => ByText<Button>(dlg, "IDS_ADD").PerformClick()));
-                });
-            }
+                dlg.Controls.OfType<TextBox>().Single().Text = "PVD";
+                var grid = All<RecordFieldGrid>(dlg).Single();
+                int row = Enumerable.Range(1, grid.GridManager.GetRowCount()).First(r => (string)grid.GridManager.GetGridModel()[r, 1].CellValue == TM._LS("Dw"));
+                TypeCell(grid, row, 2, "0.05");
+                Assert.Equal(0, CountingMessages(() => ButtonByText(dlg, "IDS_ADD").PerformClick()));
+            });
+            DBAdapter db = DBAdapter.GetDocPoint();
             uint[] keys;
             db.attrAdapter.GetDproKeyList(out keys);
             var d = new T_DPRO_CS();
@@ -316,9 +239,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("VIEWPROPERTIES");
-                Form dlg = MFormBase.FindFormByName("VIEWPROPERTIES");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "VIEWPROPERTIES");
                 try
                 {
                     Assert.True(Find<RadioButton>(dlg, "rdoGmaa").Checked);
@@ -340,9 +261,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("STRUCTURALSTIFFNESS");
-                Form dlg = MFormBase.FindFormByName("STRUCTURALSTIFFNESS");
-                Assert.NotNull(dlg);
+                Form dlg = Open(main, "STRUCTURALSTIFFNESS");
                 try
                 {
                     var pick = Find<SelectButton>(dlg, "btnSelectElements");
@@ -369,17 +288,12 @@ namespace GTS2D.Tests
         [Fact]
         public void PropertyTableAddsATypedLinearSpring()
         {
-            Assert.True(Program.OpenProject("FLIP"));
-            DBAdapter db = DBAdapter.GetDocPoint();
-            using (var main = new MainWindow())
+            Run<FPropTable>("FLIP", "PROPERTYTABLE", dlg =>
             {
-                main.Show();
-                Driver.WhileOpen<FPropTable>(() => main.ExecuteCommand("PROPERTYTABLE"), dlg =>
-                {
-                    var grid = Find<MIDASGridPreComponent>(dlg, "LSpringGrid");
-                    TypeCell(grid, grid.GridManager.GetRowCount(), 2, "Anchor");
-                });
-            }
+                var grid = Find<MIDASGridPreComponent>(dlg, "LSpringGrid");
+                TypeCell(grid, grid.GridManager.GetRowCount(), 2, "Anchor");
+            });
+            DBAdapter db = DBAdapter.GetDocPoint();
             uint[] keys, types;
             db.attrAdapter.GetSproKeyList(out keys, out types);
             var b = new T_SPRO_D_CS();
@@ -407,19 +321,13 @@ namespace GTS2D.Tests
                 using (var main = new MainWindow())
                 {
                     main.Show();
-                    Driver.WhileOpen<ResultFileImport>(() => main.ExecuteCommand("IMPORTGNP"), dlg => Answering(f =>
-                    {
-                        if (f.GetType() == typeof(Form) && f.AcceptButton is Button && ((Button)f.AcceptButton).Enabled) { ((Button)f.AcceptButton).PerformClick(); return true; }
-                        if (f is UnitSystemImport) { Find<Button>(f, "btnApply").PerformClick(); return true; }
-                        if (f.GetType().Name == "MessageBoxForm") { messages++; f.Close(); return true; }
-                        return false;
-                    }, () =>
+                    Driver.WhileOpen<ResultFileImport>(() => main.ExecuteCommand("IMPORTGNP"), dlg => messages = CountingMessages(() =>
                     {
                         Find<Button>(dlg, "btnAddFlip").PerformClick();
                         Assert.Equal(dir, Find<ListView>(dlg, "lstResultFile").Items.Cast<ListViewItem>().Single().SubItems[ResultFileImport.ColID_PathName].Text);
                         Find<Button>(dlg, "btnOK").PerformClick();
                         Assert.Equal(DialogResult.OK, dlg.DialogResult);
-                    }));
+                    }, AnswerImport));
                 }
             }
             finally { db.mainAdapter.SetDBPath(folder); Directory.Delete(dir, true); }
@@ -507,7 +415,7 @@ namespace GTS2D.Tests
                     CommandHandler.OnCommand(main, "ASSIGNGMAT", null, null, ref p, ref m, Point.Empty);
                 }, dlg =>
                 {
-                    Button ok = ByText<Button>(dlg, "IDS_OK");
+                    Button ok = ButtonByText(dlg, "IDS_OK");
                     ComboBox gmat = dlg.Controls.OfType<ComboBox>().Single();
                     Assert.Equal(1, CountingMessages(ok.PerformClick)); // nothing picked
                     All<SelectButton>(dlg)[0].Checked = true;
@@ -534,7 +442,7 @@ namespace GTS2D.Tests
                 Driver.WhileOpen<CymeVio.Model.Attributes.Drain_Property.DrainPropertyForm>(() => main.ExecuteCommand("DRAINPROPERTY"), dlg =>
                 {
                     TextBox name = dlg.Controls.OfType<TextBox>().Single();
-                    Button add = ByText<Button>(dlg, "IDS_ADD");
+                    Button add = ButtonByText(dlg, "IDS_ADD");
                     name.Text = "  ";
                     Assert.Equal(1, CountingMessages(add.PerformClick));
                     name.Text = "PVD";
@@ -554,8 +462,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("STRUCTURALSTIFFNESS");
-                Form dlg = MFormBase.FindFormByName("STRUCTURALSTIFFNESS");
+                Form dlg = Open(main, "STRUCTURALSTIFFNESS");
                 try
                 {
                     Button add = Find<Button>(dlg, "btnOk");

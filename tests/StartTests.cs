@@ -1,4 +1,3 @@
-using GTS2D;
 using GTS2D_adp;
 using Xunit;
 
