@@ -28,7 +28,8 @@ namespace GTS2D.Tests
             }
             Assert.Equal(new[] { a, c }, NodeKeys(db));
         }
-            [Fact]
+
+        [Fact]
         public void CreateNodeAddsANodeAtTypedCoordinates()
         {
             Assert.True(Program.OpenProject("SLOPE"));

@@ -138,7 +138,8 @@ namespace GTS2D.Tests
             Assert.All(elems, e => Assert.Equal(T_ELEM_CS._D_ELEM_TYPE_1D_RLINK, e.nType));
             Assert.Equal(new[] { b, c }, elems.Select(e => { Assert.Equal(a, e.aNodeK[0]); return e.aNodeK[1]; }).OrderBy(k => k).ToArray());
         }
-            [Fact]
+
+        [Fact]
         public void EdgeSeedStoresADivisionSeedOnTheTypedCurves()
         {
             Assert.True(Program.OpenProject("SLOPE"));

@@ -117,7 +117,8 @@ namespace GTS2D.Tests
             Assert.Equal(new[] { 0.0, 2.0 }, d.aData.Select(p => p.dCol1));
             Assert.Equal(new[] { 1.0, 3.5 }, d.aData.Select(p => p.dCol2));
         }
-            [Fact]
+
+        [Fact]
         public void AnisotropyFunctionStoresATypedName()
         {
             Run<CymeVio.AnisotropyFunction>("SLOPE", "ANISOTROPYFUNCTION", dlg =>
@@ -173,7 +174,8 @@ namespace GTS2D.Tests
             Assert.Equal("RS1", d.strName);
             Assert.Equal(1u, d.nType);
         }
-            [Fact]
+
+        [Fact]
         public void ELogPFunctionStoresTypedPoints()
         {
             Run<CymeVio.ELogPFunction>("CONSOLIDATION", "ELOGPFUNCTION", dlg => { Find<RadioButton>(dlg, "rdoVariable").Checked = true; TypeTable(dlg, "EP"); });
@@ -208,7 +210,8 @@ namespace GTS2D.Tests
             Assert.Equal(new[] { 0.0, 2.0 }, d.aData.Select(p => p.p));
             Assert.Equal(new[] { 1.0, 3.5 }, d.aData.Select(p => p.x));
         }
-            [Fact]
+
+        [Fact]
         public void UserDefinedLemFunctionStoresTypedPoints()
         {
             Run<CymeVio.UserDefinedLEMFunction>("SLOPE", "USERDEFINEDLEMFUNCTION", dlg =>
@@ -225,7 +228,8 @@ namespace GTS2D.Tests
             Assert.Equal(new[] { 0.5, 1.0 }, d.aXValue);
             Assert.Equal(new[] { 0.8, 0.0 }, d.aYValue);
         }
-            [Fact]
+
+        [Fact]
         public void StrainCompatibleFunctionStoresTypedStiffnessAndDamping()
         {
             Assert.True(Program.OpenProject("DYNAMIC"));
@@ -247,7 +251,8 @@ namespace GTS2D.Tests
             Assert.Equal(new[] { 0.0001, 0.01 }, d.aShear2);
             Assert.Equal(new[] { 0.02, 0.15 }, d.aDamp);
         }
-            [Fact]
+
+        [Fact]
         public void AxialSpringFunctionStoresTypedPoints()
         {
             Assert.True(Program.OpenProject("FLIP"));
@@ -330,7 +335,8 @@ namespace GTS2D.Tests
             uint[] keys;
             Assert.Equal(rows, DBAdapter.GetDocPoint().attrAdapter.GetUspfKeyList(out keys));
         }
-            [Fact]
+
+        [Fact]
         public void UserDefinedLemFunctionRefusesAPointOutsideTheSpan()
         {
             Run<CymeVio.UserDefinedLEMFunction>("SLOPE", "USERDEFINEDLEMFUNCTION", dlg =>
@@ -344,7 +350,8 @@ namespace GTS2D.Tests
             });
             Assert.Equal(0u, DBAdapter.GetDocPoint().stagAdapter.GetUlfcKey("U2"));
         }
-            [Fact]
+
+        [Fact]
         public void BaseFunctionRefusesAnEmptyOrTakenNameAndModifiesTheSelectedOne()
         {
             Run<CymeVio.BaseFunction>("TUNNEL", "FUNCTION", dlg =>
@@ -448,7 +455,8 @@ namespace GTS2D.Tests
             uint[] keys;
             Assert.Equal(0, DBAdapter.GetDocPoint().attrAdapter.GetUspfKeyList(out keys));
         }
-            [Fact]
+
+        [Fact]
         public void ELogPFunctionStoresAConstantAndDeletesTheSelected()
         {
             Run<CymeVio.ELogPFunction>("CONSOLIDATION", "ELOGPFUNCTION", dlg =>

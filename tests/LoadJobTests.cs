@@ -162,7 +162,8 @@ namespace GTS2D.Tests
             Assert.True(db.loadAdapter.GetNumByLsetPdis(set, ref loads, ref targets));
             Assert.Equal(1, targets);
         }
-            [Fact]
+
+        [Fact]
         public void BeamLoadPutsTheTypedLoadOnTypedBeams()
         {
             Assert.True(Program.OpenProject("CONSOLIDATION"));
@@ -185,7 +186,8 @@ namespace GTS2D.Tests
             Assert.True(db.loadAdapter.GetNumByLsetLbld(set, ref n));
             Assert.Equal(2, n);
         }
-            [Fact]
+
+        [Fact]
         public void OverburdenLoadInSoilFlukAddsASurchargeBetweenTypedBoundaryCurves()
         {
             Assert.True(Program.OpenProject("SOILFLUK"));
@@ -209,7 +211,8 @@ namespace GTS2D.Tests
             Assert.True(db.loadAdapter.GetNumByLsetSold(set, ref n));
             Assert.Equal(1, n);
         }
-            [Fact]
+
+        [Fact]
         public void NodalTemperatureWithoutALoadSetStoresNothingAndStaysOpen()
         {
             Assert.True(Program.OpenProject("CONSOLIDATION"));
