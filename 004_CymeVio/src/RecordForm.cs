@@ -1,6 +1,7 @@
 /*
  * The shared shape of the named-record dialogs (functions, drain properties, partial factors): the
- * stored records listed by name on the left, the shown one edited on the right (name + RecordEditor),
+ * stored records listed by name on the left, the shown one edited on the right (name + RecordEditor or
+ * the subclass's edit control),
  * Add / Modify / Delete / Close below. Add and Modify write through the adapter the subclass names;
  * the list follows the model through notifyUpdate, as the sibling function dialogs do. CurKey (and
  * _curKey, which callers set directly) picks the record shown first.
@@ -28,22 +29,24 @@ namespace CymeVio
         readonly string _titleKey;
         bool _loading;
 
-        protected RecordForm(string titleKey)
+        /// <summary>edit: the control that edits the shown record (the RecordEditor when none is given).</summary>
+        protected RecordForm(string titleKey, Control edit = null, int width = 560, int height = 380)
         {
             _titleKey = titleKey;
+            edit = edit ?? editor;
             FormBorderStyle = FormBorderStyle.FixedToolWindow;
             MaximizeBox = MinimizeBox = false;
             ShowInTaskbar = false;
-            ClientSize = new Size(560, 380);
-            lstRec.SetBounds(8, 8, 200, 332);
+            ClientSize = new Size(width, height);
+            lstRec.SetBounds(8, 8, 200, height - 48);
             lstRec.Columns.Add("", 40);
             lstRec.Columns.Add("", 150);
             lblName.SetBounds(216, 11, 80, 20);
-            txtName.SetBounds(300, 8, 252, 21);
-            editor.SetBounds(216, 36, 336, 304);
-            int x = 560 - 4 * 68;
-            foreach (Button b in new[] { btnAdd, btnModify, btnDelete, btnClose }) { b.SetBounds(x, 348, 62, 24); x += 68; }
-            Controls.AddRange(new Control[] { lstRec, lblName, txtName, editor, btnAdd, btnModify, btnDelete, btnClose });
+            txtName.SetBounds(300, 8, width - 308, 21);
+            edit.SetBounds(216, 36, width - 224, height - 76);
+            int x = width - 4 * 68;
+            foreach (Button b in new[] { btnAdd, btnModify, btnDelete, btnClose }) { b.SetBounds(x, height - 32, 62, 24); x += 68; }
+            Controls.AddRange(new Control[] { lstRec, lblName, txtName, edit, btnAdd, btnModify, btnDelete, btnClose });
             btnAdd.Click += (s, e) => Save(false);
             btnModify.Click += (s, e) => Save(true);
             btnDelete.Click += (s, e) => DeleteSelected();
@@ -66,6 +69,9 @@ namespace CymeVio
         protected abstract bool Delete(DBAdapter db, uint[] keys);
         /// <summary>Resets a record to its defaults (the records' Initialize).</summary>
         protected abstract void Reset(T d);
+        /// <summary>Shows a record in the edit control, and takes it back (false: the control refused the input).</summary>
+        protected virtual void ShowRecord(T d) { editor.SetRecord(d); }
+        protected virtual bool KeepRecord(T d) { return editor.SaveRecord(); }
 
         static readonly FieldInfo _nameField = typeof(T).GetField("strName");
         protected static string NameOf(T d) { return _nameField == null ? "" : (string)_nameField.GetValue(d) ?? ""; }
@@ -108,7 +114,7 @@ namespace CymeVio
             if (!db.isConnectDB()) return;
             if (CurKey == 0 || !Get(db, CurKey, _data)) { CurKey = 0; Reset(_data); }
             txtName.Text = NameOf(_data);
-            editor.SetRecord(_data);
+            ShowRecord(_data);
         }
 
         public override bool Dlg2Data()
@@ -119,7 +125,7 @@ namespace CymeVio
                 txtName.Focus();
                 return false;
             }
-            if (!editor.SaveRecord()) return false;
+            if (!KeepRecord(_data)) return false;
             SetName(_data, txtName.Text.Trim());
             return true;
         }
