@@ -192,8 +192,6 @@ namespace CymeVio
                     GridRangeStyle TableCellStyle;
                     GTS2D_adp.GridStyleHelper.MakeComboCellType_Exclusive(out TableCellStyle, Syncfusion.Windows.Forms.Grid.GridRangeInfo.Cell(rowindex + 1, colindex + 2), typeof(int));
                     TableCellStyle.StyleInfo.DataSource = DTOption;
-                    TableCellStyle.StyleInfo.DisplayMember = "display";
-                    TableCellStyle.StyleInfo.ValueMember = "value";
 
                     param.m_aGridRangeStyles.Add(TableCellStyle);
                 }
