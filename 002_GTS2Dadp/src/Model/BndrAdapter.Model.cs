@@ -14,7 +14,7 @@ namespace GTS2D_adp
     public partial class BndrAdapter
     {
         internal readonly KeyedTable<T_BSET_CS> BsetTable = new KeyedTable<T_BSET_CS>(D_CMD.BSET_ADD, D_CMD.BSET_MFD, D_CMD.BSET_MFS, D_CMD.BSET_DEL);
-        internal readonly SetItemStore Items = new SetItemStore();
+        internal readonly SetItemStore Items = new SetItemStore(kind => new KeyedTable<SetItem>(s_cmd[kind]));
         readonly KeyedTable<T_FUNT_CS> _funt = new KeyedTable<T_FUNT_CS>(D_CMD.FUNT_ADD, D_CMD.FUNT_MFD, D_CMD.FUNT_MFS, D_CMD.FUNT_DEL);
         readonly KeyedTable<T_EARTHQ_CS> _earthq = new KeyedTable<T_EARTHQ_CS>(D_CMD.EARTHQ_ADD, D_CMD.EARTHQ_MFD, D_CMD.EARTHQ_MFS, D_CMD.EARTHQ_DEL);
         readonly KeyedTable<T_SEFC_CS> _sefc = new KeyedTable<T_SEFC_CS>(D_CMD.SEFC_ADD, 0, D_CMD.SEFC_MFS, D_CMD.SEFC_DEL);
@@ -29,7 +29,7 @@ namespace GTS2D_adp
             { "NDHD", D_CMD.NDHD_CMD }, { "REBN", D_CMD.REBN_CMD }, { "RPBD", D_CMD.RPBD_CMD }, { "SBND", D_CMD.SBND_CMD }, { "SFFL", D_CMD.SFFL_CMD },
             { "SPPT", D_CMD.SPPT_CMD }, { "TRSM", D_CMD.TRSM_CMD }, { "TSCR", D_CMD.TSCR_CMD }, { "VBUD", D_CMD.VBUD_CMD }, { "WBND", D_CMD.WBND_CMD } };
 
-        KeyedTable<SetItem> T(string kind) { return Items.Kind(kind, s_cmd[kind]); }
+        KeyedTable<SetItem> T(string kind) { return Items.Kind(kind); }
 
         // kinds put on nodes and kinds put on elements: they follow renumbering, merging and deletion
         static readonly string[] s_nodeKinds = { "SPPT", "NDHD", "DRAN", "RPBD", "NCON", "NDFL" };
@@ -42,8 +42,7 @@ namespace GTS2D_adp
         {
             uint bk = BsetKeyOf(bset);
             if (bk == 0 || data == null) return false;
-            T(kind);
-            List<uint> keys = Items.Add(kind, s_cmd[kind], bk, targets, sides, data);
+            List<uint> keys = Items.Add(kind, bk, targets, sides, data);
             if (extra != null)
                 foreach (uint k in keys) { SetItem it = T(kind).Get(k); it.Extra = extra; T(kind).Modify(k, it); }
             return keys.Count > 0;

@@ -15,13 +15,15 @@ namespace GTS2D_adp
     {
         internal readonly KeyedTable<T_LSET_CS> LsetTable = new KeyedTable<T_LSET_CS>(D_CMD.LSET_ADD, D_CMD.LSET_MFD, D_CMD.LSET_MFS, D_CMD.LSET_DEL);
         internal readonly KeyedTable<T_LBLD_CS> LbldTable = new KeyedTable<T_LBLD_CS>(D_CMD.LBLD_ADD, D_CMD.LBLD_MFD, D_CMD.LBLD_MFS, D_CMD.LBLD_DEL);
-        internal readonly SetItemStore Items = new SetItemStore();
+        // the seismic settings' dialog tells an added, a modified and a deleted setting apart
+        internal readonly SetItemStore Items = new SetItemStore(kind => kind == "SEISML"
+            ? new KeyedTable<SetItem>(D_CMD.SEISML_ADD, D_CMD.SEISML_MFD, D_CMD.SEISML_MFS, D_CMD.SEISML_DEL) : new KeyedTable<SetItem>(s_cmd[kind]));
 
         static readonly Dictionary<string, int> s_cmd = new Dictionary<string, int> {
             { "PNLD", D_CMD.PNLD_CMD }, { "CSLD", D_CMD.CSLD_CMD }, { "CVLD", D_CMD.CVLD_CMD }, { "ELTP", D_CMD.ELTP_CMD }, { "NDTP", D_CMD.NDTP_CMD },
             { "TPGR", D_CMD.TPGR_CMD }, { "INST", D_CMD.INST_CMD }, { "LINS", D_CMD.LINS_CMD }, { "NMAS", D_CMD.NMAS_CMD }, { "SELF", D_CMD.SELF_CMD },
             { "SEIS", D_CMD.SEIS_CMD }, { "SOLD", D_CMD.SOLD_CMD }, { "SLOD", D_CMD.SEIS_CMD }, { "FPRS", D_CMD.FPRS_CMD }, { "FNDFL", D_CMD.NDFL_CMD },
-            { "FSFFL", D_CMD.SFFL_CMD }, { "PRES", D_CMD.PRES_CMD }, { "PDIS", D_CMD.PDIS_CMD }, { "PRST", D_CMD.PRST_CMD }, { "SEISML", D_CMD.SEISML_ADD },
+            { "FSFFL", D_CMD.SFFL_CMD }, { "PRES", D_CMD.PRES_CMD }, { "PDIS", D_CMD.PDIS_CMD }, { "PRST", D_CMD.PRST_CMD },
             { "RFOC", D_CMD.LSET_MFS } };
 
         /// <summary>Short name and description of each basic load type (D_LSET_TYPE order).</summary>
@@ -34,12 +36,7 @@ namespace GTS2D_adp
             { "TE", "Temperature Effect" }, { "EE", "Earthquake Effect" }, { "RI", "Rock Impact" }, { "SE", "Shrinkage Effect" },
             { "FF", "Frost Force" }, { "IWP", "Internal Water Pressure" }, { "EWP", "External Water Pressure" }, { "GP", "Grouting Pressure" } };
 
-        KeyedTable<SetItem> T(string kind)
-        {
-            // the seismic settings' dialog tells an added, a modified and a deleted setting apart
-            if (kind == "SEISML") return Items.Kind(kind, D_CMD.SEISML_ADD, D_CMD.SEISML_MFD, D_CMD.SEISML_MFS, D_CMD.SEISML_DEL);
-            return Items.Kind(kind, s_cmd[kind]);
-        }
+        KeyedTable<SetItem> T(string kind) { return Items.Kind(kind); }
 
         // kinds put on nodes and kinds put on elements: they follow renumbering, merging and deletion
         static readonly string[] s_nodeKinds = { "PNLD", "NDTP", "NMAS", "FNDFL", "RFOC", "PDIS" };
@@ -136,8 +133,7 @@ namespace GTS2D_adp
         {
             uint lk = LsetKeyOf(lset);
             if (lk == 0 || data == null) return false;
-            T(kind);
-            return Items.Add(kind, s_cmd[kind], lk, targets, sides, data).Count > 0;
+            return Items.Add(kind, lk, targets, sides, data).Count > 0;
         }
 
         static bool Prev(object d, System.Collections.ICollection keys) { return d != null && keys != null && keys.Count > 0; }
@@ -216,7 +212,7 @@ namespace GTS2D_adp
         }
 
         public bool ModifySeismL(string lset, T_SEISML_CS d) { return AddSeismL(lset, d); }
-        public bool GetSeismL(uint key, T_SEISML_CS d) { T("SEISML"); return Items.GetData("SEISML", key, d); }
+        public bool GetSeismL(uint key, T_SEISML_CS d) { return Items.GetData("SEISML", key, d); }
         public int GetSeismLKeyList(out uint[] keys) { return T("SEISML").GetKeyList(out keys); }
 
         public bool DelSeismL(uint[] keys)

@@ -362,7 +362,7 @@ namespace GTS2D_adp
             if (d == null || nodes == null || nodes.Count == 0 || !ThlcTable.Exists(d.ThlcK) || !ThfcTable.Exists(d.FuncK)) return false;
             List<uint> valid = nodes.Distinct().Where(DB.meshAdapter.NodeTable.Exists).ToList();
             if (valid.Count == 0) return false;
-            return Dnld.Add("DNLD", 0, d.ThlcK, valid, null, RecordCopy.Clone(d)).Count > 0;
+            return Dnld.Add("DNLD", d.ThlcK, valid, null, RecordCopy.Clone(d)).Count > 0;
         }
 
         /// <summary>Time-history load cases usable by an analysis type (D_ANAL_TYPE; those made for no type suit all).</summary>

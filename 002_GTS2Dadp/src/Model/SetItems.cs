@@ -26,26 +26,23 @@ namespace GTS2D_adp
     public class SetItemStore
     {
         readonly Dictionary<string, KeyedTable<SetItem>> _kinds = new Dictionary<string, KeyedTable<SetItem>>();
+        readonly Func<string, KeyedTable<SetItem>> _make;
 
-        public KeyedTable<SetItem> Kind(string kind, int cmd = 0)
+        /// <summary>make: a kind's new table, announcing its changes with the kind's codes (code 0 when none is given).</summary>
+        public SetItemStore(Func<string, KeyedTable<SetItem>> make = null) { _make = make ?? (k => new KeyedTable<SetItem>(0)); }
+
+        /// <summary>The kind's table, made on first use (read or write) with the kind's codes.</summary>
+        public KeyedTable<SetItem> Kind(string kind)
         {
             KeyedTable<SetItem> t;
-            if (!_kinds.TryGetValue(kind, out t)) { t = new KeyedTable<SetItem>(cmd); _kinds[kind] = t; }
-            return t;
-        }
-
-        /// <summary>The kind's table, made (if new) announcing add, modify (before/after) and delete with their own codes.</summary>
-        public KeyedTable<SetItem> Kind(string kind, int add, int mfd, int mfs, int del)
-        {
-            KeyedTable<SetItem> t;
-            if (!_kinds.TryGetValue(kind, out t)) { t = new KeyedTable<SetItem>(add, mfd, mfs, del); _kinds[kind] = t; }
+            if (!_kinds.TryGetValue(kind, out t)) { t = _make(kind); _kinds[kind] = t; }
             return t;
         }
 
         /// <summary>Adds one item per target (or one free item when targets is null/empty); returns the new keys.</summary>
-        public List<uint> Add(string kind, int cmd, uint setK, IList<uint> targets, IList<int> sides, object data)
+        public List<uint> Add(string kind, uint setK, IList<uint> targets, IList<int> sides, object data)
         {
-            KeyedTable<SetItem> t = Kind(kind, cmd);
+            KeyedTable<SetItem> t = Kind(kind);
             List<uint> keys = new List<uint>();
             DBAdapter.GetDocPoint().BeginUpdate();
             try
