@@ -297,6 +297,25 @@ namespace GTS2D.Tests
         }
 
         [Fact]
+        public void SoilFlukMaterialInSoilDesignAddsASoilFlukMaterialWithItsGridValues()
+        {
+            Run<SGroundMaterial>("SOILDESIGN", "SOLIFLUKMATERIAL", dlg =>
+            {
+                Assert.Contains(CAttrAdapter.GetGmatType((int)D_GMAT_MODEL._SLFK), All<ComboBox>(dlg).Select(c => c.Text));
+                All<TextBox>(dlg)[1].Text = "Sand";
+                TypeCell(All<SGMCommonParamGrid>(dlg).Single(), 8, 2, "12"); // N0
+                Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
+            });
+            DBAdapter db = DBAdapter.GetDocPoint();
+            var b = new T_GMAT_BASE_CS();
+            var d = new T_GMAT_MODEL_SOLIFLUK_CS();
+            Assert.True(db.attrAdapter.GetGmatSoliFluk(1, b, d));
+            Assert.Equal("Sand", b.strName);
+            Assert.Equal((uint)D_GMAT_MODEL._SLFK, b.nModel);
+            Assert.Equal(12, d.dN0, 6);
+        }
+
+        [Fact]
         public void ModelAreaInSoilFlukKeepsTheTypedBoundaryAndGroundLines()
         {
             Assert.True(Program.OpenProject("SOILFLUK"));
@@ -395,6 +414,52 @@ namespace GTS2D.Tests
             var ctl = new T_ACTL_BASE_CS();
             Assert.True(db.stagAdapter.GetActlBase(key, ctl, null, null));
             Assert.Equal((uint)D_ACTL_TYPE._SLFD, ctl.nActlType);
+        }
+
+        [Fact]
+        public void SoilAnalysisCaseInSoilDesignTakesTheConsolidationSetsAndTheDesignSafetyFactors()
+        {
+            Assert.True(Program.OpenProject("SOILDESIGN"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            // Countermeasures of the methods the countermeasure dialog stores: 0 compaction, 1 consolidation.
+            Assert.True(db.attrAdapter.AddPrev(1, new T_PREV_CS { strPrevSet = "Compact", iPrevType = 0 }));
+            Assert.True(db.attrAdapter.AddPrev(2, new T_PREV_CS { strPrevSet = "Drain", iPrevType = 1 }));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<SoliAnalysisCase>(() => main.ExecuteCommand("SOLIANALYSISCASE"), dlg =>
+                {
+                    Find<Control>(dlg, "txtName").Text = "Drains";
+                    Find<ComboBox>(dlg, "cmbAnalCase").SelectedIndex = 1; // consolidation
+                    var sets = Find<MTreeView>(dlg, "trvSetTree");
+                    var used = Find<MTreeView>(dlg, "trvActivated");
+                    MTreeNode node = sets.FindNode2(2, 2); // the dialog's node kinds: 2 a countermeasure, 8 an activated one
+                    Assert.NotNull(node);
+                    Assert.Null(sets.FindNode2(2, 1));
+                    sets.SelectedNode = node;
+                    Drag(sets, node, used);
+                    Assert.NotNull(used.FindNode2(8, 2));
+                    Driver.WhileOpen<SoliAnalControl_Dgn>(() => Find<Button>(dlg, "btnAnalCtrl").PerformClick(), ctl =>
+                    {
+                        Assert.True(Find<GroupBox>(ctl, "grpFS").Enabled);
+                        Find<UnitText>(ctl, "txtDepth").Text = "1.5";
+                        Find<UnitText>(ctl, "txtActivity").Text = "1.2";
+                        Find<UnitText>(ctl, "txtBear").Text = "3";
+                        Find<Button>(ctl, "btnOK").PerformClick();
+                    });
+                    Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnApply")));
+                });
+            }
+            uint key = AcasKey(db, "Drains");
+            var acas = new T_ACAS_CS();
+            Assert.True(db.stagAdapter.GetAcas(key, acas));
+            Assert.Equal((int)D_ANAL_TYPE._SLFD_CLSD, acas.nAnalysisType);
+            Assert.Equal(new uint[] { 2 }, acas.aActivePrevK);
+            var d = new T_ACTL_SLFD_CS();
+            Assert.True(db.stagAdapter.GetActlSlfd(key, d));
+            Assert.Equal(1.5, d.dInterval, 6);
+            Assert.Equal(1.2, d.dActivity, 6);
+            Assert.Equal(3, d.dBearCapa, 6);
         }
 
         [Fact]

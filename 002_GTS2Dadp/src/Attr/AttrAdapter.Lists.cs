@@ -45,7 +45,7 @@ namespace GTS2D_adp
                 if ((m & (uint)D_PGM_MODULE_TYPE._SLOPE) != 0) r.AddRange(new[] { D_GMAT_MODEL._LEMMC, D_GMAT_MODEL._LEMHB, D_GMAT_MODEL._LEMSP });
                 if ((m & (uint)D_PGM_MODULE_TYPE._CONSOLIDATION) != 0) r.AddRange(new[] { D_GMAT_MODEL._CSLEK, D_GMAT_MODEL._CSLSN, D_GMAT_MODEL._CSLCL });
                 if ((m & (uint)D_PGM_MODULE_TYPE._DYNAMIC) != 0) r.Add(D_GMAT_MODEL._EQLN);
-                if ((m & (uint)D_PGM_MODULE_TYPE._SLFD) != 0) r.Add(D_GMAT_MODEL._PYPRM);
+                if ((m & (uint)D_PGM_MODULE_TYPE._SLFD) != 0) r.AddRange(new[] { D_GMAT_MODEL._PYPRM, D_GMAT_MODEL._SLFK }); // _SLFK: the soil-design SOLIFLUKMATERIAL
             }
             Fill(list, r.ToArray());
         }

@@ -135,9 +135,10 @@ namespace gdbAdapter
         PLLN2 = 57,
         PSD = 58,
         RSPCT = 59,
-        THCL_CL = 60,
-        THCL_IPF = 61,
-        THCL_PUMPING = 62,
+        // the soil analysis-case dialog's names of the soil-design cases: compaction, consolidation, steel pile
+        THCL_CL = _SLFD_COMP,
+        THCL_IPF = _SLFD_CLSD,
+        THCL_PUMPING = _SLFD_STEL,
         THCL_STRESS = _SLFK,   // the soil analysis-case dialog's name of the SoilFluk (stress) analysis
         UNKNOWN = 64,
         VAXIAL = 65,

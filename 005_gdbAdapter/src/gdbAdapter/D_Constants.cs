@@ -330,12 +330,13 @@ namespace gdbAdapter
 		USRSETTING = 4
 	}
 
-	// Prevention type
+	// Prevention type: T_PREV_CS.iPrevType, the method index the design countermeasure dialog stores
+	// (0 compaction, 1 consolidation, 2 steel pile)
 	public enum D_PREV_TYPE : uint
 	{
+		_PREV = 0,
 		_CANAL = 1,
-		_PREV = 2,
-		_PUMP_WELL = 3
+		_PUMP_WELL = 2
 	}
 
 	// Project module index
@@ -371,12 +372,13 @@ namespace gdbAdapter
 		SEC_TYPE_GENERAL = 1
 	}
 
-	// Soli load type
+	// Soli load type: T_SLOD_CS.nType, the method index the soil load dialog stores (0 compaction,
+	// 1 consolidation, 2 steel pile)
 	public enum D_SLOD_TYPE : uint
 	{
-		_SLAD = 1,
-		_SLCS = 2,
-		_SLPW = 3
+		_SLAD = 0,
+		_SLCS = 1,
+		_SLPW = 2
 	}
 
 	// Structural property axial direction
