@@ -338,30 +338,47 @@ namespace GTS2D.Tests
         }
 
         [Fact]
-        public void MaxEmbankmentStoresAPreloadingStudy()
+        public void MaxEmbankmentStoresAPreloadingStudyOnALimitEquilibriumCaseAndReopensIt()
         {
             Assert.True(Program.OpenProject("SLOPE"));
             DBAdapter db = DBAdapter.GetDocPoint();
-            Assert.True(db.stagAdapter.AddAcas(new T_ACAS_CS { strName = "Embank", nAnalysisType = (int)D_ANAL_TYPE._LEMP }));
-            uint acas = AcasKeys(db).Single();
             using (var main = new MainWindow())
             {
                 main.Show();
                 Form dlg = Open(main, "MAXEMBANK");
                 try
                 {
+                    // The reference case is made from the dialog's case button: a slope (limit-equilibrium) case.
+                    Driver.WhileOpen<CymeVio.AnalysisCase>(() => Find<Button>(dlg, "btnAnalCase").PerformClick(), cases =>
+                        Driver.WhileOpen<CymeVio.AnalysisCaseDetail>(() => Find<Button>(cases, "btnAdd").PerformClick(), detail =>
+                        {
+                            Find<TextBox>(detail, "txtName").Text = "Embank";
+                            Assert.Equal(CStagAdapter.GetAcasType((int)D_ANAL_TYPE._SLEM), Find<ComboBox>(detail, "cmbAnalCase").Text);
+                            Find<Button>(detail, "btnOK").PerformClick();
+                        }));
                     Find<TextBox>(dlg, "txtName").Text = "Study";
-                    Find<ComboBox>(dlg, "cmbAnalCase").SelectedIndex = 0;
+                    Assert.Equal("Embank", Find<ComboBox>(dlg, "cmbAnalCase").Text);
                     Find<SelectButton>(dlg, "btnSelectSurface").Checked = true;
                     main.CommandLine.Execute("1");
                     Find<UnitText>(dlg, "txtIncreHeight").Text = "0.5";
                     Find<NumericUpDown>(dlg, "updownHeight").Value = 3;
                     Find<CheckBox>(dlg, "chkUpToTop").Checked = false;
                     Find<Button>(dlg, "btnGenHeight").PerformClick();
-                    Find<Button>(dlg, "btnAdd").PerformClick();
+                    Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnAdd")));
+                }
+                finally { dlg.Close(); }
+                dlg = Open(main, "MAXEMBANK");
+                try
+                {
+                    Find<ListView>(dlg, "lstPreLoading").Items.Cast<ListViewItem>().Single(i => i.Text == "Study").Selected = true;
+                    Assert.Equal("Study", Find<TextBox>(dlg, "txtName").Text);
+                    Assert.Equal("Embank", Find<ComboBox>(dlg, "cmbAnalCase").Text);
+                    Assert.Equal(0.5, Find<UnitText>(dlg, "txtIncreHeight").GetValue(), 6);
                 }
                 finally { dlg.Close(); }
             }
+            uint acas = AcasKeys(db).Single();
+            Assert.Equal((int)D_ANAL_TYPE._SLEM, Acas(db, acas).nAnalysisType);
             var d = new T_LEMP_CS();
             Assert.True(db.stagAdapter.GetLemp("Study", d));
             Assert.Equal(acas, d.refAcasK);

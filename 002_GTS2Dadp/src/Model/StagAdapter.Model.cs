@@ -329,7 +329,7 @@ namespace GTS2D_adp
                 case D_ANAL_TYPE._TGRF: a = D_ACTL_TYPE._SSGF; b = D_ACTL_TYPE._TGRF; break;
                 case D_ANAL_TYPE._SSRM: a = D_ACTL_TYPE._SSRM; b = D_ACTL_TYPE._CONS; break;
                 case D_ANAL_TYPE._SSAM: a = D_ACTL_TYPE._SSAM; b = D_ACTL_TYPE._CONS; break;
-                case D_ANAL_TYPE._SLEM: case D_ANAL_TYPE._LEMP: a = D_ACTL_TYPE._SLEM; b = D_ACTL_TYPE._SOPT; c = D_ACTL_TYPE._SSTC; break;
+                case D_ANAL_TYPE._SLEM: a = D_ACTL_TYPE._SLEM; b = D_ACTL_TYPE._SOPT; c = D_ACTL_TYPE._SSTC; break;
                 case D_ANAL_TYPE._EQLN: a = D_ACTL_TYPE._EQLN; b = D_ACTL_TYPE._MSMX; break;
                 case D_ANAL_TYPE._CSOL: a = D_ACTL_TYPE._CSOL; break;
                 case D_ANAL_TYPE._CN1D: a = D_ACTL_TYPE._CN1D; break;

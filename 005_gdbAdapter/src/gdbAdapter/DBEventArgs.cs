@@ -103,7 +103,7 @@ namespace gdbAdapter
         _LIQC_STC_SEEP,
         _LIQC_DYN_SEEP,
         // Members used by the callers, numbered after the existing ones.
-        _LEMP = 29,
+        _LEMP = _SLEM,   // the limit-fill-height (MAXEMBANK) dialog's name of the limit-equilibrium case it studies
         // The LIQCA analysis-set dialog's names of the LIQCA case types.
         _SEEP_TRANSIENT_RESPONSE_ANALYSIS = _LIQC_DYN_SEEP,
         _STATIC_ANALYSIS = _LIQC_STC,
@@ -287,7 +287,7 @@ namespace gdbAdapter
         _FLEXIBLE_BOUNDARY = 49,
         _FLUID = _FLIP_FLUID,
         _HSOIL = _HOEKB, // the ground-material grid lays _HSOIL out with the Hoek-Brown record
-        _LEMP = 52,
+        _LEMP = _LEMMC, // the limit-fill-height (MAXEMBANK) dialog's name of the limit-equilibrium material
         _LPLANE = _FLIP_LPLANE,
         _MAT_M2 = 54,
         _MAT_M22 = 55,
