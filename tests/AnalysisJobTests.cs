@@ -427,7 +427,7 @@ namespace GTS2D.Tests
             Assert.True(Program.OpenProject("SLOPE"));
             DBAdapter db = DBAdapter.GetDocPoint();
             PileMesh(db);
-            Assert.True(db.stagAdapter.AddAcas(new T_ACAS_CS { strName = "Case1" }));
+            Assert.True(db.stagAdapter.AddAcas(new T_ACAS_CS { strName = "Case1", nAnalysisType = (int)D_ANAL_TYPE._SLEM }));
             uint acas = AcasKeys(db).Single();
             using (var main = new MainWindow())
             {
@@ -444,6 +444,7 @@ namespace GTS2D.Tests
             PostResult r = db.postAdapter.GetResult("Case1");
             Assert.NotNull(r);
             Assert.Equal(acas, r.AcasK);
+            Assert.Equal((int)D_ANAL_TYPE._SLEM, r.nAnalType);
             Assert.Equal(3, r.aStep.Single().Node.Count);
         }
 

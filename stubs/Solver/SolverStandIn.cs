@@ -8,19 +8,21 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace GTS2DSolver
 {
     public static class SolverStandIn
     {
-        // analysis types written in the CASE line (gdbAdapter.D_ANAL_TYPE values)
+        // analysis types written in the CASE line (gdbAdapter.D_ANAL_TYPE values) when the input names no case
         const int FLIP_STC = 15, LIQC_STC = 19;
 
         /// <summary>Runs one input file; returns the result file written, or null when the input is not a solver input.</summary>
         public static string Run(string program, string inputFile)
         {
             if (string.IsNullOrEmpty(inputFile) || !File.Exists(inputFile)) return null;
-            string aset = "", table = "", asetName = "", acasName = "";
+            string aset = "", table = "", asetName = "", acasName = "", asetCase = "";
+            Dictionary<string, int> caseTypes = new Dictionary<string, int>();
             bool isInput = false;
             List<string> nodes = new List<string>(), elems = new List<string>(), stages = new List<string>();
             foreach (string raw in File.ReadLines(inputFile))
@@ -41,8 +43,12 @@ namespace GTS2DSolver
                         if (table == "T_NODE_CS") nodes.Add(f[0]);
                         else if (table == "T_ELEM_CS") elems.Add(f[0]);
                         else if (table == "T_STAG_D_CS") stages.Add(Field(line, "strName"));
-                        else if (f[0] == aset && table == "T_ASET_CS") asetName = Field(line, "strName");
-                        else if (f[0] == aset && table == "AcasEntry") acasName = Field(line, "strName");
+                        else if (f[0] == aset && table == "T_ASET_CS") { asetName = Field(line, "strName"); asetCase = Number(line, "AcasK").ToString(CultureInfo.InvariantCulture); }
+                        else if (table == "AcasEntry")
+                        {
+                            caseTypes[f[0]] = Number(line, "nAnalysisType");
+                            if (f[0] == aset) acasName = Field(line, "strName");
+                        }
                         break;
                 }
             }
@@ -51,7 +57,10 @@ namespace GTS2DSolver
             string output = Path.ChangeExtension(inputFile, ".gres");
             using (StreamWriter w = new StreamWriter(output, false, new UTF8Encoding(false)))
             {
-                int type = string.Equals(program, "FLIP", StringComparison.OrdinalIgnoreCase) ? FLIP_STC : LIQC_STC;
+                // The analysis type of the case run (of an analysis set: of its first case).
+                int type;
+                if (!caseTypes.TryGetValue(asetName.Length > 0 ? asetCase : aset, out type))
+                    type = string.Equals(program, "FLIP", StringComparison.OrdinalIgnoreCase) ? FLIP_STC : LIQC_STC;
                 // The case is named as the analysis set run (or, in a model without sets, the analysis case).
                 string name = asetName.Length > 0 ? asetName : acasName.Length > 0 ? acasName : program + "_" + aset;
                 w.WriteLine("CASE " + type + " " + name);
@@ -73,6 +82,13 @@ namespace GTS2DSolver
             i += name.Length + 2;
             int j = line.IndexOf('"', i);
             return j < 0 ? "" : line.Substring(i, j - i);
+        }
+
+        /// <summary>Value of the first number field of that name in a dumped record (name=123); 0 when none.</summary>
+        static int Number(string line, string name)
+        {
+            Match m = Regex.Match(line, @"(?<![A-Za-z0-9_])" + name + @"=(\d+)");
+            return m.Success ? int.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture) : 0;
         }
 
         /// <summary>GTS2DSolver &lt;FLIP|DALBETEC&gt; &lt;input file&gt; ...</summary>
