@@ -187,5 +187,26 @@ namespace GTS2D.Tests
             Assert.True(db.stagAdapter.GetStag(keys[0], s));
             Assert.Equal("Excavate", s.strName);
         }
+
+        [Fact]
+        public void DefineStageModifyStoresTheEditOfTheChosenStage()
+        {
+            Run<CymeVio.DefineConstructionStage>("SLOPE", "DEFINESTAGE", dlg =>
+            {
+                Find<TextBox>(dlg, "txtName").Text = "ExcavA";
+                Find<Button>(dlg, "btnAdd").PerformClick();
+                Find<TextBox>(dlg, "txtName").Text = "ExcavB";
+                Find<Button>(dlg, "btnAdd").PerformClick();
+                var tree = Find<MLib.MTreeView>(dlg, "trvStage");
+                tree.SelectedNode = (MLib.MTreeNode)tree.Nodes[0];
+                Assert.Equal("ExcavA", Find<TextBox>(dlg, "txtName").Text);
+                Find<TextBox>(dlg, "txtName").Text = "ExcavA1";
+                Find<Button>(dlg, "btnModify").PerformClick();
+            });
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint[] keys;
+            db.stagAdapter.GetStagKeyList(out keys);
+            Assert.Equal(new[] { "ExcavA1", "ExcavB" }, keys.Select(k => { var s = new T_STAG_D_CS(); Assert.True(db.stagAdapter.GetStag(k, s)); return s.strName; }).ToArray());
+        }
     }
 }

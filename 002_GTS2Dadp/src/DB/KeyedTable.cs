@@ -225,12 +225,13 @@ namespace GTS2D_adp
             return Add(key, rec) ? key : 0;
         }
 
-        /// <summary>Replaces the record of an existing key with a copy of rec; false if the key is absent.</summary>
+        /// <summary>Replaces the record of an existing key with a copy of rec, then announces it (a dialog reloading rec on the notice
+        /// changes nothing stored); false if the key is absent.</summary>
         public bool Modify(uint key, T rec)
         {
             if (rec == null || !_rows.ContainsKey(key)) return false;
-            Post(_cmdMfd, key);
             _rows[key] = RecordCopy.Clone(rec);
+            Post(_cmdMfd, key);
             Post(_cmdMfs, key);
             return true;
         }
