@@ -91,25 +91,52 @@ namespace GTS2D.Tests
         }
 
         [Fact]
-        public void SelfWeightStoresTheFactorsUnderTheTypedLoadSet()
+        public void SelfWeightShowsEditsAndAddsTheRecordOfEachLoadSet()
         {
-            Run<SelfWeight>("SLOPE", "SELFWEIGHT", dlg =>
-            {
-                Find<Control>(dlg, "cmbLoadSet").Text = "Gravity";
-                Find<Control>(dlg, "txtX").Text = "0.2";
-                Find<Control>(dlg, "txtZ").Text = "-1";
-                Find<Button>(dlg, "btnOK").PerformClick();
-            });
+            Assert.True(Program.OpenProject("SLOPE"));
             DBAdapter db = DBAdapter.GetDocPoint();
-            Assert.Equal(new[] { "Gravity" }, LoadSetNames(db));
-            uint[] sets;
-            db.loadAdapter.GetLsetKeyList(out sets);
-            var keys = new System.Collections.Generic.List<uint>();
-            db.loadAdapter.GetKeyByLsetSelf(sets[0], keys);
-            var self = new T_SELF_CS();
-            Assert.True(db.loadAdapter.GetSelf(keys.Single(), self));
-            Assert.Equal(0.2, self.dFX, 9);
-            Assert.Equal(-1.0, self.dFZ, 9);
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<SelfWeight>(() => main.ExecuteCommand("SELFWEIGHT"), dlg =>
+                {
+                    Find<Control>(dlg, "cmbLoadSet").Text = "Gravity";
+                    Find<Control>(dlg, "txtX").Text = "0.2";
+                    Find<Control>(dlg, "txtZ").Text = "-1.5";
+                    Find<Button>(dlg, "btnOK").PerformClick();
+                });
+                Driver.WhileOpen<LoadSet>(() => main.ExecuteCommand("LOADSET"), dlg =>
+                    TypeNewRecord(Find<MIDASGridPreComponent>(dlg, "edgBndrSetGrid"), LoadSet.STR_NAME, "Water"));
+                // Opened again, it shows the stored record of the first load set; the edit replaces it.
+                Driver.WhileOpen<SelfWeight>(() => main.ExecuteCommand("SELFWEIGHT"), dlg =>
+                {
+                    Assert.Equal("Gravity", Find<Control>(dlg, "cmbLoadSet").Text);
+                    Assert.Equal(0.2, Find<UnitText>(dlg, "txtX").GetValue(), 9);
+                    Assert.Equal(-1.5, Find<UnitText>(dlg, "txtZ").GetValue(), 9);
+                    Find<Control>(dlg, "txtX").Text = "0.3";
+                    Find<Control>(dlg, "txtZ").Text = "-0.5";
+                    Find<Button>(dlg, "btnOK").PerformClick();
+                });
+                // The other load set has no self weight yet: OK adds its own.
+                Driver.WhileOpen<SelfWeight>(() => main.ExecuteCommand("SELFWEIGHT"), dlg =>
+                {
+                    var sets = Find<ComboBox>(dlg, "cmbLoadSet");
+                    sets.SelectedIndex = sets.FindStringExact("Water");
+                    Assert.Equal(0.0, Find<UnitText>(dlg, "txtX").GetValue(), 9);
+                    Find<Control>(dlg, "txtX").Text = "0.1";
+                    Find<Button>(dlg, "btnOK").PerformClick();
+                });
+            }
+            Assert.Equal(new[] { "Gravity", "Water" }, LoadSetNames(db));
+            foreach (var expected in new[] { new { Set = "Gravity", X = 0.3, Z = -0.5 }, new { Set = "Water", X = 0.1, Z = -1.0 } })
+            {
+                var keys = new System.Collections.Generic.List<uint>();
+                db.loadAdapter.GetKeyByLsetSelf(LoadSetKey(db, expected.Set), keys);
+                var self = new T_SELF_CS();
+                Assert.True(db.loadAdapter.GetSelf(keys.Single(), self));
+                Assert.Equal(expected.X, self.dFX, 9);
+                Assert.Equal(expected.Z, self.dFZ, 9);
+            }
         }
 
         [Fact]

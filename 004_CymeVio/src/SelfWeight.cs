@@ -97,7 +97,7 @@ namespace CymeVio
                     this.SelKey = 0;
                 }
             }
-            if (this.SelKey < 0)
+            if (this.SelKey == 0)
             {
                 this._data.Initialize();
             }
@@ -282,7 +282,7 @@ namespace CymeVio
         /// <summary>
         /// _initData suppresses this handler while the form is loading, because filling the combo
         /// raises this event before the first Data2Dlg. When another load set is picked, its first
-        /// self-weight record is loaded. If that set has none, SelKey keeps its previous value.
+        /// self-weight record is loaded. If that set has none, SelKey drops to 0 and OK adds one.
         /// </summary>
         protected void OnCmbLoadSetSelectedChangeIndex(object sender, EventArgs e)
         {
@@ -294,10 +294,7 @@ namespace CymeVio
                     uint curSelKey = this.cmbLoadSet.GetCurSelKey();
                     List<uint> list = new List<uint>();
                     docPoint.loadAdapter.GetKeyByLsetSelf(curSelKey, list);
-                    if (list.Count > 0)
-                    {
-                        this.SelKey = list[0];
-                    }
+                    this.SelKey = list.Count > 0 ? list[0] : 0;
                     this.Data2Dlg();
                 }
             }
@@ -327,6 +324,8 @@ namespace CymeVio
             this.txtZ.SetValue(-1.0);
             this.Data2Dlg();
             this._initData = false;
+            // Opened without a record key: the record of the load set the combo shows.
+            if (this.SelKey == 0) this.OnCmbLoadSetSelectedChangeIndex(this.cmbLoadSet, EventArgs.Empty);
         }
 
         public uint SelKey

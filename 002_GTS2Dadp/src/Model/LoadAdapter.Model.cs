@@ -167,10 +167,16 @@ namespace GTS2D_adp
         // ---- loads standing alone (the record holds its load set key) -------------------------------------------
         bool AddOwn(string kind, string lset, object d, Action<uint> setLset)
         {
-            uint lk = LsetKeyOf(lset);
-            if (lk == 0 || d == null) return false;
-            setLset(lk);
-            return T(kind).Add(new SetItem { SetK = lk, Data = d }) != 0;
+            // a new load set is announced once d is stored: a dialog may reload d on the notice
+            DB.BeginUpdate();
+            try
+            {
+                uint lk = LsetKeyOf(lset);
+                if (lk == 0 || d == null) return false;
+                setLset(lk);
+                return T(kind).Add(new SetItem { SetK = lk, Data = d }) != 0;
+            }
+            finally { DB.EndUpdate(); }
         }
 
         bool ModifyOwn(string kind, string lset, uint key, object d, Action<uint> setLset)
