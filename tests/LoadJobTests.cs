@@ -188,6 +188,35 @@ namespace GTS2D.Tests
         }
 
         [Fact]
+        public void BeamLoadBetweenTwoTypedNodesPutsTheLoadOnTheBeamsJoiningThem()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint[] chain = Beams(db);
+            uint[] nodes = NodeKeys(db);
+            uint d = db.meshAdapter.AddNode(0, 5, "M2"), e = db.meshAdapter.AddNode(1, 5, "M2");
+            Assert.True(db.meshAdapter.Add1DElemPile_FromNode(new System.Collections.Generic.List<uint> { d, e }, 0, "M2"));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "BEAMLOAD");
+                Find<Control>(dlg, "cmbLoadSet").Text = "Rail";
+                Find<Control>(dlg, "txtW1").Text = "-5";
+                Find<Control>(dlg, "txtW2").Text = "-5";
+                Find<SelectButton>(dlg, "btnFirstNode").Checked = true;
+                main.CommandLine.Execute(nodes[2].ToString());
+                Find<SelectButton>(dlg, "btnSecondNode").Checked = true;
+                main.CommandLine.Execute(nodes[0].ToString());
+                Find<Button>(dlg, "btnApply").PerformClick();
+                dlg.Close();
+            }
+            uint set = Stored(LoadSetKey(db, "Rail"));
+            uint[] loads;
+            db.loadAdapter.GetLbldKeyList(out loads);
+            Assert.Equal(chain, loads.Select(k => { var l = new gdbAdapter.T_LBLD_CS(); Assert.True(db.loadAdapter.GetLbld(k, l)); Assert.Equal(set, l.LsetK); return l.ElemK; }).OrderBy(k => k).ToArray());
+        }
+
+        [Fact]
         public void OverburdenLoadInSoilFlukAddsASurchargeBetweenTypedBoundaryCurves()
         {
             Assert.True(Program.OpenProject("SOILFLUK"));

@@ -277,11 +277,12 @@ namespace GTS2D_adp
         public int GetLbldKeyListOnElem(uint elemK, out uint[] keys) { keys = LbldTable.KeysWhere(l => l.ElemK == elemK); return keys.Length; }
 
         /// <summary>
-        /// Beam loads on the selected elements (nSelect 0: each element takes the load as given; 1: the
-        /// load runs from node 1 to node 2 over the chain of elements, each element taking its part).
+        /// Beam loads on the selected elements, each element taking the load as given (nSelect 0: the
+        /// dialog gives no elements, the beam elements that run from node 1 to node 2 take it).
         /// </summary>
         public bool MakeLbld(uint node1, uint node2, List<uint> elems, T_LBLD_CS d, int nSelect, string lset)
         {
+            if (nSelect == 0) elems = BeamChain(node1, node2);
             uint lk = LsetKeyOf(lset);
             if (lk == 0 || d == null || elems == null || elems.Count == 0) return false;
             MeshAdapter m = DB.meshAdapter;
@@ -298,6 +299,34 @@ namespace GTS2D_adp
             }
             finally { DB.EndUpdate(); }
             return true;
+        }
+
+        /// <summary>The line (beam) elements of the shortest chain from node 1 to node 2; empty when none joins them.</summary>
+        List<uint> BeamChain(uint node1, uint node2)
+        {
+            KeyedTable<T_ELEM_CS> elems = DB.meshAdapter.ElemTable;
+            uint[] beams = elems.KeysWhere(e => e.nType > T_ELEM_CS._D_ELEM_TYPE_2D_INTERFACE && e.aNodeK.Count == 2);
+            Dictionary<uint, uint> via = new Dictionary<uint, uint> { { node1, 0 } };   // node -> element it was reached by
+            Queue<uint> next = new Queue<uint>(new[] { node1 });
+            while (next.Count > 0 && !via.ContainsKey(node2))
+            {
+                uint n = next.Dequeue();
+                foreach (uint b in beams)
+                {
+                    List<uint> ends = elems.Peek(b).aNodeK;
+                    uint o = ends[0] == n ? ends[1] : ends[1] == n ? ends[0] : 0;
+                    if (o != 0 && !via.ContainsKey(o)) { via[o] = b; next.Enqueue(o); }
+                }
+            }
+            List<uint> chain = new List<uint>();
+            for (uint n = node2; n != node1 && via.ContainsKey(n); )
+            {
+                uint b = via[n];
+                chain.Insert(0, b);
+                List<uint> ends = elems.Peek(b).aNodeK;
+                n = ends[0] == n ? ends[1] : ends[0];
+            }
+            return chain;
         }
 
         public bool AddPreviewLbld(uint node1, uint node2, List<uint> elems, T_LBLD_CS d, int nSelect) { return d != null && elems != null && elems.Count > 0; }
