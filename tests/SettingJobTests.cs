@@ -127,6 +127,19 @@ namespace GTS2D.Tests
         }
 
         [Fact]
+        public void PreferenceOnANewProjectIsAcceptedUntouched()
+        {
+            Run<Preference>("SLOPE", "PREFERENCE", dlg =>
+            {
+                Assert.Equal(0, CountingMessages(() => Find<Button>(dlg, "btnOK").PerformClick()));
+                Assert.Equal(DialogResult.OK, dlg.DialogResult);
+            });
+            var p = new T_PREFERENCE_CS();
+            DBAdapter.GetDocPoint().mainAdapter.GetPreference(p);
+            Assert.True(p.Data.dblDuplicateTolerance > 0 && p.Data.dblIntersectTolerance > 0);
+        }
+
+        [Fact]
         public void AnalysisOptionStoresTheSolverPage()
         {
             Run<PreferenceAnalOptForm>("TUNNEL", "ANALYSISOPTION", dlg =>
@@ -249,6 +262,24 @@ namespace GTS2D.Tests
                     Assert.NotEqual("Unused", Convert.ToString(gm[3, 3].CellValue));
                 }
                 finally { dlg.Close(); }
+            }
+        }
+
+        [Fact]
+        public void DisplaySettingIsRefusedWhileViewPropertiesIsOpen()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "VIEWPROPERTIES");
+                try
+                {
+                    main.CommandLine.Execute("DISPLAYSETTING");
+                    Assert.Equal("DISPLAYSETTING: close the view properties first.", main.CommandLine.LastAnswer);
+                }
+                finally { dlg.Close(); }
+                Driver.WhileOpen<DisplaySetting>(() => main.CommandLine.Execute("DISPLAYSETTING"), d => { });
             }
         }
 

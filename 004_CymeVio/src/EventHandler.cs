@@ -1786,6 +1786,8 @@ namespace CymeVio
                         ViewPropertiesDlg viewDlg = new ViewPropertiesDlg();
                         viewDlg.Name = tag;
                         viewDlg.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
+                        viewDlg.FormClosed += (s, e) => CommandManager.CreatedViewPropDlg = false;
+                        CommandManager.CreatedViewPropDlg = true;
                         viewDlg.Show(Caller);
                     }
                     else
