@@ -58,6 +58,7 @@ namespace GTS2D_adp
             cAdapter.SetCurUnitIndex(new D_UNIT_INDEX(true));
             _inip = new T_INIP_CS();
             _dispOpt = new T_DISP_OPT_CS();
+            _pref = new T_PREFERENCE_CS();
             _labels.Clear(); _hiddenMesh.Clear(); _hiddenLayr.Clear(); _idOn.Clear(); _flags.Clear(); _preview.Clear();
             _imgCap.Clear(); _alpha = 1.0; PartialFactorKey = 0; MPointType = 0;
             PostMode = false; PostEnabled = false;

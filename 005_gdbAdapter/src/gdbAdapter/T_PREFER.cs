@@ -103,8 +103,9 @@ namespace gdbAdapter
 
 		public void Initialize()
 		{
-			dblDuplicateTolerance = 0;
-			dblIntersectTolerance = 0;
+			// the tolerance page takes only positive values; 1e-5 is the coincident-node tolerance of MergeNode
+			dblDuplicateTolerance = 1.0E-05;
+			dblIntersectTolerance = 1.0E-05;
 		}
 	}
 
