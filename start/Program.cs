@@ -68,6 +68,7 @@ namespace GTS2D
                     DBAdapter.GetDocPoint().postAdapter.ConvertFilpResult(new List<string> { result }, 0, true);
             };
             DBAdapter.GetDocPoint().mainAdapter.SeeElementDetailHandler = () => { MFormBase f = MFormBase.FindFormByName("SeeElementDetail"); if (f != null) f.Activate(); else new CymeVio.SeeElementDetailForm().Show(this); };
+            DBAdapter.GetDocPoint().mainAdapter.TimeHistoryGraphHandler = () => new GTS2D_dyna.THResultGraphForm().Show(this);
         }
 
         protected override bool Dispatch(string command)

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using gdbAdapter;
 using GTS2D_adp;
 using GTS2D_dyna;
+using Syncfusion.Windows.Forms.Chart;
 using Xunit;
 using static GTS2D.Tests.Ui;
 
@@ -367,6 +368,44 @@ namespace GTS2D.Tests
                 }
                 finally { db.mainAdapter.TimeHistoryGraphHandler = null; db.mainAdapter.PostMode = false; }
             }
+        }
+
+        [Fact]
+        public void TimeHistoryGraphDrawsAFunctionOverTheStepsOfAnImportedResult()
+        {
+            Assert.True(Program.OpenProject("DYNAMIC"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint n = db.meshAdapter.AddNode(0, 1, "M1");
+            AddOutput("THRESULTFUNCTION", "TopDZ", n.ToString(), (uint)D_NOUT_TYPE._DISP, (uint)D_NOUT_CMP._Z);
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "gts2d-th-" + System.Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(dir);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "quake.gres"), "CASE 1 Quake\nSTEP 1 0.5\nNODE " + n + " 0.01 -0.02\nSTEP 2 1.5\nNODE " + n + " 0.03 -0.05\n");
+            string folder = "";
+            Assert.True(db.mainAdapter.GetPathName(ref folder));
+            db.mainAdapter.SetDBPath(dir); // the folder picker opens at the project folder
+            try
+            {
+                using (var main = new MainWindow())
+                {
+                    main.Show();
+                    Driver.WhileOpen<CymeVio.ResultFileImport>(() => main.ExecuteCommand("IMPORTGNP"), dlg => CountingMessages(() =>
+                    {
+                        Find<Button>(dlg, "btnAddFlip").PerformClick();
+                        Find<Button>(dlg, "btnOK").PerformClick();
+                    }, AnswerImport));
+                    db.mainAdapter.PostMode = true;
+                    Form graph = Open(main, "THRESULTGRAPH");
+                    try
+                    {
+                        Assert.Equal("TopDZ", graph.Controls.OfType<ListBox>().Single().SelectedItem.ToString());
+                        ChartPoint[] points = All<MAF.UI.Forms.Chart.MIDASChartComponent>(graph).Single().Series.Cast<ChartSeries>().Single(s => s.Name == "Quake").Points.ToArray();
+                        Assert.Equal(new[] { 0.5, 1.5 }, points.Select(p => p.X));
+                        Assert.Equal(new[] { -0.02, -0.05 }, points.Select(p => p.YValues.Single()));
+                    }
+                    finally { graph.Close(); }
+                }
+            }
+            finally { db.mainAdapter.PostMode = false; db.mainAdapter.SetDBPath(folder); System.IO.Directory.Delete(dir, true); }
         }
 
         [Fact]

@@ -47,7 +47,7 @@ namespace GTS2D_adp
 
         /// <summary>Opens the element-detail window; the start sets it (the window lives in CymeVio).</summary>
         public Action SeeElementDetailHandler;
-        /// <summary>Opens the time-history graph window of the post-processor; no part of this program holds one, so nothing sets it.</summary>
+        /// <summary>Opens the time-history graph window; the start sets it (the window lives in GTS2D_dyna).</summary>
         public Action TimeHistoryGraphHandler;
         /// <summary>Hands a written solver input file to the solver stand-in (program, input file).</summary>
         public Action<string, string> RunSolverHandler;

@@ -133,6 +133,8 @@ namespace GTS2D_adp
 
         /// <summary>A copy of the result imported under the case name; null when there is none.</summary>
         public PostResult GetResult(string caseName) { uint k = ResultTable.FindKey(caseName); return k == 0 ? null : ResultTable.Get(k); }
+        /// <summary>A copy of the result of the key (GetP1dcsKeyList); null when there is none.</summary>
+        public PostResult GetResult(uint p1dcsK) { return ResultTable.Get(p1dcsK); }
         public bool GetP1dcs(uint key, T_P1DCS_CS d) { return _p1dcs.Get(key, d); }
         public int GetP1dcsKeyList(out uint[] keys) { return _p1dcs.GetKeyList(out keys); }
         public bool GetPOsif(uint key, T_POSIF_CS d) { return _posif.Get(key, d); }
