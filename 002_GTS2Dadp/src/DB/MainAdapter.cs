@@ -47,7 +47,7 @@ namespace GTS2D_adp
 
         /// <summary>Opens the element-detail window; the start sets it (the window lives in CymeVio).</summary>
         public Action SeeElementDetailHandler;
-        /// <summary>Opens the time-history graph window of the post-processor; no part of this program holds one, so nothing sets it.</summary>
+        /// <summary>Opens the time-history graph window; the start sets it (the window lives in GTS2D_dyna).</summary>
         public Action TimeHistoryGraphHandler;
         /// <summary>Hands a written solver input file to the solver stand-in (program, input file).</summary>
         public Action<string, string> RunSolverHandler;
@@ -58,6 +58,7 @@ namespace GTS2D_adp
             cAdapter.SetCurUnitIndex(new D_UNIT_INDEX(true));
             _inip = new T_INIP_CS();
             _dispOpt = new T_DISP_OPT_CS();
+            _pref = new T_PREFERENCE_CS();
             _labels.Clear(); _hiddenMesh.Clear(); _hiddenLayr.Clear(); _idOn.Clear(); _flags.Clear(); _preview.Clear();
             _imgCap.Clear(); _alpha = 1.0; PartialFactorKey = 0; MPointType = 0;
             PostMode = false; PostEnabled = false;
