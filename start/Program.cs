@@ -70,20 +70,25 @@ namespace GTS2D
             DBAdapter.GetDocPoint().mainAdapter.SeeElementDetailHandler = () => { MFormBase f = MFormBase.FindFormByName("SeeElementDetail"); if (f != null) f.Activate(); else new CymeVio.SeeElementDetailForm().Show(this); };
         }
 
-        protected override bool Dispatch(string command)
+        protected override bool Dispatch(string command, uint key)
         {
             if (GTS2D_tb.TableCommands.Open(command, this)) return true;
             if (GTS2D_dyna.EventHandler.ExistCommandOnCurModule(command))
             {
                 // The dynamic dispatcher names each window with its tag; a tag it does not know opens
                 // nothing and goes on to the next dispatcher.
-                if (GTS2D_dyna.EventHandler.OnCommand(this, command, null, null) != DialogResult.None
+                if (GTS2D_dyna.EventHandler.OnCommand(this, command, key, null) != DialogResult.None
                     || MLib.MFormBase.FindFormByName(command) != null) return true;
             }
             PositionEdit position = null;
             MEditUnit message = null;
-            CymeVio.CommandHandler.OnCommand(this, command, (uint)0, null, ref position, ref message, Point.Empty);
-            return true;
+            int open = Application.OpenForms.Count;
+            // Opened: a dialog answered, a window came, or the tag's window is open (the run tags share
+            // the window of RUNANALYSISREPORT, the renumbering tags that of NODERENUMBERING).
+            return CymeVio.CommandHandler.OnCommand(this, command, key, null, ref position, ref message, Point.Empty) != DialogResult.None
+                || Application.OpenForms.Count != open || MLib.MFormBase.FindFormByName(command) != null
+                || (command == "RUNANALYSIS" || command == "RUNREPORT") && MLib.MFormBase.FindFormByName("RUNANALYSISREPORT") != null
+                || command == "ELEMENTRENUMBERING" && MLib.MFormBase.FindFormByName("NODERENUMBERING") != null;
         }
     }
 }

@@ -10,8 +10,12 @@ using static GTS2D.Tests.Ui;
 
 namespace GTS2D.Tests
 {
-    public class DynamicModelJobTests
+    public class DynamicModelJobTests : System.IDisposable
     {
+        // The Japanese seismic tags are MODS commands outside Japan, which this unlicensed copy refuses:
+        // their tests run as a Japanese copy; each test ends with the copy's default nation.
+        public void Dispose() { DBAdapter.SetNationCode(EN_NATION_CODE.en); }
+
         /// <summary>Opens a modeless dialog by its tag, lets act work on it, closes it.</summary>
         private static void Modeless(MainWindow main, string tag, System.Action<Form> act)
         {
@@ -285,6 +289,7 @@ namespace GTS2D.Tests
         [Fact]
         public void EarthquakeFunctionStoresTheTypedWaveAndScale()
         {
+            DBAdapter.SetNationCode(EN_NATION_CODE._JP);
             Run<CymeVio.EarthQFunctionForm>("SLOPE", "EARTHQUAKEJAPANFUNCTION", dlg =>
             {
                 Find<Control>(dlg, "txtName").Text = "Level2";
@@ -312,6 +317,7 @@ namespace GTS2D.Tests
         [Fact]
         public void SeismicLoadStoresTheWaveAndTimesUnderTheTypedLoadSet()
         {
+            DBAdapter.SetNationCode(EN_NATION_CODE._JP);
             Assert.True(Program.OpenProject("SLOPE"));
             DBAdapter db = DBAdapter.GetDocPoint();
             var wave = new T_EARTHQ_CS { strName = "Level1" };
@@ -455,6 +461,7 @@ namespace GTS2D.Tests
         [Fact]
         public void JapaneseSeismicDialogsRefuseNoNameAndKeepOneSettingPerLoadSetTillDeleted()
         {
+            DBAdapter.SetNationCode(EN_NATION_CODE._JP);
             Assert.True(Program.OpenProject("SLOPE"));
             DBAdapter db = DBAdapter.GetDocPoint();
             using (var main = new MainWindow())

@@ -59,7 +59,8 @@ namespace GTS2D_adp
         }
 
         /// <summary>
-        /// Runs a command tag: the current module's allow-list decides, then the dispatcher opens its
+        /// Runs a command tag, with an optional record key after it ("EDITREPEATBOUNDARY 3"): the current
+        /// module's allow-list decides (a tag that no list names goes on), then the dispatcher opens its
         /// dialog. A refused or unknown tag is answered on the command line.
         /// </summary>
         public void ExecuteCommand(string command)
@@ -71,6 +72,9 @@ namespace GTS2D_adp
                 CommandLine.PrintAnswer(cadCommand + ": type points as x,z.");
                 return;
             }
+            uint key = 0;
+            string[] words = command.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            if (words.Length == 2 && uint.TryParse(words[1], out key)) command = words[0];
             DBAdapter db = DBAdapter.GetDocPoint();
             if (!CommandManager.IsExecuteCommandWithoutDB(command))
             {
@@ -80,9 +84,14 @@ namespace GTS2D_adp
                     CommandLine.PrintAnswer(command + ": no project is open.");
                     return;
                 }
-                if (!IsModuleCommand(module, type, db.mainAdapter.IsPostMode(), command))
+                if (!IsModuleCommand(module, type, db.mainAdapter.IsPostMode(), command) && IsListedCommand(command))
                 {
                     CommandLine.PrintAnswer(command + ": not available in this module.");
+                    return;
+                }
+                if (CommandManager.IsMODSCommand(command) && !db.mainAdapter.isAllowCommand(D_OPTN_ID.OPTN_ID_OPTN_GEN_LIC_MOD))
+                {
+                    CommandLine.PrintAnswer(command + ": not licensed.");
                     return;
                 }
             }
@@ -91,7 +100,25 @@ namespace GTS2D_adp
                 CommandLine.PrintAnswer(command + ": close the view properties first.");
                 return;
             }
-            if (!Dispatch(command)) CommandLine.PrintAnswer(command + ": unknown command.");
+            switch (command)
+            {
+                case "GCS": CommandManager.GlobalCooldinateSystemToggle(); return;
+                case "BACKGROUNDMODE": CommandManager.BackGroundToggle(); return;
+                case "PREMODE": db.mainAdapter.PostMode = false; CommandLine.PrintAnswer(command + ": pre mode."); return;
+                case "POSTMODE":
+                    if (!db.mainAdapter.IsPostEnable()) { CommandLine.PrintAnswer(command + ": no results yet; run the analysis or import results first."); return; }
+                    db.mainAdapter.PostMode = true; CommandLine.PrintAnswer(command + ": post mode."); return;
+            }
+            if (!Dispatch(command, key)) CommandLine.PrintAnswer(command + ": unknown command.");
+        }
+
+        // True when some module's pre or post list names the tag.
+        static bool IsListedCommand(string command)
+        {
+            foreach (D_PGM_MODULE_TYPE module in Enum.GetValues(typeof(D_PGM_MODULE_TYPE)))
+                foreach (D_SUBPMDL_NDYN type in new[] { D_SUBPMDL_NDYN._FLIP, D_SUBPMDL_NDYN._LIQC })
+                    if (IsModuleCommand((uint)module, (uint)type, false, command) || IsModuleCommand((uint)module, (uint)type, true, command)) return true;
+            return false;
         }
 
         /// <summary>The allow-list of CommandManager for a module (pre or post mode).</summary>
@@ -116,7 +143,7 @@ namespace GTS2D_adp
         }
 
         /// <summary>Opens the command's dialog; false when no dispatcher knows the tag.</summary>
-        protected virtual bool Dispatch(string command)
+        protected virtual bool Dispatch(string command, uint key)
         {
             return false;
         }

@@ -102,6 +102,10 @@ namespace GTS2D_adp
             }
             finally { DB.EndUpdate(); }
             if (ResultTable.Count > 0) DB.mainAdapter.PostEnabled = true;
+            // SOILFLUK and SOILDESIGN have no POSTMODE in pre mode: their imported results switch to post mode.
+            uint module = 0, type = 0;
+            if (DB.mainAdapter.PostEnabled && DB.mainAdapter.GetCurProjModule(ref module, ref type) && !FormMainBase.IsModuleCommand(module, type, false, "POSTMODE"))
+                DB.mainAdapter.PostMode = true;
             return ok;
         }
 
