@@ -12,7 +12,7 @@ namespace GTS2D.Tests
     public class AnalysisJobTests
     {
         // Mesh set "M1" of three nodes and two pile elements; returns its key.
-        private static uint PileMesh(DBAdapter db, string name = "M1")
+        internal static uint PileMesh(DBAdapter db, string name = "M1")
         {
             uint[] nodes = { db.meshAdapter.AddNode(0, 0, name), db.meshAdapter.AddNode(0, -2, name), db.meshAdapter.AddNode(0, -4, name) };
             Assert.True(db.meshAdapter.Add1DElemPile_FromNode(nodes.ToList(), 1, name));
@@ -396,7 +396,7 @@ namespace GTS2D.Tests
         }
 
         // The run window of the run tags: ticks every case it lists; Run runs them and logs each step.
-        private static string[] PressRun(Form dlg)
+        internal static string[] PressRun(Form dlg)
         {
             CheckedListBox cases = dlg.Controls.OfType<CheckedListBox>().Single();
             for (int i = 0; i < cases.Items.Count; i++) cases.SetItemChecked(i, true);

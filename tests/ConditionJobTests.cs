@@ -13,7 +13,7 @@ namespace GTS2D.Tests
     public class ConditionJobTests
     {
         // A square frame of four beams (a pile property of beam type) with nodes at (0,0) (1,0) (1,1) (0,1).
-        private static uint[] Frame(DBAdapter db)
+        internal static uint[] Frame(DBAdapter db)
         {
             Assert.True(db.attrAdapter.AddSpro(1, new T_SPRO_D_CS { strName = "Beam", nElemType = (uint)D_SPRO_TYPE.BEAM }));
             uint a = db.meshAdapter.AddNode(0, 0, "M1"), b = db.meshAdapter.AddNode(1, 0, "M1");
