@@ -68,7 +68,7 @@ namespace GTS2D.Tests
         }
 
         [Fact]
-        public void StaticSeismicLoadStoresTheTypedFactorsUnderTheTypedLoadSet()
+        public void StaticSeismicLoadShowsAndStoresTheFactorsOfEachLoadSet()
         {
             Assert.True(Program.OpenProject("SLOPE"));
             DBAdapter db = DBAdapter.GetDocPoint();
@@ -80,14 +80,28 @@ namespace GTS2D.Tests
                 Find<Control>(dlg, "txtX").Text = "0.15";
                 Find<Control>(dlg, "txtZ").Text = "0.05";
                 Accept(Find<Button>(dlg, "btnOK"));
+                // Another load set, without a seismic load: chosen, it shows the defaults and OK adds its own.
+                Driver.WhileOpen<LoadSet>(() => main.ExecuteCommand("LOADSET"), d =>
+                    ModellingJobTests.TypeNewRecord(Find<MAF.UI.Forms.Grid.MIDASGridPreComponent>(d, "edgBndrSetGrid"), LoadSet.STR_NAME, "Wind"));
+                dlg = Open(main, "STATICSEISMICLOAD");
+                var sets = Find<ComboBox>(dlg, "cmbLoadSet");
+                sets.SelectedIndex = sets.FindStringExact("Quake");
+                Assert.Equal(0.15, Find<UnitText>(dlg, "txtX").GetValue(), 9);
+                sets.SelectedIndex = sets.FindStringExact("Wind");
+                Assert.Equal("Wind", sets.Text);
+                Assert.Equal(0.0, Find<UnitText>(dlg, "txtX").GetValue(), 9);
+                Find<Control>(dlg, "txtX").Text = "0.3";
+                Accept(Find<Button>(dlg, "btnOK"));
             }
-            uint set = Stored(LoadSetKey(db, "Quake"));
-            var keys = new List<uint>();
-            db.loadAdapter.GetKeyByLsetSeis(set, keys);
-            var seis = new T_SEIS_CS();
-            Assert.True(db.loadAdapter.GetSeis(keys.Single(), seis));
-            Assert.Equal(0.15, seis.dX, 6);
-            Assert.Equal(0.05, seis.dZ, 6);
+            foreach (var expected in new[] { new { Set = "Quake", X = 0.15, Z = 0.05 }, new { Set = "Wind", X = 0.3, Z = 0.0 } })
+            {
+                var keys = new List<uint>();
+                db.loadAdapter.GetKeyByLsetSeis(Stored(LoadSetKey(db, expected.Set)), keys);
+                var seis = new T_SEIS_CS();
+                Assert.True(db.loadAdapter.GetSeis(keys.Single(), seis));
+                Assert.Equal(expected.X, seis.dX, 6);
+                Assert.Equal(expected.Z, seis.dZ, 6);
+            }
         }
 
         [Fact]

@@ -12,7 +12,7 @@ namespace GTS2D.Tests
     public class ModellingJobTests
     {
         // Types a value into the append row of a record grid, as a user clicks the last row and types.
-        private static void TypeNewRecord(MIDASGridPreComponent grid, string column, string text)
+        internal static void TypeNewRecord(MIDASGridPreComponent grid, string column, string text)
         {
             GridPreManager m = grid.GridManager;
             grid.CurrentCell.MoveTo(m.GetRowCount(), m.ColNameToColIndex(column));

@@ -44,7 +44,7 @@ namespace CymeVio
                     SelKey = 0;
                 }
             }
-            if (SelKey < 0)
+            if (SelKey == 0)
             {
                 _data.Initialize();
             }
@@ -129,6 +129,8 @@ namespace CymeVio
 
             Data2Dlg();
             _initData = false;
+            // Opened without a record key: the record of the load set the combo shows.
+            if (SelKey == 0) OnCmbLoadSetSelectedChangeIndex(cmbLoadSet, EventArgs.Empty);
         }
 
         protected void OnCmbLoadSetSelectedChangeIndex(object sender, EventArgs e)
@@ -142,12 +144,8 @@ namespace CymeVio
             uint key = cmbLoadSet.GetCurSelKey();
             var keyList = new List<uint>();
             adapter.loadAdapter.GetKeyByLsetSeis(key, keyList);
-            if (keyList.Count > 0)
-            {
-                // Only the first record for the load set is used; with none found, SelKey keeps
-                // its previous value.
-                SelKey = keyList[0];
-            }
+            // Only the first record for the load set is used; with none found, SelKey drops to 0 and OK adds one.
+            SelKey = keyList.Count > 0 ? keyList[0] : 0;
 
             Data2Dlg();
         }
