@@ -76,6 +76,25 @@ namespace GTS2D_adp
             surfaceColor = DBAdapter.ConvertColor(System.Windows.Forms.ControlPaint.Light(c));
         }
 
+        /// <summary>Adds a point at (x, z) on the current layer and returns its key; a coincident point is reused.</summary>
+        public uint AddPont(double x, double z)
+        {
+            uint[] same = PontTable.KeysWhere(p => System.Math.Abs(p.x - x) < 1e-9 && System.Math.Abs(p.z - z) < 1e-9);
+            if (same.Length > 0) return same[0];
+            T_PONT_CS r = new T_PONT_CS();
+            r.x = x; r.z = z; r.lkey = _curLayr;
+            return PontTable.Add(r);
+        }
+
+        /// <summary>Adds a straight two-point curve from p1 to p2 on the current layer and returns its key (0 if a point is missing).</summary>
+        public uint AddCurv(uint p1, uint p2)
+        {
+            if (p1 == p2 || !PontTable.Exists(p1) || !PontTable.Exists(p2)) return 0;
+            T_CURV_CS r = new T_CURV_CS();
+            r.lkey = _curLayr; r.aPontK.Add(p1); r.aPontK.Add(p2);
+            return CurvTable.Add(r);
+        }
+
         public bool GetPont(uint key, T_PONT_CS r) { return PontTable.Get(key, r); }
         public bool GetCurv(uint key, T_CURV_CS r) { return CurvTable.Get(key, r); }
         public bool GetSurf(uint key, T_SURF_CS r) { return SurfTable.Get(key, r); }
