@@ -424,6 +424,12 @@ namespace CymeVio
 			}
 		}
 
+		// The mesh set the drawn elements go to (a typed new name makes a new set).
+		private void cmbMeshSet_TextChanged(object sender, EventArgs e)
+		{
+			DBAdapter.GetDocPoint().mainAdapter.SetCreateDialogOption_MeshName(this.cmbMeshSet.Text.Trim());
+		}
+
 		private void btnAttribute_Click(object sender, EventArgs e)
 		{
 			if(GetElemType() == (int)T_ELEM_CS._D_ELEM_TYPE_2D)
@@ -705,6 +711,7 @@ namespace CymeVio
 			this.cmbMeshSet.Size = new System.Drawing.Size(217, 20);
 			this.cmbMeshSet.TabIndex = 0;
 			this.cmbMeshSet.ValueMember = "Key";
+			this.cmbMeshSet.TextChanged += new System.EventHandler(this.cmbMeshSet_TextChanged);
 			// 
 			// btnMeshSet
 			// 

@@ -37,6 +37,7 @@ namespace GTS2D_adp
         public int MPointType { get; private set; }
         public int CreateDialog1DElemType { get; private set; }
         public uint CreateDialogAttrKey { get; private set; }
+        public string CreateDialogMeshName { get; private set; }
         public double PolygonAlpha { get { return _alpha; } }
         /// <summary>True while the program shows results (post mode) instead of the model.</summary>
         public bool PostMode { get; set; }
@@ -362,9 +363,10 @@ namespace GTS2D_adp
         public void SetPartialFactorKey(uint key) { PartialFactorKey = (int)key; }
         public void SetMPointType(int type) { MPointType = type; }
 
-        public void ResetCreateDialogOption() { CreateDialog1DElemType = 0; CreateDialogAttrKey = 0; }
+        public void ResetCreateDialogOption() { CreateDialog1DElemType = 0; CreateDialogAttrKey = 0; CreateDialogMeshName = null; }
         public void SetCreateDialogOption_1DElemType(int type) { CreateDialog1DElemType = type; }
         public void SetCreateDialogOption_AttrKey(uint key) { CreateDialogAttrKey = key; }
+        public void SetCreateDialogOption_MeshName(string name) { CreateDialogMeshName = name; }
 
         public void GetCurMousePos_Real(ref double x, ref double y, ref double z) { x = MouseX; y = MouseY; z = MouseZ; }
 

@@ -16,10 +16,15 @@ namespace GTS2D_adp
         private readonly Form cadView = new Form();
         private bool cadMode;
         private string cadCommand;
+        // LINE or POINT while its drawing mode runs (the CAD modeller is not rebuilt); the last point typed in it.
+        private string geomCommand;
+        private uint geomPont;
 
         // The drawing sub-commands that dialogs start: while one runs, typed "x,z" lines are its points
         // (the view, which would take them from the mouse, is not rebuilt).
         private static readonly string[] CadCommands = { "1POINT", "MPOINTS", "L", "D", "M", "Q", "T" };
+        // The ones of CREATEELEMENT (line, triangle, quad): their points make an element (ViewCtrl.SendElementPoint).
+        private static readonly string[] ElemCommands = { "L", "T", "Q" };
 
         public MCommandLine CommandLine { get; } = new MCommandLine();
 
@@ -44,14 +49,26 @@ namespace GTS2D_adp
         // A typed line is keys for an active selection, else a command tag.
         private void OnCommandLine(string line)
         {
-            if (line.Length == 0) return;
-            double x, z;
+            if (line.Length == 0) { EndGeomMode(); return; }
+            double x = 0, z = 0;
             string[] xz = line.Split(',');
-            if (cadMode && xz.Length == 2 && double.TryParse(xz[0], out x) && double.TryParse(xz[1], out z))
+            bool isPoint = xz.Length == 2 && double.TryParse(xz[0], out x) && double.TryParse(xz[1], out z);
+            if (cadMode && isPoint)
             {
                 // One point ends 1POINT; the dialog that takes it may start it again.
                 if (cadCommand == "1POINT") cadMode = false;
                 ViewCtrl.Instance.SendPoints(new[] { x, z });
+                if (Array.IndexOf(ElemCommands, cadCommand) >= 0) ViewCtrl.Instance.SendElementPoint(cadCommand, x, z);
+                return;
+            }
+            if (geomCommand != null && isPoint)
+            {
+                // LINE and POINT: each point is a geometry point; under LINE a straight curve joins it to the previous one.
+                GeomAdapter geom = DBAdapter.GetDocPoint().geomAdapter;
+                uint p = geom.AddPont(x, z);
+                uint c = geomCommand == "LINE" && geomPont != 0 ? geom.AddCurv(geomPont, p) : 0;
+                geomPont = p;
+                CommandLine.PrintAnswer(geomCommand + ": point " + p + (c != 0 ? ", curve " + c : "") + ".");
                 return;
             }
             if (DBAdapter.GetDocPoint().SelectControl.HandleTypedKeys(line)) return;
@@ -64,6 +81,7 @@ namespace GTS2D_adp
         /// </summary>
         public void ExecuteCommand(string command)
         {
+            EndGeomMode();
             if (Array.IndexOf(CadCommands, command.ToUpperInvariant()) >= 0)
             {
                 cadCommand = command.ToUpperInvariant();
@@ -91,7 +109,22 @@ namespace GTS2D_adp
                 CommandLine.PrintAnswer(command + ": close the view properties first.");
                 return;
             }
+            if (command == "LINE" || command == "POINT")
+            {
+                geomCommand = command;
+                geomPont = 0;
+                CommandLine.PrintAnswer(command + ": type points as x,z; an empty line ends.");
+                return;
+            }
             if (!Dispatch(command)) CommandLine.PrintAnswer(command + ": unknown command.");
+        }
+
+        // Ends the LINE or POINT drawing mode, if one runs.
+        private void EndGeomMode()
+        {
+            if (geomCommand == null) return;
+            CommandLine.PrintAnswer(geomCommand + ": ended.");
+            geomCommand = null;
         }
 
         /// <summary>The allow-list of CommandManager for a module (pre or post mode).</summary>

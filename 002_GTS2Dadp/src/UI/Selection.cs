@@ -52,6 +52,24 @@ namespace GTS2D_adp
 
         public bool HasPointListener { get { return GetPoints != null; } }
 
+        readonly List<uint> _elemNodes = new List<uint>();
+
+        /// <summary>
+        /// A point of CREATEELEMENT's drawing modes L, T and Q: the node there (found, else made) is a corner;
+        /// 2, 3 or 4 corners make one element of the type, attribute and mesh set the dialog handed to mainAdapter.
+        /// </summary>
+        public void SendElementPoint(string mode, double x, double z)
+        {
+            DBAdapter db = DBAdapter.GetDocPoint();
+            MeshAdapter mesh = db.meshAdapter;
+            uint[] at = mesh.NodeTable.KeysWhere(n => Math.Abs(n.x - x) < 1e-9 && Math.Abs(n.z - z) < 1e-9);
+            _elemNodes.Add(at.Length > 0 ? at[0] : mesh.MakeNode(x, z));
+            if (_elemNodes.Count < (mode == "L" ? 2 : mode == "T" ? 3 : 4)) return;
+            MainAdapter opt = db.mainAdapter;
+            mesh.MakeElem(opt.CreateDialog1DElemType, _elemNodes, opt.CreateDialogAttrKey, mesh.MeshKeyOf(opt.CreateDialogMeshName));
+            _elemNodes.Clear();
+        }
+
         public void SendPoints(double[] values)
         {
             DelegateGetPoints h = GetPoints;
@@ -60,6 +78,7 @@ namespace GTS2D_adp
 
         public void SendCadModeEnded()
         {
+            _elemNodes.Clear();
             DelegateCadModeEnded h = CadModeEnded;
             if (h != null) h();
         }
