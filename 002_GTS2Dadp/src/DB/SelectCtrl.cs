@@ -128,12 +128,38 @@ namespace GTS2D_adp
             if (!IsPicking) return false;
             List<uint> keys = new List<uint>();
             if (!ParseKeys(line, keys) || keys.Count == 0) return false;
+            // As the view would, pick only what exists: the other keys are dropped and named.
+            Func<uint, bool> exists = ExistsOf(PickType);
+            List<uint> missing = exists == null ? new List<uint>() : keys.FindAll(k => !exists(k));
+            if (missing.Count > 0)
+            {
+                keys.RemoveAll(missing.Contains);
+                MLib.MCommandLine cl = DBAdapter.GetDocPoint().CtrlManager.GetCommandLine();
+                if (cl != null) cl.PrintAnswer("Not found, dropped: " + string.Join(" ", missing));
+                if (keys.Count == 0) return true;
+            }
             PickedKeysHandler h = _pickHandler;
             AddSelect(_pickOwner, keys, PickType);
             if (h != null) h(keys.ToArray());
             return true;
         }
 
+        // The test whether a key of the select type exists (null where the keys are not of one table).
+        static Func<uint, bool> ExistsOf(SelectType type)
+        {
+            DBAdapter db = DBAdapter.GetDocPoint();
+            switch (type)
+            {
+                case SelectType.NODE: return db.meshAdapter.NodeTable.Exists;
+                case SelectType.ELEMENT: return db.meshAdapter.ElemTable.Exists;
+                case SelectType.EDGE: return k => db.meshAdapter.ElemTable.Exists(k / EdgeSide.SideFactor);
+                case SelectType.MESH: return db.meshAdapter.MeshTable.Exists;
+                case SelectType.POINT: return db.geomAdapter.PontTable.Exists;
+                case SelectType.CURVE: return db.geomAdapter.CurvTable.Exists;
+                case SelectType.SURFACE: return db.geomAdapter.SurfTable.Exists;
+            }
+            return null;
+        }
 
         /// <summary>Parses a key list ("1 2 5to8", commas or blanks between items); false on anything else.</summary>
         public static bool ParseKeys(string line, List<uint> keys)
