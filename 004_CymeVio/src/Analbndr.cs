@@ -79,6 +79,8 @@ namespace CymeVio
 
             if (!db.isConnectDB()) return;
 
+            cmbBndrSet.Initialize();
+
             // In edit mode the boundary set is fixed, so the set combo, its button and its label
             // are disabled.
             if (SelKey > 0) 

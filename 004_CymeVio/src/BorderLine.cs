@@ -225,6 +225,19 @@ namespace CymeVio
 
 			_sbdlD.X = txtX.GetValue();
 
+			// The border line is the vertical curve at X across the height of the geometry.
+			uint[] pontK;
+			docConn.geomAdapter.GetPontKeyList( out pontK );
+			double zMin = double.MaxValue, zMax = double.MinValue;
+			T_PONT_CS pont = new T_PONT_CS();
+			foreach ( uint k in pontK )
+			{
+				docConn.geomAdapter.GetPont( k, pont );
+				zMin = Math.Min( zMin, pont.z ); zMax = Math.Max( zMax, pont.z );
+			}
+			if ( pontK.Length > 0 )
+				_sbdlD.CurvK = docConn.geomAdapter.AddCurv( docConn.geomAdapter.AddPont( _sbdlD.X, zMin ), docConn.geomAdapter.AddPont( _sbdlD.X, zMax ) );
+
 			// SelKey 0 means add; any other key modifies that existing border line.
 			if ( SelKey == 0 )
 				return docConn.meshAdapter.AddSbdl( _sbdlD );

@@ -65,6 +65,8 @@ namespace CymeVio
             if (docA.isConnectDB() == false)
                 return;
 
+            cmbLoadSet.Initialize();
+
             if (SelKey > 0)
             {
                 // An existing load is read only to preselect its load set in the combo. _Sold is

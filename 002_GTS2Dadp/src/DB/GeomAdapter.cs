@@ -95,6 +95,8 @@ namespace GTS2D_adp
             return CurvTable.Add(r);
         }
 
+        public int GetPontKeyList(out uint[] keys) { return PontTable.GetKeyList(out keys); }
+        public int GetCurvKeyList(out uint[] keys) { return CurvTable.GetKeyList(out keys); }
         public bool GetPont(uint key, T_PONT_CS r) { return PontTable.Get(key, r); }
         public bool GetCurv(uint key, T_CURV_CS r) { return CurvTable.Get(key, r); }
         public bool GetSurf(uint key, T_SURF_CS r) { return SurfTable.Get(key, r); }
