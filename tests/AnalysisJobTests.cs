@@ -347,6 +347,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
+                Surface(main, "0,0", "10,0", "10,5");
                 Form dlg = Open(main, "MAXEMBANK");
                 try
                 {
@@ -378,6 +379,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
+                Surface(main, "0,0", "10,0", "10,5");
                 Form dlg = Open(main, "MAXEMBANK");
                 try
                 {

@@ -11,16 +11,15 @@ namespace GTS2D.Tests
     public class BoundaryJobTests
     {
         [Fact]
-        public void NodalHeadPutsTypedNodesInTheTypedBoundarySet()
+        public void NodalHeadPutsTypedPointsInTheTypedBoundarySet()
         {
             Assert.True(Program.OpenProject("SEEPAGE"));
             DBAdapter db = DBAdapter.GetDocPoint();
-            uint a = db.meshAdapter.AddNode(0, 0, "M1");
-            uint b = db.meshAdapter.AddNode(1, 0, "M1");
-            db.meshAdapter.AddNode(1, 1, "M1");
             using (var main = new MainWindow())
             {
                 main.Show();
+                foreach (string line in new[] { "POINT", "0,0", "1,0", "1,1", "" }) main.CommandLine.Execute(line);
+                uint a = 1, b = 2;
                 Form dlg = Open(main, "NODALHEAD");
                 Find<Control>(dlg, "cmbBndrSet").Text = "Head";
                 Find<RadioButton>(dlg, "rdoTotal").Checked = true;

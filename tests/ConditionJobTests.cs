@@ -54,11 +54,13 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
+                Surface(main, "0,0", "4,0", "4,2");
+                Surface(main, "0,0", "4,2", "0,2");
                 Form dlg = Open(main, "TEMPERATUREGRADIENT");
                 Find<Control>(dlg, "cmbLoadSet").Text = "Sun";
                 Find<Control>(dlg, "txtT2zT1z").Text = "15";
                 Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
-                main.CommandLine.Execute("3 4");
+                main.CommandLine.Execute("1 2");
                 Accept(Find<Button>(dlg, "btnOK"));
             }
             uint set = Stored(LoadSetKey(db, "Sun"));
@@ -176,10 +178,11 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
+                foreach (string line in new[] { "POINT", "0,0", "5,0", "" }) main.CommandLine.Execute(line);
                 Form dlg = Open(main, "REVIEWBOUNDARY");
                 Find<Control>(dlg, "cmbBndrSet").Text = "Seepage face";
                 Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
-                main.CommandLine.Execute("2 5");
+                main.CommandLine.Execute("1 2");
                 Accept(Find<Button>(dlg, "btnOK"));
             }
             uint set = Stored(BndrSetKey(db, "Seepage face"));
@@ -193,13 +196,14 @@ namespace GTS2D.Tests
         {
             Assert.True(Program.OpenProject("SEEPAGE"));
             DBAdapter db = DBAdapter.GetDocPoint();
+            Assert.True(db.meshAdapter.GridMesh(null, null, new List<double> { 0, 2, 2, 0 }, new List<double> { 0, 0, 1, 1 }, 0, 1, 1.0, 0, 0, "Soil", true, false, false));
             using (var main = new MainWindow())
             {
                 main.Show();
                 Form dlg = Open(main, "WATERBOUNDARY");
                 Find<Control>(dlg, "cmbBndrSet").Text = "Reservoir";
                 Find<SelectButton>(dlg, "btnSelectCurvs").Checked = true;
-                main.CommandLine.Execute("4 7");
+                main.CommandLine.Execute("13 23");
                 Accept(Find<Button>(dlg, "btnOK"));
             }
             uint set = Stored(BndrSetKey(db, "Reservoir"));
@@ -216,9 +220,10 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
+                Line(main, "0,0", "5,1", "10,1");
                 var dlg = Open<WaterLevelLiqca>(main, "WATERLEVEL");
                 All<SelectButton>(dlg).Single().Checked = true;
-                main.CommandLine.Execute("3 4");
+                main.CommandLine.Execute("1 2");
                 ButtonByText(dlg, "IDS_ADD").PerformClick();
                 Assert.Equal(1, All<ListView>(dlg).Single().Items.Count);
                 dlg.Close();
@@ -227,7 +232,7 @@ namespace GTS2D.Tests
             db.bndrAdapter.GetWlfcKeyList(out keys);
             var level = new T_WLFC_CS();
             Assert.True(db.bndrAdapter.GetWlfc(keys.Single(), level));
-            Assert.Equal(new uint[] { 3, 4 }, level.aCurvK);
+            Assert.Equal(new uint[] { 1, 2 }, level.aCurvK);
         }
 
         [Fact]
@@ -237,6 +242,7 @@ namespace GTS2D.Tests
             DBAdapter db = DBAdapter.GetDocPoint();
             uint key = 0;
             Assert.True(db.bndrAdapter.AddWlfc(new T_WLFC_CS { aCurvK = new List<uint> { 1, 2 } }, ref key));
+            uint curve = db.geomAdapter.AddCurv(db.geomAdapter.AddPont(0, 0), db.geomAdapter.AddPont(5, 0));
             using (var main = new MainWindow())
             {
                 main.Show();
@@ -245,14 +251,14 @@ namespace GTS2D.Tests
                 Assert.Equal("1, 2", list.Items.Cast<ListViewItem>().Single().SubItems[1].Text);
                 list.Items[0].Selected = true;
                 All<SelectButton>(dlg).Single().Checked = true;
-                main.CommandLine.Execute("6");
+                main.CommandLine.Execute(curve.ToString());
                 ButtonByText(dlg, "IDS_MODIFY").PerformClick();
-                Assert.Equal("6", list.Items.Cast<ListViewItem>().Single().SubItems[1].Text);
+                Assert.Equal(curve.ToString(), list.Items.Cast<ListViewItem>().Single().SubItems[1].Text);
                 dlg.Close();
             }
             var level = new T_WLFC_CS();
             Assert.True(db.bndrAdapter.GetWlfc(key, level));
-            Assert.Equal(new uint[] { 6 }, level.aCurvK);
+            Assert.Equal(new uint[] { curve }, level.aCurvK);
         }
 
         [Fact]
@@ -284,6 +290,7 @@ namespace GTS2D.Tests
         {
             Assert.True(Program.OpenProject("FLIP"));
             DBAdapter db = DBAdapter.GetDocPoint();
+            Assert.True(db.meshAdapter.GridMesh(null, null, new List<double> { 0, 2, 2, 0 }, new List<double> { 0, 0, 1, 1 }, 0, 1, 1.0, 0, 0, "Soil", true, false, false));
             using (var main = new MainWindow())
             {
                 main.Show();
@@ -293,7 +300,7 @@ namespace GTS2D.Tests
                 Find<Control>(dlg, "txtP1").Text = "0.01";
                 dlg.Controls.Find("groupSelectObject", true).OfType<GroupSelectObject>().Single().SelectedIndex = 1;
                 Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
-                main.CommandLine.Execute("8 9");
+                main.CommandLine.Execute("13 23");
                 Accept(Find<Button>(dlg, "btnOK"));
             }
             uint set = Stored(LoadSetKey(db, "Rain"));
@@ -307,14 +314,14 @@ namespace GTS2D.Tests
         {
             Assert.True(Program.OpenProject("CONSOLIDATION"));
             DBAdapter db = DBAdapter.GetDocPoint();
-            uint[] elems = Frame(db);
             using (var main = new MainWindow())
             {
                 main.Show();
+                uint[] lines = Line(main, "0,0", "1,0", "1,1", "0,1");
                 Form dlg = Open(main, "NONCONSOLIDATIONELEMENT");
                 Find<Control>(dlg, "cmbBndrSet").Text = "Sand";
                 Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
-                main.CommandLine.Execute(elems[0] + " " + elems[1] + " " + elems[2]);
+                main.CommandLine.Execute(string.Join(" ", lines));
                 Accept(Find<Button>(dlg, "btnOK"));
             }
             uint set = Stored(BndrSetKey(db, "Sand"));
@@ -332,11 +339,13 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
+                Surface(main, "0,0", "4,0", "4,2");
+                Surface(main, "0,0", "4,2", "0,2");
                 Form dlg = Open(main, "CHANGEDRAINPROPERTY1D");
                 Find<Control>(dlg, "cmbBndrSet").Text = "Drains";
                 Assert.Equal(4u, (uint)Find<ComboAttr>(dlg, "cmbAttr").GetCurSelKey());
                 Find<SelectButton>(dlg, "btnSelectSurface").Checked = true;
-                main.CommandLine.Execute("2 3");
+                main.CommandLine.Execute("1 2");
                 Accept(Find<Button>(dlg, "btnOK"));
             }
             uint set = Stored(BndrSetKey(db, "Drains"));

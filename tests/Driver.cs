@@ -249,6 +249,27 @@ namespace GTS2D.Tests
                 .Where(e => type < 0 || e.nType == type).ToArray();
         }
 
+        /// <summary>Draws a polyline with LINE on the command line (the "x,z" points, then an empty line); returns its new curves.</summary>
+        public static uint[] Line(MainWindow main, params string[] points)
+        {
+            uint[] before, after;
+            DBAdapter.GetDocPoint().geomAdapter.GetCurvKeyList(out before);
+            foreach (string line in new[] { "LINE" }.Concat(points).Concat(new[] { "" })) main.CommandLine.Execute(line);
+            DBAdapter.GetDocPoint().geomAdapter.GetCurvKeyList(out after);
+            return after.Except(before).ToArray();
+        }
+
+        /// <summary>Draws a closed polygon with LINE and makes the surface bounded by its curves with SURFACE.</summary>
+        public static void Surface(MainWindow main, params string[] corners)
+        {
+            uint[] curves = Line(main, corners.Concat(new[] { corners[0] }).ToArray());
+            Form dlg = Open(main, "SURFACE");
+            Find<SelectButton>(dlg, "btnSelectEdges").Checked = true;
+            main.CommandLine.Execute(string.Join(" ", curves));
+            Find<Button>(dlg, "btnApply").PerformClick();
+            dlg.Close();
+        }
+
         public static T_MESH_CS MeshNamed(DBAdapter db, string name)
         {
             uint[] keys;

@@ -163,17 +163,10 @@ namespace GTS2D.Tests
             Assert.True(Program.OpenProject("DYNAMIC"));
             DBAdapter db = DBAdapter.GetDocPoint();
             Assert.True(db.meshAdapter.GridMesh(null, null, new List<double> { 0, 2, 2, 0 }, new List<double> { 0, 0, 1, 1 }, 0, 1, 1.0, 0, 0, "Soil", true, false, false));
-            // The geometry modeller is not part of the program: the right side's line is put in its tables.
-            FieldInfo table(string name) => typeof(GeomAdapter).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
-            var points = (KeyedTable<T_PONT_CS>)table("PontTable").GetValue(db.geomAdapter);
-            var curves = (KeyedTable<T_CURV_CS>)table("CurvTable").GetValue(db.geomAdapter);
-            var line = new T_CURV_CS();
-            line.aPontK.Add(points.Add(new T_PONT_CS { x = 2, z = 0 }));
-            line.aPontK.Add(points.Add(new T_PONT_CS { x = 2, z = 1 }));
-            uint curve = curves.Add(line);
             using (var main = new MainWindow())
             {
                 main.Show();
+                uint curve = Line(main, "2,0", "2,1").Single();
                 Modeless(main, "BOUNDARYELEMENT2DLN", dlg =>
                 {
                     All<TextBox>(dlg)[0].Text = "Right";

@@ -140,6 +140,36 @@ namespace GTS2D.Tests
         }
 
         [Fact]
+        public void CreateElementMakesAQuadOnFourTypedPointsWithTheTypedMaterialInTheTypedMeshSet()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint corner = db.meshAdapter.AddNode(0, 0, "Soil");
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "CREATEELEMENT");
+                try
+                {
+                    var types = Find<ComboBox>(dlg, "cmbElementType");
+                    types.SelectedIndex = types.Items.Count - 1;   // quadrilateral
+                    Application.DoEvents();
+                    Find<Control>(dlg, "edtAttr").Text = "2";
+                    Find<Control>(dlg, "cmbMeshSet").Text = "Fill";
+                    foreach (string point in new[] { "0,0", "2,0", "2,1", "0,1" }) main.CommandLine.Execute(point);
+                }
+                finally { dlg.Close(); }
+            }
+            T_ELEM_CS quad = Elems(db).Single();
+            Assert.Equal(T_ELEM_CS._D_ELEM_TYPE_2D, quad.nType);
+            Assert.Equal(4, quad.aNodeK.Count);
+            Assert.Equal(corner, quad.aNodeK[0]);
+            Assert.Equal(4, NodeKeys(db).Length);
+            Assert.Equal(2u, quad.GmatK);
+            Assert.Equal(ElemKeys(db), MeshNamed(db, "Fill").aElemK);
+        }
+
+        [Fact]
         public void EdgeSeedStoresADivisionSeedOnTheTypedCurves()
         {
             Assert.True(Program.OpenProject("SLOPE"));
@@ -147,12 +177,13 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
+                Line(main, "0,0", "4,0", "4,4");
                 Form dlg = Open(main, "EDGESEED");
                 Find<ComboBox>(dlg, "cmbSeedingMethod").SelectedIndex = 1;
                 Find<Control>(dlg, "txtInterval").Text = "4";
                 Find<Control>(dlg, "txtName").Text = "Seed A";
                 Find<SelectButton>(dlg, "btnSelectEdges").Checked = true;
-                main.CommandLine.Execute("7 8");
+                main.CommandLine.Execute("1 2");
                 Find<Button>(dlg, "btnApply").PerformClick();
                 dlg.Close();
             }
@@ -163,7 +194,7 @@ namespace GTS2D.Tests
             Assert.Equal("Seed A", seed.strName);
             Assert.Equal(2, seed.nType);
             Assert.Equal(4, seed.nDivision);
-            Assert.Equal(new uint[] { 7, 8 }, seed.aCurvK.OrderBy(k => k).ToArray());
+            Assert.Equal(new uint[] { 1, 2 }, seed.aCurvK.OrderBy(k => k).ToArray());
         }
     }
 }

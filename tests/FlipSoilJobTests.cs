@@ -261,12 +261,14 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
+                Surface(main, "0,0", "4,0", "4,2");
+                Surface(main, "0,0", "4,2", "0,2");
                 Form dlg = Open(main, "REPLACE");
                 try
                 {
                     var faces = Find<SelectButton>(dlg, "btnSelectSurface");
                     faces.Checked = true;
-                    main.CommandLine.Execute("5 6");
+                    main.CommandLine.Execute("1 2");
                     Find<ComboBox>(dlg, "cmbAttr").SelectedIndex = 0;
                     Find<Control>(dlg, "cmbBndrSet").Text = "";
                     Assert.True(PressExpectingMessage(Find<Button>(dlg, "btnApply")));
@@ -304,35 +306,38 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
+                uint[] baseLine = Line(main, "0,-10", "20,-10", "40,-10");
+                uint ground = Line(main, "0,0", "40,0").Single();
                 Form dlg = Open(main, "MODELAREA");
                 try
                 {
                     Assert.IsType<AutoRegion>(dlg);
                     SelectButton[] picks = All<SelectButton>(dlg);
                     picks[0].Checked = true;
-                    main.CommandLine.Execute("7 8");
+                    main.CommandLine.Execute(string.Join(" ", baseLine));
                     picks[2].Checked = true;
-                    main.CommandLine.Execute("9");
+                    main.CommandLine.Execute(ground.ToString());
                     ButtonByText(dlg, "IDS_APPLY").PerformClick();
                 }
                 finally { dlg.Close(); }
             }
             var bl = new T_SBLN_CS();
             Assert.True(db.meshAdapter.GetSbln(bl));
-            Assert.Equal(new uint[] { 7, 8 }, bl.aCurvK.OrderBy(k => k).ToArray());
+            Assert.Equal(new uint[] { 1, 2 }, bl.aCurvK.OrderBy(k => k).ToArray());
             var gl = new T_SLYR_CS();
             Assert.True(db.meshAdapter.GetSlyr(gl));
-            Assert.Equal(new uint[] { 9 }, gl.aCurvK.ToArray());
+            Assert.Equal(new uint[] { 3 }, gl.aCurvK.ToArray());
         }
 
         [Fact]
-        public void BorderLineAddsABorderAtTheTypedX()
+        public void BorderLineAddsABorderCurveAtTheTypedXAcrossTheGeometry()
         {
             Assert.True(Program.OpenProject("SOILFLUK"));
             DBAdapter db = DBAdapter.GetDocPoint();
             using (var main = new MainWindow())
             {
                 main.Show();
+                Line(main, "0,0", "30,-10");
                 Form dlg = Open(main, "BORDERLINE");
                 try
                 {
@@ -346,37 +351,52 @@ namespace GTS2D.Tests
             var d = new T_SBDL_CS();
             Assert.True(db.meshAdapter.GetSbdl(keys.Single(), d));
             Assert.Equal(12, d.X, 6);
+            var curve = new T_CURV_CS();
+            Assert.True(db.geomAdapter.GetCurv(d.CurvK, curve));
+            T_PONT_CS[] ends = curve.aPontK.Select(k => { var p = new T_PONT_CS(); Assert.True(db.geomAdapter.GetPont(k, p)); return p; }).ToArray();
+            Assert.All(ends, p => Assert.Equal(12, p.x, 6));
+            Assert.Equal(new[] { -10.0, 0.0 }, ends.Select(p => p.z).OrderBy(z => z));
         }
 
         [Fact]
-        public void AnalysisBoundaryInSoilFlukStoresTheTwoPickedBordersInTheTypedSet()
+        public void AnalysisBoundaryInSoilFlukStoresTwoBorderLinesPickedByTheirCurvesInTheChosenSet()
         {
             Assert.True(Program.OpenProject("SOILFLUK"));
             DBAdapter db = DBAdapter.GetDocPoint();
-            Assert.True(db.meshAdapter.AddSbdl(new T_SBDL_CS { CurvK = 7 }));
-            Assert.True(db.meshAdapter.AddSbdl(new T_SBDL_CS { CurvK = 8 }));
+            uint bset = 0;
+            Assert.True(db.bndrAdapter.AddBset("Sides", "", 0, ref bset));
+            uint[] borders;
             using (var main = new MainWindow())
             {
                 main.Show();
+                Line(main, "0,0", "30,-10");
+                Form border = Open(main, "BORDERLINE");
+                foreach (string x in new[] { "5", "25" })
+                {
+                    Find<Control>(border, "txtX").Text = x;
+                    Find<Button>(border, "btnApply").PerformClick();
+                }
+                border.Close();
+                db.meshAdapter.GetSbdlKeyList(out borders);
                 Form dlg = Open(main, "ANALBNDR");
                 try
                 {
-                    Find<Control>(dlg, "cmbBndrSet").Text = "Sides";
+                    Find<ComboBox>(dlg, "cmbBndrSet").SelectedIndex = 0;
                     Find<SelectButton>(dlg, "btnSelectBase").Checked = true;
-                    main.CommandLine.Execute("7");
+                    main.CommandLine.Execute(db.meshAdapter.GetSbdlCurvK(borders[0]).ToString());
                     Find<SelectButton>(dlg, "btnSelectPeek").Checked = true;
-                    main.CommandLine.Execute("8");
+                    main.CommandLine.Execute(db.meshAdapter.GetSbdlCurvK(borders[1]).ToString());
                     Find<Control>(dlg, "txtPeek").Text = "2.5";
                     Find<Button>(dlg, "btnApply").PerformClick();
                 }
                 finally { dlg.Close(); }
             }
             var keys = new List<uint>();
-            db.bndrAdapter.GetKeyByBsetSbnd(BndrSetKey(db, "Sides"), keys);
+            db.bndrAdapter.GetKeyByBsetSbnd(bset, keys);
             var d = new T_SBND_CS();
             Assert.True(db.bndrAdapter.GetSbnd(keys.Single(), d));
-            Assert.Equal(db.meshAdapter.GetSbdlKByCurvK(7), d.LeftSbdlK);
-            Assert.Equal(db.meshAdapter.GetSbdlKByCurvK(8), d.RightSbdlK);
+            Assert.Equal(borders[0], d.LeftSbdlK);
+            Assert.Equal(borders[1], d.RightSbdlK);
             Assert.Equal(2.5, d.dRightOffset, 6);
         }
 
@@ -565,14 +585,17 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
+                Line(main, "0,-10", "40,-10");
+                Line(main, "0,-2", "40,-2");
+                Line(main, "0,0", "40,0");
                 Form dlg = Open(main, "MODELAREA");
                 Assert.IsType<AutoRegionSLFD>(dlg);
                 Find<SelectButton>(dlg, "btnSelectGL").Checked = true;
-                main.CommandLine.Execute("9");
+                main.CommandLine.Execute("3");
                 Find<SelectButton>(dlg, "btnSelectWL").Checked = true;
-                main.CommandLine.Execute("8");
+                main.CommandLine.Execute("2");
                 Find<SelectButton>(dlg, "btnSelectBL").Checked = true;
-                main.CommandLine.Execute("7");
+                main.CommandLine.Execute("1");
                 Find<Button>(dlg, "btnOK").PerformClick();
                 Assert.True(dlg.IsDisposed || !dlg.Visible);
                 if (!dlg.IsDisposed) dlg.Close();
@@ -580,18 +603,18 @@ namespace GTS2D.Tests
                 dlg = Open(main, "MODELAREA");
                 try
                 {
-                    Assert.Equal(new uint[] { 9 }, Find<SelectButton>(dlg, "btnSelectGL").GetSelectedKeyList());
-                    Assert.Equal(new uint[] { 7 }, Find<SelectButton>(dlg, "btnSelectBL").GetSelectedKeyList());
-                    Assert.Equal(new uint[] { 8 }, Find<SelectButton>(dlg, "btnSelectWL").GetSelectedKeyList());
+                    Assert.Equal(new uint[] { 3 }, Find<SelectButton>(dlg, "btnSelectGL").GetSelectedKeyList());
+                    Assert.Equal(new uint[] { 1 }, Find<SelectButton>(dlg, "btnSelectBL").GetSelectedKeyList());
+                    Assert.Equal(new uint[] { 2 }, Find<SelectButton>(dlg, "btnSelectWL").GetSelectedKeyList());
                 }
                 finally { dlg.Close(); }
             }
             var gl = new T_SLYR_CS();
             Assert.True(db.meshAdapter.GetSlyr(gl));
-            Assert.Equal(new uint[] { 9 }, gl.aCurvK.ToArray());
+            Assert.Equal(new uint[] { 3 }, gl.aCurvK.ToArray());
             var bl = new T_SBLN_CS();
             Assert.True(db.meshAdapter.GetSbln(bl));
-            Assert.Equal(new uint[] { 7 }, bl.aCurvK.ToArray());
+            Assert.Equal(new uint[] { 1 }, bl.aCurvK.ToArray());
         }
 
         [Fact]

@@ -102,12 +102,14 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
+                Surface(main, "0,0", "4,0", "4,2");
+                Surface(main, "0,0", "4,2", "0,2");
                 Form dlg = Open<CymeVio.SurfcaeFlux>(main, "SURFACEFLUX");
                 Find<Control>(dlg, "cmbBndrSet").Text = "Rain";
                 Find<Control>(dlg, "txtValue").Text = "0.2";
                 Find<ComboBox>(dlg, "cmbType").SelectedIndex = 1;
                 Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
-                main.CommandLine.Execute("3 4");
+                main.CommandLine.Execute("1 2");
                 Find<Button>(dlg, "btnApply").PerformClick();
                 dlg.Close();
             }

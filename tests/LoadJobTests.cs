@@ -92,12 +92,13 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
+                uint curve = Line(main, "0,0", "10,0").Single();
                 Form dlg = Open(main, "LINELOAD");
                 Find<Control>(dlg, "cmbLoadSet").Text = loadSet;
                 Find<ComboBox>(dlg, "cmbType").SelectedIndex = 1;
                 Find<Control>(dlg, "txtW1").Text = "-10";
                 Find<SelectButton>(dlg, "btnSelectCurve").Checked = true;
-                main.CommandLine.Execute("7");
+                main.CommandLine.Execute(curve.ToString());
                 Accept(Find<Button>(dlg, "btnOK"));
             }
             uint set = Stored(LoadSetKey(db, loadSet));
@@ -192,18 +193,26 @@ namespace GTS2D.Tests
         {
             Assert.True(Program.OpenProject("SOILFLUK"));
             DBAdapter db = DBAdapter.GetDocPoint();
-            Assert.True(db.meshAdapter.AddSbdl(new gdbAdapter.T_SBDL_CS { CurvK = 7 }));
-            Assert.True(db.meshAdapter.AddSbdl(new gdbAdapter.T_SBDL_CS { CurvK = 8 }));
             using (var main = new MainWindow())
             {
                 main.Show();
+                Line(main, "0,0", "30,-10");
+                Form border = Open(main, "BORDERLINE");
+                foreach (string x in new[] { "5", "25" })
+                {
+                    Find<Control>(border, "txtX").Text = x;
+                    Find<Button>(border, "btnApply").PerformClick();
+                }
+                border.Close();
+                uint[] borders;
+                db.meshAdapter.GetSbdlKeyList(out borders);
                 Form dlg = Open(main, "OVERBURDENLOAD");
                 Find<Control>(dlg, "cmbLoadSet").Text = "Fill";
                 Find<Control>(dlg, "txtP1").Text = "15";
                 Find<SelectButton>(dlg, "btnSelectP1").Checked = true;
-                main.CommandLine.Execute("7");
+                main.CommandLine.Execute(db.meshAdapter.GetSbdlCurvK(borders[0]).ToString());
                 Find<SelectButton>(dlg, "btnSelectP2").Checked = true;
-                main.CommandLine.Execute("8");
+                main.CommandLine.Execute(db.meshAdapter.GetSbdlCurvK(borders[1]).ToString());
                 Accept(Find<Button>(dlg, "btnOK"));
             }
             uint set = Stored(LoadSetKey(db, "Fill"));

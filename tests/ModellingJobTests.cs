@@ -11,6 +11,37 @@ namespace GTS2D.Tests
 {
     public class ModellingJobTests
     {
+        [Fact]
+        public void LineDrawsPointsAndStraightCurvesUntilAnEmptyLineAndPicksOnlyExistingCurves()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                foreach (string line in new[] { "LINE", "0,0", "10,0", "10,5", "" }) main.CommandLine.Execute(line);
+                Assert.Equal("LINE: ended.", main.CommandLine.LastAnswer);
+                main.CommandLine.Execute("0,5");
+                Form dlg = Open(main, "REVERSELINE");
+                try
+                {
+                    SelectButton pick = dlg.Controls.OfType<SelectButton>().Single();
+                    pick.Checked = true;
+                    main.CommandLine.Execute("2 9");
+                    Assert.Equal("Not found, dropped: 9", main.CommandLine.LastAnswer);
+                    Assert.Equal(new uint[] { 2 }, pick.GetSelectedKeyList());
+                }
+                finally { dlg.Close(); }
+            }
+            uint[] points, curves;
+            Assert.Equal(3, db.geomAdapter.GetPontKeyList(out points));
+            Assert.Equal(2, db.geomAdapter.GetCurvKeyList(out curves));
+            var c = new T_CURV_CS();
+            Assert.True(db.geomAdapter.GetCurv(curves[1], c));
+            Assert.Equal(new[] { points[1], points[2] }, c.aPontK);
+            Assert.Equal(db.geomAdapter.GetCurLayrKey(), c.lkey);
+        }
+
         // Types a value into the append row of a record grid, as a user clicks the last row and types.
         private static void TypeNewRecord(MIDASGridPreComponent grid, string column, string text)
         {
