@@ -344,8 +344,8 @@ namespace CymeVio
         private void OnLoadForm(object sender, EventArgs e)
         {
             // The designer sets this button to node selection; this load handler replaces it with
-            // element and line selection, so retained elements are picked here.
-            btnSelElem.SelectType = (SelectType.STELEM | SelectType.STLINE);
+            // element selection (beams included), so retained elements are picked here.
+            btnSelElem.SelectType = SelectType.STELEM;
             btnSelNode.SelectType = SelectType.STNODE;
 
             btnSelElem.Checked = true;
