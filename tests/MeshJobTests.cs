@@ -68,6 +68,8 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
+                Surface(main, "0,0", "4,0", "4,2");
+                Surface(main, "0,0", "4,2", "0,2");
                 Form dlg = Open(main, tag);
                 check?.Invoke(dlg);
                 Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
@@ -105,6 +107,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
+                Line(main, "0,0", "1,0", "2,0", "2,1", "1,1", "0,1", "0,0");
                 Form dlg = Open(main, tag);
                 dlg.Controls.OfType<SelectButton>().Single().Checked = true;
                 main.CommandLine.Execute("3 4 5 6");
@@ -138,6 +141,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
+                Line(main, "0,0", "0,-2");
                 Form dlg = Open(main, "PROTRUDEMESH");
                 Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
                 main.CommandLine.Execute((quad * 10 + 0).ToString());   // side 0: the base from (0,0) to (1,0)
@@ -185,6 +189,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
+                Line(main, "0,0", "4,0", "4,2", "0,2");
                 Form dlg = Open(main, "MATCHSEED");
                 Find<SelectButton>(dlg, "btnSelectSourceCurve").Checked = true;
                 main.CommandLine.Execute("1");
@@ -259,6 +264,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
+                Line(main, "0,0", "4,0", "4,2", "0,0");
                 Form dlg = Open(main, "SURFACE");
                 Find<SelectButton>(dlg, "btnSelectEdges").Checked = true;
                 main.CommandLine.Execute("1 2 3");
@@ -638,6 +644,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
+                Line(main, "0,0", "1,0", "2,0", "2,1", "1,1", "0,1", "0,0");
                 Form dlg = Open(main, "MATCHSEED");
                 Button apply = Find<Button>(dlg, "btnApply");
                 Find<SelectButton>(dlg, "btnSelectSourceCurve").Checked = true;
