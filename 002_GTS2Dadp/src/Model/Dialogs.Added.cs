@@ -72,7 +72,7 @@ namespace GTS2D_adp
         /// <summary>Strength zones of the consolidation module.</summary>
         internal readonly KeyedTable<T_STZN_CS> StznTable = new KeyedTable<T_STZN_CS>();
 
-        // Curves are taken as typed, as the other curve conditions do: the geometry has no curve table filled in this build.
+        // Curves are taken as typed, as the other curve conditions do (the typed picks keep only existing curves).
         static bool ValidWlfc(T_WLFC_CS d) { return d != null && d.aCurvK != null && d.aCurvK.Count > 0; }
 
         /// <summary>Adds a water level (a chain of curves); key gets the new key.</summary>
