@@ -270,6 +270,22 @@ namespace GTS2D.Tests
             dlg.Close();
         }
 
+        /// <summary>SOILFLUK: a line from (0,0) to (30,-10) and border lines at x 5 and 25; their keys.</summary>
+        public static uint[] BorderCurves(MainWindow main, DBAdapter db)
+        {
+            Line(main, "0,0", "30,-10");
+            Form border = Open(main, "BORDERLINE");
+            foreach (string x in new[] { "5", "25" })
+            {
+                Find<Control>(border, "txtX").Text = x;
+                Find<Button>(border, "btnApply").PerformClick();
+            }
+            border.Close();
+            uint[] borders;
+            db.meshAdapter.GetSbdlKeyList(out borders);
+            return borders;
+        }
+
         public static T_MESH_CS MeshNamed(DBAdapter db, string name)
         {
             uint[] keys;

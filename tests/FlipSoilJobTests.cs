@@ -388,15 +388,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                Line(main, "0,0", "30,-10");
-                Form border = Open(main, "BORDERLINE");
-                foreach (string x in new[] { "5", "25" })
-                {
-                    Find<Control>(border, "txtX").Text = x;
-                    Find<Button>(border, "btnApply").PerformClick();
-                }
-                border.Close();
-                db.meshAdapter.GetSbdlKeyList(out borders);
+                borders = BorderCurves(main, db);
                 Form dlg = Open(main, "ANALBNDR");
                 try
                 {

@@ -225,16 +225,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                Line(main, "0,0", "30,-10");
-                Form border = Open(main, "BORDERLINE");
-                foreach (string x in new[] { "5", "25" })
-                {
-                    Find<Control>(border, "txtX").Text = x;
-                    Find<Button>(border, "btnApply").PerformClick();
-                }
-                border.Close();
-                uint[] borders;
-                db.meshAdapter.GetSbdlKeyList(out borders);
+                uint[] borders = BorderCurves(main, db);
                 Form dlg = Open(main, "OVERBURDENLOAD");
                 Find<Control>(dlg, "cmbLoadSet").Text = "Fill";
                 Find<Control>(dlg, "txtP1").Text = "15";
