@@ -7,8 +7,9 @@ namespace GTS2D_adp
 {
     /// <summary>
     /// Nodes, elements, mesh sets, seeds and the mesh helpers. Coordinates lie in the X-Z plane.
-    /// The automatic mesh generators are not rebuilt: they create the mesh set they are asked for
-    /// and, where the caller hands coordinates or counts (grid mesh, protrude), the mesh they define.
+    /// The automatic mesh generators are not rebuilt: a plain stand-in meshes what is picked (a region of
+    /// four corners by the grid mesh, another closed boundary by triangles on its split boundary) and
+    /// protrudes element edges along a guide line.
     /// </summary>
     public partial class MeshAdapter
     {
@@ -846,14 +847,45 @@ namespace GTS2D_adp
         }
 
         /// <summary>
-        /// Surface springs on element sides: a point spring (0D) on each node of the sides. The values
-        /// of the spring are the structural property's; the call carries them for the property dialog.
+        /// Surface springs on element sides (or frame elements): a point spring (0D) on each node, whose
+        /// point-spring property (named as the mesh set) holds the typed moduli and damping times the width
+        /// and the node's share of the sides' length (half of each side it ends); nodes of one share share it.
         /// </summary>
         public bool AddSurfaceSpring_Point(string meshName, List<uint> elems, List<int> sides, int nElemType, double width,
             double kx, double kz, bool bDamping, double cx, double cz)
         {
-            List<uint> nodes = SideNodes(elems, sides);
-            return nodes.Count > 0 && Make0D(nodes, T_ELEM_CS._D_ELEM_TYPE_0D_SPRING, 0, meshName, null);
+            Dictionary<uint, double> share = new Dictionary<uint, double>();
+            for (int i = 0; elems != null && i < elems.Count; i++)
+            {
+                T_ELEM_CS e = ElemTable.Peek(elems[i]);
+                uint[] s = e == null ? null : sides != null && i < sides.Count ? Side(e, sides[i]) : e.aNodeK.Take(2).ToArray();
+                if (s == null || s.Length < 2) continue;
+                double half = Dist(NodeTable.Peek(s[0]), NodeTable.Peek(s[1])) / 2;
+                foreach (uint n in s) { double v; share.TryGetValue(n, out v); share[n] = v + half; }
+            }
+            if (share.Count == 0) return false;
+            DB.BeginUpdate();
+            try
+            {
+                uint mk = MeshKeyOf(meshName);
+                string name = MeshTable.Peek(mk).strName;
+                Dictionary<double, uint> spro = new Dictionary<double, uint>();
+                foreach (var p in share)
+                {
+                    double a = Math.Round(width * p.Value, 9);
+                    uint k;
+                    if (!spro.TryGetValue(a, out k))
+                    {
+                        k = DB.attrAdapter.GetSproNewKey();
+                        T_SPRO_D_CS d = new T_SPRO_D_CS { strName = spro.Count == 0 ? name : name + "-" + (spro.Count + 1), nElemType = (uint)D_SPRO_TYPE._PSPR };
+                        if (!DB.attrAdapter.AddSproSprn(k, d, new T_SPRO_SPRN_CS { dKX = kx * a, dKZ = kz * a, bDamping = bDamping, dCX = cx * a, dCZ = cz * a })) return false;
+                        spro[a] = k;
+                    }
+                    MakeElem(T_ELEM_CS._D_ELEM_TYPE_0D_SPRING, new[] { p.Key }, k, mk);
+                }
+            }
+            finally { DB.EndUpdate(); }
+            return true;
         }
 
         /// <summary>
@@ -894,20 +926,6 @@ namespace GTS2D_adp
             }
             finally { DB.EndUpdate(); }
             return true;
-        }
-
-        List<uint> SideNodes(List<uint> elems, List<int> sides)
-        {
-            List<uint> r = new List<uint>();
-            if (elems == null) return r;
-            for (int i = 0; i < elems.Count; i++)
-            {
-                T_ELEM_CS e = ElemTable.Peek(elems[i]);
-                if (e == null) continue;
-                uint[] s = (sides != null && i < sides.Count) ? Side(e, sides[i]) : e.aNodeK.ToArray();
-                if (s != null) r.AddRange(s.Where(n => !r.Contains(n)));
-            }
-            return r;
         }
 
         /// <summary>
@@ -1156,13 +1174,17 @@ namespace GTS2D_adp
 
         public void MeshPreviewClear() { _preview = false; _prevNodes.Clear(); _prevElems.Clear(); }
 
-        /// <summary>Creates the mesh set the options name (the surface mesher itself is not rebuilt).</summary>
+        /// <summary>
+        /// Meshes the picked closed curves (keys1) and surfaces (keys2) at the element size (or the division
+        /// count of the longest curve) in the ground material: quadrilaterals, or triangles for any mesh type
+        /// but 0; in edge mode (source type 2) the curves become beams of the property.
+        /// </summary>
         public bool AutoMesh(uint[] keys1, uint[] keys2, T_MESH_OPT opt, List<T_NODE_CS> nodes, List<T_ELEM_CS> elems)
         {
             if (opt == null) return false;
             if ((keys1 == null || keys1.Length == 0) && (keys2 == null || keys2.Length == 0)) return false;
-            MeshKeyOf(opt.strMeshSetName);
-            return true;
+            return MeshPicked(keys1, keys2, opt.nSrcType == 2, opt.nSizeOpt == 1 ? 0 : opt.dElementSize, opt.nSizeOpt == 1 ? opt.nDivision : 0,
+                opt.nMeshType != 0, opt.PropertyKey, opt.strMeshSetName, opt.bNewName);
         }
 
         public bool AutoMeshSeed(uint[] keys1, uint[] keys2, T_MESH_OPT opt)
@@ -1174,8 +1196,154 @@ namespace GTS2D_adp
             return true;
         }
 
-        /// <summary>Smart mesh of the whole model (not rebuilt): accepted with nothing to add.</summary>
-        public bool HyperMesh(bool bHighOrder, int nRefinement, bool bRegister, bool bTriangle) { return DB.isConnectDB(); }
+        /// <summary>
+        /// Smart mesh of the whole model: every surface is meshed as by the auto mesh, at the model's extent
+        /// over 40, 20 or 10 (very fine, fine, coarse), each in a mesh set of its own or all in one.
+        /// </summary>
+        public bool HyperMesh(bool bHighOrder, int nRefinement, bool bRegister, bool bTriangle)
+        {
+            if (!DB.isConnectDB()) return false;
+            GeomAdapter g = DB.geomAdapter;
+            T_PONT_CS[] p = g.PontTable.Keys().Select(g.PontTable.Peek).ToArray();
+            if (p.Length == 0) return true;
+            double size = Math.Max(p.Max(q => q.x) - p.Min(q => q.x), p.Max(q => q.z) - p.Min(q => q.z)) / (nRefinement == 0 ? 40 : nRefinement == 1 ? 20 : 10);
+            string one = GetNewMeshSet();
+            foreach (uint s in g.SurfTable.Keys()) MeshPicked(null, new[] { s }, false, size, 0, bTriangle, 0, bRegister ? GetNewMeshSet() : one, false);
+            return true;
+        }
+
+        static double Dist(T_PONT_CS a, T_PONT_CS b) { double dx = a.x - b.x, dz = a.z - b.z; return Math.Sqrt(dx * dx + dz * dz); }
+
+        static double Length(GeomAdapter g, List<uint> chain)
+        {
+            double l = 0;
+            for (int i = 0; i + 1 < chain.Count; i++) l += Dist(g.PontTable.Peek(chain[i]), g.PontTable.Peek(chain[i + 1]));
+            return l;
+        }
+
+        /// <summary>Points along a chain of geometry points, each straight piece cut in parts no longer than size (the last point left out).</summary>
+        static List<double[]> Split(GeomAdapter g, List<uint> chain, double size)
+        {
+            List<double[]> r = new List<double[]>();
+            for (int i = 0; i + 1 < chain.Count; i++)
+            {
+                T_PONT_CS a = g.PontTable.Peek(chain[i]), b = g.PontTable.Peek(chain[i + 1]);
+                int n = Math.Max(1, (int)Math.Ceiling(Dist(a, b) / size - 1e-9));
+                for (int k = 0; k < n; k++) r.Add(new[] { a.x + (b.x - a.x) * k / n, a.z + (b.z - a.z) * k / n });
+            }
+            return r;
+        }
+
+        /// <summary>
+        /// The curves joined end to end (at shared points) into closed boundaries, each a list of point
+        /// chains in order; the first point of each chain is a corner. Curves closing no boundary are left out.
+        /// </summary>
+        static List<List<List<uint>>> Loops(GeomAdapter g, IEnumerable<uint> curves)
+        {
+            List<List<uint>> free = curves.Distinct().Select(c => g.CurvTable.Peek(c))
+                .Where(c => c != null && c.aPontK.Count >= 2 && c.aPontK.All(g.PontTable.Exists)).Select(c => c.aPontK.ToList()).ToList();
+            List<List<List<uint>>> loops = new List<List<List<uint>>>();
+            while (free.Count > 0)
+            {
+                List<List<uint>> loop = new List<List<uint>> { free[0] };
+                free.RemoveAt(0);
+                while (loop.Last().Last() != loop[0][0])
+                {
+                    uint end = loop.Last().Last();
+                    int i = free.FindIndex(c => c[0] == end || c.Last() == end);
+                    if (i < 0) break;
+                    List<uint> c2 = free[i];
+                    free.RemoveAt(i);
+                    if (c2[0] != end) c2.Reverse();
+                    loop.Add(c2);
+                }
+                if (loop.Last().Last() == loop[0][0]) loops.Add(loop);
+            }
+            return loops;
+        }
+
+        /// <summary>The node of the list standing at (x, z) within tol, or a new node there (added to the list).</summary>
+        uint NodeAt(List<uint> nodes, double x, double z, double tol)
+        {
+            uint same = nodes.FirstOrDefault(k => { T_NODE_CS n = NodeTable.Peek(k); return Math.Abs(n.x - x) <= tol && Math.Abs(n.z - z) <= tol; });
+            if (same == 0) nodes.Add(same = MakeNode(x, z));
+            return same;
+        }
+
+        /// <summary>
+        /// Meshes the closed boundaries of the curves and surfaces (or, as beams, the curves) at the size,
+        /// or at the longest curve over nDiv, into the named mesh set (a new one when asked and the name is taken).
+        /// </summary>
+        bool MeshPicked(IEnumerable<uint> curves, IEnumerable<uint> surfaces, bool beams, double size, int nDiv, bool tri, uint attrK, string meshName, bool addNewSet)
+        {
+            GeomAdapter g = DB.geomAdapter;
+            List<List<List<uint>>> loops = new List<List<List<uint>>>();
+            if (!beams) foreach (uint s in surfaces ?? new uint[0]) { T_SURF_CS sf = g.SurfTable.Peek(s); if (sf != null) loops.AddRange(Loops(g, sf.aCurvK)); }
+            if (!beams) loops.AddRange(Loops(g, curves ?? new uint[0]));
+            List<List<uint>> chains = !beams ? loops.SelectMany(l => l).ToList() : (curves ?? new uint[0]).Distinct().Select(c => g.CurvTable.Peek(c))
+                .Where(c => c != null && c.aPontK.Count >= 2 && c.aPontK.All(g.PontTable.Exists)).Select(c => c.aPontK).ToList();
+            if (chains.Count == 0) return false;
+            if (nDiv > 0) size = chains.Max(c => Length(g, c)) / nDiv;
+            if (size <= 0) return false;
+            double tol = 1e-9 * Math.Max(1, chains.Max(c => Length(g, c)));
+            string name = string.IsNullOrEmpty(meshName) || (addNewSet && MeshTable.FindKey(meshName) != 0) ? GetNewMeshSet() : meshName;
+            bool any = false;
+            DB.BeginUpdate();
+            try
+            {
+                List<uint> existing = NodeTable.Keys().ToList();
+                if (beams)
+                    foreach (List<uint> c in chains)
+                    {
+                        T_PONT_CS last = g.PontTable.Peek(c.Last());
+                        List<uint> ids = Split(g, c, size).Select(p => NodeAt(existing, p[0], p[1], tol)).ToList();
+                        ids.Add(NodeAt(existing, last.x, last.z, tol));
+                        for (int i = 0; i + 1 < ids.Count; i++) MakeElem(T_ELEM_CS._D_ELEM_TYPE_1D_BEAM, new[] { ids[i], ids[i + 1] }, attrK, MeshKeyOf(name));
+                        any = true;
+                    }
+                else
+                    foreach (List<List<uint>> loop in loops)
+                    {
+                        if (loop.Count == 4)
+                        {
+                            any |= Grid(loop.Select(c => g.PontTable.Peek(c[0]).x).ToList(), loop.Select(c => g.PontTable.Peek(c[0]).z).ToList(), tri ? 0 : 1, size, 0, attrK, name, false, false);
+                            continue;
+                        }
+                        List<double[]> poly = loop.SelectMany(c => Split(g, c, size)).ToList();
+                        double area = 0;
+                        for (int i = 0; i < poly.Count; i++) area += poly[i][0] * poly[(i + 1) % poly.Count][1] - poly[(i + 1) % poly.Count][0] * poly[i][1];
+                        if (area < 0) poly.Reverse();
+                        List<int[]> tris = Ears(poly, 1e-9 * size * size);
+                        if (tris.Count == 0) continue;
+                        uint[] id = poly.Select(p => NodeAt(existing, p[0], p[1], tol)).ToArray();
+                        Attach(MeshKeyOf(name), tris.Select(t => MakeElem(T_ELEM_CS._D_ELEM_TYPE_2D, t.Select(i => id[i]), attrK, 0)).ToList());
+                        any = true;
+                    }
+            }
+            finally { DB.EndUpdate(); }
+            return any;
+        }
+
+        /// <summary>Triangles (index triples, counter-clockwise) cutting a counter-clockwise simple polygon by ear clipping.</summary>
+        static List<int[]> Ears(List<double[]> p, double eps)
+        {
+            Func<int, int, int, double> cross = (a, b, c) => (p[b][0] - p[a][0]) * (p[c][1] - p[a][1]) - (p[b][1] - p[a][1]) * (p[c][0] - p[a][0]);
+            List<int> idx = Enumerable.Range(0, p.Count).ToList();
+            List<int[]> tris = new List<int[]>();
+            while (idx.Count >= 3)
+            {
+                int m = idx.Count, ear = -1;
+                for (int i = 0; i < m && ear < 0; i++)
+                {
+                    int a = idx[(i + m - 1) % m], b = idx[i], c = idx[(i + 1) % m];
+                    if (cross(a, b, c) > eps && !idx.Any(j => j != a && j != b && j != c && cross(a, b, j) >= -eps && cross(b, c, j) >= -eps && cross(c, a, j) >= -eps)) ear = i;
+                }
+                if (ear < 0) break;
+                tris.Add(new[] { idx[(ear + m - 1) % m], idx[ear], idx[(ear + 1) % m] });
+                idx.RemoveAt(ear);
+            }
+            return tris;
+        }
 
         /// <summary>
         /// Surface from closed curves: the surface finder is not rebuilt; one surface bounded by the given
@@ -1198,12 +1366,9 @@ namespace GTS2D_adp
         public bool GridMesh(List<uint> keys1, List<uint> keys2, List<double> cx, List<double> cz, int method, int pattern,
             double size, int nDiv, uint gmatK, string meshName, bool generate, bool addNewSet, bool bUseAssigned)
         {
-            // Picked surfaces without corner points are the engine's work: the stand-in makes the mesh set.
+            // Without corner points the picked closed curves (keys1) or surfaces (keys2) are meshed.
             if ((cx == null || cx.Count == 0) && ((keys1 != null && keys1.Count > 0) || (keys2 != null && keys2.Count > 0)))
-            {
-                MeshKeyOf(meshName);
-                return true;
-            }
+                return MeshPicked(keys1, keys2, false, size, 0, pattern != 1 && pattern != 2, gmatK, meshName, addNewSet);
             return Grid(cx, cz, pattern, size, nDiv, gmatK, meshName, addNewSet, false);
         }
 
@@ -1276,27 +1441,23 @@ namespace GTS2D_adp
         }
 
         /// <summary>
-        /// Protrudes element sides (elements + side numbers) or nodes (side -1) into quadrilaterals (or
-        /// lines from nodes) along the direction of the chosen line's end nodes... The line is a geometry
-        /// curve whose shape the geometry does not hold, so the direction is taken as the outer normal of
-        /// each side; the length is dElementSize x nDivision (or x dScale), in nDivision layers.
+        /// Protrudes element sides (elements + side numbers) into quadrilaterals along the guide line: the
+        /// sides move by the vector from the line's first to its last point, in layers of the element size
+        /// (or the division count). The end scale (dScale) is the engine's and is not applied.
         /// </summary>
         public bool ProtrudeMesh_Sweep(List<uint> objs, List<int> sides, uint lineK, T_MESH_OPT opt, int nMeshTarget, double dScale)
         {
-            return Protrude(objs, sides, opt, dScale, false);
+            return Protrude(objs, sides, lineK, opt, false);
         }
 
         public bool ProtrudeMesh_SweepPreview(List<uint> objs, List<int> sides, uint lineK, T_MESH_OPT opt, int nMeshTarget, double dScale, bool bShowMsg)
         {
-            return Protrude(objs, sides, opt, dScale, true);
+            return Protrude(objs, sides, lineK, opt, true);
         }
 
-        bool Protrude(List<uint> objs, List<int> sides, T_MESH_OPT opt, double dScale, bool preview)
+        bool Protrude(List<uint> objs, List<int> sides, uint lineK, T_MESH_OPT opt, bool preview)
         {
             if (objs == null || objs.Count == 0 || opt == null) return false;
-            int nDiv = Math.Max(1, opt.nDivision);
-            double step = opt.dElementSize > 0 ? opt.dElementSize : 1.0;
-            if (dScale > 0 && dScale != 1) step *= dScale;
             List<uint[]> segs = new List<uint[]>();
             for (int i = 0; i < objs.Count; i++)
             {
@@ -1306,35 +1467,36 @@ namespace GTS2D_adp
             }
             if (segs.Count == 0) return false;
             if (preview) { _preview = true; return true; }
+            GeomAdapter g = DB.geomAdapter;
+            T_CURV_CS guide = g.CurvTable.Peek(lineK);
+            T_PONT_CS g0 = guide == null || guide.aPontK.Count < 2 ? null : g.PontTable.Peek(guide.aPontK.First());
+            T_PONT_CS g1 = g0 == null ? null : g.PontTable.Peek(guide.aPontK.Last());
+            if (g1 == null || Dist(g0, g1) == 0) return false;
+            double dx = g1.x - g0.x, dz = g1.z - g0.z;
+            int nDiv = opt.nSizeOpt == 1 ? Math.Max(1, opt.nDivision)
+                : Math.Max(1, (int)Math.Ceiling(Dist(g0, g1) / (opt.dElementSize > 0 ? opt.dElementSize : Dist(g0, g1)) - 1e-9));
             DB.BeginUpdate();
             try
             {
                 uint mk = MeshKeyOf(opt.bNewName || string.IsNullOrEmpty(opt.strMeshSetName) ? GetNewMeshSet() : opt.strMeshSetName);
                 Dictionary<uint, uint[]> col = new Dictionary<uint, uint[]>();
-                Dictionary<uint, double[]> dir = new Dictionary<uint, double[]>();
-                foreach (uint[] s in segs)
+                foreach (uint n in segs.SelectMany(s => s).Distinct())
                 {
-                    T_NODE_CS a = NodeTable.Peek(s[0]), b = NodeTable.Peek(s[1]);
-                    double tx = b.x - a.x, tz = b.z - a.z, l = Math.Sqrt(tx * tx + tz * tz);
-                    if (l == 0) continue;
-                    foreach (uint n in s) { double[] d; if (!dir.TryGetValue(n, out d)) dir[n] = d = new double[2]; d[0] += tz / l; d[1] += -tx / l; }
-                }
-                foreach (var p in dir)
-                {
-                    double l = Math.Sqrt(p.Value[0] * p.Value[0] + p.Value[1] * p.Value[1]);
-                    if (l == 0) continue;
-                    T_NODE_CS n = NodeTable.Peek(p.Key);
+                    T_NODE_CS nd = NodeTable.Peek(n);
                     uint[] c = new uint[nDiv + 1];
-                    c[0] = p.Key;
-                    for (int k = 1; k <= nDiv; k++) c[k] = MakeNode(n.x + p.Value[0] / l * step * k, n.z + p.Value[1] / l * step * k);
-                    col[p.Key] = c;
+                    c[0] = n;
+                    for (int k = 1; k <= nDiv; k++) c[k] = MakeNode(nd.x + dx * k / nDiv, nd.z + dz * k / nDiv);
+                    col[n] = c;
                 }
                 List<uint> elems = new List<uint>();
                 foreach (uint[] s in segs)
                 {
-                    if (!col.ContainsKey(s[0]) || !col.ContainsKey(s[1])) continue;
+                    T_NODE_CS a = NodeTable.Peek(s[0]), b = NodeTable.Peek(s[1]);
+                    double cr = (b.x - a.x) * dz - (b.z - a.z) * dx;   // below 0: the line leads to the right of the side (counter-clockwise as given)
+                    if (cr == 0) continue;
+                    uint[] p = cr < 0 ? new[] { s[1], s[0] } : s;
                     for (int k = 0; k < nDiv; k++)
-                        elems.Add(MakeElem(T_ELEM_CS._D_ELEM_TYPE_2D, new[] { col[s[1]][k], col[s[0]][k], col[s[0]][k + 1], col[s[1]][k + 1] }, opt.PropertyKey, 0));
+                        elems.Add(MakeElem(T_ELEM_CS._D_ELEM_TYPE_2D, new[] { col[p[0]][k], col[p[1]][k], col[p[1]][k + 1], col[p[0]][k + 1] }, opt.PropertyKey, 0));
                 }
                 Attach(mk, elems);
             }
