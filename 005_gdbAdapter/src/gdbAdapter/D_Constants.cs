@@ -431,11 +431,11 @@ namespace gdbAdapter
 		_USER_SUBSHAPE = 1
 	}
 
-	// Pick mode index
+	// Pick mode index: numbered as the select types the dialogs cast it to (GTS2D_adp.SelectType SURFACE and CURVE)
 	public enum D_PICK_INDEX : uint
 	{
-		_FACE = 1,
-		_SEMNENT_CLOSED = 2
+		_FACE = 7,
+		_SEMNENT_CLOSED = 6
 	}
 
 	// Cv-log p function option
