@@ -25,16 +25,11 @@ namespace GTS2D.Tests
             return dlg;
         }
 
-        // Geometry is drawn in the model view, which is not rebuilt: tests put curves in its table.
         private static KeyedTable<T> Table<T>(object adapter, string field) where T : class, new()
         {
             return (KeyedTable<T>)adapter.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(adapter);
         }
 
-        private static uint Curve(DBAdapter db, params uint[] points)
-        {
-            return Table<T_CURV_CS>(db.geomAdapter, "CurvTable").Add(new T_CURV_CS { aPontK = points.ToList() });
-        }
 
         // Quadrilaterals of size 1 (by the grid mesh stand-in) from (0, 0) to (x1, z1), in the named mesh set.
         private static void Quads(DBAdapter db, double x1, double z1, uint gmat = 0, string set = "Soil")
@@ -60,76 +55,98 @@ namespace GTS2D.Tests
 
         // ---- mesh generation -------------------------------------------------------------------
 
-        // Picks the typed surfaces in a mesh dialog, names the mesh set, applies: the set is made.
-        private static void MeshSurfaces(string tag, string surfaces, string set, System.Action<Form> check = null)
+        // Draws the square surface 10 x 10, picks it in a mesh dialog, types the element size and the mesh set, applies:
+        // the set holds the quadrilaterals of that size.
+        private static void MeshSurfaces(string tag, double size, string set, int nodes, int quads, System.Action<Form> check = null)
         {
             Assert.True(Program.OpenProject("SLOPE"));
             DBAdapter db = DBAdapter.GetDocPoint();
             using (var main = new MainWindow())
             {
                 main.Show();
+                Surface(main, "0,0", "10,0", "10,10", "0,10");
                 Form dlg = Open(main, tag);
                 check?.Invoke(dlg);
                 Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
-                main.CommandLine.Execute(surfaces);
+                main.CommandLine.Execute("1");
+                Find<UnitText>(dlg, "txtElementSize").SetValue(size);
                 Find<Control>(dlg, "cmbMeshSet").Text = set;
                 Find<Button>(dlg, "btnApply").PerformClick();
                 dlg.Close();
             }
-            Assert.NotNull(MeshNamed(db, set));
+            Assert.Equal(nodes, NodeKeys(db).Length);
+            Assert.Equal(quads, MeshNamed(db, set).aElemK.Count);
+            Assert.All(Elems(db), e => Assert.Equal(4, e.aNodeK.Count));
         }
 
         [Fact]
-        public void AutoMeshMakesTheTypedMeshSetForTheTypedSurfaces() { MeshSurfaces("AUTOMESH", "1 2", "Embankment"); }
+        public void AutoMeshMeshesTheDrawnSurfaceAtTheTypedSize() { MeshSurfaces("AUTOMESH", 2.5, "Embankment", 25, 16); }
 
         [Fact]
-        public void SmartMeshIsAcceptedAndCloses()
+        public void SmartMeshMeshesEverySurfaceInTrianglesOfTheRefinement()
         {
             Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
             using (var main = new MainWindow())
             {
                 main.Show();
+                Surface(main, "0,0", "10,0", "10,10", "0,10");
                 Form dlg = Open(main, "SMARTMESH");
                 Assert.True(Find<RadioButton>(dlg, "rdoFineMesh").Checked);
+                Find<RadioButton>(dlg, "rdoCoarseMesh").Checked = true;   // the extent over 10
                 Find<CheckBox>(dlg, "chkTriangle").Checked = true;
                 Find<Button>(dlg, "btnOk").PerformClick();
                 Assert.Equal(DialogResult.OK, dlg.DialogResult);
                 Assert.Null(MFormBase.FindFormByName("SMARTMESH"));
             }
+            Assert.Equal(121, NodeKeys(db).Length);
+            Assert.Equal(200, Elems(db).Count(e => e.aNodeK.Count == 3));
         }
 
-        private static void PatternLike(string tag)
+        // Draws the points by LINE, picks the curves, types the size, applies with the first ground material.
+        private static void PatternLike(string tag, string[] points, string curves, double size, int nodes, int elems, int corners)
         {
             Assert.True(Program.OpenProject("SLOPE"));
             DBAdapter db = DBAdapter.GetDocPoint();
+            Assert.True(db.attrAdapter.AddGmatModel(1, new T_GMAT_BASE_CS { strName = "Clay" }, null));
             using (var main = new MainWindow())
             {
                 main.Show();
+                Line(main, points);
                 Form dlg = Open(main, tag);
                 dlg.Controls.OfType<SelectButton>().Single().Checked = true;
-                main.CommandLine.Execute("3 4 5 6");
-                dlg.Controls.OfType<UnitText>().Single().SetValue(0.5);
+                main.CommandLine.Execute(curves);
+                dlg.Controls.OfType<UnitText>().Single().SetValue(size);
                 dlg.Controls.OfType<TextBox>().Last(t => !(t is UnitText)).Text = "Core";
                 ButtonByText(dlg, "IDS_APPLY").PerformClick();
                 dlg.Close();
             }
-            Assert.NotNull(MeshNamed(db, "Core"));
+            Assert.Equal(nodes, NodeKeys(db).Length);
+            Assert.Equal(elems, MeshNamed(db, "Core").aElemK.Count);
+            Assert.All(Elems(db), e => { Assert.Equal(corners, e.aNodeK.Count); Assert.Equal(1u, e.GmatK); });
         }
 
+        // Five sides of lengths 4, 2, 2.83, 2.83 and 2 split at 1: 14 boundary nodes, cut into 12 triangles.
         [Fact]
-        public void PatternMeshMakesTheTypedMeshSetForTheTypedCurves() { PatternLike("PATTERNMESH"); }
-
-        [Fact]
-        public void MapMeshMakesTheTypedMeshSetForTheTypedCurves() { PatternLike("MAPMESH"); }
-
-        [Fact]
-        public void GridMeshOnTypedSurfacesMakesTheTypedMeshSet()
+        public void PatternMeshTrianglesTheTypedPentagonSplitAtTheSize()
         {
-            MeshSurfaces("GRIDMESH", "1", "Grid", dlg => Assert.True(Find<RadioButton>(dlg, "rdoSurface").Checked));
+            PatternLike("PATTERNMESH", new[] { "0,0", "4,0", "4,2", "2,4", "0,2", "0,0" }, "1 2 3 4 5", 1, 14, 12, 3);
         }
 
         [Fact]
-        public void ProtrudeMeshSweepsTheTypedEdgeOutwardIntoNewQuads()
+        public void MapMeshGridsTheFourTypedCurves()
+        {
+            PatternLike("MAPMESH", new[] { "0,0", "3,0", "3,2", "0,2", "0,0" }, "1 2 3 4", 1, 12, 6, 4);
+        }
+
+        [Fact]
+        public void GridMeshOnTheDrawnSurfaceMeshesItAtTheTypedSize()
+        {
+            MeshSurfaces("GRIDMESH", 5, "Grid", 9, 4, dlg => Assert.True(Find<RadioButton>(dlg, "rdoSurface").Checked));
+        }
+
+        [Fact]
+        public void ProtrudeMeshSweepsTheTypedEdgeAlongTheDrawnGuideLine()
         {
             Assert.True(Program.OpenProject("SLOPE"));
             DBAdapter db = DBAdapter.GetDocPoint();
@@ -138,23 +155,25 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
+                Line(main, "5,0", "6,-2");                               // the guide: 1 along X, 2 down
                 Form dlg = Open(main, "PROTRUDEMESH");
                 Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
                 main.CommandLine.Execute((quad * 10 + 0).ToString());   // side 0: the base from (0,0) to (1,0)
                 Find<SelectButton>(dlg, "btnSelectGuide").Checked = true;
                 main.CommandLine.Execute("1");
-                Find<UnitText>(dlg, "edtElementSize").SetValue(2);
+                Find<UnitText>(dlg, "edtElementSize").SetValue(1.2);   // the guide's length 2.24 in 2 layers
                 Find<Control>(dlg, "cmbMeshSet").Text = "Base";
                 Find<CheckBox>(dlg, "chkAddNewMeshset").Checked = false;
                 Find<Button>(dlg, "btnApply").PerformClick();
                 dlg.Close();
             }
             T_MESH_CS set = MeshNamed(db, "Base");
-            Assert.NotNull(set);
+            Assert.Equal(2, set.aElemK.Count);
             var e = new T_ELEM_CS();
-            Assert.True(db.meshAdapter.GetElem(set.aElemK.Single(), e));
+            Assert.True(db.meshAdapter.GetElem(set.aElemK[1], e));
             Assert.Equal(T_ELEM_CS._D_ELEM_TYPE_2D, e.nType);
-            Assert.Equal(new[] { -2.0, -2.0, 0, 0 }, e.aNodeK.Select(n => Node(db, n).z).OrderBy(z => z).ToArray());
+            Assert.Equal(new[] { -2.0, -2.0, -1, -1 }, e.aNodeK.Select(n => Node(db, n).z).OrderBy(z => z).ToArray());
+            Assert.Equal(new[] { 0.5, 1, 1.5, 2 }, e.aNodeK.Select(n => Node(db, n).x).OrderBy(x => x).ToArray());
         }
 
         [Fact]
@@ -276,10 +295,11 @@ namespace GTS2D.Tests
         {
             Assert.True(Program.OpenProject("SLOPE"));
             DBAdapter db = DBAdapter.GetDocPoint();
-            uint a = Curve(db, 1, 2, 3), b = Curve(db, 4, 5);
+            uint a = 1, b = 2;
             using (var main = new MainWindow())
             {
                 main.Show();
+                Line(main, "0,0", "1,0", "2,0");
                 Form dlg = Open(main, "REVERSELINE");
                 dlg.Controls.OfType<SelectButton>().Single().Checked = true;
                 main.CommandLine.Execute(a.ToString());
@@ -287,8 +307,8 @@ namespace GTS2D.Tests
                 Assert.True(dlg.IsDisposed || !dlg.Visible);
             }
             var c = new T_CURV_CS();
-            Assert.True(db.geomAdapter.GetCurv(a, c)); Assert.Equal(new uint[] { 3, 2, 1 }, c.aPontK);
-            Assert.True(db.geomAdapter.GetCurv(b, c)); Assert.Equal(new uint[] { 4, 5 }, c.aPontK);
+            Assert.True(db.geomAdapter.GetCurv(a, c)); Assert.Equal(new uint[] { 2, 1 }, c.aPontK);
+            Assert.True(db.geomAdapter.GetCurv(b, c)); Assert.Equal(new uint[] { 2, 3 }, c.aPontK);
         }
 
         // ---- nodes -----------------------------------------------------------------------------
@@ -561,6 +581,12 @@ namespace GTS2D.Tests
                 Find<SelectButton>(dlg, "btnSelectElements").Checked = true;
                 main.CommandLine.Execute((quad * 10 + 0).ToString());
                 Find<Control>(dlg, "cmbMeshSet").Text = "Springs";
+                Find<UnitText>(dlg, "edtElementWidth").SetValue(4);
+                Find<UnitText>(dlg, "edtKX").SetValue(3);
+                Find<UnitText>(dlg, "edtKz").SetValue(5);
+                Find<CheckBox>(dlg, "chkDamping").Checked = true;
+                Find<UnitText>(dlg, "edtCx").SetValue(7);
+                Find<UnitText>(dlg, "edtCz").SetValue(11);
                 Find<Button>(dlg, "btnApply").PerformClick();
                 dlg.Close();
             }
@@ -568,6 +594,15 @@ namespace GTS2D.Tests
             Assert.Equal(2, springs.Length);
             Assert.All(springs, s => Assert.Equal(0.0, Node(db, s.aNodeK.Single()).z));
             Assert.Equal(2, MeshNamed(db, "Springs").aElemK.Count);
+            // each end node takes half the side (0.5) times the width 4: the moduli and damping times 2
+            Assert.Equal(springs[0].SproK, springs[1].SproK);
+            var d = new T_SPRO_D_CS();
+            var k = new T_SPRO_SPRN_CS();
+            Assert.True(db.attrAdapter.GetSpro(springs[0].SproK, d));
+            Assert.Equal("Springs", d.strName);
+            Assert.True(db.attrAdapter.GetSproSprn(springs[0].SproK, k));
+            Assert.Equal(new[] { 6.0, 10, 14, 22 }, new[] { k.dKX, k.dKZ, k.dCX, k.dCZ });
+            Assert.True(k.bDamping);
         }
 
         // ---- rules the jobs rest on ------------------------------------------------------------
