@@ -431,7 +431,7 @@ namespace gdbAdapter
 		_USER_SUBSHAPE = 1
 	}
 
-	// Pick mode index: numbered as the select types the dialogs cast it to (GTS2D_adp.SelectType SURFACE and CURVE)
+	// Pick mode index: the select types (GTS2D_adp.SelectType) the dialogs cast it to, SURFACE and CURVE
 	public enum D_PICK_INDEX : uint
 	{
 		_FACE = 7,
