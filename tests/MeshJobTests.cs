@@ -204,6 +204,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
+                Line(main, "0,0", "4,0", "4,2", "0,2");
                 Form dlg = Open(main, "MATCHSEED");
                 Find<SelectButton>(dlg, "btnSelectSourceCurve").Checked = true;
                 main.CommandLine.Execute("1");
@@ -278,6 +279,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
+                Line(main, "0,0", "4,0", "4,2", "0,0");
                 Form dlg = Open(main, "SURFACE");
                 Find<SelectButton>(dlg, "btnSelectEdges").Checked = true;
                 main.CommandLine.Execute("1 2 3");
@@ -673,6 +675,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
+                Line(main, "0,0", "1,0", "2,0", "2,1", "1,1", "0,1", "0,0");
                 Form dlg = Open(main, "MATCHSEED");
                 Button apply = Find<Button>(dlg, "btnApply");
                 Find<SelectButton>(dlg, "btnSelectSourceCurve").Checked = true;
