@@ -1234,14 +1234,20 @@ namespace GTS2D_adp
             return r;
         }
 
+        /// <summary>The point chains (copies) of the curves that exist and whose points all exist.</summary>
+        static List<List<uint>> Chains(GeomAdapter g, IEnumerable<uint> curves)
+        {
+            return curves.Distinct().Select(c => g.CurvTable.Peek(c))
+                .Where(c => c != null && c.aPontK.Count >= 2 && c.aPontK.All(g.PontTable.Exists)).Select(c => c.aPontK.ToList()).ToList();
+        }
+
         /// <summary>
         /// The curves joined end to end (at shared points) into closed boundaries, each a list of point
         /// chains in order; the first point of each chain is a corner. Curves closing no boundary are left out.
         /// </summary>
         static List<List<List<uint>>> Loops(GeomAdapter g, IEnumerable<uint> curves)
         {
-            List<List<uint>> free = curves.Distinct().Select(c => g.CurvTable.Peek(c))
-                .Where(c => c != null && c.aPontK.Count >= 2 && c.aPontK.All(g.PontTable.Exists)).Select(c => c.aPontK.ToList()).ToList();
+            List<List<uint>> free = Chains(g, curves);
             List<List<List<uint>>> loops = new List<List<List<uint>>>();
             while (free.Count > 0)
             {
@@ -1280,8 +1286,7 @@ namespace GTS2D_adp
             List<List<List<uint>>> loops = new List<List<List<uint>>>();
             if (!beams) foreach (uint s in surfaces ?? new uint[0]) { T_SURF_CS sf = g.SurfTable.Peek(s); if (sf != null) loops.AddRange(Loops(g, sf.aCurvK)); }
             if (!beams) loops.AddRange(Loops(g, curves ?? new uint[0]));
-            List<List<uint>> chains = !beams ? loops.SelectMany(l => l).ToList() : (curves ?? new uint[0]).Distinct().Select(c => g.CurvTable.Peek(c))
-                .Where(c => c != null && c.aPontK.Count >= 2 && c.aPontK.All(g.PontTable.Exists)).Select(c => c.aPontK).ToList();
+            List<List<uint>> chains = !beams ? loops.SelectMany(l => l).ToList() : Chains(g, curves ?? new uint[0]);
             if (chains.Count == 0) return false;
             if (nDiv > 0) size = chains.Max(c => Length(g, c)) / nDiv;
             if (size <= 0) return false;
