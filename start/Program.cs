@@ -67,8 +67,31 @@ namespace GTS2D
                 if (result != null)
                     DBAdapter.GetDocPoint().postAdapter.ConvertFilpResult(new List<string> { result }, 0, true);
             };
+            DBAdapter.GetDocPoint().mainAdapter.DesignResultHandler = ShowDesignResults;
             DBAdapter.GetDocPoint().mainAdapter.SeeElementDetailHandler = () => { MFormBase f = MFormBase.FindFormByName("SeeElementDetail"); if (f != null) f.Activate(); else new CymeVio.SeeElementDetailForm().Show(this); };
             DBAdapter.GetDocPoint().mainAdapter.TimeHistoryGraphHandler = () => new GTS2D_dyna.THResultGraphForm().Show(this);
+        }
+
+        /// <summary>
+        /// The post tree is not rebuilt: design results that come in open their panes as it would, the
+        /// summary and each case's detail (docked in the first main window). Panes already showing them
+        /// are made anew.
+        /// </summary>
+        void ShowDesignResults(List<uint> keys)
+        {
+            CymeVio.DockingPaneManager panes = CymeVio.DockingPaneManager.GetInstance()
+                ?? CymeVio.DockingPaneManager.CreateInstance(new BCGSoft.ControlBars.DockManager(this), new BCGSoft.ControlBars.CommandBarManager(this));
+            List<string> names = new List<string> { TM._LS("IDS_SOLI_RESULT_SUMMARY_TABLE") };
+            T_ACAS_CS acas = new T_ACAS_CS();
+            foreach (uint k in keys) if (DBAdapter.GetDocPoint().stagAdapter.GetAcas(k, acas)) names.Add(acas.strName);
+            foreach (string name in names)
+            {
+                BCGSoft.ControlBars.DockingPane open = panes.FindDockingPaneByName(name);
+                if (open != null) open.Close();
+            }
+            CymeVio.SLFKDesignPostManager design = CymeVio.SLFKDesignPostManager.GetInstance();
+            design.MakeSummaryTab();
+            foreach (uint k in keys) design.MakeDetailTable(k);
         }
 
         protected override bool Dispatch(string command, uint key)

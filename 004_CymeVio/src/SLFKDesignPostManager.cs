@@ -223,15 +223,14 @@ namespace CymeVio
                 int nCmd = _DB.UpdateCommand[i];
                 UInt32 AcasK = (UInt32)_DB.UpdateKey[i];
 
-                // The deleted key must already be in the map; the dictionary indexer throws
-                // otherwise.
-                if (nCmd == D_CMD.ACAS_DEL)
+                // A case without a design result has no pane and is not in the map.
+                if (nCmd == D_CMD.ACAS_DEL && _dicPaneName.ContainsKey(AcasK))
                 {
                     PaneName = _dicPaneName[AcasK];
                     ColsePane(PaneName);
                     _dicPaneName.Remove(AcasK);
                 }
-                else if (nCmd == D_CMD.ACAS_MFD || nCmd == D_CMD.ACAS_MFS)
+                else if ((nCmd == D_CMD.ACAS_MFD || nCmd == D_CMD.ACAS_MFS) && _dicPaneName.ContainsKey(AcasK))
                 {
                     PaneName = _dicPaneName[AcasK];
                     ColsePane(PaneName);

@@ -52,6 +52,8 @@ namespace GTS2D_adp
         public Action TimeHistoryGraphHandler;
         /// <summary>Hands a written solver input file to the solver stand-in (program, input file).</summary>
         public Action<string, string> RunSolverHandler;
+        /// <summary>Opens the design result panes of the cases given (the post tree's job); the start sets it (the panes live in CymeVio).</summary>
+        public Action<List<uint>> DesignResultHandler;
 
         partial void OnResetProject()
         {

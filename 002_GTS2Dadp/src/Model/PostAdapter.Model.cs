@@ -76,6 +76,7 @@ namespace GTS2D_adp
         {
             if (files == null || files.Count == 0) return false;
             bool ok = true;
+            List<uint> design = new List<uint>();
             DB.BeginUpdate();
             try
             {
@@ -98,6 +99,7 @@ namespace GTS2D_adp
                     foreach (string s in r.Steps.Select(x => x.StagName).Where(x => x.Length > 0).Distinct())
                         _pstag.Add(new PostStag { P1dcsK = key, StagK = DB.stagAdapter.GetStagKey(s), strName = s });
                     if (newKeys != null) newKeys.Add(key);
+                    if (r.DesignType >= 0 && p.AcasK != 0) { KeepDesign(p.AcasK, r); design.Add(p.AcasK); }
                 }
             }
             finally { DB.EndUpdate(); }
@@ -106,7 +108,37 @@ namespace GTS2D_adp
             uint module = 0, type = 0;
             if (DB.mainAdapter.PostEnabled && DB.mainAdapter.GetCurProjModule(ref module, ref type) && !FormMainBase.IsModuleCommand(module, type, false, "POSTMODE"))
                 DB.mainAdapter.PostMode = true;
+            if (design.Count > 0 && DB.mainAdapter.DesignResultHandler != null) DB.mainAdapter.DesignResultHandler(design);
             return ok;
+        }
+
+        /// <summary>
+        /// Keeps the design result read with a case (SDGN, SDGNLAYR) in the case's design records (T_SDGN_*):
+        /// the layers, a row per layer in the lists of its method, and the method's record.
+        /// </summary>
+        void KeepDesign(uint acasK, ResultFile r)
+        {
+            StagAdapter s = DB.stagAdapter;
+            T_SDGN_BASE_CS b = new T_SDGN_BASE_CS();
+            b.nType = (uint)r.DesignType;
+            foreach (double[] l in r.DesignLayers)
+            {
+                b.aLayr.Add(new T_SDGN_LAYR_CS { GmatK = (uint)l[0] });
+                if (r.DesignType == 0) b.aCompRatio.Add(new T_SDGN_COMPRATIO_CS { dDepth = l[1] });
+                else if (r.DesignType == 1)
+                {
+                    b.aWaterPress.Add(new T_SDGN_WATERPRESS_CS { dDepth = l[1] });
+                    b.aHorizShear.Add(new T_SDGN_SHEAR_CS { dDepth = l[1] });
+                    b.aOutPlnShear.Add(new T_SDGN_SHEAR_CS { dDepth = l[1] });
+                    b.aVertShear.Add(new T_SDGN_VSHEAR_CS { dDepth = l[1] });
+                }
+                else b.aSteelMemb.Add(new T_SDGN_STEELMEMB_CS { dDepth = l[1], nSoil = (int)l[2] });
+            }
+            s.SdgnBaseTable.Set(acasK, b);
+            s.SdgnCompTable.Delete(acasK); s.SdgnConsTable.Delete(acasK); s.SdgnStelTable.Delete(acasK);
+            if (r.DesignType == 0) s.SdgnCompTable.Add(acasK, new T_SDGN_COMP_CS());
+            else if (r.DesignType == 1) s.SdgnConsTable.Add(acasK, new T_SDGN_CONS_CS());
+            else s.SdgnStelTable.Add(acasK, new T_SDGN_STEL_CS());
         }
 
         // The import dialogs name a FLIP or LIQCA output folder by the Flip.gnp / Liqca.gnp their conversion

@@ -14,6 +14,8 @@ namespace GTS2D_adp
     ///   STEP &lt;id&gt; &lt;time&gt; [&lt;stage name&gt;]
     ///   NODE &lt;node key&gt; &lt;value&gt; ...        values: DX DZ [pore pressure]
     ///   ELEM &lt;element key&gt; &lt;value&gt; ...     values: SXX SZZ SXZ [excess pore pressure ratio]
+    ///   SDGN &lt;design method: 0 compaction, 1 consolidation, 2 steel&gt;     (a soil-design case's design result)
+    ///   SDGNLAYR &lt;ground material key&gt; &lt;depth&gt; &lt;soil state: 0 liquefied, 1 semi-liquefied, 2 not&gt;   (one per layer)
     /// NODE/ELEM lines belong to the STEP above them. A file holds one case.
     /// </summary>
     public class ResultFile
@@ -33,6 +35,9 @@ namespace GTS2D_adp
         public string CaseName = string.Empty;
         public int AnalType;
         public List<Step> Steps = new List<Step>();
+        /// <summary>The design method of the SDGN line (-1: the file holds no design result) and its SDGNLAYR rows.</summary>
+        public int DesignType = -1;
+        public List<double[]> DesignLayers = new List<double[]>();
 
         static readonly CultureInfo s_ci = CultureInfo.InvariantCulture;
 
@@ -69,6 +74,12 @@ namespace GTS2D_adp
                             double[] v = f.Skip(2).Select(x => double.Parse(x, s_ci)).ToArray();
                             (f[0].ToUpperInvariant() == "NODE" ? cur.Node : cur.Elem)[uint.Parse(f[1], s_ci)] = v;
                             break;
+                        case "SDGN":
+                            if (f.Length < 2) return null;
+                            r.DesignType = int.Parse(f[1], s_ci); break;
+                        case "SDGNLAYR":
+                            if (f.Length < 4) return null;
+                            r.DesignLayers.Add(f.Skip(1).Select(x => double.Parse(x, s_ci)).ToArray()); break;
                         default: return null;   // not a result file
                     }
                 }
@@ -90,6 +101,8 @@ namespace GTS2D_adp
                     foreach (var n in s.Node) w.WriteLine("NODE " + n.Key + " " + string.Join(" ", n.Value.Select(x => x.ToString("R", s_ci))));
                     foreach (var e in s.Elem) w.WriteLine("ELEM " + e.Key + " " + string.Join(" ", e.Value.Select(x => x.ToString("R", s_ci))));
                 }
+                if (DesignType >= 0) w.WriteLine("SDGN " + DesignType.ToString(s_ci));
+                foreach (double[] l in DesignLayers) w.WriteLine("SDGNLAYR " + string.Join(" ", l.Select(x => x.ToString("R", s_ci))));
             }
         }
 

@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BCGSoft.ControlBars;
+using CymeVio;
+using gdbAdapter;
+using GTS2D_adp;
+using MLib;
+using Xunit;
+using static GTS2D.Tests.Ui;
+
+namespace GTS2D.Tests
+{
+    public class ResultJobTests
+    {
+        // A docking pane of the main window, by its name.
+        private static DockingPane Pane(Form main, string name)
+        {
+            return main.Controls.OfType<DockingPane>().Single(p => p.Name == name && !p.IsDisposed);
+        }
+
+        [Fact]
+        public void SoilDesignRunOpensTheSummaryAndEachDesignCasesPaneWithItsLayers()
+        {
+            Assert.True(Program.OpenProject("SOILDESIGN"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            // Two layers of the model: a liquefied sand over a clay that is not.
+            Assert.True(db.attrAdapter.AddGmatSoliFluk(1, new T_GMAT_BASE_CS { strName = "Sand", nModel = (uint)D_GMAT_MODEL._SLFK }, new T_GMAT_MODEL_SOLIFLUK_CS { nLayr = 0 }));
+            Assert.True(db.attrAdapter.AddGmatSoliFluk(2, new T_GMAT_BASE_CS { strName = "Clay", nModel = (uint)D_GMAT_MODEL._SLFK }, new T_GMAT_MODEL_SOLIFLUK_CS { nLayr = 1 }));
+            Assert.True(db.attrAdapter.AddPrev(1, new T_PREV_CS { strPrevSet = "Piles", iPrevType = 0 }));
+            Assert.True(db.attrAdapter.AddPrev(2, new T_PREV_CS { strPrevSet = "Sheets", iPrevType = 2 }));
+            var compact = new T_ACAS_CS { strName = "Compact", nAnalysisType = (int)D_ANAL_TYPE._SLFD_COMP };
+            compact.aActivePrevK.Add(1);
+            var steel = new T_ACAS_CS { strName = "Steel", nAnalysisType = (int)D_ANAL_TYPE._SLFD_STEL };
+            steel.aActivePrevK.Add(2);
+            Assert.True(db.stagAdapter.AddAcas(compact));
+            Assert.True(db.stagAdapter.AddAcas(steel));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                main.ExecuteCommand("RUNSOLIDESIGN");
+                Form dlg = MFormBase.FindFormByName("RUNSOLIDESIGN");
+                try { AnalysisJobTests.PressRun(dlg); }
+                finally { dlg.Close(); }
+                Assert.True(db.mainAdapter.IsPostMode());
+                Application.DoEvents();
+
+                // The summary lists both design cases; each case's pane shows a row per layer.
+                var summary = All<SLFKSummaryGrid>(Pane(main, TM._LS("IDS_SOLI_RESULT_SUMMARY_TABLE"))).Single();
+                Assert.Equal(new[] { "Compact", "Steel" }, new[] { summary.Model[1, 4].Text, summary.Model[1, 5].Text });
+                var ratios = All<SLFKSummaryRatioGrid>(Pane(main, "Compact")).Single();
+                Assert.Equal(new[] { "0.0000", "0.0000" }, new[] { ratios.Model[2, 1].Text, ratios.Model[3, 1].Text });
+                Assert.Equal(3, ratios.Model.RowCount);
+                var loads = All<SLFKLoadGrid>(Pane(main, "Steel")).Single();
+                Assert.Equal(new[] { TM._LS("IDS_SOLI_LIQD"), TM._LS("IDS_SOLI_LIQD_NONE") }, new[] { loads.Model[2, 2].Text, loads.Model[3, 2].Text });
+                Assert.Equal(3, loads.Model.RowCount);
+            }
+        }
+    }
+}
