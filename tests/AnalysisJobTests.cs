@@ -453,7 +453,7 @@ namespace GTS2D.Tests
         [Fact]
         public void RunReportMakesTheReportFromResultsAndRunsNoAnalysis()
         {
-            Assert.True(Program.OpenProject("CONSOLIDATION"));
+            Assert.True(Program.OpenProject("FOUNDATION"));
             DBAdapter db = DBAdapter.GetDocPoint();
             PileMesh(db);
             Assert.True(db.stagAdapter.AddAcas(new T_ACAS_CS { strName = "Case2" }));

@@ -58,5 +58,37 @@ namespace GTS2D.Tests
                 Assert.Equal(3, loads.Model.RowCount);
             }
         }
+
+        [Fact]
+        public void ConsolidationRunAndReportWritesTheConsolidationReportOfTheSoilColumn()
+        {
+            Assert.True(Program.OpenProject("CONSOLIDATION"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Assert.True(db.attrAdapter.AddGmatMohrC(new List<T_GMAT_BASE_CS> { new T_GMAT_BASE_CS { strName = "Soft clay", nModel = (uint)D_GMAT_MODEL._MOHRC, dCohesion = 12, dFrictionAngle = 25 } },
+                new List<T_GMAT_MODEL_MOHRC_CS> { new T_GMAT_MODEL_MOHRC_CS() }));
+            Assert.True(db.meshAdapter.GridMesh(null, null, new List<double> { 0, 4, 4, 0 }, new List<double> { -3, -3, 0, 0 }, 0, 1, 1, 0, 1, "Ground", true, false, false));
+            Assert.True(db.stagAdapter.AddStag(new T_STAG_D_CS { strName = "Fill" }));
+            uint stlp = 0;
+            Assert.True(db.bndrAdapter.AddStlp(new T_STLP_CS { X = 2 }, ref stlp));
+            Assert.True(db.stagAdapter.AddAcas(new T_ACAS_CS { strName = "Settle", nAnalysisType = (int)D_ANAL_TYPE._CN1D }));
+            string report = "";
+            Assert.True(db.mainAdapter.GetPathName(ref report));
+            report += "_" + TM._LSX("ConsolReport") + ".docx";
+            File.Delete(report);
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Surface(main, "0,-3", "4,-3", "4,0", "0,0");
+                main.ExecuteCommand("RUNANALYSISREPORT");
+                Form dlg = MFormBase.FindFormByName("RUNANALYSISREPORT");
+                try { Assert.Contains(AnalysisJobTests.PressRun(dlg), l => l.EndsWith(TM._LS("IDS_CMD_RUN_REPORT") + " : Settle - " + report)); }
+                finally { dlg.Close(); }
+            }
+            // The soil column under X = 2: the surface's layer, 3 thick, of the clay, whose strength stays.
+            string text = System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(report), @"\[DRG_CELL_PROPERTY\][^\[]*\[/DRG_CELL_PROPERTY\]", "");
+            Assert.Contains("X=2.000m", text);
+            Assert.Contains(TM._LS("IDS_CMD_SPRO_THICKNESS") + "</td><td>3.0000</td>", text);
+            Assert.Contains("<td>Default</td><td>Soft clay</td><td></td><td>12.000</td><td>25.000</td><td>12.000</td><td>25.000</td>", text);
+        }
     }
 }

@@ -12,6 +12,7 @@ namespace CymeVio
     /// FLIP projects, DALBETEC otherwise), which writes the solver input, runs the solver and reads
     /// its results back, and shows the progress and the end of each run. The run type decides
     /// whether the analysis, the design report (from the results read back), or both are done.
+    /// In CONSOLIDATION the design report is the consolidation report (ReportConsolidation).
     /// </summary>
     public class PerformAnalysisForm : SFormBase
     {
@@ -109,6 +110,19 @@ namespace CymeVio
             return file;
         }
 
+        /// <summary>
+        /// The consolidation report (ReportConsolidation, on the options of GetDcon) of the results read back,
+        /// once the case has results; its file is returned. Fails when the case has none or no report is written.
+        /// </summary>
+        private static string WriteConsolidationReport(DBAdapter db, KeyItem c)
+        {
+            if (db.postAdapter.GetResult(c.Name) == null) throw new InvalidOperationException(TM._LS("IDS_CMD_RUN_NO_RESULT"));
+            ReportConsolidation report = new ReportConsolidation();
+            report.Write();
+            if (report._strRptPath.Length == 0 || !System.IO.File.Exists(report._strRptPath)) throw new InvalidOperationException(TM._LS("IDS_CMD_RUN_NO_RESULT"));
+            return report._strRptPath;
+        }
+
         /// <summary>Runs the ticked cases one after the other; the window stays open to show the log.</summary>
         public override bool Dlg2Data()
         {
@@ -121,6 +135,8 @@ namespace CymeVio
             uint module = 0, type = 0;
             db.mainAdapter.GetCurProjModule(ref module, ref type);
             bool flip = module == (uint)MALResultDbInfo.MAL_INF_USE_PROJ_MOD_GRD && type == (uint)MALResultDbInfo.MAL_INF_USE_PROJ_TYP_3CLAY;
+            // CONSOLIDATION has the report of its own; the other modules have the text report.
+            bool csol = module == (uint)D_PGM_MODULE_TYPE._CONSOLIDATION;
             btnRun.Enabled = false;
             lstLog.Items.Clear();
             prgRun.Maximum = cases.Count;
@@ -141,7 +157,7 @@ namespace CymeVio
                         }
                         if (_runType != RunType.AnalysisOnly)
                         {
-                            string report = WriteReport(db, c, flip ? "FLIP" : "DALBETEC");
+                            string report = csol ? WriteConsolidationReport(db, c) : WriteReport(db, c, flip ? "FLIP" : "DALBETEC");
                             Log(TM._LS(_onlyReportModBlock ? "IDS_CMD_RUN_REPORT_MOD" : "IDS_CMD_RUN_REPORT") + " : " + c.Name + " - " + report);
                         }
                         Log(TM._LS("IDS_CMD_RUN_END") + " : " + c.Name);

@@ -6,10 +6,15 @@
 // A soil-design case (analysis types 24 to 26) with a countermeasure set also gets a design result
 // of its method (0 compaction, 1 consolidation, 2 steel): one row per ground material (the layers
 // of the model), with the material's liquefaction state and every design value zero.
+// A 1D consolidation case (analysis type 9) also gets the soil column under each settlement location:
+// a layer per geometry surface across its X (thickness the surface's height, ground material that of
+// the elements inside the surface), and per step each layer's settlement, degree of consolidation and
+// vertical stress (zero) and strength (the material's cohesion and friction angle, unchanged).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -21,6 +26,8 @@ namespace GTS2DSolver
         const int FLIP_STC = 15, LIQC_STC = 19;
         // the soil-design analysis types (compaction, consolidation, steel)
         const int SLFD_COMP = 24, SLFD_STEL = 26;
+        // the 1D consolidation analysis type
+        const int CN1D = 9;
 
         /// <summary>Runs one input file; returns the result file written, or null when the input is not a solver input.</summary>
         public static string Run(string program, string inputFile)
@@ -33,6 +40,9 @@ namespace GTS2DSolver
             Dictionary<string, int> liquefied = new Dictionary<string, int>();
             bool isInput = false;
             List<string> nodes = new List<string>(), elems = new List<string>(), stages = new List<string>();
+            // the records the soil columns are made from, by key
+            Dictionary<string, string> nodeRec = new Dictionary<string, string>(), elemRec = new Dictionary<string, string>(), gmatRec = new Dictionary<string, string>(),
+                pontRec = new Dictionary<string, string>(), curvRec = new Dictionary<string, string>(), surfRec = new Dictionary<string, string>(), stlpRec = new Dictionary<string, string>();
             foreach (string raw in File.ReadLines(inputFile))
             {
                 string line = raw.Trim();
@@ -48,11 +58,15 @@ namespace GTS2DSolver
                     default:
                         uint key;
                         if (!uint.TryParse(f[0], NumberStyles.None, CultureInfo.InvariantCulture, out key)) break;
-                        if (table == "T_NODE_CS") nodes.Add(f[0]);
-                        else if (table == "T_ELEM_CS") elems.Add(f[0]);
+                        if (table == "T_NODE_CS") { nodes.Add(f[0]); nodeRec[f[0]] = line; }
+                        else if (table == "T_ELEM_CS") { elems.Add(f[0]); elemRec[f[0]] = line; }
+                        else if (table == "T_PONT_CS") pontRec[f[0]] = line;
+                        else if (table == "T_CURV_CS") curvRec[f[0]] = line;
+                        else if (table == "T_SURF_CS") surfRec[f[0]] = line;
+                        else if (table == "T_STLP_CS") stlpRec[f[0]] = line;
                         else if (table == "T_STAG_D_CS") stages.Add(Field(line, "strName"));
                         else if (f[0] == aset && table == "T_ASET_CS") { asetName = Field(line, "strName"); asetCase = Number(line, "AcasK").ToString(CultureInfo.InvariantCulture); }
-                        else if (table == "T_GMAT_BASE_CS") gmats.Add(f[0]);
+                        else if (table == "T_GMAT_BASE_CS") { gmats.Add(f[0]); gmatRec[f[0]] = line; }
                         else if (line.Contains(" nLayr=")) liquefied[f[0]] = Number(line, "nLayr");
                         else if (table == "AcasEntry")
                         {
@@ -76,11 +90,25 @@ namespace GTS2DSolver
                 // The case is named as the analysis set run (or, in a model without sets, the analysis case).
                 string name = asetName.Length > 0 ? asetName : acasName.Length > 0 ? acasName : program + "_" + aset;
                 w.WriteLine("CASE " + type + " " + name);
+                List<string[]> column = new List<string[]>();
+                if (type == CN1D)
+                    foreach (KeyValuePair<string, string> stlp in stlpRec)
+                        foreach (string[] l in Column(Real(stlp.Value, "X"), nodeRec, elemRec, pontRec, curvRec, surfRec))
+                        {
+                            column.Add(new[] { stlp.Key, l[0], l[1] });
+                            w.WriteLine("CN1D " + stlp.Key + " " + string.Join(" ", l));
+                        }
                 for (int s = 0; s < stages.Count; s++)
                 {
                     w.WriteLine("STEP " + (s + 1) + " " + (s + 1) + (stages[s].Length > 0 ? " " + stages[s] : ""));
                     foreach (string n in nodes) w.WriteLine("NODE " + n + " 0 0");
                     foreach (string e in elems) w.WriteLine("ELEM " + e + " 0 0 0");
+                    foreach (string[] l in column)
+                    {
+                        string g;
+                        gmatRec.TryGetValue(l[2], out g);
+                        w.WriteLine("CN1DRES " + l[0] + " " + l[1] + " 0 0 0 " + Text(g == null ? 0 : Real(g, "dCohesion")) + " " + Text(g == null ? 0 : Real(g, "dFrictionAngle")));
+                    }
                 }
                 bool prev;
                 if (type >= SLFD_COMP && type <= SLFD_STEL && casePrev.TryGetValue(acas, out prev) && prev)
@@ -96,6 +124,54 @@ namespace GTS2DSolver
                 }
             }
             return output;
+        }
+
+        /// <summary>
+        /// The soil column at x: for each geometry surface across x (from the points of its curves), its key,
+        /// the ground material of the first 2D element whose centre lies in the surface's box (0 when none)
+        /// and the surface's height.
+        /// </summary>
+        static List<string[]> Column(double x, Dictionary<string, string> nodeRec, Dictionary<string, string> elemRec,
+            Dictionary<string, string> pontRec, Dictionary<string, string> curvRec, Dictionary<string, string> surfRec)
+        {
+            List<string[]> layers = new List<string[]>();
+            foreach (KeyValuePair<string, string> surf in surfRec)
+            {
+                List<double[]> pts = new List<double[]>();
+                foreach (string c in Keys(surf.Value, "aCurvK"))
+                    if (curvRec.ContainsKey(c))
+                        foreach (string p in Keys(curvRec[c], "aPontK"))
+                            if (pontRec.ContainsKey(p)) pts.Add(new[] { Real(pontRec[p], "x"), Real(pontRec[p], "z") });
+                if (pts.Count == 0) continue;
+                double x0 = pts.Min(p => p[0]), x1 = pts.Max(p => p[0]), z0 = pts.Min(p => p[1]), z1 = pts.Max(p => p[1]);
+                if (x < x0 || x > x1) continue;
+                string gmat = "0";
+                foreach (string e in elemRec.Values)
+                {
+                    List<string> en = Keys(e, "aNodeK").Where(nodeRec.ContainsKey).ToList();
+                    if (Number(e, "nType") != 1 || en.Count == 0) continue;
+                    double cx = en.Average(n => Real(nodeRec[n], "x")), cz = en.Average(n => Real(nodeRec[n], "z"));
+                    if (cx >= x0 && cx <= x1 && cz >= z0 && cz <= z1) { gmat = Number(e, "GmatK").ToString(CultureInfo.InvariantCulture); break; }
+                }
+                layers.Add(new[] { surf.Key, gmat, Text(z1 - z0) });
+            }
+            return layers;
+        }
+
+        static string Text(double v) { return v.ToString("R", CultureInfo.InvariantCulture); }
+
+        /// <summary>Value of a number field in a dumped record (name=1.5); 0 when none.</summary>
+        static double Real(string line, string name)
+        {
+            Match m = Regex.Match(line, @"(?<![A-Za-z0-9_])" + name + @"=(-?[0-9.]+(?:E[-+]?[0-9]+)?)");
+            return m.Success ? double.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture) : 0;
+        }
+
+        /// <summary>Keys of a list field in a dumped record (name=[1,2,3]).</summary>
+        static List<string> Keys(string line, string name)
+        {
+            Match m = Regex.Match(line, @"(?<![A-Za-z0-9_])" + name + @"=\[([0-9,]*)\]");
+            return m.Success ? m.Groups[1].Value.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList() : new List<string>();
         }
 
         /// <summary>Value of a string field in a dumped record ({... strName="..." ...}).</summary>

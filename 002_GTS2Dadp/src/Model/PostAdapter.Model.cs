@@ -26,6 +26,17 @@ namespace GTS2D_adp
     }
 
     /// <summary>
+    /// A layer of a 1D consolidation soil column (a CN1D row of a result): under a settlement location
+    /// (StlpK; PXpntK its result point), a geometry surface (SurfK) of a ground material, H thick. Its key
+    /// is the key of its PCrsf and PSurf records.
+    /// </summary>
+    public class Cn1dLayer
+    {
+        public uint P1dcsK, StlpK, SurfK, GmatK, PXpntK;
+        public double H;
+    }
+
+    /// <summary>
     /// Results read from the solvers' plain text result files (see ResultFile) and the queries of the
     /// result dialogs. Each imported case is a result (P1dcs key) with its output information (POsif:
     /// the analysis case of the same name) and its stages (PStag).
@@ -38,6 +49,7 @@ namespace GTS2D_adp
         readonly KeyedTable<PostStag> _pstag = new KeyedTable<PostStag>(s => s.strName);
         readonly KeyedTable<T_PCRSF_CS> _pcrsf = new KeyedTable<T_PCRSF_CS>();
         readonly KeyedTable<T_PSURF_CS> _psurf = new KeyedTable<T_PSURF_CS>();
+        internal readonly KeyedTable<Cn1dLayer> Cn1dTable = new KeyedTable<Cn1dLayer>(l => string.Empty);
 
         static readonly string[] s_resultExt = { ResultFile.Extension, ".txt", ".res", ".out" };
 
@@ -98,6 +110,16 @@ namespace GTS2D_adp
                     _p1dcs.Add(key, c);
                     foreach (string s in r.Steps.Select(x => x.StagName).Where(x => x.Length > 0).Distinct())
                         _pstag.Add(new PostStag { P1dcsK = key, StagK = DB.stagAdapter.GetStagKey(s), strName = s });
+                    foreach (double[] l in r.Cn1dLayers)
+                    {
+                        Cn1dLayer c1 = new Cn1dLayer { P1dcsK = key, StlpK = (uint)l[0], SurfK = (uint)l[1], GmatK = (uint)l[2], H = l[3] };
+                        GetPXpntKByStlpK(p.AcasK, c1.StlpK, ref c1.PXpntK);
+                        uint layer = Cn1dTable.Add(c1);
+                        T_PSURF_CS ps = new T_PSURF_CS(); ps.SurfK = c1.SurfK;
+                        _psurf.Add(layer, ps);
+                        T_PCRSF_CS pc = new T_PCRSF_CS(); pc.PSurfK = layer;
+                        _pcrsf.Add(layer, pc);
+                    }
                     if (newKeys != null) newKeys.Add(key);
                     if (r.DesignType >= 0 && p.AcasK != 0) { KeepDesign(p.AcasK, r); design.Add(p.AcasK); }
                 }
@@ -156,6 +178,7 @@ namespace GTS2D_adp
         {
             ResultTable.Delete(key); _p1dcs.Delete(key); _posif.Delete(key);
             foreach (uint k in _pstag.KeysWhere(s => s.P1dcsK == key)) _pstag.Delete(k);
+            foreach (uint k in Cn1dTable.KeysWhere(l => l.P1dcsK == key)) { Cn1dTable.Delete(k); _pcrsf.Delete(k); _psurf.Delete(k); }
         }
 
         /// <summary>Title of an output set: its text and value ("title : value").</summary>
@@ -175,7 +198,8 @@ namespace GTS2D_adp
         public int GetP1dcsKeyList(out uint[] keys) { return _p1dcs.GetKeyList(out keys); }
         public bool GetPOsif(uint key, T_POSIF_CS d) { return _posif.Get(key, d); }
         public bool GetPCrsf(uint key, T_PCRSF_CS d) { return _pcrsf.Get(key, d); }
-        public int GetPCrsfKeyListByPXpntK(uint pxpntK, out uint[] keys) { keys = _pcrsf.Exists(pxpntK) ? new[] { pxpntK } : new uint[0]; return keys.Length; }
+        /// <summary>The layers of the 1D consolidation soil columns at the result point.</summary>
+        public int GetPCrsfKeyListByPXpntK(uint pxpntK, out uint[] keys) { keys = Cn1dTable.KeysWhere(l => l.PXpntK == pxpntK); return keys.Length; }
         public bool GetPSurf(uint key, T_PSURF_CS d) { return _psurf.Get(key, d); }
         public bool GetPStag(uint key, T_PSTAG_CS d) { return _pstag.Exists(key) && d != null; }
         public int GetPStagKeyList(uint p1dcsK, out uint[] keys) { keys = _pstag.KeysWhere(s => s.P1dcsK == p1dcsK); return keys.Length; }
@@ -242,14 +266,179 @@ namespace GTS2D_adp
             return SettleRows(p1dcsK, pxpntK, s => true, rows);
         }
 
-        // Layer-by-layer results of the 1D consolidation: the plain result format carries no layer data.
-        public bool GetCsolResultSettleTableByLayer(uint p1dcsK, uint pxpntK, uint lastStagK, List<T_CN1D_RESULT_SETTLE_CS> rows) { if (rows != null) rows.Clear(); return false; }
-        public bool GetCsolResultIncLoad(uint p1dcsK, bool bTotal, List<T_CN1D_INCSTRESS_CS> rows) { if (rows != null) rows.Clear(); return false; }
-        public bool GetCsolResultIncStrength(uint p1dcsK, List<T_CN1D_INCSTRENGTH_CS> rows) { if (rows != null) rows.Clear(); return false; }
-        public bool GetCsolResultLCompac(uint p1dcsK, uint pxpntK, uint pcrsfK, uint stagK, bool b, List<double> times, List<T_CN1D_STAG_LCOMPAC_CS> rows) { if (rows != null) rows.Clear(); return false; }
-        public bool GetCsolResultLSettle(uint p1dcsK, uint pxpntK, uint pcrsfK, uint stagK, bool b, List<double> times, List<T_CN1D_STAG_LSETTLE_CS> rows) { if (rows != null) rows.Clear(); return false; }
-        public int GetCn1dResultLayrByCompac(uint p1dcsK, uint pcrsfK, List<double> a, List<double> b, List<double> c, List<double> d) { return 0; }
-        public int GetConsolidation(uint acasK, uint stlpK, T_CONS_POSI_CS d) { return 0; }
+        // ---- the 1D consolidation soil columns (CN1D, CN1DRES rows) ----
+
+        /// <summary>The layer's CN1DRES row of each step of its result that has one (settlement, degree, stress, c, phi).</summary>
+        List<KeyValuePair<ResultFile.Step, double[]>> LayerRows(Cn1dLayer l)
+        {
+            List<KeyValuePair<ResultFile.Step, double[]>> rows = new List<KeyValuePair<ResultFile.Step, double[]>>();
+            PostResult r = l == null ? null : ResultTable.Peek(l.P1dcsK);
+            if (r == null) return rows;
+            foreach (ResultFile.Step s in r.aStep)
+            {
+                double[] v = s.Cn1d.FirstOrDefault(x => x.Length >= 7 && (uint)x[0] == l.StlpK && (uint)x[1] == l.SurfK);
+                if (v != null) rows.Add(new KeyValuePair<ResultFile.Step, double[]>(s, new[] { v[2], v[3], v[4], v[5], v[6] }));
+            }
+            return rows;
+        }
+
+        /// <summary>The result's layers, one per surface (the first column's).</summary>
+        List<Cn1dLayer> ResultLayers(uint p1dcsK)
+        {
+            return Cn1dTable.KeysWhere(l => l.P1dcsK == p1dcsK).Select(k => Cn1dTable.Peek(k)).GroupBy(l => l.SurfK).Select(g => g.First()).ToList();
+        }
+
+        /// <summary>A value of the layer at the end of each stage of the result, in stage order.</summary>
+        List<double> ByStage(List<KeyValuePair<ResultFile.Step, double[]>> rows, int value)
+        {
+            return rows.Where(x => x.Key.StagName.Length > 0).GroupBy(x => x.Key.StagName).Select(g => g.Last().Value[value]).ToList();
+        }
+
+        string LayerName(uint surfK)
+        {
+            T_SURF_CS surf = new T_SURF_CS();
+            T_LAYR_CS layr = new T_LAYR_CS();
+            return DB.geomAdapter.GetSurf(surfK, surf) && DB.geomAdapter.GetLayr(surf.lkey, layr) ? layr.strName : string.Empty;
+        }
+
+        string GmatName(uint gmatK)
+        {
+            T_GMAT_BASE_CS g = new T_GMAT_BASE_CS();
+            return DB.attrAdapter.GetGmatBase(gmatK, g) ? g.strName : string.Empty;
+        }
+
+        /// <summary>Settlement of each layer of the column at the point at the last step.</summary>
+        public bool GetCsolResultSettleTableByLayer(uint p1dcsK, uint pxpntK, uint lastStagK, List<T_CN1D_RESULT_SETTLE_CS> rows)
+        {
+            if (rows == null) return false;
+            rows.Clear();
+            foreach (uint k in Cn1dTable.KeysWhere(l => l.P1dcsK == p1dcsK && l.PXpntK == pxpntK))
+            {
+                List<KeyValuePair<ResultFile.Step, double[]>> v = LayerRows(Cn1dTable.Peek(k));
+                T_CN1D_RESULT_SETTLE_CS row = new T_CN1D_RESULT_SETTLE_CS();
+                row.d1stSettlement = v.Count == 0 ? 0 : v[v.Count - 1].Value[0];
+                rows.Add(row);
+            }
+            return rows.Count > 0;
+        }
+
+        /// <summary>Vertical stress of each layer: at the first step (P0) and its increase at the end of each stage.</summary>
+        public bool GetCsolResultIncLoad(uint p1dcsK, bool bTotal, List<T_CN1D_INCSTRESS_CS> rows)
+        {
+            if (rows == null) return false;
+            rows.Clear();
+            foreach (Cn1dLayer l in ResultLayers(p1dcsK))
+            {
+                List<KeyValuePair<ResultFile.Step, double[]>> v = LayerRows(l);
+                T_CN1D_INCSTRESS_CS row = new T_CN1D_INCSTRESS_CS();
+                row.strLayrName = LayerName(l.SurfK); row.strGmatName = GmatName(l.GmatK);
+                row.dP0 = v.Count == 0 ? 0 : v[0].Value[2];
+                row.aIncP.AddRange(ByStage(v, 2).Select(p => p - row.dP0));
+                rows.Add(row);
+            }
+            return rows.Count > 0;
+        }
+
+        /// <summary>Strength of each layer: of the original ground (first step), after construction (last step) and at the end of each stage.</summary>
+        public bool GetCsolResultIncStrength(uint p1dcsK, List<T_CN1D_INCSTRENGTH_CS> rows)
+        {
+            if (rows == null) return false;
+            rows.Clear();
+            foreach (Cn1dLayer l in ResultLayers(p1dcsK))
+            {
+                List<KeyValuePair<ResultFile.Step, double[]>> v = LayerRows(l);
+                T_CN1D_INCSTRENGTH_CS row = new T_CN1D_INCSTRENGTH_CS();
+                row.strLayrName = LayerName(l.SurfK); row.strGmatName = GmatName(l.GmatK);
+                if (v.Count > 0)
+                {
+                    row.aC.Add(v[0].Value[3]); row.aC.Add(v[v.Count - 1].Value[3]); row.aC.AddRange(ByStage(v, 3));
+                    row.aPhi.Add(v[0].Value[4]); row.aPhi.Add(v[v.Count - 1].Value[4]); row.aPhi.AddRange(ByStage(v, 4));
+                }
+                rows.Add(row);
+            }
+            return rows.Count > 0;
+        }
+
+        /// <summary>Degree of consolidation of the layer and its stress increase at each step (times: the step times).</summary>
+        public bool GetCsolResultLCompac(uint p1dcsK, uint pxpntK, uint pcrsfK, uint stagK, bool b, List<double> times, List<T_CN1D_STAG_LCOMPAC_CS> rows)
+        {
+            if (rows == null || times == null) return false;
+            rows.Clear(); times.Clear();
+            Cn1dLayer l = Cn1dTable.Peek(pcrsfK);
+            if (l == null || l.P1dcsK != p1dcsK) return false;
+            List<KeyValuePair<ResultFile.Step, double[]>> v = LayerRows(l);
+            foreach (KeyValuePair<ResultFile.Step, double[]> x in v)
+            {
+                T_CN1D_STAG_LCOMPAC_CS row = new T_CN1D_STAG_LCOMPAC_CS();
+                row.time = x.Key.Time; row.dCompac = x.Value[1]; row.dDeltaP = x.Value[2] - v[0].Value[2];
+                rows.Add(row); times.Add(x.Key.Time);
+            }
+            return rows.Count > 0;
+        }
+
+        /// <summary>Settlement of the layer and its stress increase at each step (times: the step times).</summary>
+        public bool GetCsolResultLSettle(uint p1dcsK, uint pxpntK, uint pcrsfK, uint stagK, bool b, List<double> times, List<T_CN1D_STAG_LSETTLE_CS> rows)
+        {
+            if (rows == null || times == null) return false;
+            rows.Clear(); times.Clear();
+            Cn1dLayer l = Cn1dTable.Peek(pcrsfK);
+            if (l == null || l.P1dcsK != p1dcsK) return false;
+            List<KeyValuePair<ResultFile.Step, double[]>> v = LayerRows(l);
+            foreach (KeyValuePair<ResultFile.Step, double[]> x in v)
+            {
+                T_CN1D_STAG_LSETTLE_CS row = new T_CN1D_STAG_LSETTLE_CS();
+                row.time = x.Key.Time; row.dSettle = x.Value[0]; row.dDeltaP = x.Value[2] - v[0].Value[2];
+                rows.Add(row); times.Add(x.Key.Time);
+            }
+            return rows.Count > 0;
+        }
+
+        /// <summary>
+        /// For each degree of consolidation asked (compac), the settlement, residual settlement (to the last
+        /// step's) and time of the first step of the layer reaching it (0 when none does); the count filled.
+        /// </summary>
+        public int GetCn1dResultLayrByCompac(uint p1dcsK, uint pcrsfK, List<double> compac, List<double> settle, List<double> resSettle, List<double> days)
+        {
+            Cn1dLayer l = Cn1dTable.Peek(pcrsfK);
+            if (l == null || l.P1dcsK != p1dcsK || compac == null || settle == null || resSettle == null || days == null) return 0;
+            List<KeyValuePair<ResultFile.Step, double[]>> v = LayerRows(l);
+            double last = v.Count == 0 ? 0 : v[v.Count - 1].Value[0];
+            foreach (double c in compac)
+            {
+                KeyValuePair<ResultFile.Step, double[]> at = v.FirstOrDefault(x => x.Value[1] >= c);
+                double s = at.Value == null ? 0 : at.Value[0];
+                settle.Add(s); resSettle.Add(last - s); days.Add(at.Key == null ? 0 : at.Key.Time);
+            }
+            return compac.Count;
+        }
+
+        /// <summary>
+        /// The soil column of the case's result under the settlement location: its weak layers (thickness and
+        /// material) and its settlement (the sum of the layers') at each step; the number of layers.
+        /// </summary>
+        public int GetConsolidation(uint acasK, uint stlpK, T_CONS_POSI_CS d)
+        {
+            uint r = ResultTable.KeysWhere(x => x.AcasK == acasK).FirstOrDefault();
+            if (d == null || r == 0) return 0;
+            d.Initialize();
+            List<Cn1dLayer> layers = Cn1dTable.KeysWhere(l => l.P1dcsK == r && l.StlpK == stlpK).Select(k => Cn1dTable.Peek(k)).ToList();
+            foreach (Cn1dLayer l in layers)
+            {
+                T_CONS_WEAKLAYER_CS w = new T_CONS_WEAKLAYER_CS();
+                w.dH = l.H; w.nGmatKey = l.GmatK;
+                d.arWeakLayer.Add(w);
+            }
+            if (layers.Count == 0) return 0;
+            foreach (ResultFile.Step s in ResultTable.Peek(r).aStep)
+            {
+                T_CONS_TIME_SETTLE_CS t = new T_CONS_TIME_SETTLE_CS();
+                t.dTime = s.Time;
+                t.dSettle = s.Cn1d.Where(x => x.Length >= 7 && (uint)x[0] == stlpK).Sum(x => x[2]);
+                d.arSettle.Add(t);
+            }
+            d.dSettle_End = d.arSettle.Count == 0 ? 0 : d.arSettle[d.arSettle.Count - 1].dSettle;
+            return layers.Count;
+        }
 
         public void GetCn1dTotalResultAnalysisByTime(List<uint> acasKeys, List<int> dates, uint stlpK,
             List<T_CN1D_GRPRESULT_CS> settle, List<T_CN1D_GRPRESULT_CS> resSettle, List<T_CN1D_GRPRESULT_CS> csol)
@@ -441,10 +630,25 @@ namespace GTS2D_adp
             return true;
         }
 
+        /// <summary>
+        /// The report options (the defaults until they are set; no dialog sets them): by default every
+        /// imported result of a case with 1D consolidation soil columns, at every settlement location.
+        /// </summary>
         public bool GetDcon(ref T_DCON_CS d)
         {
             if (d == null) d = new T_DCON_CS();
-            if (!_dcon.Get(1, d)) d.Initialize();
+            if (_dcon.Get(1, d)) return true;
+            d.Initialize();
+            uint[] stlp;
+            DB.bndrAdapter.StlpTable.GetKeyList(out stlp);
+            PostAdapter post = DB.postAdapter;
+            foreach (uint k in post.ResultTable.KeysWhere(r => r.AcasK != 0))
+                if (post.Cn1dTable.CountWhere(l => l.P1dcsK == k) > 0)
+                {
+                    T_DCON_REPT_BASE_CS b = new T_DCON_REPT_BASE_CS();
+                    b.bCheck = true; b.strRefGroupName = post.ResultTable.Peek(k).strName; b.aStlpK.AddRange(stlp);
+                    d.Rept.aBase.Add(b);
+                }
             return true;
         }
     }

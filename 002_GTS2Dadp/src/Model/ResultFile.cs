@@ -16,7 +16,10 @@ namespace GTS2D_adp
     ///   ELEM &lt;element key&gt; &lt;value&gt; ...     values: SXX SZZ SXZ [excess pore pressure ratio]
     ///   SDGN &lt;design method: 0 compaction, 1 consolidation, 2 steel&gt;     (a soil-design case's design result)
     ///   SDGNLAYR &lt;ground material key&gt; &lt;depth&gt; &lt;soil state: 0 liquefied, 1 semi-liquefied, 2 not&gt;   (one per layer)
-    /// NODE/ELEM lines belong to the STEP above them. A file holds one case.
+    ///   CN1D &lt;settlement location key&gt; &lt;surface key&gt; &lt;ground material key&gt; &lt;thickness&gt;   (a layer of the
+    ///        1D consolidation soil column under a settlement location)
+    ///   CN1DRES &lt;settlement location key&gt; &lt;surface key&gt; &lt;settlement&gt; &lt;degree of consolidation %&gt; &lt;vertical stress&gt; &lt;cohesion&gt; &lt;friction angle&gt;
+    /// NODE/ELEM/CN1DRES lines belong to the STEP above them. A file holds one case.
     /// </summary>
     public class ResultFile
     {
@@ -29,6 +32,8 @@ namespace GTS2D_adp
             public string StagName = string.Empty;
             public SortedDictionary<uint, double[]> Node = new SortedDictionary<uint, double[]>();
             public SortedDictionary<uint, double[]> Elem = new SortedDictionary<uint, double[]>();
+            /// <summary>The CN1DRES rows: settlement location, surface, settlement, degree, vertical stress, cohesion, friction angle.</summary>
+            public List<double[]> Cn1d = new List<double[]>();
         }
 
         public string FileName = string.Empty;
@@ -38,6 +43,8 @@ namespace GTS2D_adp
         /// <summary>The design method of the SDGN line (-1: the file holds no design result) and its SDGNLAYR rows.</summary>
         public int DesignType = -1;
         public List<double[]> DesignLayers = new List<double[]>();
+        /// <summary>The CN1D rows: settlement location, surface, ground material, thickness.</summary>
+        public List<double[]> Cn1dLayers = new List<double[]>();
 
         static readonly CultureInfo s_ci = CultureInfo.InvariantCulture;
 
@@ -74,6 +81,13 @@ namespace GTS2D_adp
                             double[] v = f.Skip(2).Select(x => double.Parse(x, s_ci)).ToArray();
                             (f[0].ToUpperInvariant() == "NODE" ? cur.Node : cur.Elem)[uint.Parse(f[1], s_ci)] = v;
                             break;
+                        case "CN1D":
+                            if (f.Length < 5) return null;
+                            r.Cn1dLayers.Add(f.Skip(1).Select(x => double.Parse(x, s_ci)).ToArray()); break;
+                        case "CN1DRES":
+                            if (f.Length < 8) return null;
+                            if (cur == null) { cur = new Step { ID = 1 }; r.Steps.Add(cur); }
+                            cur.Cn1d.Add(f.Skip(1).Select(x => double.Parse(x, s_ci)).ToArray()); break;
                         case "SDGN":
                             if (f.Length < 2) return null;
                             r.DesignType = int.Parse(f[1], s_ci); break;
@@ -95,11 +109,13 @@ namespace GTS2D_adp
             using (StreamWriter w = new StreamWriter(path, false, new UTF8Encoding(false)))
             {
                 w.WriteLine("CASE " + AnalType.ToString(s_ci) + " " + CaseName);
+                foreach (double[] l in Cn1dLayers) w.WriteLine("CN1D " + string.Join(" ", l.Select(x => x.ToString("R", s_ci))));
                 foreach (Step s in Steps)
                 {
                     w.WriteLine("STEP " + s.ID.ToString(s_ci) + " " + s.Time.ToString("R", s_ci) + (s.StagName.Length > 0 ? " " + s.StagName : ""));
                     foreach (var n in s.Node) w.WriteLine("NODE " + n.Key + " " + string.Join(" ", n.Value.Select(x => x.ToString("R", s_ci))));
                     foreach (var e in s.Elem) w.WriteLine("ELEM " + e.Key + " " + string.Join(" ", e.Value.Select(x => x.ToString("R", s_ci))));
+                    foreach (double[] c in s.Cn1d) w.WriteLine("CN1DRES " + string.Join(" ", c.Select(x => x.ToString("R", s_ci))));
                 }
                 if (DesignType >= 0) w.WriteLine("SDGN " + DesignType.ToString(s_ci));
                 foreach (double[] l in DesignLayers) w.WriteLine("SDGNLAYR " + string.Join(" ", l.Select(x => x.ToString("R", s_ci))));

@@ -387,12 +387,12 @@ namespace gdbAdapter
 			return s;
 		}
 
-		/// <summary>Folder for temporary files of the program (created when missing).</summary>
+		/// <summary>Folder for temporary files of the program (created when missing); the reports empty it when done.</summary>
 		public static bool GetTempDirPath(ref string strPath)
 		{
 			try
 			{
-				string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "GTS2D");
+				string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "GTS2D", "temp");
 				if (!System.IO.Directory.Exists(dir)) System.IO.Directory.CreateDirectory(dir);
 				strPath = dir + System.IO.Path.DirectorySeparatorChar;
 				return true;
