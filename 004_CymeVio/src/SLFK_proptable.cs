@@ -47,6 +47,7 @@ namespace CymeVio
         {
             ID = this.ID;
             Base.strName = this.NAME;
+            Base.nModel = (uint)D_GMAT_MODEL._SLFK;
             Base.dWeightDensity = this.YT;
             Base.dSaturatedWDensity = this.YSAT;
             Solifluk.dN0 = this.N0;
