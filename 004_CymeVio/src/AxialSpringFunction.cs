@@ -425,9 +425,9 @@ namespace CymeVio
                 {
                     int nHeadIndex;
 
-                    // One header count plus three rows and one plus two columns. Data lives in
-                    // rows 2–4 and columns 1–2 below the title row 1.
-                    aParam.m_nRowCount = aParam.m_nRowHeaderCount + 3;
+                    // One header count plus the title row and three rows, and one plus two columns.
+                    // Data lives in rows 2–4 and columns 1–2 below the title row 1.
+                    aParam.m_nRowCount = aParam.m_nRowHeaderCount + 4;
                     aParam.m_nColumnCount = aParam.m_nColHeaderCount + 2;
 
                     int nRow, nCol;
