@@ -520,7 +520,7 @@ namespace gdbAdapter
 		{
 			_bGenerateHighOrderElement = false;
 			_bReisterEachSetIndpendently = false;
-			_dblRFac = 0;
+			_dblRFac = 1.0;
 			_nMesher = 0;
 			_nMeshType = 0;
 		}
