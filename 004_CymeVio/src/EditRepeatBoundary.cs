@@ -63,7 +63,7 @@ namespace CymeVio
             double dValue = 0;
             // Both values start as false and 0, so if the lookup leaves them untouched the box is
             // unchecked and the width shows 0.
-            dba.bndrAdapter.GetFGValueByBsetRpbd(_selKey, ref bUse, ref dValue);
+            dba.bndrAdapter.GetFGValueByBsetRpbd(this.cmbBndrSet.GetCurSelKey(), ref bUse, ref dValue);
 
             chkCheckFreeGround.Checked = bUse;
             // The width box follows the check box here and in the click handler; it is disabled,
