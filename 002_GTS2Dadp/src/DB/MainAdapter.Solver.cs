@@ -48,6 +48,8 @@ namespace GTS2D_adp
                     w.WriteLine("MODULE " + _module + " " + _type);
                     w.WriteLine("UNIT kN m sec");
                     w.WriteLine("ASET " + aset);
+                    w.WriteLine("TABLE " + typeof(T_INIP_CS).Name + " 1");   // the initial parameters (INITIALPARAMETER)
+                    w.WriteLine("1 " + RecordCopy.Describe(_inip));
                     foreach (KeyedTableBase t in KeyedTableBase.All())
                     {
                         StringWriter rows = new StringWriter();
