@@ -39,7 +39,7 @@ namespace GTS2D_adp
             return t;
         }
 
-        /// <summary>Adds one item per target (or one free item when targets is null/empty); returns the new keys.</summary>
+        /// <summary>Adds one item per target (or one free item when targets is null; none when it is empty); returns the new keys.</summary>
         public List<uint> Add(string kind, uint setK, IList<uint> targets, IList<int> sides, object data)
         {
             KeyedTable<SetItem> t = Kind(kind);
@@ -47,20 +47,23 @@ namespace GTS2D_adp
             DBAdapter.GetDocPoint().BeginUpdate();
             try
             {
-                if (targets == null || targets.Count == 0)
+                if (targets == null)
                     keys.Add(t.Add(new SetItem { SetK = setK, Data = data }));
                 else
                     for (int i = 0; i < targets.Count; i++)
                     {
                         int side = (sides != null && i < sides.Count) ? sides[i] : -1;
-                        // one item per target and side: a repeated target replaces the former item
-                        foreach (uint old in t.KeysWhere(r => r.SetK == setK && r.TargetK == targets[i] && r.Side == side)) t.Delete(old);
+                        // one item per target, side and object type: a repeated target replaces the former item
+                        foreach (uint old in t.KeysWhere(r => r.SetK == setK && r.TargetK == targets[i] && r.Side == side && Equals(ObjectType(r.Data), ObjectType(data)))) t.Delete(old);
                         keys.Add(t.Add(new SetItem { SetK = setK, TargetK = targets[i], Side = side, Data = data }));
                     }
             }
             finally { DBAdapter.GetDocPoint().EndUpdate(); }
             return keys;
         }
+
+        // the record's object type (what its dialog picked: node, element, edge, ...), null when it has none
+        static object ObjectType(object data) { System.Reflection.FieldInfo f = data == null ? null : data.GetType().GetField("nObjectType"); return f == null ? null : f.GetValue(data); }
 
         public uint[] KeysBySet(string kind, uint setK) { return Kind(kind).KeysWhere(r => r.SetK == setK); }
 
