@@ -100,14 +100,19 @@ namespace CymeVio
             _data.dTagentP2 = this.edtTangentP2.GetValue();
             _data.BaseFuncK = this.cmbFunt.GetCurSelKey();
 
-            // For every object type other than 0, these keys go to the adapter unchanged and
-            // sideList stays empty.
+            // For object type 0 (mesh sets), the outer element sides of the picked sets are loaded.
             List<uint> selectedKeyList = groupSelectObject.GetSelectedKeyList();
             List<int> sideList = new List<int>();
-
-            // For object type 0, each selected key must be paired with the side picked on it. The
-            // keys and sides are then passed as two parallel lists of equal order.
             if (_data.nObjectType == 0)
+            {
+                List<uint> elemKeyList = new List<uint>();
+                adapter.meshAdapter.GetOuterElemSides(selectedKeyList, null, elemKeyList, sideList);
+                selectedKeyList = elemKeyList;
+            }
+
+            // For object type 1, each selected key must be paired with the side picked on it. The
+            // keys and sides are then passed as two parallel lists of equal order.
+            if (_data.nObjectType == 1)
             {
                 List<uint> matchedKeyList = new List<uint>();
                 Dictionary<uint, EdgeSide> selectedEdgeDictionary = groupSelectObject.GetSelectedEdgeDictionary();
@@ -156,7 +161,7 @@ namespace CymeVio
 
             // Same key and side pairing as in Dlg2Data, so the preview shows the same edges that
             // Apply would load.
-            if (_data.nObjectType == 0)
+            if (_data.nObjectType == 1)
             {
                 List<uint> matchedKeyList = new List<uint>();
                 Dictionary<uint, EdgeSide> selectedEdgeDictionary = groupSelectObject.GetSelectedEdgeDictionary();

@@ -402,6 +402,7 @@ namespace CymeVio
         #region [Method]
         public override void InitCtrls()
         {
+            this.cmbBndrSet.Initialize();
             this.txtValue.SetUnitType(gdbAdapter.D_UNITSYS._FLOWLENG);
             this.untValue.SetUnitType(gdbAdapter.D_UNITSYS._FLOWLENG);
            
@@ -465,12 +466,9 @@ namespace CymeVio
             {
                 // 면유량 작용대상에 편집 속성 대상이 포함되면 편집대상만 추출
                 List<uint> macthedKeyList = new List<uint>();
-                // The selected edge dictionary supplies the side for each selected key, and
-                // GetMatchedKeySideArray fills the matched key list and edgeList from it.
-                Dictionary<uint, GTS2D_adp.EdgeSide> edgeDic = this.groupSelectObject.GetSelectedEdgeDictionary();
-                GTS2D_adp.EdgeSide.GetMatchedKeySideArray(keyList, edgeDic, macthedKeyList, edgeList);
-                // From here on only the keys the match call put into macthedKeyList are stored, so
-                // selected keys it leaves out get no flux.
+                // The picked curves give the element sides along them: their elements go into
+                // macthedKeyList and their sides into edgeList.
+                docPoint.meshAdapter.GetOuterElemSides(null, keyList, macthedKeyList, edgeList);
                 keyList = macthedKeyList;
             }
             Item.bQ0 = chkQ0.Checked;

@@ -592,7 +592,7 @@ namespace GTS2D_adp
         {
             uint m = 0, t = 0;
             DB.mainAdapter.GetCurProjModule(ref m, ref t);
-            return t == 3 ? T_ELEM_CS._D_ELEM_TYPE_1D_LIQC_JOINT : T_ELEM_CS._D_ELEM_TYPE_1D_FLIP_JOINT;
+            return t == 3 ? T_ELEM_CS._D_ELEM_TYPE_1D_LIQC_JOINT : t == (uint)D_SUBPMDL_NDYN._FLIP ? T_ELEM_CS._D_ELEM_TYPE_1D_FLIP_JOINT : T_ELEM_CS._D_ELEM_TYPE_1D_UNDEF;
         }
 
         int MpcType()
@@ -817,6 +817,16 @@ namespace GTS2D_adp
         public bool AddVBoundOnCurve(List<uint> curves, T_VBOUND_OPT opt)
         {
             if (opt == null || curves == null || curves.Count == 0) return false;
+            Func<uint, bool> onCurve = OnCurves(curves);
+            uint[] elems = ElemTable.KeysWhere(e => e.nType <= T_ELEM_CS._D_ELEM_TYPE_2D);
+            if (onCurve == null || elems.Length == 0) return false;
+            string name = !string.IsNullOrEmpty(opt.strSideName) ? opt.strSideName : opt.strBaseName;
+            return MakeLineElems(OuterEdges(elems).Where(s => onCurve(s[0]) && onCurve(s[1])), T_ELEM_CS._D_ELEM_TYPE_1D_VBOUND, 0, name);
+        }
+
+        /// <summary>Whether a node lies on one of the curves (within a millionth of the model size); null when no curve has a segment.</summary>
+        Func<uint, bool> OnCurves(IEnumerable<uint> curves)
+        {
             GeomAdapter g = DB.geomAdapter;
             List<double[]> segs = new List<double[]>();
             foreach (uint c in curves.Distinct())
@@ -826,11 +836,10 @@ namespace GTS2D_adp
                 List<T_PONT_CS> p = cv.aPontK.Select(k => g.PontTable.Peek(k)).Where(q => q != null).ToList();
                 for (int i = 0; i + 1 < p.Count; i++) segs.Add(new[] { p[i].x, p[i].z, p[i + 1].x, p[i + 1].z });
             }
-            uint[] elems = ElemTable.KeysWhere(e => e.nType <= T_ELEM_CS._D_ELEM_TYPE_2D);
-            if (segs.Count == 0 || elems.Length == 0) return false;
+            if (segs.Count == 0) return null;
             double size = Math.Max(1, segs.Max(q => Math.Max(Math.Abs(q[0]), Math.Max(Math.Abs(q[1]), Math.Max(Math.Abs(q[2]), Math.Abs(q[3]))))));
             double tol = 1e-6 * size;
-            Func<uint, bool> onCurve = n =>
+            return n =>
             {
                 T_NODE_CS nd = NodeTable.Peek(n);
                 foreach (double[] q in segs)
@@ -842,8 +851,28 @@ namespace GTS2D_adp
                 }
                 return false;
             };
-            string name = !string.IsNullOrEmpty(opt.strSideName) ? opt.strSideName : opt.strBaseName;
-            return MakeLineElems(OuterEdges(elems).Where(s => onCurve(s[0]) && onCurve(s[1])), T_ELEM_CS._D_ELEM_TYPE_1D_VBOUND, 0, name);
+        }
+
+        /// <summary>
+        /// The outer sides (element key and side) of the 2D elements of the mesh sets, or, when meshKeys is null,
+        /// of all the 2D elements along the curves (both ends on one of them).
+        /// </summary>
+        public void GetOuterElemSides(List<uint> meshKeys, List<uint> curves, List<uint> elemKeys, List<int> sides)
+        {
+            List<uint> elems = ElemTable.KeysWhere(e => e.nType == T_ELEM_CS._D_ELEM_TYPE_2D).ToList();
+            if (meshKeys != null) GetElemKeyListByMeshK(meshKeys, out elems);
+            Func<uint, bool> on = meshKeys != null ? (n => true) : OnCurves(curves ?? new List<uint>());
+            if (on == null) return;
+            HashSet<ulong> outer = new HashSet<ulong>(OuterEdges(elems).Select(s => EdgeKey(s[0], s[1])));
+            foreach (uint e in elems)
+            {
+                int i = 0;
+                foreach (uint[] s in Edges(e))
+                {
+                    if (outer.Contains(EdgeKey(s[0], s[1])) && on(s[0]) && on(s[1])) { elemKeys.Add(e); sides.Add(i); }
+                    i++;
+                }
+            }
         }
 
         /// <summary>
@@ -1483,7 +1512,7 @@ namespace GTS2D_adp
             DB.BeginUpdate();
             try
             {
-                uint mk = MeshKeyOf(opt.bNewName || string.IsNullOrEmpty(opt.strMeshSetName) ? GetNewMeshSet() : opt.strMeshSetName);
+                uint mk = MeshKeyOf(string.IsNullOrEmpty(opt.strMeshSetName) || (opt.bNewName && MeshTable.FindKey(opt.strMeshSetName) != 0) ? GetNewMeshSet() : opt.strMeshSetName);
                 Dictionary<uint, uint[]> col = new Dictionary<uint, uint[]>();
                 foreach (uint n in segs.SelectMany(s => s).Distinct())
                 {
