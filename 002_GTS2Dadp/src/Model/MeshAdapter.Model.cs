@@ -859,8 +859,9 @@ namespace GTS2D_adp
         /// </summary>
         public void GetOuterElemSides(List<uint> meshKeys, List<uint> curves, List<uint> elemKeys, List<int> sides)
         {
-            List<uint> elems = ElemTable.KeysWhere(e => e.nType == T_ELEM_CS._D_ELEM_TYPE_2D).ToList();
-            if (meshKeys != null) GetElemKeyListByMeshK(meshKeys, out elems);
+            List<uint> elems;
+            if (meshKeys == null) elems = ElemTable.KeysWhere(e => e.nType == T_ELEM_CS._D_ELEM_TYPE_2D).ToList();
+            else GetElemKeyListByMeshK(meshKeys, out elems);
             Func<uint, bool> on = meshKeys != null ? (n => true) : OnCurves(curves ?? new List<uint>());
             if (on == null) return;
             HashSet<ulong> outer = new HashSet<ulong>(OuterEdges(elems).Select(s => EdgeKey(s[0], s[1])));
