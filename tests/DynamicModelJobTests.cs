@@ -160,6 +160,7 @@ namespace GTS2D.Tests
             Assert.Equal(4, Elems(db, T_ELEM_CS._D_ELEM_TYPE_1D_VBOUND).Length);
             Assert.Equal(2, MeshNamed(db, "Sides").aElemK.Count);
             Assert.Equal(2, MeshNamed(db, "Bottom").aElemK.Count);
+            Assert.All(Elems(db, T_ELEM_CS._D_ELEM_TYPE_1D_VBOUND), e => Assert.Equal(0u, e.SproK));   // no FLIP property outside FLIP
         }
 
         [Fact]

@@ -275,36 +275,6 @@ namespace GTS2D.Tests
         }
 
         [Fact]
-        public void BoundaryElementInDynamicGivesTheBaseNoFlipProperty()
-        {
-            Assert.True(Program.OpenProject("DYNAMIC"));
-            DBAdapter db = DBAdapter.GetDocPoint();
-            TwoQuads(db);
-            uint[] meshes;
-            db.meshAdapter.GetMeshKeyList(out meshes);
-            using (var main = new MainWindow())
-            {
-                main.Show();
-                Form dlg = Open(main, "BOUNDARYELEMENT");
-                try
-                {
-                    TextBox[] names = All<TextBox>(dlg);
-                    names[0].Text = "Sides";
-                    names[1].Text = "Bottom";
-                    All<SelectButton>(dlg).Single().Checked = true;
-                    main.CommandLine.Execute(meshes.Single().ToString());
-                    Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_OK")));
-                }
-                finally { dlg.Close(); }
-            }
-            Assert.Equal(2, MeshNamed(db, "Bottom").aElemK.Count);
-            Assert.All(Elems(db, T_ELEM_CS._D_ELEM_TYPE_1D_VBOUND), e => Assert.Equal(0u, e.SproK));
-            uint[] spros, types;
-            db.attrAdapter.GetSproKeyList(out spros, out types);
-            Assert.Empty(spros ?? new uint[0]);
-        }
-
-        [Fact]
         public void InitialParametersAreInTheFlipInputTheRunWindowWrites()
         {
             Assert.True(Program.OpenProject("FLIP"));
