@@ -108,6 +108,34 @@ namespace GTS2D.Tests
         }
 
         [Fact]
+        public void SurfaceFluxInFlipGoesOnTheElementSidesAlongPickedCurvesAndOnTypedEdges()
+        {
+            Assert.True(Program.OpenProject("FLIP"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            TwoQuads(db);
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                uint top = Line(main, "0,1", "2,1").Single();
+                var dlg = Open<FLIPSurfcaeFlux>(main, "SURFACEFLUX");
+                Find<Control>(dlg, "cmbLoadSet").Text = "Rain";
+                Find<Control>(dlg, "txtP1").Text = "0.01";
+                PickType(dlg, 0);
+                Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
+                main.CommandLine.Execute(top.ToString());
+                Find<Button>(dlg, "btnApply").PerformClick();
+                Assert.All(Items(db.loadAdapter, "FSFFL"), i => Assert.All(SideEnds(db, i), n => Assert.Equal(1.0, n.z)));
+                PickType(dlg, 1);
+                Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
+                main.CommandLine.Execute("10");
+                Accept(Find<Button>(dlg, "btnOK"));
+            }
+            SetItem[] flux = Items(db.loadAdapter, "FSFFL");
+            Assert.Equal(3, flux.Length);
+            Assert.Contains(flux, i => i.TargetK == 1 && i.Side == 0 && SideEnds(db, i).All(n => n.z == 0));
+        }
+
+        [Fact]
         public void MaterialTableRowIsListedBySoilFlukMaterial()
         {
             Assert.True(Program.OpenProject("SOILDESIGN"));

@@ -410,13 +410,18 @@ namespace CymeVio
 
             List<int> sideList = new List<int>();
 
+            // Object type 0 picks curves: the element sides along them are loaded.
             if (pCond.nObjectType == 0)
             {
                 List<uint> convertKeyList = new List<uint>();
+                dBAdapter.meshAdapter.GetOuterElemSides(null, keyList, convertKeyList, sideList);
+                keyList = convertKeyList;
+            }
+            if (pCond.nObjectType == 1)
+            {
+                List<uint> convertKeyList = new List<uint>();
                 Dictionary<uint, GTS2D_adp.EdgeSide> bEdgeDic = groupSelectObject.GetSelectedEdgeDictionary();
-                // Translates the edge selection into matching key and side lists before writing;
-                // on any other object type sideList stays empty and keyList is passed through
-                // unchanged.
+                // Translates the edge selection into matching key and side lists before writing.
                 GTS2D_adp.EdgeSide.GetMatchedKeySideArray(keyList, bEdgeDic, convertKeyList, sideList);
                 // From here on keyList holds the converted keys, so its count can differ from the
                 // count checked above.
@@ -465,9 +470,15 @@ namespace CymeVio
 
             List<int> sideList = new List<int>();
 
-            // Same edge-to-side conversion as in Dlg2Data; keep both in step, or the preview will
+            // Same curve and edge-to-side conversions as in Dlg2Data; keep both in step, or the preview will
             // show different targets than the ones applied.
             if (pCond.nObjectType == 0)
+            {
+                List<uint> convertKeyList = new List<uint>();
+                dBAdapter.meshAdapter.GetOuterElemSides(null, keyList, convertKeyList, sideList);
+                keyList = convertKeyList;
+            }
+            if (pCond.nObjectType == 1)
             {
                 List<uint> convertKeyList = new List<uint>();
                 Dictionary<uint, GTS2D_adp.EdgeSide> bEdgeDic = groupSelectObject.GetSelectedEdgeDictionary();
