@@ -9,6 +9,7 @@ namespace CymeVio
     /// <summary>
     /// Dialog of a LIQCA analysis case: name, analysis kind (static, dynamic, each with seepage)
     /// and the active mesh, boundary and load sets. SelKey opens an existing case; 0 makes a new one.
+    /// The analysis-control button opens AnlaysisControlLiqca on the case's type; its values are kept with the case.
     /// </summary>
     public class AnalysisCaseDetailLiqca : SFormBase
     {
@@ -16,6 +17,8 @@ namespace CymeVio
         private TextBox txtName;
         private ComboBox cmbType;
         private CheckedListBox lstMesh, lstBset, lstLset;
+        private T_ACTL_BASE_CS _baseActl = new T_ACTL_BASE_CS();
+        private T_ACTL_LIQCA_CS _liqcaActl = new T_ACTL_LIQCA_CS();
         private static readonly D_ANAL_TYPE[] s_types = { D_ANAL_TYPE._LIQC_STC, D_ANAL_TYPE._LIQC_DYN, D_ANAL_TYPE._LIQC_STC_SEEP, D_ANAL_TYPE._LIQC_DYN_SEEP };
 
         public AnalysisCaseDetailLiqca()
@@ -26,6 +29,7 @@ namespace CymeVio
             lstMesh = l.Row("IDS_MESH_SET", new CheckedListBox { CheckOnClick = true }, 80);
             lstBset = l.Row("IDS_BOUNDARY_SET", new CheckedListBox { CheckOnClick = true }, 80);
             lstLset = l.Row("IDS_LOAD_SET", new CheckedListBox { CheckOnClick = true }, 80);
+            l.Row("IDS_CMD_ANALCASEDETAIL_ANAL_CTRL", new Button { Name = "btnAnalCtrl", Text = "..." }, 23).Click += btnAnalCtrl_Click;
             l.Buttons(this, "IDS_OK", "IDS_CANCEL");
             HelpRequested += DlgLayout.Help;
             ApplyLanguage();
@@ -68,6 +72,24 @@ namespace CymeVio
             txtName.Text = exists ? a.strName : "Liqca Case";
             cmbType.SelectedIndex = exists ? Math.Max(0, Array.IndexOf(s_types, (D_ANAL_TYPE)a.nAnalysisType)) : 0;
             FillSets(db, lstMesh, lstBset, lstLset, exists ? a : null);
+            if (exists)
+            {
+                db.stagAdapter.GetActlBase(SelKey, _baseActl, null, null);
+                db.stagAdapter.GetActlLiqca(SelKey, _liqcaActl);
+            }
+        }
+
+        /// <summary>Opens the analysis control of the chosen type on copies of the case's control; OK takes them back.</summary>
+        private void btnAnalCtrl_Click(object sender, EventArgs e)
+        {
+            AnlaysisControlLiqca dlg = new AnlaysisControlLiqca();
+            dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER, 0, 0);
+            dlg.AnalType = (uint)s_types[Math.Max(0, cmbType.SelectedIndex)];
+            dlg.ActlBaseData = RecordCopy.Clone(_baseActl);
+            dlg.ActlData = RecordCopy.Clone(_liqcaActl);
+            if (dlg.ShowDialog(this) != DialogResult.OK) return;
+            _baseActl = dlg.ActlBaseData;
+            _liqcaActl = dlg.ActlData;
         }
 
         public override bool Dlg2Data()
@@ -81,7 +103,10 @@ namespace CymeVio
             a.nAnalysisType = (int)s_types[Math.Max(0, cmbType.SelectedIndex)];
             ReadSets(a, lstMesh, lstBset, lstLset);
             if (a.aActiveMeshK.Count < 1) return DlgLayout.Error("IDS_CMD_ERR_SELECT_MESHSET");
-            bool ok = SelKey != 0 ? db.stagAdapter.ModifyAcas(SelKey, a) : db.stagAdapter.AddAcas(a);
+            uint actl1 = 0, actl2 = 0, actl3 = 0;
+            db.stagAdapter.Convert2ActlTypeByAcasType(a.nAnalysisType, ref actl1, ref actl2, ref actl3);
+            _baseActl.nActlType = actl1;
+            bool ok = SelKey != 0 ? db.stagAdapter.ModifyAcas(SelKey, a, _baseActl, _liqcaActl) : db.stagAdapter.AddAcas(a, _baseActl, _liqcaActl);
             return ok || DlgLayout.Error("IDS_CMD_ERR_SAME_NAME");
         }
     }

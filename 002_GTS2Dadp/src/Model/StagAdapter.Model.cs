@@ -303,6 +303,7 @@ namespace GTS2D_adp
         public bool GetActlEigv(uint key, T_ACTL_EIGV_CS d, T_ACTL_DNRS_CS r) { return GetCtl(key, d, r); }
         public bool GetActlEqln(uint key, T_ACTL_EQLN_CS d, T_ACTL_MSMX_CS m) { return GetCtl(key, d, m); }
         public bool GetActlFlip(uint key, T_ACTL_FLIP_CS d) { return GetCtl(key, d); }
+        public bool GetActlLiqca(uint key, T_ACTL_LIQCA_CS d) { return GetCtl(key, d); }
         public bool GetActlNonl(uint key, T_ACTL_NONL_CS d) { return GetCtl(key, d); }
         public bool GetActlPlpy(uint key, T_ACTL_PLPY_CS d) { return GetCtl(key, d); }
         public bool GetActlSepg(uint key, T_ACTL_SSGF_CS s, T_ACTL_TGRF_CS t) { return GetCtl(key, s, t); }
