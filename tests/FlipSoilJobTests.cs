@@ -506,7 +506,7 @@ namespace GTS2D.Tests
 
         // A user's drag of a tree node onto another tree: the drag starts on the node (the tree's own DoDragDrop
         // loop runs); while it runs, the target gets the drag over and the drop, then Escape ends the loop.
-        private static void Drag(MTreeView from, MTreeNode node, MTreeView to)
+        internal static void Drag(MTreeView from, MTreeNode node, MTreeView to)
         {
             var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static;
             using (var timer = new Timer { Interval = 100 })
@@ -588,20 +588,17 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                using (var prev = new PreventionDesign())
+                Form prev = Open<PreventionDesign>(main, "MEASURESET");
+                try
                 {
-                    prev.Show(main);
-                    try
+                    Driver.WhileOpen<SLFKPropertyForm>(() => Find<Button>(prev, "btnSpro").PerformClick(), dlg =>
                     {
-                        Driver.WhileOpen<SLFKPropertyForm>(() => Find<Button>(prev, "btnSpro").PerformClick(), dlg =>
-                        {
-                            Assert.Equal(0, Find<ComboBox>(dlg, "cmbType").SelectedIndex);
-                            Find<Control>(dlg, "txtName").Text = "Sand pile";
-                            Find<Button>(dlg, "btnAdd").PerformClick();
-                        });
-                    }
-                    finally { prev.Close(); }
+                        Assert.Equal(0, Find<ComboBox>(dlg, "cmbType").SelectedIndex);
+                        Find<Control>(dlg, "txtName").Text = "Sand pile";
+                        Find<Button>(dlg, "btnAdd").PerformClick();
+                    });
                 }
+                finally { prev.Close(); }
             }
             var b = new T_SPRO_D_CS();
             Assert.True(db.attrAdapter.GetSpro(1, b));

@@ -56,5 +56,77 @@ namespace GTS2D.Tests
             Assert.Contains("dDTI=0.005", input);
             Assert.Contains("dIntB=0.3", input);
         }
+
+        // The countermeasure dialog's own controls are unnamed: its one top-level text box is the name, its list the sets.
+        private static uint AddMeasureSet(Form dlg, string name, string depth)
+        {
+            TypeName(dlg, name);
+            Find<UnitText>(dlg, "txtD").Text = depth;
+            ButtonByText(dlg, "IDS_ADD").PerformClick();
+            ListViewItem item = All<ListView>(dlg).Single().Items.Cast<ListViewItem>().Single();
+            Assert.Equal(name, item.SubItems[1].Text);
+            return (uint)item.Tag;
+        }
+
+        [Fact]
+        public void MeasureSetInSoilDesignMakesACompactionSetThatADesignCaseUses()
+        {
+            Assert.True(Program.OpenProject("SOILDESIGN"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint prev;
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open<PreventionDesign>(main, "MEASURESET");
+                try { prev = AddMeasureSet(dlg, "Sand piles", "6"); }
+                finally { dlg.Close(); }
+                Driver.WhileOpen<SoliAnalysisCase>(() => main.ExecuteCommand("SOLIANALYSISCASE"), cs =>
+                {
+                    Find<TextBox>(cs, "txtName").Text = "Design 1";
+                    var sets = Find<MTreeView>(cs, "trvSetTree");
+                    var used = Find<MTreeView>(cs, "trvActivated");
+                    MTreeNode node = sets.FindNode2(2, prev); // the dialog's node kinds: 2 a countermeasure set, 8 an activated one
+                    Assert.NotNull(node);
+                    sets.SelectedNode = node;
+                    FlipSoilJobTests.Drag(sets, node, used);
+                    Assert.NotNull(used.FindNode2(8, prev));
+                    Find<Button>(cs, "btnOK").PerformClick();
+                });
+            }
+            var p = new T_PREV_CS();
+            Assert.True(db.attrAdapter.GetPrev(prev, p));
+            Assert.Equal("Sand piles", p.strPrevSet);
+            Assert.Equal(6.0, p.dD);
+            uint[] keys;
+            Assert.Equal(1, db.stagAdapter.GetAcasKeyList(out keys));
+            var a = new T_ACAS_CS();
+            Assert.True(db.stagAdapter.GetAcas(keys[0], a));
+            Assert.Equal(new[] { prev }, a.aActivePrevK.ToArray());
+        }
+
+        [Fact]
+        public void MeasureSetInSoilFlukMakesASandSetWithItsStrength()
+        {
+            Assert.True(Program.OpenProject("SOILFLUK"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint prev;
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open<Prevention>(main, "MEASURESET");
+                try
+                {
+                    Find<UnitText>(dlg, "txtProp").Text = "25";
+                    prev = AddMeasureSet(dlg, "Sand zone", "4");
+                }
+                finally { dlg.Close(); }
+            }
+            var p = new T_PREV_CS();
+            var s = new T_PREV_SLFK_CS();
+            Assert.True(db.attrAdapter.GetPrevSlfk(prev, p, s));
+            Assert.Equal("Sand zone", p.strPrevSet);
+            Assert.Equal(4.0, p.dD);
+            Assert.Equal(25.0, s.dTauR);
+        }
     }
 }

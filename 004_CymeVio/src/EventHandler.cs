@@ -2260,6 +2260,25 @@ namespace CymeVio
                     }
                     break;
 
+                case "MEASURESET":
+                    if (form == null)
+                    {
+                        // The design module's sets (compaction, consolidation, steel pile) or the soil module's sand zone.
+                        PreventionFormBase prevDlg = module == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_MOD_SLFD ? (PreventionFormBase)new PreventionDesign() : new Prevention();
+                        prevDlg.Name = tag;
+                        if (key != null)
+                        {
+                            prevDlg.SelKey = (UInt32)key;
+                        }
+                        prevDlg.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
+                        prevDlg.Show(Caller);
+                    }
+                    else
+                    {
+                        form.Activate();
+                    }
+                    break;
+
                 case "MATERIALTABLE":
                     if (form == null)
                     {
