@@ -128,5 +128,32 @@ namespace GTS2D.Tests
             Assert.Equal(4.0, p.dD);
             Assert.Equal(25.0, s.dTauR);
         }
+
+        [Fact]
+        public void MaterialStatisticTagsOpenTheirPageAndAnEditedProbabilityIsStored()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Assert.True(db.attrAdapter.AddGmatLemmc(1, new T_GMAT_BASE_CS { strName = "Clay", nModel = (uint)D_GMAT_MODEL._LEMMC }, new T_GMAT_MODEL_LEMMC_CS()));
+            Assert.True(db.attrAdapter.AddGmap(1, new T_GMAP_CS { GmatK = 1, nParameter = 1, dMean = 10, dStdDev = 2, dMin = 4, dMax = 16 }));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<GroundMaterialStatistic>(() => main.ExecuteCommand("STATICRESULTSENSMANAGER"), dlg =>
+                    Assert.Equal(1, Find<TabControl>(dlg, "tabControlMatStatistic").SelectedIndex));
+                Driver.WhileOpen<GroundMaterialStatistic>(() => main.ExecuteCommand("STATICRESULTPROBMANAGER"), dlg =>
+                {
+                    Assert.Equal(0, Find<TabControl>(dlg, "tabControlMatStatistic").SelectedIndex);
+                    var grid = All<MAF.UI.Forms.Grid.MIDASGridPreComponent>(All<GroundMaterialStatisticProbPage>(dlg).Single()).Single();
+                    Assert.Equal("1:Clay", grid.GridManager.GetCellText(1, 1));
+                    TypeCell(grid, 1, TM._LS("Mean", "IDS_SWX_MAT_STATISTIC_PROB_Mean"), "12");
+                    Find<Button>(dlg, "btnOK").PerformClick();
+                });
+            }
+            var gmap = new T_GMAP_CS();
+            Assert.True(db.attrAdapter.GetGmap(1, gmap));
+            Assert.Equal(12.0, gmap.dMean);
+            Assert.Equal(2.0, gmap.dStdDev);
+        }
     }
 }

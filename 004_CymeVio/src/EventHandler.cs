@@ -2260,6 +2260,14 @@ namespace CymeVio
                     }
                     break;
 
+                case "STATICRESULTPROBMANAGER":
+                case "STATICRESULTSENSMANAGER":
+                    GroundMaterialStatistic matStatic = new GroundMaterialStatistic();
+                    matStatic.Name = tag;
+                    matStatic.SelPage = tag == "STATICRESULTSENSMANAGER" ? 1 : 0;
+                    matStatic.SetInitPos(MFormBaseInitPos.CENTER, 0, 0);
+                    return matStatic.ShowDialog(Caller);
+
                 case "MEASURESET":
                     if (form == null)
                     {

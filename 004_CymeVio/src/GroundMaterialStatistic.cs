@@ -16,6 +16,9 @@ namespace CymeVio
     {
     }
 
+    /// <summary>The page shown first: 0 probability, 1 sensitivity.</summary>
+    public int SelPage { get; set; }
+
     public GroundMaterialStatistic()
     {
       InitializeComponent();
@@ -103,6 +106,7 @@ namespace CymeVio
     private void OnLoadForm(object sender, EventArgs e)
     {
       InitCtrls();
+      tabControlMatStatistic.SelectedIndex = SelPage;
     }
 
     private void btnOK_Click(object sender, EventArgs e)
