@@ -130,12 +130,11 @@ namespace GTS2D.Tests
         }
 
         [Fact]
-        public void MaterialStatisticTagsOpenTheirPageAndAnEditedProbabilityIsStored()
+        public void MaterialStatisticTagsOpenTheirPageAndAPastedProbabilityIsStoredAsEdited()
         {
             Assert.True(Program.OpenProject("SLOPE"));
             DBAdapter db = DBAdapter.GetDocPoint();
             Assert.True(db.attrAdapter.AddGmatLemmc(1, new T_GMAT_BASE_CS { strName = "Clay", nModel = (uint)D_GMAT_MODEL._LEMMC }, new T_GMAT_MODEL_LEMMC_CS()));
-            Assert.True(db.attrAdapter.AddGmap(1, new T_GMAP_CS { GmatK = 1, nParameter = 1, dMean = 10, dStdDev = 2, dMin = 4, dMax = 16 }));
             using (var main = new MainWindow())
             {
                 main.Show();
@@ -145,13 +144,21 @@ namespace GTS2D.Tests
                 {
                     Assert.Equal(0, Find<TabControl>(dlg, "tabControlMatStatistic").SelectedIndex);
                     var grid = All<MAF.UI.Forms.Grid.MIDASGridPreComponent>(All<GroundMaterialStatisticProbPage>(dlg).Single()).Single();
+                    // A row pasted into the new row: the first material, cohesion, normal, mean 10, deviation 2, min 4, max 16.
+                    Clipboard.SetText("0\t1\t0\t10\t2\t4\t16");
+                    Assert.True(grid.CurrentCell.MoveTo(grid.GridManager.GetRowCount(), 1));
+                    grid.PasteFromClipboard();
                     Assert.Equal("1:Clay", grid.GridManager.GetCellText(1, 1));
                     TypeCell(grid, 1, TM._LS("Mean", "IDS_SWX_MAT_STATISTIC_PROB_Mean"), "12");
                     Find<Button>(dlg, "btnOK").PerformClick();
                 });
             }
+            uint[] keys;
+            Assert.Equal(1, db.attrAdapter.GetGmapKeyList(out keys));
             var gmap = new T_GMAP_CS();
-            Assert.True(db.attrAdapter.GetGmap(1, gmap));
+            Assert.True(db.attrAdapter.GetGmap(keys[0], gmap));
+            Assert.Equal(1u, gmap.GmatK);
+            Assert.Equal(1, gmap.nParameter);
             Assert.Equal(12.0, gmap.dMean);
             Assert.Equal(2.0, gmap.dStdDev);
         }
