@@ -135,9 +135,17 @@ namespace GTS2D.Tests
             Assert.True(Program.OpenProject("SLOPE"));
             DBAdapter db = DBAdapter.GetDocPoint();
             Assert.True(db.attrAdapter.AddGmatLemmc(1, new T_GMAT_BASE_CS { strName = "Clay", nModel = (uint)D_GMAT_MODEL._LEMMC }, new T_GMAT_MODEL_LEMMC_CS()));
+            AnalysisJobTests.PileMesh(db);
+            Assert.True(db.stagAdapter.AddAcas(new T_ACAS_CS { strName = "Case1" }));
             using (var main = new MainWindow())
             {
                 main.Show();
+                // SLOPE's list allows the statistics in post mode: a run, then POSTMODE.
+                main.ExecuteCommand("RUNANALYSIS");
+                Form run = MFormBase.FindFormByName("RUNANALYSISREPORT");
+                AnalysisJobTests.PressRun(run);
+                run.Close();
+                main.CommandLine.Execute("postmode");
                 Driver.WhileOpen<GroundMaterialStatistic>(() => main.ExecuteCommand("STATICRESULTSENSMANAGER"), dlg =>
                     Assert.Equal(1, Find<TabControl>(dlg, "tabControlMatStatistic").SelectedIndex));
                 Driver.WhileOpen<GroundMaterialStatistic>(() => main.ExecuteCommand("STATICRESULTPROBMANAGER"), dlg =>

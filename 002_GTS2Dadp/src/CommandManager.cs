@@ -264,8 +264,6 @@ namespace GTS2D_adp
             case "REVERSELINE":
             case "QUERY":
 			case "GROUNDMATERIAL":
-			case "STATICRESULTPROBMANAGER":
-			case "STATICRESULTSENSMANAGER":
 			case "STRUCTURALPROPERTY":
 			case "STRUCTURALSTIFFNESS":
             case "MESHSET":
