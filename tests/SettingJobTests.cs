@@ -157,24 +157,6 @@ namespace GTS2D.Tests
         }
 
         [Fact]
-        public void DisplaySettingStoresTheTickedOptions()
-        {
-            Run<DisplaySetting>("SLOPE", "DISPLAYSETTING", dlg =>
-            {
-                ByText<CheckBox>(dlg, "IDS_CMD_DISP_RULER").Checked = true;
-                ByText<CheckBox>(dlg, "IDS_CMD_DISP_MAT_NAME").Checked = false;
-                dlg.Controls.OfType<ComboBox>().Single().SelectedIndex = 1;
-                ButtonByText(dlg, "IDS_OK").PerformClick();
-            });
-            DBAdapter db = DBAdapter.GetDocPoint();
-            var o = new T_DISP_OPT_CS();
-            db.mainAdapter.GetDisplayOption(o);
-            Assert.True(o.ViewDisplay.bDispalyRuler);
-            Assert.False(o.ViewDisplay.bDisplayMatName);
-            Assert.Equal(1, o.ElemDisplay.nDisplayMode);
-        }
-
-        [Fact]
         public void InitialParameterStoresGravityAndOptions()
         {
             Run<InitialParameterFLIP>("FLIP", "INITIALPARAMETER", dlg =>

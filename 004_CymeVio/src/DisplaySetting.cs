@@ -2,76 +2,120 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using GTS2D_adp;
-using gdbAdapter;
+using MAF.UI.Forms.Grid;
+using MLib;
 
 namespace CymeVio
 {
-    /// <summary>Dialog for the view display options: background, axis, ruler, material names, element mode, colours.</summary>
+    /// <summary>
+    /// Dialog for the view display options: the option tree (DisplaySettingTreeViewCtrl), the rows of
+    /// the chosen node (DisplaySettingGridCtrl) and the chosen row's text (DisplaySettingDescriptionCtrl),
+    /// kept in DisplaySettingDBAdapter. Open/Save read and write an option file, Default resets the
+    /// options, OK/Apply write them to the model.
+    /// </summary>
     public class DisplaySetting : SFormBase
     {
-        private readonly T_DISP_OPT_CS _opt = new T_DISP_OPT_CS();
-        private CheckBox chkAxis, chkRuler, chkMatName, chkGradation, chkAntiAlias;
-        private ComboBox cmbElemMode;
-        private Button btnBack1, btnBack2, btnNode;
+        private readonly MTreeView treeView = new MTreeView();
+        private readonly MIDASGridEditComponent grid = new MIDASGridEditComponent();
+        private readonly RichTextBox txtDescription = new RichTextBox { ReadOnly = true };
+        private readonly DisplaySettingTreeViewCtrl _treeCtrl;
+        private readonly DisplaySettingGridCtrl _gridCtrl;
+        private readonly DisplaySettingDescriptionCtrl _descCtrl;
+        private readonly DisplaySettingDBAdapter _data = DisplaySettingDBAdapter.GetInstance();
+        private DisplaySettingNodeID _curID = DisplaySettingNodeID.ROOT;
 
         public DisplaySetting()
         {
-            DlgLayout l = new DlgLayout(this);
-            chkAxis = l.Check("IDS_CMD_DISP_GLOBAL_AXIS");
-            chkRuler = l.Check("IDS_CMD_DISP_RULER");
-            chkMatName = l.Check("IDS_CMD_DISP_MAT_NAME");
-            chkAntiAlias = l.Check("IDS_CMD_DISP_ANTI_ALIASING");
-            chkGradation = l.Check("IDS_CMD_DISP_BACK_GRADATION");
-            btnBack1 = l.Row("IDS_CMD_DISP_BACK_COLOR1", new Button());
-            btnBack2 = l.Row("IDS_CMD_DISP_BACK_COLOR2", new Button());
-            btnNode = l.Row("IDS_CMD_DISP_NODE_COLOR", new Button());
-            cmbElemMode = l.Combo("IDS_CMD_DISP_ELEM_MODE", "IDS_CMD_DISP_ELEM_FILL", "IDS_CMD_DISP_ELEM_WIRE", "IDS_CMD_DISP_ELEM_HIDE");
-            foreach (Button b in new[] { btnBack1, btnBack2, btnNode }) b.Click += PickColor;
-            l.Buttons(this, "IDS_OK", "IDS_CANCEL", "IDS_APPLY");
+            FormBorderStyle = FormBorderStyle.FixedToolWindow;
+            MaximizeBox = MinimizeBox = ShowInTaskbar = false;
+            ClientSize = new Size(520, 400);
+            treeView.SetBounds(10, 10, 190, 340);
+            grid.SetBounds(210, 10, 300, 250);
+            txtDescription.SetBounds(210, 270, 300, 80);
+            Controls.AddRange(new Control[] { treeView, grid, txtDescription });
+            string[] keys = { "IDS_OPEN", "IDS_SAVE", "IDS_DEFAULT", "IDS_OK", "IDS_APPLY", "IDS_CANCEL" };
+            EventHandler[] clicks = { OnOpen, OnSave, OnDefault, OnOK, (s, e) => Apply(), (s, e) => { DialogResult = DialogResult.Cancel; Close(); } };
+            for (int i = 0; i < keys.Length; i++)
+            {
+                Button b = new Button { Text = TM._LS(keys[i]) };
+                b.SetBounds(10 + i * 84 + (i > 2 ? 6 : 0), 364, 78, 24);
+                b.Click += clicks[i];
+                Controls.Add(b);
+                if (i == 5) CancelButton = b;
+            }
             HelpRequested += DlgLayout.Help;
+
+            _treeCtrl = new DisplaySettingTreeViewCtrl(treeView);
+            _gridCtrl = new DisplaySettingGridCtrl(grid);
+            _descCtrl = new DisplaySettingDescriptionCtrl(txtDescription);
+            grid.GridManager.CELLMoved += (row, col) => { if (DisplaySettingGridCtrl.Rows.ContainsKey(_curID) && row > 0) _descCtrl.Update(_gridCtrl.GetDescription(row)); };
+            treeView.AfterSelect += (s, e) => ShowNode();
             ApplyLanguage();
             Data2Dlg();
         }
 
         protected override void ApplyLanguage() { Text = TM._LS("IDS_CMD_DISPLAY_SETTING"); }
 
-        private void PickColor(object sender, EventArgs e)
-        {
-            Button b = (Button)sender;
-            using (ColorDialog d = new ColorDialog { Color = b.BackColor })
-                if (d.ShowDialog(this) == DialogResult.OK) b.BackColor = d.Color;
-        }
-
         public override void Data2Dlg()
         {
-            DBAdapter db = DBAdapter.GetDocPoint();
-            if (!db.isConnectDB()) return;
-            db.mainAdapter.GetDisplayOption(_opt);
-            chkAxis.Checked = _opt.ViewDisplay.bDispalyGlobalAxis;
-            chkRuler.Checked = _opt.ViewDisplay.bDispalyRuler;
-            chkMatName.Checked = _opt.ViewDisplay.bDisplayMatName;
-            chkGradation.Checked = _opt.ViewDisplay.bBackgroundGradation;
-            chkAntiAlias.Checked = _opt.GeomDisplay.bAntiAliasing;
-            btnBack1.BackColor = DBAdapter.ConvertColor(_opt.ViewDisplay.BackgroundColor1);
-            btnBack2.BackColor = DBAdapter.ConvertColor(_opt.ViewDisplay.BackgroundColor2);
-            btnNode.BackColor = DBAdapter.ConvertColor(_opt.NodeDisplay.NodeColor);
-            cmbElemMode.SelectedIndex = Math.Max(0, Math.Min(cmbElemMode.Items.Count - 1, _opt.ElemDisplay.nDisplayMode));
+            if (!_data.GetDataFromDB()) return;
+            _treeCtrl.Initialize();
+            ShowNode();
         }
 
-        public override bool Dlg2Data()
+        /// <summary>Keeps the rows of the node shown, then shows the rows and text of the selected node.</summary>
+        private void ShowNode()
         {
-            DBAdapter db = DBAdapter.GetDocPoint();
-            if (!db.isConnectDB()) return false;
-            _opt.ViewDisplay.bDispalyGlobalAxis = chkAxis.Checked;
-            _opt.ViewDisplay.bDispalyRuler = chkRuler.Checked;
-            _opt.ViewDisplay.bDisplayMatName = chkMatName.Checked;
-            _opt.ViewDisplay.bBackgroundGradation = chkGradation.Checked;
-            _opt.GeomDisplay.bAntiAliasing = chkAntiAlias.Checked;
-            _opt.ViewDisplay.BackgroundColor1 = DBAdapter.ConvertColor(btnBack1.BackColor);
-            _opt.ViewDisplay.BackgroundColor2 = DBAdapter.ConvertColor(btnBack2.BackColor);
-            _opt.NodeDisplay.NodeColor = DBAdapter.ConvertColor(btnNode.BackColor);
-            _opt.ElemDisplay.nDisplayMode = cmbElemMode.SelectedIndex;
-            db.mainAdapter.SetDisplayOption(_opt, true);
+            KeepRows();
+            MTreeNode node = treeView.SelectedNode as MTreeNode;
+            _curID = node == null ? DisplaySettingNodeID.ROOT : (DisplaySettingNodeID)node.NKey;
+            _gridCtrl.Update(_curID, _data.DispData);
+            _descCtrl.Update(_curID);
+        }
+
+        private void KeepRows()
+        {
+            grid.GridManager.SaveCurrentEditing();
+            if (DisplaySettingGridCtrl.Rows.ContainsKey(_curID)) _data.SetData(_curID, _gridCtrl.GetValueAll());
+        }
+
+        private void Refill()
+        {
+            _curID = DisplaySettingNodeID.ROOT;
+            ShowNode();
+        }
+
+        private void OnOpen(object sender, EventArgs e)
+        {
+            using (OpenFileDialog dlg = new OpenFileDialog())
+                if (dlg.ShowDialog(this) == DialogResult.OK && _data.OpenFile(dlg.FileName)) Refill();
+        }
+
+        private void OnSave(object sender, EventArgs e)
+        {
+            KeepRows();
+            using (SaveFileDialog dlg = new SaveFileDialog())
+                if (dlg.ShowDialog(this) == DialogResult.OK) _data.SaveFile(dlg.FileName);
+        }
+
+        private void OnDefault(object sender, EventArgs e)
+        {
+            _data.GetDefaultData();
+            Refill();
+        }
+
+        private void OnOK(object sender, EventArgs e)
+        {
+            if (!Apply()) return;
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        private bool Apply()
+        {
+            KeepRows();
+            if (!_data.CommitDBADataToDB()) return false;
+            _data.Redraw();
             return true;
         }
     }

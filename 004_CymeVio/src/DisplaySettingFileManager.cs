@@ -142,20 +142,20 @@ namespace CymeVio
 
             // Skips section names that are absent from the file to find the first section present;
             // if none is present, the indexer eventually runs past the name table and throws.
-            int currIndex = input.IndexOf(DISP_ID.INSTANCE[datatableCountIndex]);
+            int currIndex = input.IndexOf(strOpenBracket + DISP_ID.INSTANCE[datatableCountIndex] + strCloseBracket);
             while (currIndex == -1)
             {
                 datatableCountIndex++;
-                currIndex = input.IndexOf(DISP_ID.INSTANCE[datatableCountIndex]);
+                currIndex = input.IndexOf(strOpenBracket + DISP_ID.INSTANCE[datatableCountIndex] + strCloseBracket);
             }
 
             // The end of the current section is the start of the next section name that occurs in
             // the file, so missing sections in between are skipped.
-            int currEndIndex = input.IndexOf(DISP_ID.INSTANCE[datatableCountIndex + datatableCheckCountIndex]);
+            int currEndIndex = input.IndexOf(strOpenBracket + DISP_ID.INSTANCE[datatableCountIndex + datatableCheckCountIndex] + strCloseBracket);
             while (currEndIndex == -1)
             {
                 datatableCheckCountIndex++;
-                currEndIndex = input.IndexOf(DISP_ID.INSTANCE[datatableCountIndex + datatableCheckCountIndex]);
+                currEndIndex = input.IndexOf(strOpenBracket + DISP_ID.INSTANCE[datatableCountIndex + datatableCheckCountIndex] + strCloseBracket);
             }
 
             int SCharacterCount = DISP_ID.INSTANCE.NameCount;
@@ -218,13 +218,13 @@ namespace CymeVio
                 {
                     datatableCheckCountIndex = 1;
                     currIndex = currEndIndex;
-                    currEndIndex = input.IndexOf(DISP_ID.INSTANCE[datatableCountIndex + datatableCheckCountIndex]);
+                    currEndIndex = input.IndexOf(strOpenBracket + DISP_ID.INSTANCE[datatableCountIndex + datatableCheckCountIndex] + strCloseBracket);
                     while (currEndIndex == -1)
                     {
                         // This advances the section index itself rather than the look-ahead
                         // offset, so the next loop iteration starts from a later section.
                         datatableCountIndex++;
-                        currEndIndex = input.IndexOf(DISP_ID.INSTANCE[datatableCountIndex + datatableCheckCountIndex]);
+                        currEndIndex = input.IndexOf(strOpenBracket + DISP_ID.INSTANCE[datatableCountIndex + datatableCheckCountIndex] + strCloseBracket);
                     }
                 }
                 else if (datatableCountIndex == SCharacterCount - 1)

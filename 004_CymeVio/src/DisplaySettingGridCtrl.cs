@@ -448,10 +448,8 @@ namespace CymeVio
             param.m_nColHeaderCount = 1;
 
             param.m_nRowCount = param.m_nRowHeaderCount + rowCount;
-            // The column count includes only the header column. The name and data columns come
-            // from the width entries added below; for example, with one header column the name
-            // column is at index 1.
-            param.m_nColumnCount = param.m_nColHeaderCount;
+            // The header column, then the name column (index 1) and the data column (index 2).
+            param.m_nColumnCount = param.m_nColHeaderCount + 2;
 
             param.m_aRowHeightInfo.Add(new GridRowHeight(0, 0));
             param.m_aColWidthInfo.Add(new GridColWidth(0, 0));

@@ -221,6 +221,10 @@ namespace gdbAdapter
 			NodeDisplay = new T_DISP_GENERAL_NODEDISP_CS();
 			SproDisplay = new T_DISP_GENERAL_SPRODISP_CS();
 			ViewDisplay = new T_DISP_GENERAL_VIEWDISP_CS();
+			// One label a load section (Nodal Load to Solifluk load) and a boundary section (Support
+			// to Water Surface) of the display settings.
+			for (int i = 0; i < 19; i++) Load.Add(new T_DISP_LABEL_CS());
+			for (int i = 0; i < 35; i++) Boundary.Add(new T_DISP_LABEL_CS());
 		}
 	}
 

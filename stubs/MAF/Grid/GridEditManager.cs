@@ -15,6 +15,7 @@ namespace MAF.UI.Forms.Grid
         {
             GridModel m = _grid.Model;
             _grid.BeginUpdate();
+            m.ClearCells(GridRangeInfo.Table(), true);
             _rowHeaderCount = Math.Max(0, param.m_nRowHeaderCount);
             _colHeaderCount = Math.Max(0, param.m_nColHeaderCount);
             m.RowCount = (Math.Max(param.m_nRowCount, _rowHeaderCount)) - 1;

@@ -1,0 +1,73 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CymeVio;
+using gdbAdapter;
+using GTS2D_adp;
+using MAF.UI.Forms.Grid;
+using MLib;
+using Xunit;
+using static GTS2D.Tests.Ui;
+
+namespace GTS2D.Tests
+{
+    public class DisplaySettingJobTests
+    {
+        const int Data = 2;
+
+        // The rows of the option node (tree key) the user picks.
+        private static MIDASGridEditComponent Pick(Form dlg, DisplaySettingNodeID node)
+        {
+            MTreeView tree = All<MTreeView>(dlg).Single();
+            tree.SelectedNode = tree.FindNode2(1, (uint)node);
+            return All<MIDASGridEditComponent>(dlg).Single();
+        }
+
+        // The file dialog of Open / Save: the path typed into its name box, then its accept button.
+        private static void ChooseFile(Button button, string path)
+        {
+            Answering(f =>
+            {
+                if (f.GetType().Name != "DialogForm") return false;
+                All<ComboBox>(f).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                ((Button)f.AcceptButton).PerformClick();
+                return true;
+            }, button.PerformClick);
+        }
+
+        [Fact]
+        public void DisplaySettingKeepsTheOptionsOfTwoNodesAndRestoresThemFromAFile()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "display" + System.Guid.NewGuid().ToString("N") + ".txt");
+            Run<DisplaySetting>("SLOPE", "DISPLAYSETTING", dlg =>
+            {
+                TypeCell(Pick(dlg, DisplaySettingNodeID.VIEW_DISPLAY), 6, Data, TM._LS("TRUE", "IDS_CMD_DISPSETTING_TRUE"));
+                TypeCell(Pick(dlg, DisplaySettingNodeID.NODE_DISPLAY), 3, Data, "15");
+                Assert.Equal(TM._LS("IDS_CMD_DISPSETTING_NODE_ID_SIZE_D"), All<RichTextBox>(dlg).Single().Text);
+                ButtonByText(dlg, "IDS_OK").PerformClick();
+            });
+            DBAdapter db = DBAdapter.GetDocPoint();
+            var o = new T_DISP_OPT_CS();
+            db.mainAdapter.GetDisplayOption(o);
+            Assert.True(o.ViewDisplay.bDispalyRuler);
+            Assert.Equal(15, o.NodeDisplay.NodeIDFont.nFontSize);
+
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<DisplaySetting>(() => main.ExecuteCommand("DISPLAYSETTING"), dlg =>
+                {
+                    Assert.Equal(true, Pick(dlg, DisplaySettingNodeID.VIEW_DISPLAY).Model[6, Data].CellValue);
+                    MIDASGridEditComponent grid = Pick(dlg, DisplaySettingNodeID.NODE_DISPLAY);
+                    Assert.Equal("15", grid.Model[3, Data].CellValue);
+                    ChooseFile(ButtonByText(dlg, "IDS_SAVE"), file);
+                    TypeCell(grid, 3, Data, "20");
+                    ChooseFile(ButtonByText(dlg, "IDS_OPEN"), file);
+                    Assert.Equal("15", Pick(dlg, DisplaySettingNodeID.NODE_DISPLAY).Model[3, Data].CellValue);
+                    ButtonByText(dlg, "IDS_CANCEL").PerformClick();
+                });
+            }
+            File.Delete(file);
+        }
+    }
+}
