@@ -2,7 +2,9 @@
  * The ground-material dialog of the modules without their own (tunnel, slope, seepage, consolidation,
  * foundation, dynamic): the stored materials listed on the left, the shown one edited on the right -
  * ID, name, colour, model type, the common parameters (GMCommonParamGrid, on the base record) and the
- * model's own parameters (GMFEMParamGrid, on the model record). One model record per model type is
+ * model's own parameters (GMFEMParamGrid, on the model record); in the seepage and consolidation modules
+ * also the seepage parameters (GMSeepageParamGrid, on the base record), in the seepage module in place of
+ * the model's own, which GMFEMParamGrid does not lay out there. One model record per model type is
  * kept in the _xxxGmat fields, which the FEM grid and its GridDHelper classes read and fill. Add,
  * Modify and Delete write through the attribute adapter; the list follows the model through
  * notifyUpdate, as in GroundMaterialLiqca.
@@ -50,19 +52,26 @@ namespace CymeVio
         private readonly ComboBox cmbModelType = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
         private readonly GMCommonParamGrid GridCommon = new GMCommonParamGrid();
         private readonly GMFEMParamGrid GridFEM = new GMFEMParamGrid();
+        private readonly GMSeepageParamGrid GridSeepage = new GMSeepageParamGrid();
         private readonly Label lblID = new Label(), lblName = new Label(), lblColor = new Label(), lblModel = new Label();
-        private readonly GroupBox grpCommon = new GroupBox(), grpFEM = new GroupBox();
+        private readonly GroupBox grpCommon = new GroupBox(), grpFEM = new GroupBox(), grpSeepage = new GroupBox();
         private readonly Button btnAdd = new Button(), btnModify = new Button(), btnDelete = new Button(), btnClose = new Button(), btnDB = new Button();
         private readonly List<D_GMAT_MODEL> _types = new List<D_GMAT_MODEL>();
         private bool _isLoading;
+        private readonly uint _module;
 
         public GroundMaterial()
         {
             FormBorderStyle = FormBorderStyle.FixedToolWindow;
             MaximizeBox = MinimizeBox = false;
             ShowInTaskbar = false;
-            ClientSize = new Size(640, 600);
-            lstAttr.SetBounds(8, 8, 230, 552);
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint subModule = 0;
+            if (db.isConnectDB()) db.mainAdapter.GetCurProjModule(ref _module, ref subModule);
+            // The consolidation module shows the seepage parameters below the model's own.
+            int more = _module == (uint)D_PGM_MODULE_TYPE._CONSOLIDATION ? 150 : 0;
+            ClientSize = new Size(640, 600 + more);
+            lstAttr.SetBounds(8, 8, 230, 552 + more);
             lstAttr.Columns.Add("", 40);
             lstAttr.Columns.Add("", 170);
             int y = 8;
@@ -78,10 +87,15 @@ namespace CymeVio
             grpFEM.SetBounds(246, y + 234, 386, 560 - y - 234);
             GridFEM.SetBounds(6, 18, 374, grpFEM.Height - 24);
             grpFEM.Controls.Add(GridFEM);
+            grpSeepage.SetBounds(246, more > 0 ? 560 : grpFEM.Top, 386, more > 0 ? more - 4 : grpFEM.Height);
+            GridSeepage.SetBounds(6, 18, 374, grpSeepage.Height - 24);
+            grpSeepage.Controls.Add(GridSeepage);
+            grpSeepage.Visible = SeepageShown;
+            grpFEM.Visible = _module != (uint)D_PGM_MODULE_TYPE._SEEPAGE;
             int x = 640 - 4 * 72;
-            foreach (Button b in new[] { btnAdd, btnModify, btnDelete, btnClose }) { b.SetBounds(x, 568, 66, 24); x += 72; }
-            btnDB.SetBounds(8, 568, 230, 24);
-            Controls.AddRange(new Control[] { lstAttr, lblID, txtID, lblName, txtName, lblColor, btnColor, lblModel, cmbModelType, grpCommon, grpFEM, btnAdd, btnModify, btnDelete, btnClose, btnDB });
+            foreach (Button b in new[] { btnAdd, btnModify, btnDelete, btnClose }) { b.SetBounds(x, 568 + more, 66, 24); x += 72; }
+            btnDB.SetBounds(8, 568 + more, 230, 24);
+            Controls.AddRange(new Control[] { lstAttr, lblID, txtID, lblName, txtName, lblColor, btnColor, lblModel, cmbModelType, grpCommon, grpFEM, grpSeepage, btnAdd, btnModify, btnDelete, btnClose, btnDB });
             CancelButton = btnClose;
 
             btnColor.Click += (s, e) =>
@@ -126,6 +140,7 @@ namespace CymeVio
             lblModel.Text = TM._LS("IDS_SWX_COMM_TYPE_MODEL");
             grpCommon.Text = TM._LS("IDS_SWX_COMM_PARAMETER_GENERAL");
             grpFEM.Text = TM._LS("IDS_SWX_COMM_PARAMETER_ADD");
+            grpSeepage.Text = TM._LS("IDS_SWX_COMM_PARAMETER_SEEPAGE");
             btnAdd.Text = TM._LS("IDS_ADD");
             btnModify.Text = TM._LS("IDS_MODIFY");
             btnDelete.Text = TM._LS("IDS_DEL");
@@ -203,6 +218,8 @@ namespace CymeVio
             }
         }
 
+        private bool SeepageShown { get { return _module == (uint)D_PGM_MODULE_TYPE._SEEPAGE || _module == (uint)D_PGM_MODULE_TYPE._CONSOLIDATION; } }
+
         private D_GMAT_MODEL CurModel { get { return cmbModelType.SelectedIndex < 0 ? (D_GMAT_MODEL)_baseGmat.nModel : _types[cmbModelType.SelectedIndex]; } }
 
         private void InitList()
@@ -252,6 +269,7 @@ namespace CymeVio
             _isLoading = loading;
             GridCommon.Initialize(_baseGmat);
             GridFEM.Initialize(model, rec);
+            if (SeepageShown) GridSeepage.Initialize(_baseGmat);
         }
 
         /// <summary>A new model type starts from that type's defaults.</summary>
@@ -274,11 +292,13 @@ namespace CymeVio
                 return Error("IDS_ERROR_NONAME", txtName);
             if (GridCommon.GridManager.IsEditing() && !GridCommon.GridManager.SaveCurrentEditing()) return false;
             if (GridFEM.GridManager.IsEditing() && !GridFEM.GridManager.SaveCurrentEditing()) return false;
+            if (GridSeepage.GridManager.IsEditing() && !GridSeepage.GridManager.SaveCurrentEditing()) return false;
             GridCommon.SaveData(ref _baseGmat);
+            if (SeepageShown) GridSeepage.SaveData(ref _baseGmat);
             _baseGmat.strName = txtName.Text.Trim();
             _baseGmat.crColor = DBAdapter.ConvertColor(btnColor.BackColor);
             _baseGmat.nModel = (uint)CurModel;
-            if (ModelRecord(CurModel, false) != null && GridFEM.SaveData() == null)
+            if (_module != (uint)D_PGM_MODULE_TYPE._SEEPAGE && ModelRecord(CurModel, false) != null && GridFEM.SaveData() == null)
                 return Error("IDS_ERR_INVALID_VALUE", GridFEM);
             return true;
         }
