@@ -69,7 +69,7 @@ namespace CymeVio
             uint subModule = 0;
             if (db.isConnectDB()) db.mainAdapter.GetCurProjModule(ref _module, ref subModule);
             // The consolidation module shows the seepage parameters below the model's own.
-            int more = _module == (uint)D_PGM_MODULE_TYPE._CONSOLIDATION ? 150 : 0;
+            int more = _module == (uint)D_PGM_MODULE_TYPE._CONSOLIDATION ? 160 : 0;
             ClientSize = new Size(640, 600 + more);
             lstAttr.SetBounds(8, 8, 230, 552 + more);
             lstAttr.Columns.Add("", 40);
