@@ -134,45 +134,83 @@ namespace GTS2D.Tests
             Assert.Equal("An1", d.strName);
         }
 
-        // The FLIP spring functions are modeless record dialogs: a name and the type in the field grid.
-        private static void TypeSpring(string tag, string name, string type)
+        // The solver input the FLIP run window exports for a new analysis set.
+        private static string[] FlipSolverInput(MainWindow main, DBAdapter db)
+        {
+            Assert.True(db.stagAdapter.AddAcas(new T_ACAS_CS { strName = "Init", nAnalysisType = (int)D_ANAL_TYPE.ANAL_STC_FLIP }));
+            uint[] acas;
+            db.stagAdapter.GetAcasKeyList(out acas);
+            Driver.WhileOpen<CymeVio.FlipAnalSetForm>(() => main.ExecuteCommand("RUNANALYSISFLIP"), dlg =>
+            {
+                Find<Control>(dlg, "txtName").Text = "Set A";
+                Find<RadioButton>(dlg, "rdoLiquefaction").Checked = true;
+                Find<RadioButton>(dlg, "rdoStatic").Checked = true;
+                Assert.True(Find<AcasComboBox>(dlg, "cmbStcAcas").SetCurrentSelByKey(acas.Single()));
+                Find<Button>(dlg, "btnAdd").PerformClick();
+                Find<ListView>(dlg, "lstAset").Items[0].Checked = true;
+                Find<Button>(dlg, "btnExport").PerformClick();
+            });
+            string folder = "";
+            Assert.True(db.mainAdapter.GetDBPath(ref folder));
+            return System.IO.File.ReadAllLines(System.IO.Path.Combine(folder, "FLIP_" + db.stagAdapter.GetAsetKey("Set A") + ".txt"));
+        }
+
+        // A FLIP spring function dialog (the axial one over its own table): a user function of typed points and a
+        // bilinear one of typed stiffnesses and force, each shown again when picked in the reopened dialog, and
+        // both written into the solver input.
+        private static void TypeSprings(string tag, string table)
         {
             Assert.True(Program.OpenProject("FLIP"));
+            DBAdapter db = DBAdapter.GetDocPoint();
             using (var main = new MainWindow())
             {
                 main.Show();
                 Form dlg = Open(main, tag);
-                dlg.Controls.OfType<TextBox>().Single().Text = name;
-                TypeCell(All<CymeVio.RecordFieldGrid>(dlg).Single(), 1, 2, type);
-                Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
+                var type = Find<ComboBox>(dlg, "cmbType");
+                Assert.Equal(3, type.Items.Count); // bilinear, trilinear, user
+                Find<TextBox>(dlg, "txtName").Text = "User";
+                type.SelectedIndex = 2;
+                TypeRows(Find<MIDASGridPreComponent>(dlg, "SpringGrid"), new[] { 0.0, 0.0 }, new[] { 0.01, 150.0 });
+                Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnAdd")));
+                Find<TextBox>(dlg, "txtName").Text = "Bi";
+                type.SelectedIndex = 0;
+                var edit = Find<MIDASGridEditComponent>(dlg, "EditGrid");
+                TypeCell(edit, 2, 1, "100");
+                TypeCell(edit, 3, 1, "20");
+                TypeCell(edit, 3, 2, "10");
+                Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnAdd")));
                 dlg.Close();
+
+                dlg = Open(main, tag);
+                var list = Find<ListView>(dlg, "lstSpring");
+                Assert.Equal(new[] { "User", "Bi" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+                list.Items[0].Selected = true;
+                Assert.Equal(2, Find<ComboBox>(dlg, "cmbType").SelectedIndex);
+                var points = Find<MIDASGridPreComponent>(dlg, "SpringGrid").GridManager.GetDataTable();
+                Assert.Equal(new[] { 0.0, 0.0, 0.01, 150.0 }, points.Rows.Cast<System.Data.DataRow>().SelectMany(r => new[] { (double)r[0], (double)r[1] }));
+                list.Items[0].Selected = false;
+                list.Items[1].Selected = true;
+                Assert.Equal("Bi", Find<TextBox>(dlg, "txtName").Text);
+                var grid = Find<MIDASGridEditComponent>(dlg, "EditGrid").GridManager;
+                Assert.Equal(new object[] { 100.0, 20.0, 10.0 }, new[] { grid.GetDataValue(2, 1), grid.GetDataValue(3, 1), grid.GetDataValue(3, 2) });
+                dlg.Close();
+                string[] input = FlipSolverInput(main, db);
+                Assert.Contains("TABLE " + table + " 2", input);
+                Assert.Contains(input, l => l.StartsWith("1 {aData=[{dDu=0 dN=0},{dDu=0.01 dN=150}]") && l.Contains("nType=2 strName=\"User\""));
+                Assert.Contains(input, l => l.StartsWith("2 {aData=[] dAxial1=10 ") && l.Contains("dStiff1=100 dStiff2=20") && l.Contains("nType=0 strName=\"Bi\""));
             }
         }
 
         [Fact]
-        public void ShearSpringFunctionStoresATypedRecord()
+        public void ShearSpringFunctionKeepsTypedSpringsForTheSolver()
         {
-            TypeSpring("SHEARSPRINGFUNCTION", "SS1", "2");
-            DBAdapter db = DBAdapter.GetDocPoint();
-            uint[] keys;
-            db.attrAdapter.GetSsftKeyList(out keys);
-            var d = new T_SSFT_CS();
-            Assert.True(db.attrAdapter.GetSsft(keys.Single(), d));
-            Assert.Equal("SS1", d.strName);
-            Assert.Equal(2u, d.nType);
+            TypeSprings("SHEARSPRINGFUNCTION", "T_SSFT_CS");
         }
 
         [Fact]
-        public void RotationSpringFunctionStoresATypedRecord()
+        public void RotationSpringFunctionKeepsTypedSpringsForTheSolver()
         {
-            TypeSpring("ROTATIONSPRINGFUNCTION", "RS1", "1");
-            DBAdapter db = DBAdapter.GetDocPoint();
-            uint[] keys;
-            db.attrAdapter.GetRsftKeyList(out keys);
-            var d = new T_RSFT_CS();
-            Assert.True(db.attrAdapter.GetRsft(keys.Single(), d));
-            Assert.Equal("RS1", d.strName);
-            Assert.Equal(1u, d.nType);
+            TypeSprings("ROTATIONSPRINGFUNCTION", "T_RSFT_CS");
         }
 
         [Fact]

@@ -741,7 +741,7 @@ namespace CymeVio
         private System.Windows.Forms.Panel panelChart;
         private System.Windows.Forms.ColumnHeader columnHeader1;
         private System.Windows.Forms.Label lblType;
-        private System.Windows.Forms.ComboBox cmbType;
+        protected System.Windows.Forms.ComboBox cmbType;
         private System.Windows.Forms.GroupBox grpPre;
         private MAF.UI.Forms.Grid.MIDASGridPreComponent SpringGrid;
         private System.Windows.Forms.GroupBox grpEdit;

@@ -139,6 +139,20 @@ namespace CymeVio
         }
 
         /// <summary>
+        /// The function table the dialog edits. The shear and rotation spring dialogs derive from
+        /// this one and name their own table here; AsftD and NewRecord are then their record.
+        /// </summary>
+        protected virtual T_ASFT_CS NewRecord() { return new T_ASFT_CS(); }
+        protected virtual int GetKeyList(DBAdapter da, out uint[] keys) { return da.attrAdapter.GetAsftKeyList(out keys); }
+        protected virtual bool GetRecord(DBAdapter da, uint key, T_ASFT_CS d) { return da.attrAdapter.GetAsft(key, d); }
+        protected virtual uint GetRecordKey(DBAdapter da, string name) { return da.attrAdapter.GetAsftKey(name); }
+        protected virtual bool AddRecord(DBAdapter da, T_ASFT_CS d) { return da.attrAdapter.AddAsft(d); }
+        protected virtual bool ModifyRecord(DBAdapter da, uint key, T_ASFT_CS d) { return da.attrAdapter.ModifyAsft(key, d); }
+        protected virtual bool DelRecords(DBAdapter da, uint[] keys) { return da.attrAdapter.DelAsft(keys); }
+        /// <summary>The table's add, delete, modify-after and modify-before commands.</summary>
+        protected virtual int[] Commands { get { return new[] { D_CMD.ASFT_ADD, D_CMD.ASFT_DEL, D_CMD.ASFT_MFS, D_CMD.ASFT_MFD }; } }
+
+        /// <summary>
         /// Sets the unit type of each pile-tip field. The two factors are unitless, De is a length
         /// and the last value is a force, which matches the unit labels beside them.
         /// </summary>
@@ -303,7 +317,7 @@ namespace CymeVio
 
             if (CurKey > 0)
             {
-                if (!da.attrAdapter.GetAsft(CurKey, AsftD))
+                if (!GetRecord(da, CurKey, AsftD))
                     CurKey = 0;
             }
             if (CurKey < 1) AsftD.Initialize();
@@ -521,12 +535,12 @@ namespace CymeVio
             da.isConnectDB();
 
             uint[] keyArr;
-            da.attrAdapter.GetAsftKeyList(out keyArr);
+            GetKeyList(da, out keyArr);
             ListViewItem item = new ListViewItem();
             _isLoading = true;
             foreach (uint key in keyArr)
             {
-                if (da.attrAdapter.GetAsft(key, AsftD))
+                if (GetRecord(da, key, AsftD))
                 {
                     item = new ListViewItem();
                     item.Text = AsftD.strName;
@@ -817,21 +831,22 @@ namespace CymeVio
 
             uint key = 0;
             uint oldKey = 0;
+            int[] cmds = Commands;
             for (int i = 0; i < da.NCurrentBufferSize; i++)
             {
                 int cmd = da.UpdateCommand[i];
                 key = (uint)da.UpdateKey[i];
 
-                if (cmd == D_CMD.ASFT_ADD)
+                if (cmd == cmds[0])
                     InsertItem(key);
-                else if (cmd == D_CMD.ASFT_DEL)
+                else if (cmd == cmds[1])
                     DeleteItem();
-                else if (cmd == D_CMD.ASFT_MFS)
+                else if (cmd == cmds[2])
                 {
                     ModifyItem(key, oldKey);
                     oldKey = 0;
                 }
-                else if (cmd == D_CMD.ASFT_MFD)
+                else if (cmd == cmds[3])
                     oldKey = key;
             }
         }
@@ -846,8 +861,8 @@ namespace CymeVio
             if (!da.isConnectDB())
                 return;
 
-            T_ASFT_CS asftD = new T_ASFT_CS();
-            if (!da.attrAdapter.GetAsft(key, asftD))
+            T_ASFT_CS asftD = NewRecord();
+            if (!GetRecord(da, key, asftD))
                 return;
 
             ListViewItem item = new ListViewItem();
@@ -895,7 +910,7 @@ namespace CymeVio
                 if (!uint.TryParse(lstSpring.Items[i].SubItems[2].Text, out key)) continue;
                 if (oldKey == key)
                 {
-                    if (da.attrAdapter.GetAsft(newKey, AsftD))
+                    if (GetRecord(da, newKey, AsftD))
                     {
                         lstSpring.Items[i].Text = AsftD.strName;
                         lstSpring.Items[i].SubItems[1].Text = GetType(AsftD.nType);
@@ -932,7 +947,7 @@ namespace CymeVio
 
             DBAdapter da = DBAdapter.GetDocPoint();
             da.isConnectDB();
-            if (da.attrAdapter.AddAsft(AsftD))
+            if (AddRecord(da, AsftD))
             {
                 txtName.Focus();
                 txtName.Text = string.Empty;
@@ -956,8 +971,8 @@ namespace CymeVio
 
             DBAdapter da = DBAdapter.GetDocPoint();
             da.isConnectDB();
-            CurKey = da.attrAdapter.GetAsftKey(lstSpring.SelectedItems[0].SubItems[0].Text);
-            if (da.attrAdapter.ModifyAsft(CurKey, AsftD))
+            CurKey = GetRecordKey(da, lstSpring.SelectedItems[0].SubItems[0].Text);
+            if (ModifyRecord(da, CurKey, AsftD))
             {
                 txtName.Focus();
                 txtName.SelectAll();
@@ -980,11 +995,11 @@ namespace CymeVio
             List<uint> lstKeys = new List<uint>();
             foreach (ListViewItem item in lstSpring.SelectedItems)
             {
-                uint key = da.attrAdapter.GetAsftKey(item.Text);
+                uint key = GetRecordKey(da, item.Text);
                 if (key >= 1)
                     lstKeys.Add(key);
             }
-            da.attrAdapter.DelAsft(lstKeys.ToArray());
+            DelRecords(da, lstKeys.ToArray());
         }
 
         private void btnClose_Click(object sender, EventArgs e)
@@ -1007,7 +1022,7 @@ namespace CymeVio
 
             DBAdapter da = DBAdapter.GetDocPoint();
             da.isConnectDB();
-            CurKey = da.attrAdapter.GetAsftKey(lstSpring.SelectedItems[0].Text);
+            CurKey = GetRecordKey(da, lstSpring.SelectedItems[0].Text);
             Data2Dlg();
         }
 

@@ -18,26 +18,49 @@ namespace CymeVio
         protected override void Reset(T_ANFC_CS d) { d.Initialize(); }
     }
 
-    public class ShearSpringFunction : RecordForm<T_SSFT_CS>
+    /// <summary>
+    /// Shear spring functions of the FLIP nonlinear springs: the axial spring dialog over their own
+    /// table, offering its bilinear, trilinear and user types (the pile-tip types are axial only).
+    /// </summary>
+    public class ShearSpringFunction : AxialSpringFunction
     {
-        public ShearSpringFunction() : base("IDS_FLIP_SHEARFUNC_NAME") { }
-        protected override int KeyList(DBAdapter db, out uint[] keys) { return db.attrAdapter.GetSsftKeyList(out keys); }
-        protected override bool Get(DBAdapter db, uint key, T_SSFT_CS d) { return db.attrAdapter.GetSsft(key, d); }
-        protected override bool Add(DBAdapter db, T_SSFT_CS d) { return db.attrAdapter.AddSsft(d); }
-        protected override bool Modify(DBAdapter db, uint key, T_SSFT_CS d) { return db.attrAdapter.ModifySsft(key, d); }
-        protected override bool Delete(DBAdapter db, uint[] keys) { return db.attrAdapter.DelSsft(keys); }
-        protected override void Reset(T_SSFT_CS d) { d.Initialize(); }
+        public ShearSpringFunction() { AsftD = NewRecord(); }
+        protected override void ApplyLanguage()
+        {
+            base.ApplyLanguage();
+            cmbType.Items.RemoveAt(4);
+            cmbType.Items.RemoveAt(3);
+            Text = TM._LS("IDS_FLIP_SHEARFUNC_NAME");
+        }
+        protected override T_ASFT_CS NewRecord() { return new T_SSFT_CS(); }
+        protected override int GetKeyList(DBAdapter da, out uint[] keys) { return da.attrAdapter.GetSsftKeyList(out keys); }
+        protected override bool GetRecord(DBAdapter da, uint key, T_ASFT_CS d) { return da.attrAdapter.GetSsft(key, (T_SSFT_CS)d); }
+        protected override uint GetRecordKey(DBAdapter da, string name) { return da.attrAdapter.GetSsftKey(name); }
+        protected override bool AddRecord(DBAdapter da, T_ASFT_CS d) { return da.attrAdapter.AddSsft((T_SSFT_CS)d); }
+        protected override bool ModifyRecord(DBAdapter da, uint key, T_ASFT_CS d) { return da.attrAdapter.ModifySsft(key, (T_SSFT_CS)d); }
+        protected override bool DelRecords(DBAdapter da, uint[] keys) { return da.attrAdapter.DelSsft(keys); }
+        protected override int[] Commands { get { return new[] { D_CMD.SSFT_ADD, D_CMD.SSFT_DEL, D_CMD.SSFT_MFS, D_CMD.SSFT_MFD }; } }
     }
 
-    public class RotationSpringFunction : RecordForm<T_RSFT_CS>
+    /// <summary>Rotation spring functions of the FLIP nonlinear springs, as the shear ones.</summary>
+    public class RotationSpringFunction : AxialSpringFunction
     {
-        public RotationSpringFunction() : base("IDS_FLIP_ROTATIONFUNC_NAME") { }
-        protected override int KeyList(DBAdapter db, out uint[] keys) { return db.attrAdapter.GetRsftKeyList(out keys); }
-        protected override bool Get(DBAdapter db, uint key, T_RSFT_CS d) { return db.attrAdapter.GetRsft(key, d); }
-        protected override bool Add(DBAdapter db, T_RSFT_CS d) { return db.attrAdapter.AddRsft(d); }
-        protected override bool Modify(DBAdapter db, uint key, T_RSFT_CS d) { return db.attrAdapter.ModifyRsft(key, d); }
-        protected override bool Delete(DBAdapter db, uint[] keys) { return db.attrAdapter.DelRsft(keys); }
-        protected override void Reset(T_RSFT_CS d) { d.Initialize(); }
+        public RotationSpringFunction() { AsftD = NewRecord(); }
+        protected override void ApplyLanguage()
+        {
+            base.ApplyLanguage();
+            cmbType.Items.RemoveAt(4);
+            cmbType.Items.RemoveAt(3);
+            Text = TM._LS("IDS_FLIP_ROTATIONFUNC_NAME");
+        }
+        protected override T_ASFT_CS NewRecord() { return new T_RSFT_CS(); }
+        protected override int GetKeyList(DBAdapter da, out uint[] keys) { return da.attrAdapter.GetRsftKeyList(out keys); }
+        protected override bool GetRecord(DBAdapter da, uint key, T_ASFT_CS d) { return da.attrAdapter.GetRsft(key, (T_RSFT_CS)d); }
+        protected override uint GetRecordKey(DBAdapter da, string name) { return da.attrAdapter.GetRsftKey(name); }
+        protected override bool AddRecord(DBAdapter da, T_ASFT_CS d) { return da.attrAdapter.AddRsft((T_RSFT_CS)d); }
+        protected override bool ModifyRecord(DBAdapter da, uint key, T_ASFT_CS d) { return da.attrAdapter.ModifyRsft(key, (T_RSFT_CS)d); }
+        protected override bool DelRecords(DBAdapter da, uint[] keys) { return da.attrAdapter.DelRsft(keys); }
+        protected override int[] Commands { get { return new[] { D_CMD.RSFT_ADD, D_CMD.RSFT_DEL, D_CMD.RSFT_MFS, D_CMD.RSFT_MFD }; } }
     }
 }
 

@@ -159,12 +159,15 @@ namespace GTS2D_adp
         public int GetPrevKeyList(out uint[] keys) { return _prev.GetKeyList(out keys); }
         public bool GetRsft(uint key, T_RSFT_CS d) { return _rsft.Get(key, d); }
         public int GetRsftKeyList(out uint[] keys) { return _rsft.GetKeyList(out keys); }
+        public uint GetRsftKey(string name) { return _rsft.FindKey(name); }
         public bool GetSsft(uint key, T_SSFT_CS d) { return _ssft.Get(key, d); }
         public int GetSsftKeyList(out uint[] keys) { return _ssft.GetKeyList(out keys); }
+        public uint GetSsftKey(string name) { return _ssft.FindKey(name); }
         public bool GetDpra(uint key, T_DPRA_CS d) { return _dpra.Get(key, d); }
         public int GetDpraKeyList(out uint[] keys) { return _dpra.GetKeyList(out keys); }
         public bool GetAnfc(uint key, T_ANFC_CS d) { return _anfc.Get(key, d); }
         public int GetAnfcKeyList(out uint[] keys) { return _anfc.GetKeyList(out keys); }
+        public uint GetAnfcKey(string name) { return _anfc.FindKey(name); }
 
         // Writers of the tables above, for the dialogs that define them (their *_ADD/_MFS/_DEL notices are heard by the lists).
         public bool AddSffc(T_SFFC_CS d) { return d != null && AddNamed(_sffc, d, d.strName) != 0; }

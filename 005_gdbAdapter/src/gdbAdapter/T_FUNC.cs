@@ -6,14 +6,31 @@ namespace gdbAdapter
 {
 	// Records exchanged with the model database (fields as the callers use them).
 
+	// One point of an anisotropy function: the factor on the strength at an inclination of the slip surface.
+	public partial class T_ANFC_BASE_CS
+	{
+		public double dAngle;
+		public double dFactor;
+
+		public T_ANFC_BASE_CS() { Initialize(); }
+
+		public void Initialize()
+		{
+			dAngle = 0;
+			dFactor = 0;
+		}
+	}
+
 	public partial class T_ANFC_CS
 	{
+		public List<T_ANFC_BASE_CS> aData;
 		public string strName;
 
 		public T_ANFC_CS() { Initialize(); }
 
 		public void Initialize()
 		{
+			aData = new List<T_ANFC_BASE_CS>();
 			strName = string.Empty;
 		}
 	}

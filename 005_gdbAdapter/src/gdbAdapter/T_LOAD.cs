@@ -740,18 +740,9 @@ namespace gdbAdapter
 		}
 	}
 
-	public partial class T_RSFT_CS
+	// A spring function of the FLIP nonlinear springs: the values of an axial spring function.
+	public partial class T_RSFT_CS : T_ASFT_CS
 	{
-		public uint nType;
-		public string strName;
-
-		public T_RSFT_CS() { Initialize(); }
-
-		public void Initialize()
-		{
-			nType = 0;
-			strName = string.Empty;
-		}
 	}
 
 	public partial class T_SBLN_CS
@@ -990,18 +981,9 @@ namespace gdbAdapter
 		}
 	}
 
-	public partial class T_SSFT_CS
+	// A spring function of the FLIP nonlinear springs: the values of an axial spring function.
+	public partial class T_SSFT_CS : T_ASFT_CS
 	{
-		public uint nType;
-		public string strName;
-
-		public T_SSFT_CS() { Initialize(); }
-
-		public void Initialize()
-		{
-			nType = 0;
-			strName = string.Empty;
-		}
 	}
 
 	public partial class T_STFF_CS
