@@ -118,20 +118,53 @@ namespace GTS2D.Tests
             Assert.Equal(new[] { 1.0, 3.5 }, d.aData.Select(p => p.dCol2));
         }
 
-        [Fact]
-        public void AnisotropyFunctionStoresATypedName()
+        // The points of an anisotropy function shown again in the dialog, once the function is picked.
+        private static void AssertAnisotropy(Form dlg, int item, string name, double factor)
         {
-            Run<CymeVio.AnisotropyFunction>("SLOPE", "ANISOTROPYFUNCTION", dlg =>
-            {
-                dlg.Controls.OfType<TextBox>().Single().Text = "An1";
-                Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
-            });
+            var list = Find<ListView>(dlg, "lstFunction");
+            list.SelectedItems.Clear();
+            list.Items[item].Selected = true;
+            Assert.Equal(name, Find<TextBox>(dlg, "txtName").Text);
+            var points = Find<MIDASGridPreComponent>(dlg, "edgFuncGrid").GridManager.GetDataTable();
+            Assert.Equal(new[] { 0.0, 1.0, 2.0, factor }, points.Rows.Cast<System.Data.DataRow>().SelectMany(r => new[] { (double)r[0], (double)r[1] }));
+        }
+
+        [Fact]
+        public void AnisotropyFunctionKeepsTypedPointsForTheSolver()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
             DBAdapter db = DBAdapter.GetDocPoint();
-            uint[] keys;
-            db.attrAdapter.GetAnfcKeyList(out keys);
-            var d = new T_ANFC_CS();
-            Assert.True(db.attrAdapter.GetAnfc(keys.Single(), d));
-            Assert.Equal("An1", d.strName);
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<CymeVio.AnisotropyFunction>(() => main.ExecuteCommand("ANISOTROPYFUNCTION"), dlg =>
+                {
+                    Assert.Equal("Anisotropy Function", dlg.Text);
+                    TypeTable(dlg, "A1");
+                    Find<TextBox>(dlg, "txtName").Text = "A2";
+                    TypeCell(Find<MIDASGridPreComponent>(dlg, "edgFuncGrid"), 2, 2, "0.5");
+                    Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnAdd")));
+                });
+                Driver.WhileOpen<CymeVio.AnisotropyFunction>(() => main.ExecuteCommand("ANISOTROPYFUNCTION"), dlg =>
+                {
+                    Assert.Equal(new[] { "A1", "A2" }, Find<ListView>(dlg, "lstFunction").Items.Cast<ListViewItem>().Select(i => i.Text));
+                    AssertAnisotropy(dlg, 0, "A1", 3.5);
+                    AssertAnisotropy(dlg, 1, "A2", 0.5);
+                });
+                Assert.True(db.stagAdapter.AddAcas(new T_ACAS_CS { strName = "Case1", nAnalysisType = (int)D_ANAL_TYPE._SLEM }));
+                main.ExecuteCommand("RUNANALYSIS");
+                Form run = MFormBase.FindFormByName("RUNANALYSISREPORT");
+                try { AnalysisJobTests.PressRun(run); }
+                finally { run.Close(); }
+            }
+            uint[] acas;
+            db.stagAdapter.GetAcasKeyList(out acas);
+            string folder = "";
+            Assert.True(db.mainAdapter.GetDBPath(ref folder));
+            string[] input = System.IO.File.ReadAllLines(System.IO.Path.Combine(folder, "DALBETEC_" + acas.Single() + ".txt"));
+            Assert.Contains("TABLE T_ANFC_CS 2", input);
+            Assert.Contains("1 {aData=[{dAngle=0 dFactor=1},{dAngle=2 dFactor=3.5}] strName=\"A1\"}", input);
+            Assert.Contains("2 {aData=[{dAngle=0 dFactor=1},{dAngle=2 dFactor=0.5}] strName=\"A2\"}", input);
         }
 
         // The solver input the FLIP run window exports for a new analysis set.

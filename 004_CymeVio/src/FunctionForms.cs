@@ -1,23 +1,13 @@
 /*
- * The spring, anisotropy and shear-force function dialogs: each lists its functions and edits one
- * through the shared RecordForm, stored in its own function table of the attribute adapter.
+ * The shear and rotation spring function dialogs, which are the axial spring dialog over their own
+ * tables, and the shear-force function and drain property dialogs, which list their records and
+ * edit one through the shared RecordForm, stored in its own table of the attribute adapter.
  */
 using GTS2D_adp;
 using gdbAdapter;
 
 namespace CymeVio
 {
-    public class AnisotropyFunction : RecordForm<T_ANFC_CS>
-    {
-        public AnisotropyFunction() : base("IDS_CMD_ANFC_TITLE") { }
-        protected override int KeyList(DBAdapter db, out uint[] keys) { return db.attrAdapter.GetAnfcKeyList(out keys); }
-        protected override bool Get(DBAdapter db, uint key, T_ANFC_CS d) { return db.attrAdapter.GetAnfc(key, d); }
-        protected override bool Add(DBAdapter db, T_ANFC_CS d) { return db.attrAdapter.AddAnfc(d); }
-        protected override bool Modify(DBAdapter db, uint key, T_ANFC_CS d) { return db.attrAdapter.ModifyAnfc(key, d); }
-        protected override bool Delete(DBAdapter db, uint[] keys) { return db.attrAdapter.DelAnfc(keys); }
-        protected override void Reset(T_ANFC_CS d) { d.Initialize(); }
-    }
-
     /// <summary>
     /// Shear spring functions of the FLIP nonlinear springs: the axial spring dialog over their own
     /// table, offering its bilinear, trilinear and user types (the pile-tip types are axial only).
