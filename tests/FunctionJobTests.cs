@@ -456,15 +456,22 @@ namespace GTS2D.Tests
             {
                 main.Show();
                 Form dlg = Open(main, "SHEARSPRINGFUNCTION");
-                TextBox name = dlg.Controls.OfType<TextBox>().Single();
-                var fields = All<CymeVio.RecordFieldGrid>(dlg).Single();
-                Button add = ButtonByText(dlg, "IDS_ADD");
+                TextBox name = Find<TextBox>(dlg, "txtName");
+                var fields = Find<MIDASGridEditComponent>(dlg, "EditGrid");
+                Button add = Find<Button>(dlg, "btnAdd");
                 name.Text = "SS1";
+                TypeCell(fields, 3, 2, "10");
                 Assert.False(PressExpectingMessage(add));
-                Assert.True(PressExpectingMessage(add));
-                name.Text = "SS2";
-                TypeCell(fields, 1, 2, "x");
-                Assert.True(PressExpectingMessage(add));
+                name.Text = "SS1"; // Add clears the name for the next
+                Assert.False(PressExpectingMessage(add));
+                Assert.True(ExpectingMessage(() =>
+                {
+                    Assert.True(fields.CurrentCell.MoveTo(3, 2));
+                    fields.CurrentCell.BeginEdit();
+                    fields.CurrentCell.Renderer.ControlText = "x";
+                    Assert.False(fields.CurrentCell.EndEdit());
+                }));
+                Assert.Equal(10.0, fields.GridManager.GetDataValue(3, 2));
                 dlg.Close();
             }
             uint[] keys;
