@@ -843,8 +843,8 @@ namespace CymeVio
 
         private bool ChartRedraw( )
         {
-            this._chtManager.SetPrimaryXAxisValueType(MAFChartValueType.Double, this._chtMinMaxInfoX);
-            this._chtManager.SetPrimaryYAxisValueType(MAFChartValueType.Double, this._chtMinMaxInfoY);
+            this._chtManager.SetPrimaryXAxisValueType(MAFChartValueType.Auto, this._chtMinMaxInfoX);
+            this._chtManager.SetPrimaryYAxisValueType(MAFChartValueType.Auto, this._chtMinMaxInfoY);
 
             if (rdoVariable.Checked)
             {

@@ -73,6 +73,12 @@ namespace MAF.UI.Forms.Chart
         /// <summary>Fits both primary axes to the points of the series.</summary>
         public void SetChartAxisRange(List<ChartSeries> series)
         {
+            MinMaxInfo x, y;
+            if (Fit(series, out x, out y)) SetChartAxisMinMaxInfo(x, y);
+        }
+        /// <summary>The ranges fitted to the points of the series; false when there is no point.</summary>
+        private static bool Fit(System.Collections.IEnumerable series, out MinMaxInfo xInfo, out MinMaxInfo yInfo)
+        {
             double x0 = double.MaxValue, x1 = double.MinValue, y0 = double.MaxValue, y1 = double.MinValue;
             foreach (ChartSeries s in series)
                 for (int i = 0; i < s.Points.Count; i++)
@@ -81,8 +87,10 @@ namespace MAF.UI.Forms.Chart
                     x0 = Math.Min(x0, p.X); x1 = Math.Max(x1, p.X);
                     foreach (double y in p.YValues) { y0 = Math.Min(y0, y); y1 = Math.Max(y1, y); }
                 }
-            if (x0 > x1 || y0 > y1) return;
-            SetChartAxisMinMaxInfo(NiceRange(x0, x1), NiceRange(y0, y1));
+            xInfo = yInfo = null;
+            if (x0 > x1 || y0 > y1) return false;
+            xInfo = NiceRange(x0, x1); yInfo = NiceRange(y0, y1);
+            return true;
         }
         private static MinMaxInfo NiceRange(double min, double max)
         {
@@ -99,10 +107,13 @@ namespace MAF.UI.Forms.Chart
             SetRange(_chart.PrimaryXAxis, xInfo);
             SetRange(_chart.PrimaryYAxis, yInfo);
         }
+        /// <summary>The ranges the axes show: the set one, or in auto mode the one fitted to the chart's series.</summary>
         public void GetChartAxisMinMaxInfo(ref MinMaxInfo xInfo, ref MinMaxInfo yInfo)
         {
-            xInfo = _chart.PrimaryXAxis.Range;
-            yInfo = _chart.PrimaryYAxis.Range;
+            MinMaxInfo x, y;
+            bool fit = Fit(_chart.Series, out x, out y);
+            xInfo = fit && _chart.PrimaryXAxis.RangeType == ChartAxisRangeType.Auto ? x : _chart.PrimaryXAxis.Range;
+            yInfo = fit && _chart.PrimaryYAxis.RangeType == ChartAxisRangeType.Auto ? y : _chart.PrimaryYAxis.Range;
         }
         public void SetPrimaryXAxisValueType(MAFChartValueType type, MinMaxInfo info) { SetScale(_chart.PrimaryXAxis, type, info); }
         public void SetPrimaryYAxisValueType(MAFChartValueType type, MinMaxInfo info) { SetScale(_chart.PrimaryYAxis, type, info); }

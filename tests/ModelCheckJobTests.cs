@@ -1,0 +1,43 @@
+using System.Linq;
+using System.Windows.Forms;
+using gdbAdapter;
+using GTS2D_adp;
+using MAF.UI.Forms.Chart;
+using MAF.UI.Forms.Grid;
+using MLib;
+using Syncfusion.Windows.Forms.Chart;
+using Xunit;
+using static GTS2D.Tests.Ui;
+
+namespace GTS2D.Tests
+{
+    public class ModelCheckJobTests
+    {
+        // The P-Mv and P-Cv tables: the typed rows (10, 1) and (100, 0.5), added; the chart shows both rows.
+        private static void ChartShowsTypedRows(Form dlg)
+        {
+            Find<RadioButton>(dlg, "rdoVariable").Checked = true;
+            Find<TextBox>(dlg, "txtName").Text = "Clay";
+            var grid = All<MIDASGridPreComponent>(dlg).Single();
+            int r = grid.GridManager.GetRowHeaderCount();
+            TypeCell(grid, r, 1, "10"); TypeCell(grid, r, 2, "1");
+            TypeCell(grid, r + 1, 1, "100"); TypeCell(grid, r + 1, 2, "0.5");
+            Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnAdd")));
+            var chart = All<MIDASChartComponent>(dlg).Single();
+            ChartSeries line = chart.Series.Cast<ChartSeries>().Single();
+            Assert.Equal(2, line.Points.Count);
+            for (int i = 0; i < 2; i++)
+            {
+                Assert.InRange(line.Points[i].X, chart.PrimaryXAxis.Range.Min, chart.PrimaryXAxis.Range.Max);
+                Assert.InRange(line.Points[i].YValues[0], chart.PrimaryYAxis.Range.Min, chart.PrimaryYAxis.Range.Max);
+            }
+        }
+
+        [Fact]
+        public void MvAndCvLogPFunctionsChartTheTypedRows()
+        {
+            Run<CymeVio.MVLogPFunction>("CONSOLIDATION", "MVLOGPFUNCTION", ChartShowsTypedRows);
+            Run<CymeVio.CVLogPFunction>("CONSOLIDATION", "CVLOGPFUNCTION", ChartShowsTypedRows);
+        }
+    }
+}
