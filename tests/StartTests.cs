@@ -169,6 +169,7 @@ namespace GTS2D.Tests
                 main.CommandLine.Execute("gcs");
                 db.mainAdapter.GetDisplayOption(opt);
                 Assert.True(opt.ViewDisplay.bDispalyGlobalAxis);
+                Assert.Equal(System.Drawing.Color.Black, main.GetCadViewForm().BackColor);   // the stored default
                 main.CommandLine.Execute("backgroundmode");
                 Assert.Equal(System.Drawing.Color.White, main.GetCadViewForm().BackColor);
                 main.CommandLine.Execute("backgroundmode");

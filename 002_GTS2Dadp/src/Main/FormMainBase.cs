@@ -35,7 +35,11 @@ namespace GTS2D_adp
             cadView.TopLevel = false;
             cadView.FormBorderStyle = FormBorderStyle.None;
             cadView.Dock = DockStyle.Fill;
-            cadView.BackColor = Color.White;
+            // The view starts in the stored background (BACKGROUNDMODE's black modes are black).
+            T_DISP_OPT_CS opt = new T_DISP_OPT_CS();
+            DBAdapter.GetDocPoint().mainAdapter.GetDisplayOption(opt);
+            int mode = opt.ViewDisplay.nBackgroundColorMode;
+            cadView.BackColor = mode == D_BACK.SOLID_BLACK || mode == D_BACK.GRAD_TTB_BLACK ? Color.Black : Color.White;
             cadView.Visible = true;
             CommandLine.Dock = DockStyle.Bottom;
             CommandLine.PromptText = "Command: ";
