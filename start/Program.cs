@@ -84,12 +84,20 @@ namespace GTS2D
             PositionEdit position = null;
             MEditUnit message = null;
             int open = Application.OpenForms.Count;
-            // Opened: a dialog answered, a window came, or the tag's window is open (the run tags share
-            // the window of RUNANALYSISREPORT, the renumbering tags that of NODERENUMBERING).
-            return CymeVio.CommandHandler.OnCommand(this, command, key, null, ref position, ref message, Point.Empty) != DialogResult.None
-                || Application.OpenForms.Count != open || MLib.MFormBase.FindFormByName(command) != null
-                || (command == "RUNANALYSIS" || command == "RUNREPORT") && MLib.MFormBase.FindFormByName("RUNANALYSISREPORT") != null
-                || command == "ELEMENTRENUMBERING" && MLib.MFormBase.FindFormByName("NODERENUMBERING") != null;
+            // A modal dialog whose case drops its result disables this window while it is open.
+            bool shown = false;
+            EventHandler disabled = (s, e) => shown |= !Enabled;
+            EnabledChanged += disabled;
+            try
+            {
+                // Opened: a dialog answered or was shown, a window came, or the tag's window is open (the run
+                // tags share the window of RUNANALYSISREPORT, the renumbering tags that of NODERENUMBERING).
+                return CymeVio.CommandHandler.OnCommand(this, command, key, null, ref position, ref message, Point.Empty) != DialogResult.None
+                    || shown || Application.OpenForms.Count != open || MLib.MFormBase.FindFormByName(command) != null
+                    || (command == "RUNANALYSIS" || command == "RUNREPORT") && MLib.MFormBase.FindFormByName("RUNANALYSISREPORT") != null
+                    || command == "ELEMENTRENUMBERING" && MLib.MFormBase.FindFormByName("NODERENUMBERING") != null;
+            }
+            finally { EnabledChanged -= disabled; }
         }
     }
 }

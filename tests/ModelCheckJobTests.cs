@@ -39,5 +39,26 @@ namespace GTS2D.Tests
             Run<CymeVio.MVLogPFunction>("CONSOLIDATION", "MVLOGPFUNCTION", ChartShowsTypedRows);
             Run<CymeVio.CVLogPFunction>("CONSOLIDATION", "CVLOGPFUNCTION", ChartShowsTypedRows);
         }
+
+        // A modal dialog whose case drops its result: once it is closed, the tag is not answered as unknown.
+        private static void ClosedWithoutUnknown<T>(MainWindow main, string tag) where T : Form
+        {
+            Driver.WhileOpen<T>(() => main.ExecuteCommand(tag), dlg => { });
+            Assert.NotEqual(tag + ": unknown command.", main.CommandLine.LastAnswer);
+        }
+
+        [Fact]
+        public void ModalDialogsThatDropTheirResultAreNotAnsweredAsUnknown()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                ClosedWithoutUnknown<CymeVio.SimulateConstructionStage>(main, "SIMULATIONSTAGE");
+                ClosedWithoutUnknown<CymeVio.ShansepFunction>(main, "SHANSEPFUNCTION");
+                ClosedWithoutUnknown<CymeVio.HoekBrownFunction>(main, "HOEKBROWNFUNCTION");
+                ClosedWithoutUnknown<CymeVio.StructuralPropertyForm>(main, "STRUCTURALPROPERTY");
+            }
+        }
     }
 }
