@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using gdbAdapter;
@@ -58,6 +59,26 @@ namespace GTS2D.Tests
                 ClosedWithoutUnknown<CymeVio.ShansepFunction>(main, "SHANSEPFUNCTION");
                 ClosedWithoutUnknown<CymeVio.HoekBrownFunction>(main, "HOEKBROWNFUNCTION");
                 ClosedWithoutUnknown<CymeVio.StructuralPropertyForm>(main, "STRUCTURALPROPERTY");
+            }
+        }
+
+        [Fact]
+        public void CheckMeshCountsTheFreeEdgesOnOpenAndOnApply()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            // Two unit quads side by side: six free edges.
+            Assert.True(db.meshAdapter.GridMesh(null, null, new List<double> { 0, 2, 2, 0 }, new List<double> { 0, 0, 1, 1 }, 0, 1, 1, 0, 0, "Ground", true, false, false));
+            Assert.Equal(2, ElemKeys(db).Length);
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "CHECKMESH");
+                Assert.Equal("6", Find<Label>(dlg, "labMeshNum").Text);
+                Assert.True(db.meshAdapter.DelElem(new[] { ElemKeys(db)[0] }));
+                Find<Button>(dlg, "btnApply").PerformClick();
+                Assert.Equal("4", Find<Label>(dlg, "labMeshNum").Text);
+                dlg.Close();
             }
         }
     }

@@ -33,13 +33,13 @@ namespace CymeVio
             this.Text = TM._LS("IDS_CMD_CHKMESH");
         }
 
-        /// <summary>
-        /// Returns nothing and ignores the connection result, so Apply reports no success or
-        /// failure to the caller.
-        /// </summary>
+        protected override void OnLoad(EventArgs e) { base.OnLoad(e); DoCheckMesh(); }
+
+        /// <summary>Shows the number of free edges of the 2D mesh.</summary>
         public void DoCheckMesh()
         {
-            DBAdapter.GetDocPoint().isConnectDB();
+            DBAdapter db = DBAdapter.GetDocPoint();
+            if (db.isConnectDB()) this.labMeshNum.Text = db.meshAdapter.GetFreeEdgeCount().ToString();
         }
 
         private void btnApply_Click(object sender, EventArgs e)

@@ -530,6 +530,9 @@ namespace GTS2D_adp
             return d.Values.Where(l => l.Count == 1).Select(l => l[0]).ToList();
         }
 
+        /// <summary>The free edges of the 2D mesh (sides used by one 2D element only) that CHECKMESH counts.</summary>
+        public int GetFreeEdgeCount() { return OuterEdges(ElemTable.KeysWhere(e => e.nType == T_ELEM_CS._D_ELEM_TYPE_2D)).Count; }
+
         /// <summary>
         /// Edges shared by an element of set1 and an element of set2 (oriented as in set1). The dialogs pass
         /// one list empty: set1 alone holds picked 2D elements (edges they share with the other elements),
