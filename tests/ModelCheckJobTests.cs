@@ -81,5 +81,36 @@ namespace GTS2D.Tests
                 dlg.Close();
             }
         }
+
+        [Fact]
+        public void PileElementFromCurveMakesPilesThroughTheNodesOnThePickedCurve()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Assert.True(db.attrAdapter.AddSpro(1, new T_SPRO_D_CS { strName = "Pile", nElemType = (uint)D_SPRO_TYPE.BEAM }));
+            // Ground of 5 x 5 quads from x 0 to 5, z -10 to 0: its nodes on x = 0 stand at z 0, -5 and -10.
+            Assert.True(db.meshAdapter.GridMesh(null, null, new List<double> { 0, 5, 5, 0 }, new List<double> { -10, -10, 0, 0 }, 0, 1, 5, 0, 0, "Ground", true, false, false));
+            int nodes = NodeKeys(db).Length;
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                uint pile = Line(main, "0,0", "0,-10").Single();
+                Form dlg = Open(main, "PILEELEMENT");
+                Find<RadioButton>(dlg, "rdoFromCurve").Checked = true;
+                Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
+                main.CommandLine.Execute(pile.ToString());
+                Find<Control>(dlg, "edtAttr").Text = "1";
+                Find<Control>(dlg, "cmbMeshSet").Text = "Piles";
+                Find<Button>(dlg, "btnApply").PerformClick();
+                dlg.Close();
+            }
+            Assert.Equal(nodes, NodeKeys(db).Length);
+            T_ELEM_CS[] piles = Elems(db, T_ELEM_CS._D_ELEM_TYPE_1D_PILE);
+            Assert.Equal(2, piles.Length);
+            Assert.All(piles, e => Assert.Equal(1u, e.SproK));
+            var n = new T_NODE_CS();
+            Assert.Equal(new[] { -10.0, -5, -5, 0 }, piles.SelectMany(e => e.aNodeK).Select(k => { Assert.True(db.meshAdapter.GetNode(k, n)); Assert.Equal(0, n.x, 9); return n.z; }).OrderBy(z => z).ToArray());
+            Assert.Equal(2, MeshNamed(db, "Piles").aElemK.Count);
+        }
     }
 }

@@ -714,10 +714,36 @@ namespace GTS2D_adp
             return MakeLineElems(segs, T_ELEM_CS._D_ELEM_TYPE_1D_PGSPRING, opt.SproK, opt.strMeshSetName);
         }
 
-        /// <summary>Piles along curves need the curve's shape, which the geometry does not hold: nothing is made.</summary>
+        /// <summary>
+        /// Piles along the curves, as from nodes: each straight piece of a curve is cut at the nodes lying on it
+        /// (a node is made at a curve point that has none).
+        /// </summary>
         public bool Add1DElemPile_FromCurv(List<uint> curves, uint sproK, string meshName)
         {
-            return false;
+            if (curves == null) return false;
+            GeomAdapter g = DB.geomAdapter;
+            List<uint[]> segs = new List<uint[]>();
+            DB.BeginUpdate();
+            try
+            {
+                List<uint> existing = NodeTable.Keys().ToList();
+                foreach (List<uint> c in Chains(g, curves))
+                    for (int i = 0; i + 1 < c.Count; i++)
+                    {
+                        T_PONT_CS a = g.PontTable.Peek(c[i]), b = g.PontTable.Peek(c[i + 1]);
+                        double dx = b.x - a.x, dz = b.z - a.z, l = Dist(a, b), tol = 1e-9 * Math.Max(1, l);
+                        if (l <= tol) continue;
+                        NodeAt(existing, a.x, a.z, tol); NodeAt(existing, b.x, b.z, tol);
+                        segs.AddRange(Segments(existing.Where(k =>
+                        {
+                            T_NODE_CS n = NodeTable.Peek(k);
+                            double t = ((n.x - a.x) * dx + (n.z - a.z) * dz) / (l * l);
+                            return t > -1e-9 && t < 1 + 1e-9 && Math.Abs((n.x - a.x) * dz - (n.z - a.z) * dx) / l <= tol;
+                        }).ToList()));
+                    }
+            }
+            finally { DB.EndUpdate(); }
+            return MakeLineElems(segs, T_ELEM_CS._D_ELEM_TYPE_1D_PILE, sproK, meshName);
         }
 
         public bool Add1DElemPile_FromNode(List<uint> nodes, uint sproK, string meshName)
