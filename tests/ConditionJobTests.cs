@@ -250,32 +250,6 @@ namespace GTS2D.Tests
         }
 
         [Fact]
-        public void WaterLevelInFoundationListsTheLevelsAndModifiesTheChosenOne()
-        {
-            Assert.True(Program.OpenProject("FOUNDATION"));
-            DBAdapter db = DBAdapter.GetDocPoint();
-            uint key = 0;
-            Assert.True(db.bndrAdapter.AddWlfc(new T_WLFC_CS { aCurvK = new List<uint> { 1, 2 } }, ref key));
-            uint curve = db.geomAdapter.AddCurv(db.geomAdapter.AddPont(0, 0), db.geomAdapter.AddPont(5, 0));
-            using (var main = new MainWindow())
-            {
-                main.Show();
-                var dlg = Open<WaterLevelFdnForm>(main, "WATERLEVEL");
-                ListView list = All<ListView>(dlg).Single();
-                Assert.Equal("1, 2", list.Items.Cast<ListViewItem>().Single().SubItems[1].Text);
-                list.Items[0].Selected = true;
-                All<SelectButton>(dlg).Single().Checked = true;
-                main.CommandLine.Execute(curve.ToString());
-                ButtonByText(dlg, "IDS_MODIFY").PerformClick();
-                Assert.Equal(curve.ToString(), list.Items.Cast<ListViewItem>().Single().SubItems[1].Text);
-                dlg.Close();
-            }
-            var level = new T_WLFC_CS();
-            Assert.True(db.bndrAdapter.GetWlfc(key, level));
-            Assert.Equal(new uint[] { curve }, level.aCurvK);
-        }
-
-        [Fact]
         public void LimitCircularSurfaceStoresTheTypedRangeUnderTheTypedBoundarySet()
         {
             Assert.True(Program.OpenProject("SLOPE"));

@@ -112,5 +112,44 @@ namespace GTS2D.Tests
             Assert.Equal(new[] { -10.0, -5, -5, 0 }, piles.SelectMany(e => e.aNodeK).Select(k => { Assert.True(db.meshAdapter.GetNode(k, n)); Assert.Equal(0, n.x, 9); return n.z; }).OrderBy(z => z).ToArray());
             Assert.Equal(2, MeshNamed(db, "Piles").aElemK.Count);
         }
+
+        [Fact]
+        public void WaterLevelInFoundationKeepsTheTypedElevationIntoTheSolverInput()
+        {
+            Assert.True(Program.OpenProject("FOUNDATION"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            AnalysisJobTests.PileMesh(db);
+            Assert.True(db.stagAdapter.AddAcas(new T_ACAS_CS { strName = "Case1" }));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                var dlg = Open<CymeVio.WaterLevelFdnForm>(main, "WATERLEVEL");
+                ListView list = All<ListView>(dlg).Single();
+                Find<UnitText>(dlg, "txtLevel").Text = "-3";
+                ButtonByText(dlg, "IDS_ADD").PerformClick();
+                Assert.Equal("-3", list.Items.Cast<ListViewItem>().Single().SubItems[1].Text);
+                list.Items[0].Selected = true;
+                Find<UnitText>(dlg, "txtLevel").Text = "-4.5";
+                ButtonByText(dlg, "IDS_MODIFY").PerformClick();
+                Assert.Equal("-4.5", list.Items.Cast<ListViewItem>().Single().SubItems[1].Text);
+                dlg.Close();
+                main.ExecuteCommand("RUNANALYSIS");
+                Form run = MFormBase.FindFormByName("RUNANALYSISREPORT");
+                try { AnalysisJobTests.PressRun(run); }
+                finally { run.Close(); }
+            }
+            uint[] keys;
+            db.bndrAdapter.GetWlfcKeyList(out keys);
+            var level = new T_WLFC_CS();
+            Assert.True(db.bndrAdapter.GetWlfc(keys.Single(), level));
+            Assert.Equal(-4.5, level.dLevel);
+            Assert.Empty(level.aCurvK);
+            string folder = "";
+            Assert.True(db.mainAdapter.GetDBPath(ref folder));
+            uint[] cases;
+            db.stagAdapter.GetAcasKeyList(out cases);
+            string input = System.IO.File.ReadAllText(System.IO.Path.Combine(folder, "DALBETEC_" + cases.Single() + ".txt"));
+            Assert.Contains("TABLE T_WLFC_CS 1\n" + keys[0] + " {aCurvK=[] dLevel=-4.5}", input.Replace("\r", ""));
+        }
     }
 }

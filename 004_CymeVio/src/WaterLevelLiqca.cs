@@ -48,7 +48,7 @@ namespace CymeVio
             {
                 if (!db.bndrAdapter.GetWlfc(k, w)) continue;
                 ListViewItem it = lstLevel.Items.Add(k.ToString());
-                it.SubItems.Add(string.Join(", ", w.aCurvK));
+                it.SubItems.Add(Describe(w));
                 it.Tag = k;
                 it.Selected = k == SelKey;
             }
@@ -58,10 +58,8 @@ namespace CymeVio
         {
             DBAdapter db = DBAdapter.GetDocPoint();
             if (!db.isConnectDB()) return;
-            List<uint> curves = btnSelectCurves.GetSelectedKeyList();
-            if (curves.Count < 1) { DlgLayout.Error("IDS_CMD_ERR_SELECT_CURVE"); return; }
             T_WLFC_CS w = new T_WLFC_CS();
-            w.aCurvK = curves.ToList();
+            if (!Fill(w)) return;
             bool ok = key == 0 ? db.bndrAdapter.AddWlfc(w, ref key) : db.bndrAdapter.ModifyWlfc(key, w);
             if (!ok) return;
             SelKey = key;
@@ -69,6 +67,18 @@ namespace CymeVio
             db.SelectControl.DeselectAll(this);
             Data2Dlg();
         }
+
+        /// <summary>Takes the picked curves into the water level; false (told) when none is picked.</summary>
+        protected virtual bool Fill(T_WLFC_CS w)
+        {
+            List<uint> curves = btnSelectCurves.GetSelectedKeyList();
+            if (curves.Count < 1) return DlgLayout.Error("IDS_CMD_ERR_SELECT_CURVE");
+            w.aCurvK = curves.ToList();
+            return true;
+        }
+
+        /// <summary>The list's text of a water level: its curves.</summary>
+        protected virtual string Describe(T_WLFC_CS w) { return string.Join(", ", w.aCurvK); }
 
         private void Delete()
         {

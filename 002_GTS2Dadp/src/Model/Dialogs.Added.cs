@@ -72,8 +72,13 @@ namespace GTS2D_adp
         /// <summary>Strength zones of the consolidation module.</summary>
         internal readonly KeyedTable<T_STZN_CS> StznTable = new KeyedTable<T_STZN_CS>();
 
-        // Curves are taken as typed, as the other curve conditions do (the typed picks keep only existing curves).
-        static bool ValidWlfc(T_WLFC_CS d) { return d != null && d.aCurvK != null && d.aCurvK.Count > 0; }
+        // Curves are taken as typed, as the other curve conditions do (the typed picks keep only existing curves);
+        // FOUNDATION, which has no geometry, keeps the typed elevation alone.
+        bool ValidWlfc(T_WLFC_CS d)
+        {
+            uint m = 0, t = 0;
+            return d != null && d.aCurvK != null && (d.aCurvK.Count > 0 || DB.mainAdapter.GetCurProjModule(ref m, ref t) && m == (uint)D_PGM_MODULE_TYPE._PILE);
+        }
 
         /// <summary>Adds a water level (a chain of curves); key gets the new key.</summary>
         public bool AddWlfc(T_WLFC_CS d, ref uint key)

@@ -562,12 +562,15 @@ namespace gdbAdapter
 	public partial class T_WLFC_CS
 	{
 		public List<uint> aCurvK;
+		// FOUNDATION (no geometry): the typed elevation of the water level.
+		public double dLevel;
 
 		public T_WLFC_CS() { Initialize(); }
 
 		public void Initialize()
 		{
 			aCurvK = new List<uint>();
+			dLevel = 0;
 		}
 	}
 
