@@ -197,9 +197,15 @@ namespace Syncfusion.Windows.Forms.Grid
 
         public string CellType { get => Get("CellType", GridCellTypeName.TextBox); set => Set("CellType", value); }
         public string BaseStyle { get => Get<string>("BaseStyle", null); set => Set("BaseStyle", value); }
+        // A check box cell of 1/0 (or other text) values holds its check text, unset the unchecked one, as the dialogs read it.
         public object CellValue
         {
-            get => Get<object>("CellValue", null);
+            get
+            {
+                var v = Get<object>("CellValue", null);
+                if (v is string || v is bool || CellType != GridCellTypeName.CheckBox || CellValueType == typeof(bool)) return v;
+                return v == null || v == DBNull.Value ? CheckBoxOptions.UncheckedValue : Convert.ToString(v, CultureInfo.InvariantCulture);
+            }
             set { values["CellValue"] = value; Changed(); }
         }
         public Type CellValueType { get => Get<Type>("CellValueType", null); set => Set("CellValueType", value); }

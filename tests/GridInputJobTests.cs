@@ -1,0 +1,65 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CymeVio;
+using gdbAdapter;
+using GTS2D_adp;
+using MAF.UI.Forms.Grid;
+using Xunit;
+using static GTS2D.Tests.Ui;
+
+namespace GTS2D.Tests
+{
+    /// <summary>Ordinary typing and ticking in the grids of the dialogs, read back from the model.</summary>
+    public class GridInputJobTests
+    {
+        // Presses a key on the grid's current cell (a space ticks a check box cell), as a user does.
+        private static void Press(MIDASGridComponent grid, int row, int col, Keys key)
+        {
+            Assert.True(grid.CurrentCell.MoveTo(row, col));
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(key) });
+        }
+
+        // Chooses an item of a drop-down cell by its text.
+        private static void Choose(MIDASGridComponent grid, int row, int col, string item)
+        {
+            Assert.True(grid.CurrentCell.MoveTo(row, col));
+            grid.CurrentCell.BeginEdit();
+            grid.Controls.OfType<ComboBox>().Single(c => c.Visible).SelectedItem = item;
+            Assert.True(grid.CurrentCell.EndEdit());
+        }
+
+        [Fact]
+        public void StageModelTableKeepsAMeshSetActiveInTheFirstStageOnlyAndShowsItAgain()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint mesh = AnalysisJobTests.PileMesh(db);
+            Assert.True(db.stagAdapter.AddStag(new T_STAG_D_CS { strName = "S1" }));
+            Assert.True(db.stagAdapter.AddStag(new T_STAG_D_CS { strName = "S2" }));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<StageActiveData>(() => main.ExecuteCommand("STAGEMODEL"), dlg =>
+                {
+                    Find<TabControl>(dlg, "tabMain").SelectedIndex = 1;
+                    var grid = All<StageMeshGrid>(dlg).Single();
+                    Choose(grid, 1, 2, "O");
+                    Choose(grid, 1, 3, "X");
+                    Find<Button>(dlg, "btnOK").PerformClick();
+                });
+                Driver.WhileOpen<StageActiveData>(() => main.ExecuteCommand("STAGEMODEL"), dlg =>
+                {
+                    Find<TabControl>(dlg, "tabMain").SelectedIndex = 1;
+                    var grid = All<StageMeshGrid>(dlg).Single();
+                    Assert.Equal("O", grid.GridManager.GetCellText(1, 2));
+                    Assert.Equal("X", grid.GridManager.GetCellText(1, 3));
+                });
+            }
+            var s2 = new T_STGM_D_CS();
+            Assert.True(db.stagAdapter.GetStgm(db.stagAdapter.GetStagKey("S2"), s2));
+            Assert.Equal(new[] { mesh }, s2.aDeactiveMeshK.ToArray());
+        }
+    }
+}
