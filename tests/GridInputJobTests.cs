@@ -61,5 +61,22 @@ namespace GTS2D.Tests
             Assert.True(db.stagAdapter.GetStgm(db.stagAdapter.GetStagKey("S2"), s2));
             Assert.Equal(new[] { mesh }, s2.aDeactiveMeshK.ToArray());
         }
+
+        [Fact]
+        public void SoilFlukMaterialInSoilDesignStoresTheTickedFlbAndItsValue()
+        {
+            Run<SGroundMaterial>("SOILDESIGN", "SOLIFLUKMATERIAL", dlg =>
+            {
+                All<TextBox>(dlg)[1].Text = "Sand";
+                var grid = All<SGMCommonParamGrid>(dlg).Single();
+                Press(grid, 3, 1, Keys.Space); // Flb
+                TypeCell(grid, 3, 2, "0.8");
+                Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
+            });
+            var d = new T_GMAT_MODEL_SOLIFLUK_CS();
+            Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetGmatSoliFluk(1, new T_GMAT_BASE_CS(), d));
+            Assert.True(d.bFLB);
+            Assert.Equal(0.8, d.dFLB, 6);
+        }
     }
 }

@@ -119,7 +119,7 @@ namespace CymeVio
             GridStyleInfo styleInfo = GridManager.GetCellStyleInfo(3, 2);
             // Row 3, the thermal coefficient, is shown as a read-only formula cell.
             styleInfo.CellType = "FormulaCell";
-            GridManager.SetReadOnly(3, true);
+            GridManager.SetReadOnly(3, 2, true);
 
             // The data is filled and the model rules applied before the handlers below are
             // attached, so the initial load does not start the drain and friction-angle handlers.

@@ -177,9 +177,10 @@ namespace MAF.UI.Forms.Grid
         internal bool PasteAllowed { get { return _allowPaste; } }
         /// <summary>The whole grid read-only (or editable again).</summary>
         public void SetReadOnly(bool readOnly) { _grid.Model.ReadOnly = readOnly; _grid.Refresh(); }
-        public void SetReadOnly(int row, bool readOnly)
+        /// <summary>A whole column read-only (or editable again).</summary>
+        public void SetReadOnly(int col, bool readOnly)
         {
-            for (int c = _colHeaderCount; c < ColTotal(_grid.Model); c++) SetReadOnly(row, c, readOnly);
+            for (int r = _rowHeaderCount; r < RowTotal(_grid.Model); r++) SetReadOnly(r, col, readOnly);
         }
         public void SetReadOnly(int row, int col, bool readOnly)
         {
