@@ -78,5 +78,23 @@ namespace GTS2D.Tests
             Assert.True(d.bFLB);
             Assert.Equal(0.8, d.dFLB, 6);
         }
+
+        [Fact]
+        public void StructuralPropertyAddsAPileWithItsTypedSkinFriction()
+        {
+            Run<StructuralPropertyForm>("TUNNEL", "STRUCTURALPROPERTY", dlg =>
+            {
+                Assert.True(Find<MLib.MComboBoxStrNData>(dlg, "cmbType").SetCurrentSelByKey((uint)D_SPRO_TYPE._PILE));
+                Find<TextBox>(dlg, "txtName").Text = "Pile";
+                var grid = All<SectionPropPile>(dlg).Single();
+                TypeCell(grid, 2, 2, "1500"); // shear stiffness coefficient
+                TypeCell(grid, 5, 2, "2500"); // vertical stiffness coefficient
+                Find<Button>(dlg, "btnAdd").PerformClick();
+            });
+            var p = new T_SPRO_PILE_CS();
+            Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetSproPile(1, p));
+            Assert.Equal(1500, p.dPShearStiff, 6);
+            Assert.Equal(2500, p.dNormalStiff, 6);
+        }
     }
 }
