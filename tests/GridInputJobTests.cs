@@ -96,5 +96,28 @@ namespace GTS2D.Tests
             Assert.Equal(1500, p.dPShearStiff, 6);
             Assert.Equal(2500, p.dNormalStiff, 6);
         }
+
+        [Fact]
+        public void FlipStructuralPropertyAddsABeamTypedAfterPickingItsSubTypeAndResetting()
+        {
+            Run<FStructuralProperty>("FLIP", "STRUCTURALPROPERTY", dlg =>
+            {
+                var sub = Find<MLib.MComboBoxStrNData>(dlg, "cmbTypeSub");
+                sub.SelectedIndex = 1; // isoparametric
+                Find<Button>(dlg, "btnClear").PerformClick(); // Reset: the beam's defaults, bending-shear again
+                Assert.Equal(0, sub.SelectedIndex);
+                sub.SelectedIndex = 1;
+                Find<TextBox>(dlg, "txtName").Text = "Beam";
+                var grid = All<FStructuralPropertyGrid>(dlg).Single();
+                TypeCell(grid, 1, 2, "8000000"); // shear modulus
+                TypeCell(grid, 2, 2, "0.25");    // Poisson's ratio
+                Find<Button>(dlg, "btnAdd").PerformClick();
+            });
+            var b = new T_SPRO_FLIP_BEAM_CS();
+            Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetSproFlipBeam(1, b));
+            Assert.Equal(1, b.nSpecies);
+            Assert.Equal(8000000, b.dShearE, 6);
+            Assert.Equal(0.25, b.dPoi, 6);
+        }
     }
 }

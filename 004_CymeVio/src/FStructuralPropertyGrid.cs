@@ -88,7 +88,8 @@ namespace CymeVio
             GridManager.ClearGrid();
             GridManager.BeginUpdate();
             
-            _curModel = nModel;
+            // The form names the beam and the MPC by their FLIP types; the grid lays them out as _BEAM and _MPC.
+            _curModel = nModel == D_SPRO_TYPE._SPRO_SREC ? D_SPRO_TYPE._BEAM : nModel == D_SPRO_TYPE._SPRO_MPC ? D_SPRO_TYPE._MPC : nModel;
             // For an unknown type this is 0, which leaves only the header row.
             int dataRowCnt = GetRowCntByModel();
 
