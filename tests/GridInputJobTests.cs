@@ -119,5 +119,23 @@ namespace GTS2D.Tests
             Assert.Equal(8000000, b.dShearE, 6);
             Assert.Equal(0.25, b.dPoi, 6);
         }
+
+        [Fact]
+        public void LiqcaGroundMaterialAddsAnSdmdlMaterialWithItsTypedParameters()
+        {
+            Run<GroundMaterialLiqca>("LIQCA", "GROUNDMATERIAL", dlg =>
+            {
+                Assert.True(Find<MLib.MComboBoxStrNData>(dlg, "cmbModelType").SetCurrentSelByKey((uint)D_GMAT_MODEL._LIQC_SDMDL));
+                Find<TextBox>(dlg, "txtName").Text = "Sand";
+                var grid = All<GroundMaterialLiqcaDBGridEx>(dlg).Single();
+                TypeCell(grid, 6, 2, "3500"); // B*0
+                TypeCell(grid, 10, 2, "2.5"); // Cd
+                Find<Button>(dlg, "btnAdd").PerformClick();
+            });
+            var d = new T_GMAT_MODEL_LSDMDL_CS();
+            Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetGmatLiqcaSdmdl(1, new T_GMAT_BASE_CS(), d));
+            Assert.Equal(3500, d.dB0, 6);
+            Assert.Equal(2.5, d.dCd, 6);
+        }
     }
 }
