@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using CymeVio;
 using gdbAdapter;
 using GTS2D_adp;
+using MAF.UI.Forms.Chart;
 using MAF.UI.Forms.Grid;
 using Xunit;
 using static GTS2D.Tests.Ui;
@@ -136,6 +137,36 @@ namespace GTS2D.Tests
             Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetGmatLiqcaSdmdl(1, new T_GMAT_BASE_CS(), d));
             Assert.Equal(3500, d.dB0, 6);
             Assert.Equal(2.5, d.dCd, 6);
+        }
+
+        // Types into a text box and leaves it, as a user does.
+        private static void TypeAndLeave(TextBox box, string text)
+        {
+            box.Text = text;
+            typeof(Control).GetMethod("OnValidated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+        }
+
+        [Fact]
+        public void UserDefinedLemFunctionDrawsAndStoresAClippedSineFromItsStartToItsEndValue()
+        {
+            Run<UserDefinedLEMFunction>("SLOPE", "USERDEFINEDLEMFUNCTION", dlg =>
+            {
+                Find<TextBox>(dlg, "txtName").Text = "C1";
+                Find<ComboBox>(dlg, "cmbFuncType").SelectedIndex = 1; // clipped sine
+                TextBox[] values = All<TextBox>(All<ClippedSinePage>(dlg).Single());
+                Assert.True(ExpectingMessage(() => TypeAndLeave(values[0], "1.5")));
+                TypeAndLeave(values[0], "0.2");
+                TypeAndLeave(values[1], "0.5");
+                var line = All<MIDASChartComponent>(dlg).Single().Series[0].Points;
+                Assert.Equal(0.2, line[0].YValues[0], 6);
+                Assert.Equal(0.5, line[line.Count - 1].YValues[0], 6);
+                Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnAdd")));
+            });
+            DBAdapter db = DBAdapter.GetDocPoint();
+            var d = new T_ULFC_CS();
+            Assert.True(db.stagAdapter.GetUlfc(db.stagAdapter.GetUlfcKey("C1"), d));
+            Assert.Equal(1, d.nFuncType);
+            Assert.Equal(new[] { 0.2, 0.5 }, d.aYValue);
         }
     }
 }

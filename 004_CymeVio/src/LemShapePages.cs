@@ -1,8 +1,9 @@
 /*
  * The interslice-force shape pages of the user-defined LEM function dialog (beside TrapezoidPage):
  * half sine f(x) = sin(pi x); clipped sine, a sine arc from the typed start value to the typed end
- * value; user defined, a free table of points. Each keeps the function's points in aXValue/aYValue
- * (x from 0 to 1) and calls CallUpdateData when they change so the dialog redraws its chart.
+ * value (kept as those two values); user defined, a free table of points. Each keeps the function's
+ * points in aXValue/aYValue (x from 0 to 1) and calls CallUpdateData when they change so the dialog
+ * redraws its chart.
  */
 using System;
 using System.Collections.Generic;
@@ -72,7 +73,7 @@ namespace CymeVio
             txtEnd.Text = (n > 0 ? UlfcD.aYValue[n - 1] : 0).ToString(CultureInfo.CurrentCulture);
         }
 
-        /// <summary>The sine arc between the angles whose sines are the start and end values (0 to 1).</summary>
+        /// <summary>The start and end values (0 to 1) as the function's first two values: the dialog draws the sine arc between them.</summary>
         public override bool Dlg2Data(ref T_ULFC_CS UlfcD)
         {
             double fs, fe;
@@ -81,8 +82,8 @@ namespace CymeVio
                 MessageBox.Show(TM._LS("IDS_ERR_INVALID_VALUE"), DBAdapter.GetProductName());
                 return false;
             }
-            double a = Math.Asin(fs), b = Math.PI - Math.Asin(fe);
-            Sample(UlfcD, x => Math.Sin(a + (b - a) * x));
+            UlfcD.aXValue = new List<double> { 0, 1 };
+            UlfcD.aYValue = new List<double> { fs, fe };
             return true;
         }
     }

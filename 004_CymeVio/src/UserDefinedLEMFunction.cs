@@ -344,7 +344,7 @@ namespace CymeVio
         private bool UpdateData()
         {
             // The pages call this after each edit, so the chart follows the controls.
-            Dlg2Data();
+            if (Dlg2Data() == false) return false;
             return ChartRedraw();
         }
 
