@@ -346,9 +346,12 @@ namespace GTS2D.Tests
                 var grid = All<MIDASGridPreComponent>(dlg).Single();
                 Assert.False(ExpectingMessage(() => TypeRows(grid, new[] { 0.5, 0.2 })));
                 Assert.True(ExpectingMessage(() => TypeRows(grid, new[] { 1.5, 0.2 })));
-                Assert.True(PressExpectingMessage(Find<Button>(dlg, "btnAdd")));
+                Assert.Equal("0.5", grid.GridManager.GetCellText(grid.GridManager.GetRowHeaderCount(), 1)); // the refused point is not kept
+                Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnAdd")));
             });
-            Assert.Equal(0u, DBAdapter.GetDocPoint().stagAdapter.GetUlfcKey("U2"));
+            var d = new T_ULFC_CS();
+            Assert.True(DBAdapter.GetDocPoint().stagAdapter.GetUlfc(DBAdapter.GetDocPoint().stagAdapter.GetUlfcKey("U2"), d));
+            Assert.Equal(new[] { 0.5 }, d.aXValue);
         }
 
         [Fact]
