@@ -122,12 +122,15 @@ namespace GTS2D.Tests
         }
 
         [Fact]
-        public void LiqcaGroundMaterialAddsAnSdmdlMaterialWithItsTypedParameters()
+        public void LiqcaGroundMaterialAddsAnSdmdlMaterialWithItsTypedParametersOnBothGrids()
         {
             Run<GroundMaterialLiqca>("LIQCA", "GROUNDMATERIAL", dlg =>
             {
                 Assert.True(Find<MLib.MComboBoxStrNData>(dlg, "cmbModelType").SetCurrentSelByKey((uint)D_GMAT_MODEL._LIQC_SDMDL));
                 Find<TextBox>(dlg, "txtName").Text = "Sand";
+                var main = All<GroundMaterialLiqcaDBGrid>(dlg).Single();
+                TypeCell(main, 1, 2, "1.9"); // Yt
+                TypeCell(main, 3, 2, "2");   // L
                 var grid = All<GroundMaterialLiqcaDBGridEx>(dlg).Single();
                 TypeCell(grid, 6, 2, "3500"); // B*0
                 TypeCell(grid, 10, 2, "2.5"); // Cd
@@ -135,6 +138,8 @@ namespace GTS2D.Tests
             });
             var d = new T_GMAT_MODEL_LSDMDL_CS();
             Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetGmatLiqcaSdmdl(1, new T_GMAT_BASE_CS(), d));
+            Assert.Equal(1.9, d.dYt, 6);
+            Assert.Equal(2, d.dL, 6);
             Assert.Equal(3500, d.dB0, 6);
             Assert.Equal(2.5, d.dCd, 6);
         }
@@ -167,6 +172,23 @@ namespace GTS2D.Tests
             Assert.True(db.stagAdapter.GetUlfc(db.stagAdapter.GetUlfcKey("C1"), d));
             Assert.Equal(1, d.nFuncType);
             Assert.Equal(new[] { 0.2, 0.5 }, d.aYValue);
+        }
+
+        [Fact]
+        public void FlipGroundMaterialStoresTheTypedPoissonRatioAndConfiningPressure()
+        {
+            Run<FGroundMaterial>("FLIP", "GROUNDMATERIAL", dlg =>
+            {
+                All<TextBox>(dlg)[1].Text = "Sand";
+                var grid = All<FGMCommonParamGrid>(dlg).Single();
+                TypeCell(grid, 1, 2, "0.33"); // Poisson's ratio
+                TypeCell(grid, 3, 2, "98");   // Sigm0
+                Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
+            });
+            var d = new T_GMAT_MODEL_FLIP_MSPRING_CS();
+            Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetGmatFlipMSpring(1, new T_GMAT_BASE_CS(), d));
+            Assert.Equal(0.33, d.dPoi, 6);
+            Assert.Equal(98, d.dSigm0, 6);
         }
     }
 }
