@@ -190,5 +190,52 @@ namespace GTS2D.Tests
             Assert.Equal(0.33, d.dPoi, 6);
             Assert.Equal(98, d.dSigm0, 6);
         }
+
+        [Fact]
+        public void LiqcaStructuralPropertyStoresTheTypedBeamModulus()
+        {
+            Run<StructuralPropertyLiqcaForm>("LIQCA", "STRUCTURALPROPERTY", dlg =>
+            {
+                Find<TextBox>(dlg, "txtName").Text = "Beam";
+                TypeCell(All<StructuralPropertyLiqcaGrid>(dlg).Single(), 1, 2, "25000000"); // E
+                Find<Button>(dlg, "btnAdd").PerformClick();
+            });
+            var b = new T_SPRO_LIQCA_BEAM_CS();
+            Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetSproLiqcaBeam(1, b));
+            Assert.Equal(25000000, b.dE, 6);
+        }
+
+        [Fact]
+        public void FlipStructuralPropertyStoresALinearSpringTypedInRowsOneAndThree()
+        {
+            Run<FStructuralProperty>("FLIP", "STRUCTURALPROPERTY", dlg =>
+            {
+                Assert.True(Find<MLib.MComboBoxStrNData>(dlg, "cmbType").SetCurrentSelByKey((uint)D_SPRO_TYPE._SPRO_LSPRING));
+                Find<TextBox>(dlg, "txtName").Text = "Spring";
+                var grid = All<FStructuralPropertyGrid>(dlg).Single();
+                TypeCell(grid, 1, 2, "1000"); // X
+                TypeCell(grid, 3, 2, "300");  // RY
+                Find<Button>(dlg, "btnAdd").PerformClick();
+            });
+            var d = new T_SPRO_FLIP_LSPRING_CS();
+            Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetSproFlipLSpring(1, d));
+            Assert.Equal(1000, d.dX, 6);
+            Assert.Equal(300, d.dRY, 6);
+        }
+
+        [Fact]
+        public void GroundMaterialStoresTheTypedElasticModulusIncrement()
+        {
+            Run<GroundMaterial>("SLOPE", "GROUNDMATERIAL", dlg =>
+            {
+                All<TextBox>(dlg)[1].Text = "Clay";
+                All<ComboBox>(dlg).Single(c => c.Items.Contains(CAttrAdapter.GetGmatType((int)D_GMAT_MODEL._ELAST))).SelectedItem = CAttrAdapter.GetGmatType((int)D_GMAT_MODEL._ELAST);
+                TypeCell(All<GMFEMParamGrid>(dlg).Single(), 1, 2, "150"); // increment of E with depth
+                Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
+            });
+            var d = new T_GMAT_MODEL_ELAST_CS();
+            Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetGmatModel(1, new T_GMAT_BASE_CS(), d));
+            Assert.Equal(150, d.dIncElasticity, 6);
+        }
     }
 }
