@@ -39,12 +39,20 @@ namespace GTS2D.Tests
             uint mesh = AnalysisJobTests.PileMesh(db);
             Assert.True(db.stagAdapter.AddStag(new T_STAG_D_CS { strName = "S1" }));
             Assert.True(db.stagAdapter.AddStag(new T_STAG_D_CS { strName = "S2" }));
+            uint lset = 0;
+            Assert.True(db.loadAdapter.AddLset("LS1", "", 0, ref lset));
             using (var main = new MainWindow())
             {
                 main.Show();
                 Driver.WhileOpen<StageActiveData>(() => main.ExecuteCommand("STAGEMODEL"), dlg =>
                 {
-                    Find<TabControl>(dlg, "tabMain").SelectedIndex = 1;
+                    var tabs = Find<TabControl>(dlg, "tabMain");
+                    tabs.SelectedIndex = 3;
+                    var loads = All<StageLoadGrid>(dlg).Single();
+                    Choose(loads, 1, 2, "O");
+                    Choose(loads, 1, 3, "X");
+                    dlg.Controls.OfType<Button>().Single(b => b.Name == "btnApply").PerformClick();
+                    tabs.SelectedIndex = 1;
                     var grid = All<StageMeshGrid>(dlg).Single();
                     Choose(grid, 1, 2, "O");
                     Choose(grid, 1, 3, "X");
@@ -56,11 +64,14 @@ namespace GTS2D.Tests
                     var grid = All<StageMeshGrid>(dlg).Single();
                     Assert.Equal("O", grid.GridManager.GetCellText(1, 2));
                     Assert.Equal("X", grid.GridManager.GetCellText(1, 3));
+                    Find<TabControl>(dlg, "tabMain").SelectedIndex = 3;
+                    Assert.Equal("X", All<StageLoadGrid>(dlg).Single().GridManager.GetCellText(1, 3));
                 });
             }
             var s2 = new T_STGM_D_CS();
             Assert.True(db.stagAdapter.GetStgm(db.stagAdapter.GetStagKey("S2"), s2));
             Assert.Equal(new[] { mesh }, s2.aDeactiveMeshK.ToArray());
+            Assert.Equal(new[] { lset }, s2.aDeactiveLsetK.ToArray());
         }
 
         [Fact]
