@@ -177,7 +177,7 @@ namespace MAF.UI.Forms.Grid
         internal bool PasteAllowed { get { return _allowPaste; } }
         /// <summary>The whole grid read-only (or editable again).</summary>
         public void SetReadOnly(bool readOnly) { _grid.Model.ReadOnly = readOnly; _grid.Refresh(); }
-        /// <summary>A column read-only (or editable again).</summary>
+        /// <summary>A whole column read-only (or editable again).</summary>
         public void SetReadOnly(int col, bool readOnly)
         {
             for (int r = _rowHeaderCount; r < RowTotal(_grid.Model); r++) SetReadOnly(r, col, readOnly);

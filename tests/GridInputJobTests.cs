@@ -1,0 +1,252 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CymeVio;
+using gdbAdapter;
+using GTS2D_adp;
+using MAF.UI.Forms.Chart;
+using MAF.UI.Forms.Grid;
+using Xunit;
+using static GTS2D.Tests.Ui;
+
+namespace GTS2D.Tests
+{
+    /// <summary>Ordinary typing and ticking in the grids of the dialogs, read back from the model.</summary>
+    public class GridInputJobTests
+    {
+        // Presses a key on the grid's current cell (a space ticks a check box cell), as a user does.
+        private static void Press(MIDASGridComponent grid, int row, int col, Keys key)
+        {
+            Assert.True(grid.CurrentCell.MoveTo(row, col));
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(key) });
+        }
+
+        // Chooses an item of a drop-down cell by its text.
+        private static void Choose(MIDASGridComponent grid, int row, int col, string item)
+        {
+            Assert.True(grid.CurrentCell.MoveTo(row, col));
+            grid.CurrentCell.BeginEdit();
+            grid.Controls.OfType<ComboBox>().Single(c => c.Visible).SelectedItem = item;
+            Assert.True(grid.CurrentCell.EndEdit());
+        }
+
+        [Fact]
+        public void StageModelTableKeepsAMeshSetActiveInTheFirstStageOnlyAndShowsItAgain()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint mesh = AnalysisJobTests.PileMesh(db);
+            Assert.True(db.stagAdapter.AddStag(new T_STAG_D_CS { strName = "S1" }));
+            Assert.True(db.stagAdapter.AddStag(new T_STAG_D_CS { strName = "S2" }));
+            uint lset = 0;
+            Assert.True(db.loadAdapter.AddLset("LS1", "", 0, ref lset));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<StageActiveData>(() => main.ExecuteCommand("STAGEMODEL"), dlg =>
+                {
+                    var tabs = Find<TabControl>(dlg, "tabMain");
+                    tabs.SelectedIndex = 3;
+                    var loads = All<StageLoadGrid>(dlg).Single();
+                    Choose(loads, 1, 2, "O");
+                    Choose(loads, 1, 3, "X");
+                    dlg.Controls.OfType<Button>().Single(b => b.Name == "btnApply").PerformClick();
+                    tabs.SelectedIndex = 1;
+                    var grid = All<StageMeshGrid>(dlg).Single();
+                    Choose(grid, 1, 2, "O");
+                    Choose(grid, 1, 3, "X");
+                    Find<Button>(dlg, "btnOK").PerformClick();
+                });
+                Driver.WhileOpen<StageActiveData>(() => main.ExecuteCommand("STAGEMODEL"), dlg =>
+                {
+                    Find<TabControl>(dlg, "tabMain").SelectedIndex = 1;
+                    var grid = All<StageMeshGrid>(dlg).Single();
+                    Assert.Equal("O", grid.GridManager.GetCellText(1, 2));
+                    Assert.Equal("X", grid.GridManager.GetCellText(1, 3));
+                    Find<TabControl>(dlg, "tabMain").SelectedIndex = 3;
+                    Assert.Equal("X", All<StageLoadGrid>(dlg).Single().GridManager.GetCellText(1, 3));
+                });
+            }
+            var s2 = new T_STGM_D_CS();
+            Assert.True(db.stagAdapter.GetStgm(db.stagAdapter.GetStagKey("S2"), s2));
+            Assert.Equal(new[] { mesh }, s2.aDeactiveMeshK.ToArray());
+            Assert.Equal(new[] { lset }, s2.aDeactiveLsetK.ToArray());
+        }
+
+        [Fact]
+        public void SoilFlukMaterialInSoilDesignStoresTheTickedFlbAndItsValue()
+        {
+            Run<SGroundMaterial>("SOILDESIGN", "SOLIFLUKMATERIAL", dlg =>
+            {
+                All<TextBox>(dlg)[1].Text = "Sand";
+                var grid = All<SGMCommonParamGrid>(dlg).Single();
+                Press(grid, 3, 1, Keys.Space); // Flb
+                TypeCell(grid, 3, 2, "0.8");
+                Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
+            });
+            var d = new T_GMAT_MODEL_SOLIFLUK_CS();
+            Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetGmatSoliFluk(1, new T_GMAT_BASE_CS(), d));
+            Assert.True(d.bFLB);
+            Assert.Equal(0.8, d.dFLB, 6);
+        }
+
+        [Fact]
+        public void StructuralPropertyAddsAPileWithItsTypedSkinFriction()
+        {
+            Run<StructuralPropertyForm>("TUNNEL", "STRUCTURALPROPERTY", dlg =>
+            {
+                Assert.True(Find<MLib.MComboBoxStrNData>(dlg, "cmbType").SetCurrentSelByKey((uint)D_SPRO_TYPE._PILE));
+                Find<TextBox>(dlg, "txtName").Text = "Pile";
+                var grid = All<SectionPropPile>(dlg).Single();
+                TypeCell(grid, 2, 2, "1500"); // shear stiffness coefficient
+                TypeCell(grid, 5, 2, "2500"); // vertical stiffness coefficient
+                Find<Button>(dlg, "btnAdd").PerformClick();
+            });
+            var p = new T_SPRO_PILE_CS();
+            Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetSproPile(1, p));
+            Assert.Equal(1500, p.dPShearStiff, 6);
+            Assert.Equal(2500, p.dNormalStiff, 6);
+        }
+
+        [Fact]
+        public void FlipStructuralPropertyAddsABeamTypedAfterPickingItsSubTypeAndResetting()
+        {
+            Run<FStructuralProperty>("FLIP", "STRUCTURALPROPERTY", dlg =>
+            {
+                var sub = Find<MLib.MComboBoxStrNData>(dlg, "cmbTypeSub");
+                sub.SelectedIndex = 1; // isoparametric
+                Find<Button>(dlg, "btnClear").PerformClick(); // Reset: the beam's defaults, bending-shear again
+                Assert.Equal(0, sub.SelectedIndex);
+                sub.SelectedIndex = 1;
+                Find<TextBox>(dlg, "txtName").Text = "Beam";
+                var grid = All<FStructuralPropertyGrid>(dlg).Single();
+                TypeCell(grid, 1, 2, "8000000"); // shear modulus
+                TypeCell(grid, 2, 2, "0.25");    // Poisson's ratio
+                Find<Button>(dlg, "btnAdd").PerformClick();
+            });
+            var b = new T_SPRO_FLIP_BEAM_CS();
+            Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetSproFlipBeam(1, b));
+            Assert.Equal(1, b.nSpecies);
+            Assert.Equal(8000000, b.dShearE, 6);
+            Assert.Equal(0.25, b.dPoi, 6);
+        }
+
+        [Fact]
+        public void LiqcaGroundMaterialAddsAnSdmdlMaterialWithItsTypedParametersOnBothGrids()
+        {
+            Run<GroundMaterialLiqca>("LIQCA", "GROUNDMATERIAL", dlg =>
+            {
+                Assert.True(Find<MLib.MComboBoxStrNData>(dlg, "cmbModelType").SetCurrentSelByKey((uint)D_GMAT_MODEL._LIQC_SDMDL));
+                Find<TextBox>(dlg, "txtName").Text = "Sand";
+                var main = All<GroundMaterialLiqcaDBGrid>(dlg).Single();
+                TypeCell(main, 1, 2, "1.9"); // Yt
+                TypeCell(main, 3, 2, "2");   // L
+                var grid = All<GroundMaterialLiqcaDBGridEx>(dlg).Single();
+                TypeCell(grid, 6, 2, "3500"); // B*0
+                TypeCell(grid, 10, 2, "2.5"); // Cd
+                Find<Button>(dlg, "btnAdd").PerformClick();
+            });
+            var d = new T_GMAT_MODEL_LSDMDL_CS();
+            Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetGmatLiqcaSdmdl(1, new T_GMAT_BASE_CS(), d));
+            Assert.Equal(1.9, d.dYt, 6);
+            Assert.Equal(2, d.dL, 6);
+            Assert.Equal(3500, d.dB0, 6);
+            Assert.Equal(2.5, d.dCd, 6);
+        }
+
+        // Types into a text box and leaves it, as a user does.
+        private static void TypeAndLeave(TextBox box, string text)
+        {
+            box.Text = text;
+            typeof(Control).GetMethod("OnValidated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+        }
+
+        [Fact]
+        public void UserDefinedLemFunctionDrawsAndStoresAClippedSineFromItsStartToItsEndValue()
+        {
+            Run<UserDefinedLEMFunction>("SLOPE", "USERDEFINEDLEMFUNCTION", dlg =>
+            {
+                Find<TextBox>(dlg, "txtName").Text = "C1";
+                Find<ComboBox>(dlg, "cmbFuncType").SelectedIndex = 1; // clipped sine
+                TextBox[] values = All<TextBox>(All<ClippedSinePage>(dlg).Single());
+                Assert.True(ExpectingMessage(() => TypeAndLeave(values[0], "1.5")));
+                TypeAndLeave(values[0], "0.2");
+                TypeAndLeave(values[1], "0.5");
+                var line = All<MIDASChartComponent>(dlg).Single().Series[0].Points;
+                Assert.Equal(0.2, line[0].YValues[0], 6);
+                Assert.Equal(0.5, line[line.Count - 1].YValues[0], 6);
+                Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnAdd")));
+            });
+            DBAdapter db = DBAdapter.GetDocPoint();
+            var d = new T_ULFC_CS();
+            Assert.True(db.stagAdapter.GetUlfc(db.stagAdapter.GetUlfcKey("C1"), d));
+            Assert.Equal(1, d.nFuncType);
+            Assert.Equal(new[] { 0.2, 0.5 }, d.aYValue);
+        }
+
+        [Fact]
+        public void FlipGroundMaterialStoresTheTypedPoissonRatioAndConfiningPressure()
+        {
+            Run<FGroundMaterial>("FLIP", "GROUNDMATERIAL", dlg =>
+            {
+                All<TextBox>(dlg)[1].Text = "Sand";
+                var grid = All<FGMCommonParamGrid>(dlg).Single();
+                TypeCell(grid, 1, 2, "0.33"); // Poisson's ratio
+                TypeCell(grid, 3, 2, "98");   // Sigm0
+                Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
+            });
+            var d = new T_GMAT_MODEL_FLIP_MSPRING_CS();
+            Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetGmatFlipMSpring(1, new T_GMAT_BASE_CS(), d));
+            Assert.Equal(0.33, d.dPoi, 6);
+            Assert.Equal(98, d.dSigm0, 6);
+        }
+
+        [Fact]
+        public void LiqcaStructuralPropertyStoresTheTypedBeamModulus()
+        {
+            Run<StructuralPropertyLiqcaForm>("LIQCA", "STRUCTURALPROPERTY", dlg =>
+            {
+                Find<TextBox>(dlg, "txtName").Text = "Beam";
+                TypeCell(All<StructuralPropertyLiqcaGrid>(dlg).Single(), 1, 2, "25000000"); // E
+                Find<Button>(dlg, "btnAdd").PerformClick();
+            });
+            var b = new T_SPRO_LIQCA_BEAM_CS();
+            Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetSproLiqcaBeam(1, b));
+            Assert.Equal(25000000, b.dE, 6);
+        }
+
+        [Fact]
+        public void FlipStructuralPropertyStoresALinearSpringTypedInRowsOneAndThree()
+        {
+            Run<FStructuralProperty>("FLIP", "STRUCTURALPROPERTY", dlg =>
+            {
+                Assert.True(Find<MLib.MComboBoxStrNData>(dlg, "cmbType").SetCurrentSelByKey((uint)D_SPRO_TYPE._SPRO_LSPRING));
+                Find<TextBox>(dlg, "txtName").Text = "Spring";
+                var grid = All<FStructuralPropertyGrid>(dlg).Single();
+                TypeCell(grid, 1, 2, "1000"); // X
+                TypeCell(grid, 3, 2, "300");  // RY
+                Find<Button>(dlg, "btnAdd").PerformClick();
+            });
+            var d = new T_SPRO_FLIP_LSPRING_CS();
+            Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetSproFlipLSpring(1, d));
+            Assert.Equal(1000, d.dX, 6);
+            Assert.Equal(300, d.dRY, 6);
+        }
+
+        [Fact]
+        public void GroundMaterialStoresTheTypedElasticModulusIncrement()
+        {
+            Run<GroundMaterial>("SLOPE", "GROUNDMATERIAL", dlg =>
+            {
+                All<TextBox>(dlg)[1].Text = "Clay";
+                All<ComboBox>(dlg).Single(c => c.Items.Contains(CAttrAdapter.GetGmatType((int)D_GMAT_MODEL._ELAST))).SelectedItem = CAttrAdapter.GetGmatType((int)D_GMAT_MODEL._ELAST);
+                TypeCell(All<GMFEMParamGrid>(dlg).Single(), 1, 2, "150"); // increment of E with depth
+                Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
+            });
+            var d = new T_GMAT_MODEL_ELAST_CS();
+            Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetGmatModel(1, new T_GMAT_BASE_CS(), d));
+            Assert.Equal(150, d.dIncElasticity, 6);
+        }
+    }
+}
