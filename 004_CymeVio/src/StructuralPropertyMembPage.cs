@@ -1006,9 +1006,7 @@ namespace CymeVio
         {
             // Keeps the chosen text across the refill and reselects it, falling back to the first
             // entry if that size is no longer listed.
-            if (cmbSize1.Items.Count == 0) return;
-
-            string size = cmbSize1.SelectedItem.ToString();
+            string size = System.Convert.ToString(cmbSize1.SelectedItem);
             InitSize1Data();
 
             if (cmbSize1.Items.Count < 1) return;
@@ -1024,10 +1022,7 @@ namespace CymeVio
         {
             if (_IsFdnModule) return;          //파운데이션 모듈인 경우 단면-2 비활성화
 
-            if (cmbSize2.Items.Count == 0) return;
-
-
-            string size = cmbSize2.SelectedItem.ToString();
+            string size = System.Convert.ToString(cmbSize2.SelectedItem);
             InitSize2Data();
 
             if (cmbSize2.Items.Count < 1) return;

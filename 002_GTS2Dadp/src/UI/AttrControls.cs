@@ -21,6 +21,35 @@ namespace GTS2D_adp
         /// <summary>Leave rigid links out of the structural properties.</summary>
         public bool _bExceptRigidLink;
 
+        // Kinds the dialogs filter by that no stored record reports, and what they stand for: every ground material
+        // (materials of 2D elements: AUTOMESH, PROTRUDEMESH; of the tunnel grid: GRIDMESH), the consolidation
+        // materials that do not consolidate (the replacement material of CONSOLIDATION: REPLACE), and the property
+        // types of the 1D elements CREATEELEMENT draws.
+        static readonly D_GMAT_MODEL[] s_anyGmat = { D_GMAT_MODEL._MAT_M2, D_GMAT_MODEL._MAT_M22, D_GMAT_MODEL._MAT_M23, D_GMAT_MODEL._MAT_M33,
+            D_GMAT_MODEL.TUNNEL, D_GMAT_MODEL.GMAT_FEM_3D_ISO, D_GMAT_MODEL.GMAT_FEM_3D_ORTHO, D_GMAT_MODEL.GMAT_FEM_3D_ANISO, D_GMAT_MODEL.GMAT_FEM_3D_NEWMC };
+        static readonly D_GMAT_MODEL[] s_repGmat = { D_GMAT_MODEL._CSLEK, D_GMAT_MODEL._CSLSN };
+        static readonly Dictionary<D_SPRO_TYPE, D_SPRO_TYPE[]> s_elemSpro = new Dictionary<D_SPRO_TYPE, D_SPRO_TYPE[]>
+        {
+            { D_SPRO_TYPE._D_SPRO_TYPE__1DMESH_BAR, new[] { D_SPRO_TYPE._BEAM, D_SPRO_TYPE._BEAM_EQLN } },
+            { D_SPRO_TYPE._D_SPRO_TYPE__1DMESH_TRUSS, new[] { D_SPRO_TYPE._TRUS } },
+            { D_SPRO_TYPE._D_SPRO_TYPE__1DMESH_EMTRUSS, new[] { D_SPRO_TYPE._EMTRS, D_SPRO_TYPE._RBLT, D_SPRO_TYPE._NAIL, D_SPRO_TYPE._ANCH } },
+            { D_SPRO_TYPE._D_SPRO_TYPE__1DMESH_GGRD, new[] { D_SPRO_TYPE._GGRD } },
+            { D_SPRO_TYPE._D_SPRO_TYPE__1DMESH_FLIP_BAR, new[] { D_SPRO_TYPE._FLIP_BEAM } },
+            { D_SPRO_TYPE._D_SPRO_TYPE__1DMESH_LSLP_BAR, new[] { D_SPRO_TYPE._LIQC_BEAM } },
+        };
+
+        bool GmatOfKind(D_GMAT_MODEL m)
+        {
+            return _gmatModels == null || _gmatModels.Contains(m) || _gmatModels.Exists(k =>
+                Array.IndexOf(s_anyGmat, k) >= 0 || (k == D_GMAT_MODEL.REP_MAT && Array.IndexOf(s_repGmat, m) >= 0));
+        }
+
+        bool SproOfKind(D_SPRO_TYPE t)
+        {
+            D_SPRO_TYPE[] types;
+            return _sproTypes == null || _sproTypes.Contains(t) || _sproTypes.Exists(k => s_elemSpro.TryGetValue(k, out types) && Array.IndexOf(types, t) >= 0);
+        }
+
         public ComboAttr() { DropDownStyle = ComboBoxStyle.DropDownList; }
         public ComboAttr(IContainer container) : base(container) { DropDownStyle = ComboBoxStyle.DropDownList; }
 
@@ -52,7 +81,7 @@ namespace GTS2D_adp
                     for (int i = 0; keys != null && i < keys.Length; i++)
                     {
                         D_SPRO_TYPE t = (D_SPRO_TYPE)kinds[i];
-                        if (_sproTypes != null && !_sproTypes.Contains(t)) continue;
+                        if (!SproOfKind(t)) continue;
                         if (_bExceptRigidLink && t == D_SPRO_TYPE._RLNK) continue;
                         T_SPRO_D_CS d = new T_SPRO_D_CS();
                         if (db.attrAdapter.GetSpro(keys[i], d)) items.Add(new ComboKeyItem(keys[i], d.strName));
@@ -66,7 +95,7 @@ namespace GTS2D_adp
                     db.attrAdapter.GetGmatKeyList(out keys, out kinds);
                     for (int i = 0; keys != null && i < keys.Length; i++)
                     {
-                        if (_gmatModels != null && !_gmatModels.Contains((D_GMAT_MODEL)kinds[i])) continue;
+                        if (!GmatOfKind((D_GMAT_MODEL)kinds[i])) continue;
                         T_GMAT_BASE_CS d = new T_GMAT_BASE_CS();
                         if (db.attrAdapter.GetGmatBase(keys[i], d)) items.Add(new ComboKeyItem(keys[i], d.strName));
                     }

@@ -1,0 +1,154 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using gdbAdapter;
+using GTS2D_adp;
+using MLib;
+using Xunit;
+using static GTS2D.Tests.Ui;
+
+namespace GTS2D.Tests
+{
+    public class PickListJobTests
+    {
+        // GROUNDMATERIAL: a material of the named model type (the first when none is named) under the typed name.
+        private static void GroundMaterial(MainWindow main, string name, string model = null)
+        {
+            Driver.WhileOpen<CymeVio.GroundMaterial>(() => main.ExecuteCommand("GROUNDMATERIAL"), dlg =>
+            {
+                if (model != null)
+                {
+                    ComboBox types = All<ComboBox>(dlg).First(c => c.Items.Contains(model));
+                    types.SelectedIndex = types.Items.IndexOf(model);
+                }
+                dlg.Controls.OfType<TextBox>().ElementAt(1).Text = name;
+                ButtonByText(dlg, "IDS_ADD").PerformClick();
+            });
+        }
+
+        private static string[] Listed(Form dlg, string combo = "cmbAttr")
+        {
+            return Find<ComboBox>(dlg, combo).Items.Cast<object>().Select(i => Find<ComboBox>(dlg, combo).GetItemText(i)).ToArray();
+        }
+
+        [Fact]
+        public void MeshDialogsListTheStoredMaterialsAndAutoMeshGivesThePickedOne()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                GroundMaterial(main, "Clay");
+                GroundMaterial(main, "Sand");
+                Surface(main, "0,0", "10,0", "10,10", "0,10");
+                foreach (string tag in new[] { "GRIDMESH", "PROTRUDEMESH" })
+                {
+                    Form other = Open(main, tag);
+                    Assert.Equal(new[] { "Clay", "Sand" }, Listed(other));
+                    other.Close();
+                }
+                Form dlg = Open(main, "AUTOMESH");
+                Assert.Equal(new[] { "Clay", "Sand" }, Listed(dlg));
+                Find<ComboBox>(dlg, "cmbAttr").SelectedIndex = 1;
+                Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
+                main.CommandLine.Execute("1");
+                Find<UnitText>(dlg, "txtElementSize").SetValue(5);
+                Find<Button>(dlg, "btnApply").PerformClick();
+                dlg.Close();
+            }
+            Assert.Equal(4, Elems(db).Length);
+            Assert.All(Elems(db), e => Assert.Equal(2u, e.GmatK));
+        }
+
+        [Fact]
+        public void ReplaceTakesTheSandMaterialMadeInConsolidation()
+        {
+            Assert.True(Program.OpenProject("CONSOLIDATION"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                GroundMaterial(main, "Clay", "CSLCL");
+                GroundMaterial(main, "Sand mat", "CSLSN");
+                Surface(main, "0,0", "4,0", "4,2", "0,2");
+                Form dlg = Open(main, "REPLACE");
+                try
+                {
+                    Assert.Equal(new[] { "Sand mat" }, Listed(dlg));
+                    Find<SelectButton>(dlg, "btnSelectSurface").Checked = true;
+                    main.CommandLine.Execute("1");
+                    Find<ComboBox>(dlg, "cmbAttr").SelectedIndex = 0;
+                    Find<Control>(dlg, "cmbBndrSet").Text = "Replace";
+                    Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnApply")));
+                }
+                finally { dlg.Close(); }
+            }
+            object rows = typeof(AttrAdapter).GetField("_rplc", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(db.attrAdapter);
+            var table = (KeyedTable<AttrAdapter.RplcRow>)rows;
+            AttrAdapter.RplcRow row = table.Peek(table.Keys().Single());
+            Assert.Equal(2u, row.GmatK);
+            Assert.Equal("Replace", row.strName);
+        }
+
+        [Fact]
+        public void CreateElementListsThePropertiesOfTheChosenElementType()
+        {
+            Assert.True(Program.OpenProject("TUNNEL"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                foreach (string[] p in new[] { new[] { "Lining", "BEAM" }, new[] { "Strut", "TRUS" } })
+                    Driver.WhileOpen<CymeVio.StructuralPropertyForm>(() => main.ExecuteCommand("STRUCTURALPROPERTY"), dlg =>
+                    {
+                        var type = Find<ComboBox>(dlg, "cmbType");
+                        type.SelectedIndex = Enumerable.Range(0, type.Items.Count).Single(i => type.GetItemText(type.Items[i]) == p[1]);
+                        Find<TextBox>(dlg, "txtName").Text = p[0];
+                        Find<Button>(dlg, "btnAdd").PerformClick();
+                    });
+                Form create = Open(main, "CREATEELEMENT");
+                try
+                {
+                    Assert.Equal(new[] { "Lining" }, Listed(create));
+                    var types = Find<ComboBox>(create, "cmbElementType");
+                    types.SelectedIndex = 1;   // truss
+                    Application.DoEvents();
+                    Assert.Equal(new[] { "Strut" }, Listed(create));
+                    Find<ComboBox>(create, "cmbAttr").SelectedIndex = 0;
+                    Assert.Equal(2u, db.mainAdapter.CreateDialogAttrKey);
+                }
+                finally { create.Close(); }
+            }
+        }
+
+        [Fact]
+        public void StructuralPropertyListsTheCatalogueSectionsOfTheChosenStandardAndShape()
+        {
+            Run<CymeVio.StructuralPropertyForm>("TUNNEL", "STRUCTURALPROPERTY", dlg =>
+            {
+                foreach (string pair in new[] { "lblType cmbType", "lblStandard cmbStandard" })
+                {
+                    string[] n = pair.Split(' ');
+                    Assert.True(Find<Label>(dlg, n[0]).Right <= Find<ComboBox>(dlg, n[1]).Left, n[0] + " covers its combo");
+                }
+                Find<TextBox>(dlg, "txtName").Text = "Steel rib";
+                var shape = Find<ComboBox>(dlg, "cmbShape");
+                shape.SelectedIndex = Enumerable.Range(0, shape.Items.Count).Single(i => shape.GetItemText(shape.Items[i]) == "C1");
+                Assert.Contains("H-200x200x8x12", Listed(dlg, "cmbSize1"));
+                var std = Find<ComboBox>(dlg, "cmbStandard");
+                std.SelectedIndex = std.Items.IndexOf("EN");
+                Assert.Equal("HEB100", Listed(dlg, "cmbSize1")[0]);
+                Find<ComboBox>(dlg, "cmbSize1").SelectedIndex = 1;
+                Find<Button>(dlg, "btnAdd").PerformClick();
+            });
+            var d = new T_SPRO_D_CS();
+            Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetSpro(1, d));
+            Assert.Equal("EN", d.strStandard);
+            Assert.Equal("HEB140", d.Sect.Prop1.strDBName);
+            Assert.Equal(0.14, d.Sect.Prop1.dSize[0]);
+        }
+    }
+}
