@@ -150,5 +150,51 @@ namespace GTS2D.Tests
             Assert.Equal("HEB140", d.Sect.Prop1.strDBName);
             Assert.Equal(0.14, d.Sect.Prop1.dSize[0]);
         }
+
+        [Fact]
+        public void TensionCrackAndSoilLoadListTheStoredSetsAndShowTheReopenedOnesSet()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "TENSIONCRACK");
+                Find<Control>(dlg, "cmbBndrSet").Text = "Crack";
+                Find<RadioButton>(dlg, "rdoAngle").Checked = true;
+                Find<Control>(dlg, "txtAngle").Text = "50";
+                Find<Button>(dlg, "btnOK").PerformClick();
+                if (!dlg.IsDisposed) dlg.Close();
+                main.ExecuteCommand("TENSIONCRACK " + OnlyBndrSet(db, "Crack"));
+                dlg = MFormBase.FindFormByName("TENSIONCRACK");
+                try
+                {
+                    Assert.Equal(new[] { "Crack" }, Listed(dlg, "cmbBndrSet"));
+                    Assert.Equal("Crack", Find<Control>(dlg, "cmbBndrSet").Text);
+                }
+                finally { dlg.Close(); }
+            }
+            Assert.True(Program.OpenProject("SOILDESIGN"));
+            db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "SOLILOAD");
+                Find<Control>(dlg, "cmbLoadSet").Text = "Compaction";
+                Find<ComboBox>(dlg, "cmbType").SelectedIndex = 0;
+                Find<Button>(dlg, "btnModify").PerformClick();
+                dlg.Close();
+                var keys = new List<uint>();
+                db.loadAdapter.GetKeyByLsetSlod(LoadSetKey(db, "Compaction"), keys);
+                main.ExecuteCommand("SOLILOAD " + keys.Single());
+                dlg = MFormBase.FindFormByName("SOLILOAD");
+                try
+                {
+                    Assert.Equal(new[] { "Compaction" }, Listed(dlg, "cmbLoadSet"));
+                    Assert.Equal("Compaction", Find<Control>(dlg, "cmbLoadSet").Text);
+                }
+                finally { dlg.Close(); }
+            }
+        }
     }
 }

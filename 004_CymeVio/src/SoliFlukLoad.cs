@@ -182,6 +182,7 @@ namespace CymeVio
             // InitCtrls must fill the type items and load the record before Data2Dlg selects an
             // index from it.
             ApplyLanguage();
+            cmbLoadSet.Initialize();
             InitCtrls();
             Data2Dlg();
         }

@@ -438,6 +438,7 @@ namespace CymeVio
 
             // This is the first fill of the dialog. It runs after the handle exists, so later Key
             // assignments reload the form directly.
+            this.cmbBndrSet.Initialize();
             Data2Dlg();
         }
 
