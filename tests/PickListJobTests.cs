@@ -196,5 +196,30 @@ namespace GTS2D.Tests
                 finally { dlg.Close(); }
             }
         }
+
+        [Fact]
+        public void GroundMaterialDatabaseOffersTheProgramsLibrary()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<CymeVio.GroundMaterial>(() => main.ExecuteCommand("GROUNDMATERIAL"), dlg =>
+                    Driver.WhileOpen<CymeVio.GroundMaterialDB>(() => ButtonByText(dlg, "IDS_CMD_GROUNDMATERIAL_DATABASE").PerformClick(), dbDlg =>
+                    {
+                        var list = Find<ComboBox>(dbDlg, "cmbDBList");
+                        list.SelectedIndex = list.Items.IndexOf("GroundMaterial");
+                        Find<Button>(dbDlg, "btnSelectAll").PerformClick();
+                        Find<Button>(dbDlg, "btnAssign").PerformClick();
+                        Assert.Equal(DialogResult.OK, dbDlg.DialogResult);
+                    }));
+            }
+            uint[] keys, models;
+            db.attrAdapter.GetGmatKeyList(out keys, out models);
+            var sand = keys.Select(k => { var b = new T_GMAT_BASE_CS(); db.attrAdapter.GetGmatBase(k, b); return b; }).Single(b => b.strName == "Dense sand");
+            Assert.Equal(50000, sand.dElasticity, 6);
+            Assert.Equal(9, keys.Length);
+        }
     }
 }

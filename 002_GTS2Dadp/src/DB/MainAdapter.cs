@@ -83,9 +83,25 @@ namespace GTS2D_adp
 
         string ProjectFolder()
         {
-            if (string.IsNullOrEmpty(_dbPath)) _dbPath = Path.Combine(Path.GetTempPath(), "GTS2D", "project");
+            bool made = string.IsNullOrEmpty(_dbPath);
+            if (made) _dbPath = Path.Combine(Path.GetTempPath(), "GTS2D", "project");
             Directory.CreateDirectory(_dbPath);
+            if (made) ShipLibraries(_dbPath);
             return _dbPath;
+        }
+
+        // The program's ground-material libraries (data/*.gdb, embedded) go to the project folder, where the
+        // ground-material database dialog (gdb.grid.cs) reads them; a library already there is kept.
+        static void ShipLibraries(string folder)
+        {
+            System.Reflection.Assembly a = typeof(MainAdapter).Assembly;
+            foreach (string r in a.GetManifestResourceNames())
+            {
+                string file = Path.Combine(folder, r.Substring(r.IndexOf('.') + 1));
+                if (!r.EndsWith(".gdb") || File.Exists(file)) continue;
+                try { using (Stream s = a.GetManifestResourceStream(r)) using (FileStream f = new FileStream(file, FileMode.CreateNew)) s.CopyTo(f); }
+                catch (IOException) { }   // another running copy of the program wrote it meanwhile
+            }
         }
 
         /// <summary>The project folder, ending with a directory separator.</summary>
