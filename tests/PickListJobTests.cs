@@ -221,5 +221,32 @@ namespace GTS2D.Tests
             Assert.Equal(50000, sand.dElasticity, 6);
             Assert.Equal(9, keys.Length);
         }
+
+        [Fact]
+        public void SelectButtonsTheDialogsCheckTakeTheTypedKeys()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint a = db.meshAdapter.AddNode(0, 0, "M1");
+            uint b = db.meshAdapter.AddNode(0, 0, "M1");
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "NODECONNECTION");
+                Find<RadioButton>(dlg, "rdoCoincident").PerformClick();   // the page checks its button
+                Find<Control>(Find<Control>(dlg, "NodeCoincidentPage"), "cmbMeshSet").Text = "Ties";
+                main.CommandLine.Execute(a + " " + b);
+                Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnApply")));
+                dlg.Close();
+                Line(main, "0,0", "4,0", "4,2");
+                dlg = Open(main, "MATCHSEED");
+                Find<SelectButton>(dlg, "btnSelectSourceCurve").Checked = true;
+                main.CommandLine.Execute("1");   // the source: the dialog checks the target button
+                main.CommandLine.Execute("2");
+                Assert.Equal(new uint[] { 2 }, Find<SelectButton>(dlg, "btnSelectTargetCurves").GetSelectedKeyList());
+                dlg.Close();
+            }
+            Assert.Single(MeshNamed(db, "Ties").aElemK);
+        }
     }
 }

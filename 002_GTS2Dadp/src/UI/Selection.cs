@@ -126,6 +126,20 @@ namespace GTS2D_adp
 
         static SelectCtrl Sel { get { return DBAdapter.GetDocPoint().SelectControl; } }
 
+        /// <summary>
+        /// Checking by code picks as a click does, also when the button was checked already (by the designer
+        /// or before another button took the picks): the dialogs check a button to have picking go on there.
+        /// </summary>
+        public new bool Checked
+        {
+            get { return base.Checked; }
+            set
+            {
+                if (value && base.Checked && !ReferenceEquals(Sel.PickOwner, this)) { if (GroupMode) UncheckOthers(); StartPick(); }
+                base.Checked = value;
+            }
+        }
+
         public List<uint> GetSelectedKeyList() { return new List<uint>(_keys); }
 
         public bool GetSelectedKey(out uint key)
