@@ -248,5 +248,32 @@ namespace GTS2D.Tests
             }
             Assert.Single(MeshNamed(db, "Ties").aElemK);
         }
+
+        [Fact]
+        public void AssignGmatTakesTypedElementsAndCheckedMeshSetsWhileItIsModal()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Assert.True(db.meshAdapter.GridMesh(null, null, new List<double> { 0, 2, 2, 0 }, new List<double> { 0, 0, 1, 1 }, 0, 1, 1, 1, 0, "Soil", true, false, false));
+            Assert.True(db.meshAdapter.GridMesh(null, null, new List<double> { 0, 1, 1, 0 }, new List<double> { 1, 1, 2, 2 }, 0, 1, 1, 1, 0, "Fill", true, false, false));
+            uint[] soil = MeshNamed(db, "Soil").aElemK.ToArray(), fill = MeshNamed(db, "Fill").aElemK.ToArray();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                GroundMaterial(main, "Clay");
+                Driver.WhileOpen<CymeVio.AssignGmatDlg>(() => main.ExecuteCommand("ASSIGNGMAT"), dlg =>
+                {
+                    Assert.True(dlg.Modal);
+                    Find<TextBox>(dlg, "txtElems").Text = soil[0].ToString();
+                    var sets = Find<CheckedListBox>(dlg, "lstMesh");
+                    sets.SetItemChecked(Enumerable.Range(0, sets.Items.Count).Single(i => sets.Items[i].ToString() == "Fill"), true);
+                    ButtonByText(dlg, "IDS_OK").PerformClick();
+                    Assert.Equal(DialogResult.OK, dlg.DialogResult);
+                });
+            }
+            Func<uint, uint> gmat = k => { var e = new T_ELEM_CS(); Assert.True(db.meshAdapter.GetElem(k, e)); return e.GmatK; };
+            Assert.Equal(new uint[] { 1, 0 }, soil.Select(gmat));
+            Assert.All(fill, k => Assert.Equal(1u, gmat(k)));
+        }
     }
 }

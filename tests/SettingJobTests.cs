@@ -209,8 +209,7 @@ namespace GTS2D.Tests
                     CommandHandler.OnCommand(main, "ASSIGNGMAT", null, null, ref p, ref m, Point.Empty);
                 }, dlg =>
                 {
-                    All<SelectButton>(dlg)[0].Checked = true;
-                    main.CommandLine.Execute(elems[0] + " " + elems[1]);
+                    Find<TextBox>(dlg, "txtElems").Text = elems[0] + " " + elems[1];
                     ButtonByText(dlg, "IDS_OK").PerformClick();
                     Assert.Equal(DialogResult.OK, dlg.DialogResult);
                 });
@@ -449,8 +448,7 @@ namespace GTS2D.Tests
                     Button ok = ButtonByText(dlg, "IDS_OK");
                     ComboBox gmat = dlg.Controls.OfType<ComboBox>().Single();
                     Assert.Equal(1, CountingMessages(ok.PerformClick)); // nothing picked
-                    All<SelectButton>(dlg)[0].Checked = true;
-                    main.CommandLine.Execute(elems[0].ToString());
+                    Find<TextBox>(dlg, "txtElems").Text = elems[0].ToString();
                     gmat.SelectedIndex = 0; // none
                     Assert.Equal(1, CountingMessages(ok.PerformClick));
                     Assert.True(dlg.Visible);
