@@ -232,6 +232,7 @@ namespace GTS2D.Tests
                         Assert.Equal(DialogResult.OK, dbDlg.DialogResult);
                     }));
             }
+            db.mainAdapter.SetDBPath(null); // back to the program's own project folder
             uint[] keys, models;
             db.attrAdapter.GetGmatKeyList(out keys, out models);
             var names = keys.Select(k => { var b = new T_GMAT_BASE_CS(); Assert.True(db.attrAdapter.GetGmatBase(k, b)); return b; }).ToList();
@@ -296,6 +297,7 @@ namespace GTS2D.Tests
                         Assert.True(dbDlg.Visible);
                     }));
             }
+            db.mainAdapter.SetDBPath(null);
             uint[] keys, models;
             Assert.Equal(0, db.attrAdapter.GetGmatKeyList(out keys, out models));
         }

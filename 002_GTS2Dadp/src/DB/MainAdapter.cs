@@ -85,10 +85,10 @@ namespace GTS2D_adp
 
         string ProjectFolder()
         {
-            bool made = string.IsNullOrEmpty(_dbPath);
-            if (made) _dbPath = Path.Combine(Path.GetTempPath(), "GTS2D", "project");
+            string home = Path.Combine(Path.GetTempPath(), "GTS2D", "project");
+            if (string.IsNullOrEmpty(_dbPath)) _dbPath = home;
             Directory.CreateDirectory(_dbPath);
-            if (made) ShipLibraries(_dbPath);
+            if (_dbPath == home) ShipLibraries(_dbPath);
             return _dbPath;
         }
 
