@@ -362,22 +362,17 @@ namespace GTS2D_adp
         /// <summary>Degree of consolidation of the layer and its stress increase at each step (times: the step times).</summary>
         public bool GetCsolResultLCompac(uint p1dcsK, uint pxpntK, uint pcrsfK, uint stagK, bool b, List<double> times, List<T_CN1D_STAG_LCOMPAC_CS> rows)
         {
-            if (rows == null || times == null) return false;
-            rows.Clear(); times.Clear();
-            Cn1dLayer l = Cn1dTable.Peek(pcrsfK);
-            if (l == null || l.P1dcsK != p1dcsK) return false;
-            List<KeyValuePair<ResultFile.Step, double[]>> v = LayerRows(l);
-            foreach (KeyValuePair<ResultFile.Step, double[]> x in v)
-            {
-                T_CN1D_STAG_LCOMPAC_CS row = new T_CN1D_STAG_LCOMPAC_CS();
-                row.time = x.Key.Time; row.dCompac = x.Value[1]; row.dDeltaP = x.Value[2] - v[0].Value[2];
-                rows.Add(row); times.Add(x.Key.Time);
-            }
-            return rows.Count > 0;
+            return LayerSteps(p1dcsK, pcrsfK, times, rows, (x, dp) => new T_CN1D_STAG_LCOMPAC_CS { time = x.Key.Time, dCompac = x.Value[1], dDeltaP = dp });
         }
 
         /// <summary>Settlement of the layer and its stress increase at each step (times: the step times).</summary>
         public bool GetCsolResultLSettle(uint p1dcsK, uint pxpntK, uint pcrsfK, uint stagK, bool b, List<double> times, List<T_CN1D_STAG_LSETTLE_CS> rows)
+        {
+            return LayerSteps(p1dcsK, pcrsfK, times, rows, (x, dp) => new T_CN1D_STAG_LSETTLE_CS { time = x.Key.Time, dSettle = x.Value[0], dDeltaP = dp });
+        }
+
+        // A row per step of the layer, made from the step's values and the stress increase since the first step.
+        bool LayerSteps<T>(uint p1dcsK, uint pcrsfK, List<double> times, List<T> rows, Func<KeyValuePair<ResultFile.Step, double[]>, double, T> make)
         {
             if (rows == null || times == null) return false;
             rows.Clear(); times.Clear();
@@ -386,9 +381,7 @@ namespace GTS2D_adp
             List<KeyValuePair<ResultFile.Step, double[]>> v = LayerRows(l);
             foreach (KeyValuePair<ResultFile.Step, double[]> x in v)
             {
-                T_CN1D_STAG_LSETTLE_CS row = new T_CN1D_STAG_LSETTLE_CS();
-                row.time = x.Key.Time; row.dSettle = x.Value[0]; row.dDeltaP = x.Value[2] - v[0].Value[2];
-                rows.Add(row); times.Add(x.Key.Time);
+                rows.Add(make(x, x.Value[2] - v[0].Value[2])); times.Add(x.Key.Time);
             }
             return rows.Count > 0;
         }
