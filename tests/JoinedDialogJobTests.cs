@@ -130,7 +130,7 @@ namespace GTS2D.Tests
         }
 
         [Fact]
-        public void MaterialStatisticTagsOpenTheirPageAndAPastedProbabilityIsStoredAsEdited()
+        public void MaterialStatisticTagsOpenTheirPageAndATypedProbabilityIsStored()
         {
             Assert.True(Program.OpenProject("SLOPE"));
             DBAdapter db = DBAdapter.GetDocPoint();
@@ -152,12 +152,13 @@ namespace GTS2D.Tests
                 {
                     Assert.Equal(0, Find<TabControl>(dlg, "tabControlMatStatistic").SelectedIndex);
                     var grid = All<MAF.UI.Forms.Grid.MIDASGridPreComponent>(All<GroundMaterialStatisticProbPage>(dlg).Single()).Single();
-                    // A row pasted into the new row: the first material, cohesion, normal, mean 10, deviation 2, min 4, max 16.
-                    Clipboard.SetText("0\t1\t0\t10\t2\t4\t16");
-                    Assert.True(grid.CurrentCell.MoveTo(grid.GridManager.GetRowCount(), 1));
-                    grid.PasteFromClipboard();
-                    Assert.Equal("1:Clay", grid.GridManager.GetCellText(1, 1));
-                    TypeCell(grid, 1, TM._LS("Mean", "IDS_SWX_MAT_STATISTIC_PROB_Mean"), "12");
+                    // A new row typed cell by cell: the first material, cohesion, normal, mean 10, deviation 2, min 4, max 16.
+                    string[] cells = { "1:Clay", "Cohesion", "Normal", "10", "2", "4", "16" };
+                    for (int c = 0; c < cells.Length; c++)
+                    {
+                        TypeCell(grid, 1, c + 1, cells[c]);
+                        Assert.Equal(cells[c], grid.GridManager.GetCellText(1, c + 1));
+                    }
                     Find<Button>(dlg, "btnOK").PerformClick();
                 });
             }
@@ -167,8 +168,10 @@ namespace GTS2D.Tests
             Assert.True(db.attrAdapter.GetGmap(keys[0], gmap));
             Assert.Equal(1u, gmap.GmatK);
             Assert.Equal(1, gmap.nParameter);
-            Assert.Equal(12.0, gmap.dMean);
+            Assert.Equal(10.0, gmap.dMean);
             Assert.Equal(2.0, gmap.dStdDev);
+            Assert.Equal(4.0, gmap.dMin);
+            Assert.Equal(16.0, gmap.dMax);
         }
     }
 }

@@ -403,13 +403,16 @@ namespace MAF.UI.Forms.Grid
             if (cell is string && _table.Columns[tc].DataType != typeof(string)) { if (!TryConvert(_table.Columns[tc], (string)cell, out v)) v = DBNull.Value; }
             else v = cell ?? DBNull.Value;
 
-            if (dr == _newRow)
+            bool typedNew = dr == _newRow;
+            if (typedNew)
             {
                 dr[tc] = v;
-                if (!RowComplete(dr, true)) { base.OnCellCommitted(row, col, oldValue); return; }   // wait for the other required values
+                base.OnCellCommitted(row, col, oldValue);   // the form sees each typed cell of the new row before its insert
+                if (!RowComplete(dr, true)) return;   // wait for the other required values
                 // A required column the user cannot type (a read-only or hidden key) is filled by the form's insert.
+                // A refused insert keeps the row being typed until the current cell leaves it.
                 bool byForm = !RowComplete(dr, false);
-                if (byForm && (INSRecord == null || !INSRecord(row) || !RowComplete(dr, false))) { _newRow = null; Sync(); return; }
+                if (byForm && (INSRecord == null || !INSRecord(row) || !RowComplete(dr, false))) { Sync(); return; }
                 _newRow = null;
                 try { _table.Rows.Add(dr); }
                 catch (Exception ex) when (ex is ConstraintException || ex is NoNullAllowedException || ex is ArgumentException)
@@ -420,7 +423,10 @@ namespace MAF.UI.Forms.Grid
                 }
                 if (!byForm && INSRecord != null && !INSRecord(row))
                 {
+                    object[] typed = dr.ItemArray;
                     if (dr.RowState != DataRowState.Detached) _table.Rows.Remove(dr);
+                    _newRow = _table.NewRow();
+                    _newRow.ItemArray = typed;
                     Sync();
                     return;
                 }
@@ -445,7 +451,7 @@ namespace MAF.UI.Forms.Grid
                 }
             }
             Sync();
-            base.OnCellCommitted(row, col, oldValue);
+            if (!typedNew) base.OnCellCommitted(row, col, oldValue);
             if (_sortAfterChange && _orderCol > 0) Sort();
         }
         private bool RowComplete(DataRow dr, bool typedOnly = false)
