@@ -831,6 +831,7 @@ namespace CymeVio
                 {
                     cmbStandard.Items.Add(CAttrAdapter.GetSproNationStdName(val));
                 }
+                if (cmbStandard.Items.Count == 0) cmbStandard.Items.Add(TM._LS("IDS_NONE")); // a type of user-defined shapes only
             }                        
             cmbStandard.SelectedIndex = (currentStandard >= cmbStandard.Items.Count ? cmbStandard.Items.Count - 1 : currentStandard);
         }
