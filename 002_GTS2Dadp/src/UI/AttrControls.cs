@@ -24,7 +24,8 @@ namespace GTS2D_adp
         // Kinds the dialogs filter by that no stored record reports, and what they stand for: every ground material
         // (materials of 2D elements: AUTOMESH, PROTRUDEMESH; of the tunnel grid: GRIDMESH), the consolidation
         // materials that do not consolidate (the replacement material of CONSOLIDATION: REPLACE), and the property
-        // types of the 1D elements CREATEELEMENT draws.
+        // types of the elements CREATEELEMENT, AUTOMESH (edges), the link, spring, joint, mass, MPC and interface
+        // dialogs make, and of the countermeasure methods of SOILDESIGN (MEASURESET).
         static readonly D_GMAT_MODEL[] s_anyGmat = { D_GMAT_MODEL._MAT_M2, D_GMAT_MODEL._MAT_M22, D_GMAT_MODEL._MAT_M23, D_GMAT_MODEL._MAT_M33,
             D_GMAT_MODEL.TUNNEL, D_GMAT_MODEL.GMAT_FEM_3D_ISO, D_GMAT_MODEL.GMAT_FEM_3D_ORTHO, D_GMAT_MODEL.GMAT_FEM_3D_ANISO, D_GMAT_MODEL.GMAT_FEM_3D_NEWMC };
         static readonly D_GMAT_MODEL[] s_repGmat = { D_GMAT_MODEL._CSLEK, D_GMAT_MODEL._CSLSN };
@@ -36,6 +37,18 @@ namespace GTS2D_adp
             { D_SPRO_TYPE._D_SPRO_TYPE__1DMESH_GGRD, new[] { D_SPRO_TYPE._GGRD } },
             { D_SPRO_TYPE._D_SPRO_TYPE__1DMESH_FLIP_BAR, new[] { D_SPRO_TYPE._FLIP_BEAM } },
             { D_SPRO_TYPE._D_SPRO_TYPE__1DMESH_LSLP_BAR, new[] { D_SPRO_TYPE._LIQC_BEAM } },
+            { D_SPRO_TYPE._BEAM2D, new[] { D_SPRO_TYPE._BEAM, D_SPRO_TYPE._BEAM_EQLN } },
+            { D_SPRO_TYPE.LNK, new[] { D_SPRO_TYPE._RLNK } }, { D_SPRO_TYPE.LINK, new[] { D_SPRO_TYPE._RLNK } },
+            { D_SPRO_TYPE.DST_RLINKGENL_PROPERTY_ATTRIBUTE, new[] { D_SPRO_TYPE._RLNK } }, { D_SPRO_TYPE.ELINK, new[] { D_SPRO_TYPE._ELNK } },
+            { D_SPRO_TYPE.GAP, new[] { D_SPRO_TYPE._PSPR } }, { D_SPRO_TYPE.D_SPRO_LINK, new[] { D_SPRO_TYPE._INTF } },
+            { D_SPRO_TYPE.D_SPRO_TYPE_NODEMASS, new[] { D_SPRO_TYPE._FLIP_NODALMASS } }, { D_SPRO_TYPE.SPRO_JOINT, new[] { D_SPRO_TYPE._FLIP_JOINT } },
+            { D_SPRO_TYPE.SPRING_LINEAR, new[] { D_SPRO_TYPE._FLIP_LSPRING } }, { D_SPRO_TYPE.SPRING_NONLINEAR, new[] { D_SPRO_TYPE._FLIP_NSPRING } },
+            { D_SPRO_TYPE.DAMPER_LINEAR, new[] { D_SPRO_TYPE._FLIP_DAMP } }, { D_SPRO_TYPE.SPRO_TYPE_NODE_CS, new[] { D_SPRO_TYPE._FLIP_MPC } },
+            { D_SPRO_TYPE._GEN, new[] { D_SPRO_TYPE._FLIP_GPILE } },
+            { D_SPRO_TYPE.SP_JC, new[] { D_SPRO_TYPE._LIQC_JOINT } }, { D_SPRO_TYPE.SP_LBC, new[] { D_SPRO_TYPE._LIQC_JOINT_NSPR } },
+            { D_SPRO_TYPE._sprp_SLFD_comp, new[] { (D_SPRO_TYPE)D_CMD.SPRO_SLFD_COMP } },
+            { D_SPRO_TYPE.__PREVENTION_DW1_PROPERTY__, new[] { (D_SPRO_TYPE)D_CMD.SPRO_SLFD_CONS } },
+            { D_SPRO_TYPE._SLOPE_IMPROVEMENT, new[] { (D_SPRO_TYPE)D_CMD.SPRO_SLFD_STEAL } },
         };
 
         bool GmatOfKind(D_GMAT_MODEL m)
