@@ -79,5 +79,104 @@ namespace GTS2D.Tests
             T_ELEM_CS e = Elems(db).Single();
             Assert.Equal(2u, e.SproK);
         }
+
+        [Fact]
+        public void FlipMassJointSpringDamperPileSpringAndMpcDialogsListThePropertiesMadeForThem()
+        {
+            Assert.True(Program.OpenProject("FLIP"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint a = db.meshAdapter.AddNode(0, 0, "M1");
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Property<CymeVio.FStructuralProperty>(main, D_SPRO_TYPE._FLIP_NODALMASS, "Tank");
+                Property<CymeVio.FStructuralProperty>(main, D_SPRO_TYPE._FLIP_JOINT, "Joint");
+                Property<CymeVio.FStructuralProperty>(main, D_SPRO_TYPE._FLIP_LSPRING, "Linear");
+                Property<CymeVio.FStructuralProperty>(main, D_SPRO_TYPE._FLIP_NSPRING, "Nonlinear");
+                Property<CymeVio.FStructuralProperty>(main, D_SPRO_TYPE._FLIP_DAMP, "Dash");
+                Property<CymeVio.FStructuralProperty>(main, D_SPRO_TYPE._FLIP_GPILE, "Pile spring");
+                Property<CymeVio.FStructuralProperty>(main, D_SPRO_TYPE._FLIP_MPC, "Tie");
+                Listing(main, "JOINTELEMENT", new[] { "Joint" });
+                Listing(main, "PILEGROUNDSPRING", new[] { "Pile spring" });
+                Listing(main, "MPC", new[] { "Tie" });
+                Form spdm = Open(main, "SPRINGDAMPERELEMENT");
+                try
+                {
+                    Assert.Equal(new[] { "Linear" }, Listed(spdm));
+                    Find<RadioButton>(spdm, "rdoNonlinearSpring").PerformClick();
+                    Assert.Equal(new[] { "Nonlinear" }, Listed(spdm));
+                    Find<RadioButton>(spdm, "rdoDamper").PerformClick();
+                    Assert.Equal(new[] { "Dash" }, Listed(spdm));
+                }
+                finally { spdm.Close(); }
+                Form dlg = Open(main, "NODALMASSELEMENT");
+                Assert.Equal(new[] { "Tank" }, Listed(dlg));
+                Find<SelectButton>(dlg, "btnSelectNode").Checked = true;
+                main.CommandLine.Execute(a.ToString());
+                Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnOK")));
+                if (!dlg.IsDisposed) dlg.Close();
+            }
+            Assert.Equal(1u, Elems(db).Single().SproK);
+        }
+
+        [Fact]
+        public void LiqcaJointElementListsTheJointPropertiesMadeForIt()
+        {
+            Assert.True(Program.OpenProject("LIQCA"));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Property<CymeVio.StructuralPropertyLiqcaForm>(main, D_SPRO_TYPE._LIQC_BEAM, "Beam");
+                Property<CymeVio.StructuralPropertyLiqcaForm>(main, D_SPRO_TYPE._LIQC_JOINT, "Joint");
+                Property<CymeVio.StructuralPropertyLiqcaForm>(main, D_SPRO_TYPE._LIQC_JOINT_NSPR, "Spring joint");
+                Listing(main, "JOINTELEMENT", new[] { "Joint", "Spring joint" });
+            }
+        }
+
+        [Fact]
+        public void MeasureSetMethodsListThePropertiesMadeForThem()
+        {
+            Assert.True(Program.OpenProject("SOILDESIGN"));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form prev = Open<CymeVio.PreventionDesign>(main, "MEASURESET");
+                try
+                {
+                    ComboBox method = All<ComboBox>(prev).First(c => c.Items.Count == 3);
+                    foreach (string name in new[] { "Sand pile", "Drain", "Sheet" })
+                    {
+                        method.SelectedIndex = Array.IndexOf(new[] { "Sand pile", "Drain", "Sheet" }, name);
+                        Driver.WhileOpen<CymeVio.SLFKPropertyForm>(() => Find<Button>(prev, "btnSpro").PerformClick(), dlg =>
+                        {
+                            Find<Control>(dlg, "txtName").Text = name;
+                            Find<Button>(dlg, "btnAdd").PerformClick();
+                        });
+                        Assert.Equal(new[] { name }, Listed(prev));
+                    }
+                }
+                finally { prev.Close(); }
+            }
+        }
+
+        [Fact]
+        public void StructuralPropertyAddsAGeogridAndTheOtherTypesKeepTheirStandards()
+        {
+            Run<CymeVio.StructuralPropertyForm>("TUNNEL", "STRUCTURALPROPERTY", dlg =>
+            {
+                var type = Find<MComboBoxStrNData>(dlg, "cmbType");
+                var std = Find<ComboBox>(dlg, "cmbStandard");
+                Assert.True(type.SetCurrentSelByKey((uint)D_SPRO_TYPE._GGRD));
+                Assert.True(type.SetCurrentSelByKey((uint)D_SPRO_TYPE._BEAM));
+                Assert.Contains("KS", std.Items.Cast<object>().Select(std.GetItemText));
+                Assert.True(type.SetCurrentSelByKey((uint)D_SPRO_TYPE._GGRD));
+                Find<TextBox>(dlg, "txtName").Text = "Grid";
+                Find<Button>(dlg, "btnAdd").PerformClick();
+            });
+            var d = new T_SPRO_D_CS();
+            Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetSpro(1, d));
+            Assert.Equal("Grid", d.strName);
+            Assert.Equal((uint)D_SPRO_TYPE._GGRD, d.nElemType);
+        }
     }
 }

@@ -331,6 +331,7 @@ namespace GTS2D_adp
             uint shape = ShapeCode(strShape);
             foreach (CatSect s in s_sect)
                 if (Has(s.Std, strStd) && HasShape(s.Shape, shape) && SubMatch(s.Sub, strSubShape) && !sizes.Contains(s.Name)) sizes.Add(s.Name);
+            if (shape == (uint)D_SHAPE._USER) sizes.Add(TM._LS("IDS_SWX_COMM_USER")); // a user-defined shape has the user's size
         }
 
         // Dimensions of a catalogue size into prop.dSize, then its properties. An unknown size leaves prop as it is.
