@@ -178,5 +178,29 @@ namespace GTS2D.Tests
             Assert.Equal("Grid", d.strName);
             Assert.Equal((uint)D_SPRO_TYPE._GGRD, d.nElemType);
         }
+
+        [Fact]
+        public void DrainingOnPickedEdgesStoresEachEdgeOnItsElement()
+        {
+            Assert.True(Program.OpenProject("CONSOLIDATION"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Assert.True(db.meshAdapter.GridMesh(null, null, new System.Collections.Generic.List<double> { 0, 2, 2, 0 }, new System.Collections.Generic.List<double> { 0, 0, 1, 1 }, 0, 1, 1.0, 0, 0, "Soil", true, false, false));
+            uint elem = ElemKeys(db)[0];
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "DRAININGCONDITION");
+                Find<Control>(dlg, "cmbBndrSet").Text = "Drains";
+                Assert.Equal(0, Find<ComboBox>(dlg, "cmbType").SelectedIndex);   // element edges
+                Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
+                main.CommandLine.Execute((elem * EdgeSide.SideFactor + 1) + " " + (elem * EdgeSide.SideFactor + 2));
+                Find<Button>(dlg, "btnApply").PerformClick();
+                dlg.Close();
+            }
+            int drains = 0, targets = 0;
+            Assert.True(db.bndrAdapter.GetNumByBsetDran(OnlyBndrSet(db, "Drains"), ref drains, ref targets));
+            Assert.Equal(2, drains);
+            Assert.Equal(1, targets);   // both sides of the one element
+        }
     }
 }

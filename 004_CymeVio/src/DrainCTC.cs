@@ -51,6 +51,7 @@ namespace CymeVio
                 if (p.Value >= next - 1e-9 * ctc) { drains.Add(p.Key); next = p.Value + ctc; }
             T_DRAN_CS d = new T_DRAN_CS();
             d.dTotalHead = edtHead.GetValue();
+            d.nObjectType = 2;   // nodes (DRAININGCONDITION's object types are 0 element edges, 1 elements)
             if (!db.bndrAdapter.AddDran(drains, d, cmbBndrSet.Text.Trim())) return false;
             lblCount.Text = TM._LS("IDS_CMD_DRAIN_NUM") + " : " + drains.Count;
             db.SelectControl.DeselectAll(this);

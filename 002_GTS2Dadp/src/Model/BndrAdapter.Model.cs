@@ -127,7 +127,12 @@ namespace GTS2D_adp
         // ---- items put on nodes / elements ----------------------------------------------------------------
         public bool AddSppt(List<uint> keys, T_SPPT_CS d, string bset) { return Add("SPPT", bset, keys, null, d); }
         public bool AddPreviewSppt(T_SPPT_CS d, List<uint> keys) { return d != null && keys != null && keys.Count > 0; }
-        public bool AddDran(List<uint> keys, T_DRAN_CS d, string bset) { return Add("DRAN", bset, keys, null, d); }
+        public bool AddDran(List<uint> keys, T_DRAN_CS d, string bset)
+        {
+            // picked element edges (object type 0) are stored as element and side, as the other edge items are
+            List<EdgeSide> e = d != null && d.nObjectType == 0 && keys != null ? keys.ConvertAll(EdgeSide.FromEdgeKey) : null;
+            return e == null ? Add("DRAN", bset, keys, null, d) : Add("DRAN", bset, e.ConvertAll(x => x.ElemKey), e.ConvertAll(x => x.Side), d);
+        }
         public bool AddNdhd(List<uint> keys, T_NDHD_CS d, string bset) { return Add("NDHD", bset, keys, null, d); }
         public bool AddPreviewNdhd(T_NDHD_CS d, List<uint> keys) { return d != null && keys != null && keys.Count > 0; }
         public bool AddBeun(List<uint> keys, T_BEUN_CS d, string bset) { return Add("BEUN", bset, keys, null, d); }
