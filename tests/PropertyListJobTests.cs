@@ -144,9 +144,10 @@ namespace GTS2D.Tests
                 try
                 {
                     ComboBox method = All<ComboBox>(prev).First(c => c.Items.Count == 3);
-                    foreach (string name in new[] { "Sand pile", "Drain", "Sheet" })
+                    string[] names = { "Sand pile", "Drain", "Sheet" };   // compaction, consolidation, steel
+                    foreach (string name in names)
                     {
-                        method.SelectedIndex = Array.IndexOf(new[] { "Sand pile", "Drain", "Sheet" }, name);
+                        method.SelectedIndex = Array.IndexOf(names, name);
                         Driver.WhileOpen<CymeVio.SLFKPropertyForm>(() => Find<Button>(prev, "btnSpro").PerformClick(), dlg =>
                         {
                             Find<Control>(dlg, "txtName").Text = name;
