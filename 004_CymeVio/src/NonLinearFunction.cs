@@ -348,6 +348,9 @@ namespace CymeVio
 
             GManager = edgFuncGrid.GridManager;
 
+            string[] titles = ColumnTitles();
+            sbXColumnTitle = titles[0];
+            sbValueTitle = titles[1];
             InitializeTable();
 
             _chtManager = chtFunc.GetManager();
@@ -393,6 +396,21 @@ namespace CymeVio
         /// </summary>
         private MinMaxInfo _chtMinMaxInfoX = new MinMaxInfo(0.0, 0.0, 0.0);
         private MinMaxInfo _chtMinMaxInfoY = new MinMaxInfo(0.0, 0.0, 0.0);
+
+        /// <summary>
+        /// The function table the dialog edits, and the grid's two column titles (also the chart's
+        /// axis titles). The anisotropy function dialog derives from this one and names its own
+        /// table and titles here; FuntD then holds its points as (σ, τ) = (x, y).
+        /// </summary>
+        protected virtual string[] ColumnTitles() { return new[] { sbXColumnTitle, sbValueTitle }; }
+        protected virtual int GetKeyList(DBAdapter da, out uint[] keys) { return da.attrAdapter.GetNlfcKeyList(out keys); }
+        protected virtual bool GetRecord(DBAdapter da, uint key, T_NLFC_CS d) { return da.attrAdapter.GetNlfc(key, d); }
+        protected virtual uint GetRecordKey(DBAdapter da, string name) { return da.attrAdapter.GetNlfcKey(name); }
+        protected virtual bool AddRecord(DBAdapter da, T_NLFC_CS d) { return da.attrAdapter.AddNlfc(d); }
+        protected virtual bool ModifyRecord(DBAdapter da, uint key, T_NLFC_CS d) { return da.attrAdapter.ModifyNlfc(key, d); }
+        protected virtual bool DelRecords(DBAdapter da, uint[] keys) { return da.attrAdapter.DelNlfc(keys); }
+        /// <summary>The table's add, delete and modify commands.</summary>
+        protected virtual int[] Commands { get { return new[] { D_CMD.NLFC_ADD, D_CMD.NLFC_DEL, D_CMD.NLFC_MFS }; } }
 
         #endregion
 
@@ -643,7 +661,7 @@ namespace CymeVio
 
             uint[] nlfcKeys = null;
 
-            dBAdapter.attrAdapter.GetNlfcKeyList(out nlfcKeys);
+            GetKeyList(dBAdapter, out nlfcKeys);
 
             // One data object is reused for every key and reset before each read.
             T_NLFC_CS nlfcData = new T_NLFC_CS();
@@ -654,7 +672,7 @@ namespace CymeVio
             {
                 nlfcData.Initialize();
 
-                dBAdapter.attrAdapter.GetNlfc(key, nlfcData);
+                GetRecord(dBAdapter, key, nlfcData);
 
                 item = new ListViewItem();
                 item.Text = nlfcData.strName;
@@ -864,7 +882,7 @@ namespace CymeVio
             DBAdapter dBAdapter = DBAdapter.GetDocPoint();
             dBAdapter.isConnectDB();
 
-            return dBAdapter.attrAdapter.AddNlfc(FuntD);
+            return AddRecord(dBAdapter, FuntD);
         }
 
         /// <summary>
@@ -891,7 +909,7 @@ namespace CymeVio
                 return false;
             }
 
-            return dBAdapter.attrAdapter.ModifyNlfc(this._curKey, FuntD);
+            return ModifyRecord(dBAdapter, this._curKey, FuntD);
         }
 
         /// <summary>
@@ -915,7 +933,7 @@ namespace CymeVio
 
             foreach (ListViewItem item in lstFunction.SelectedItems)
             {
-                uint key = dBAdapter.attrAdapter.GetNlfcKey(item.Text);
+                uint key = GetRecordKey(dBAdapter, item.Text);
 
                 // Names that resolve to a key below 1 are skipped instead of passed to DelNlfc.
                 if (key < 1)
@@ -926,7 +944,7 @@ namespace CymeVio
                     keyList.Add(key);
             }
 
-            return dBAdapter.attrAdapter.DelNlfc(keyList.ToArray());
+            return DelRecords(dBAdapter, keyList.ToArray());
         }
 
         #endregion
@@ -970,21 +988,22 @@ namespace CymeVio
             }
 
             uint key = 0;
+            int[] cmds = Commands;
 
             for (int i = 0; i < dBAdapter.NCurrentBufferSize; i++)
             {
                 int command = dBAdapter.UpdateCommand[i];
                 key = (uint)dBAdapter.UpdateKey[i];
 
-                if (command == D_CMD.NLFC_ADD)
+                if (command == cmds[0])
                 {
                     InsertItem(key);
                 }
-                else if (command == D_CMD.NLFC_DEL)
+                else if (command == cmds[1])
                 {
                     DeleteItem();
                 }
-                else if (command == D_CMD.NLFC_MFS)
+                else if (command == cmds[2])
                 {
                     ModifyItem();
                 }
@@ -1007,7 +1026,7 @@ namespace CymeVio
 
             T_NLFC_CS nlfcData = new T_NLFC_CS();
 
-            if (!dBAdapter.attrAdapter.GetNlfc(key, nlfcData))
+            if (!GetRecord(dBAdapter, key, nlfcData))
             {
                 return;
             }
@@ -1105,7 +1124,7 @@ namespace CymeVio
 
                 T_NLFC_CS nlfcData = new T_NLFC_CS();
 
-                dbAdapter.attrAdapter.GetNlfc(_curKey, nlfcData);
+                GetRecord(dbAdapter, _curKey, nlfcData);
 
                 // The list stores names only, so the preset key is turned into a name and the item
                 // is found by its text.
@@ -1182,11 +1201,11 @@ namespace CymeVio
 
             // The key is found again from the displayed name, and stored so a later Modify writes
             // to this function.
-            _curKey = dBAdapter.attrAdapter.GetNlfcKey(item.Text);
+            _curKey = GetRecordKey(dBAdapter, item.Text);
 
             T_NLFC_CS data = new T_NLFC_CS();
 
-            dBAdapter.attrAdapter.GetNlfc(_curKey, data);
+            GetRecord(dBAdapter, _curKey, data);
 
             txtName.Text = data.strName;
 
