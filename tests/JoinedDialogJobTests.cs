@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -134,7 +135,9 @@ namespace GTS2D.Tests
         {
             Assert.True(Program.OpenProject("SLOPE"));
             DBAdapter db = DBAdapter.GetDocPoint();
-            Assert.True(db.attrAdapter.AddGmatLemmc(1, new T_GMAT_BASE_CS { strName = "Clay", nModel = (uint)D_GMAT_MODEL._LEMMC }, new T_GMAT_MODEL_LEMMC_CS()));
+            // A Hoek-Brown rock, which the page does not list, before the Mohr-Coulomb clay it does.
+            Assert.True(db.attrAdapter.AddGmatBaseByModel(new List<T_GMAT_BASE_CS> { new T_GMAT_BASE_CS { strName = "Rock", nModel = (uint)D_GMAT_MODEL._LEMHB } }));
+            Assert.True(db.attrAdapter.AddGmatLemmc(2, new T_GMAT_BASE_CS { strName = "Clay", nModel = (uint)D_GMAT_MODEL._LEMMC }, new T_GMAT_MODEL_LEMMC_CS()));
             AnalysisJobTests.PileMesh(db);
             Assert.True(db.stagAdapter.AddAcas(new T_ACAS_CS { strName = "Case1" }));
             using (var main = new MainWindow())
@@ -152,8 +155,8 @@ namespace GTS2D.Tests
                 {
                     Assert.Equal(0, Find<TabControl>(dlg, "tabControlMatStatistic").SelectedIndex);
                     var grid = All<MAF.UI.Forms.Grid.MIDASGridPreComponent>(All<GroundMaterialStatisticProbPage>(dlg).Single()).Single();
-                    // A new row typed cell by cell: the first material, cohesion, normal, mean 10, deviation 2, min 4, max 16.
-                    string[] cells = { "1:Clay", "Cohesion", "Normal", "10", "2", "4", "16" };
+                    // A new row typed cell by cell: the clay, cohesion, normal, mean 10, deviation 2, min 4, max 16.
+                    string[] cells = { "2:Clay", "Cohesion", "Normal", "10", "2", "4", "16" };
                     for (int c = 0; c < cells.Length; c++)
                     {
                         TypeCell(grid, 1, c + 1, cells[c]);
@@ -166,7 +169,7 @@ namespace GTS2D.Tests
             Assert.Equal(1, db.attrAdapter.GetGmapKeyList(out keys));
             var gmap = new T_GMAP_CS();
             Assert.True(db.attrAdapter.GetGmap(keys[0], gmap));
-            Assert.Equal(1u, gmap.GmatK);
+            Assert.Equal(2u, gmap.GmatK);
             Assert.Equal(1, gmap.nParameter);
             Assert.Equal(10.0, gmap.dMean);
             Assert.Equal(2.0, gmap.dStdDev);

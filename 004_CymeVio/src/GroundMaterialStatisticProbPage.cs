@@ -211,6 +211,8 @@ namespace CymeVio
             _refGmatKList = null;
             uint[] uRef;
             db.attrAdapter.GetGmatKeyList(out _refGmatKList, out uRef);
+            // The combo lists the model-17 materials only (InitializeComboData): positions count among them.
+            _refGmatKList = _refGmatKList.Where((k, i) => uRef[i] == 17).ToArray();
         }
 
         /// <summary>
