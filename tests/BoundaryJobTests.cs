@@ -36,30 +36,6 @@ namespace GTS2D.Tests
         }
 
         [Fact]
-        public void TensionCrackSavesATypedAngleUnderTheTypedBoundarySet()
-        {
-            Assert.True(Program.OpenProject("SLOPE"));
-            DBAdapter db = DBAdapter.GetDocPoint();
-            using (var main = new MainWindow())
-            {
-                main.Show();
-                Form dlg = Open(main, "TENSIONCRACK");
-                Find<Control>(dlg, "cmbBndrSet").Text = "Crack";
-                Find<RadioButton>(dlg, "rdoAngle").Checked = true;
-                Find<Control>(dlg, "txtAngle").Text = "30";
-                Find<Button>(dlg, "btnOK").PerformClick();
-                if (!dlg.IsDisposed) dlg.Close();
-            }
-            uint set = OnlyBndrSet(db, "Crack");
-            var keys = new System.Collections.Generic.List<uint>();
-            db.bndrAdapter.GetKeyByBsetTscr(set, keys);
-            var crack = new T_TSCR_CS();
-            Assert.True(db.bndrAdapter.GetTscr(keys.Single(), crack));
-            Assert.Equal(1, crack.nType);
-            Assert.Equal(30.0, crack.dAngle);
-        }
-
-        [Fact]
         public void NodalFluxPutsTypedNodesInTheTypedLoadSet()
         {
             Assert.True(Program.OpenProject("SEEPAGE"));

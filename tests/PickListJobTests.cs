@@ -165,6 +165,12 @@ namespace GTS2D.Tests
                 Find<Control>(dlg, "txtAngle").Text = "50";
                 Find<Button>(dlg, "btnOK").PerformClick();
                 if (!dlg.IsDisposed) dlg.Close();
+                var cracks = new List<uint>();
+                db.bndrAdapter.GetKeyByBsetTscr(OnlyBndrSet(db, "Crack"), cracks);
+                var crack = new T_TSCR_CS();
+                Assert.True(db.bndrAdapter.GetTscr(cracks.Single(), crack));
+                Assert.Equal(1, crack.nType);
+                Assert.Equal(50.0, crack.dAngle);
                 main.ExecuteCommand("TENSIONCRACK " + OnlyBndrSet(db, "Crack"));
                 dlg = MFormBase.FindFormByName("TENSIONCRACK");
                 try
