@@ -68,7 +68,7 @@ namespace CymeVio
         }
         protected override string[] ColumnTitles()
         {
-            return new[] { string.Format(TM._LS("IDS_ANGLE") + "\n({0})", cAdapter.GetUnitSystem(D_UNITSYS._DEGREE)), TM._LS("IDS_FACTOR") };
+            return new[] { TM._LS("IDS_ANGLE") + "\n" + cAdapter.GetUnitSystem(D_UNITSYS._DEGREE), TM._LS("IDS_FACTOR") };
         }
         protected override int GetKeyList(DBAdapter da, out uint[] keys) { return da.attrAdapter.GetAnfcKeyList(out keys); }
         protected override bool GetRecord(DBAdapter da, uint key, T_NLFC_CS d)
