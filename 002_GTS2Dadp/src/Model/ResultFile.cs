@@ -49,6 +49,8 @@ namespace GTS2D_adp
         static readonly CultureInfo s_ci = CultureInfo.InvariantCulture;
 
         static string Rest(string[] f, int from) { return from < f.Length ? string.Join(" ", f, from, f.Length - from) : string.Empty; }
+        static double[] Numbers(string[] f, int from) { return f.Skip(from).Select(x => double.Parse(x, s_ci)).ToArray(); }
+        static string Text(IEnumerable<double> v) { return string.Join(" ", v.Select(x => x.ToString("R", s_ci))); }
 
         /// <summary>Reads a result file; null when it cannot be read or holds no CASE line.</summary>
         public static ResultFile Read(string path)
@@ -78,22 +80,22 @@ namespace GTS2D_adp
                         case "ELEM":
                             if (f.Length < 2) return null;
                             if (cur == null) { cur = new Step { ID = 1 }; r.Steps.Add(cur); }
-                            double[] v = f.Skip(2).Select(x => double.Parse(x, s_ci)).ToArray();
+                            double[] v = Numbers(f, 2);
                             (f[0].ToUpperInvariant() == "NODE" ? cur.Node : cur.Elem)[uint.Parse(f[1], s_ci)] = v;
                             break;
                         case "CN1D":
                             if (f.Length < 5) return null;
-                            r.Cn1dLayers.Add(f.Skip(1).Select(x => double.Parse(x, s_ci)).ToArray()); break;
+                            r.Cn1dLayers.Add(Numbers(f, 1)); break;
                         case "CN1DRES":
                             if (f.Length < 8) return null;
                             if (cur == null) { cur = new Step { ID = 1 }; r.Steps.Add(cur); }
-                            cur.Cn1d.Add(f.Skip(1).Select(x => double.Parse(x, s_ci)).ToArray()); break;
+                            cur.Cn1d.Add(Numbers(f, 1)); break;
                         case "SDGN":
                             if (f.Length < 2) return null;
                             r.DesignType = int.Parse(f[1], s_ci); break;
                         case "SDGNLAYR":
                             if (f.Length < 4) return null;
-                            r.DesignLayers.Add(f.Skip(1).Select(x => double.Parse(x, s_ci)).ToArray()); break;
+                            r.DesignLayers.Add(Numbers(f, 1)); break;
                         default: return null;   // not a result file
                     }
                 }
@@ -109,16 +111,16 @@ namespace GTS2D_adp
             using (StreamWriter w = new StreamWriter(path, false, new UTF8Encoding(false)))
             {
                 w.WriteLine("CASE " + AnalType.ToString(s_ci) + " " + CaseName);
-                foreach (double[] l in Cn1dLayers) w.WriteLine("CN1D " + string.Join(" ", l.Select(x => x.ToString("R", s_ci))));
+                foreach (double[] l in Cn1dLayers) w.WriteLine("CN1D " + Text(l));
                 foreach (Step s in Steps)
                 {
                     w.WriteLine("STEP " + s.ID.ToString(s_ci) + " " + s.Time.ToString("R", s_ci) + (s.StagName.Length > 0 ? " " + s.StagName : ""));
-                    foreach (var n in s.Node) w.WriteLine("NODE " + n.Key + " " + string.Join(" ", n.Value.Select(x => x.ToString("R", s_ci))));
-                    foreach (var e in s.Elem) w.WriteLine("ELEM " + e.Key + " " + string.Join(" ", e.Value.Select(x => x.ToString("R", s_ci))));
-                    foreach (double[] c in s.Cn1d) w.WriteLine("CN1DRES " + string.Join(" ", c.Select(x => x.ToString("R", s_ci))));
+                    foreach (var n in s.Node) w.WriteLine("NODE " + n.Key + " " + Text(n.Value));
+                    foreach (var e in s.Elem) w.WriteLine("ELEM " + e.Key + " " + Text(e.Value));
+                    foreach (double[] c in s.Cn1d) w.WriteLine("CN1DRES " + Text(c));
                 }
                 if (DesignType >= 0) w.WriteLine("SDGN " + DesignType.ToString(s_ci));
-                foreach (double[] l in DesignLayers) w.WriteLine("SDGNLAYR " + string.Join(" ", l.Select(x => x.ToString("R", s_ci))));
+                foreach (double[] l in DesignLayers) w.WriteLine("SDGNLAYR " + Text(l));
             }
         }
 
