@@ -91,6 +91,12 @@ namespace GTS2D_adp
             }
         }
 
+        /// <summary>The mesh set a generator fills: the typed one, or a new name when none is typed or "add" is ticked and it is taken.</summary>
+        string MeshSetName(string name, bool addNew)
+        {
+            return string.IsNullOrEmpty(name) || addNew && MeshTable.FindKey(name) != 0 ? GetNewMeshSet() : name;
+        }
+
         /// <summary>Line and face colours (0x00BBGGRR) for the next mesh set.</summary>
         public void GetMeshNewColor(ref uint lineColor, ref uint faceColor)
         {
@@ -1350,7 +1356,7 @@ namespace GTS2D_adp
             if (nDiv > 0) size = chains.Max(c => Length(g, c)) / nDiv;
             if (size <= 0) return false;
             double tol = 1e-9 * Math.Max(1, chains.Max(c => Length(g, c)));
-            string name = string.IsNullOrEmpty(meshName) || (addNewSet && MeshTable.FindKey(meshName) != 0) ? GetNewMeshSet() : meshName;
+            string name = MeshSetName(meshName, addNewSet);
             bool any = false;
             DB.BeginUpdate();
             try
@@ -1478,7 +1484,7 @@ namespace GTS2D_adp
             DB.BeginUpdate();
             try
             {
-                uint mk = MeshKeyOf(addNewSet || string.IsNullOrEmpty(meshName) ? (MeshTable.FindKey(meshName) == 0 ? meshName : GetNewMeshSet()) : meshName);
+                uint mk = MeshKeyOf(MeshSetName(meshName, addNewSet));
                 uint[,] id = new uint[nu + 1, nv + 1];
                 List<uint> existing = NodeTable.Keys().ToList();
                 double tol = 1e-9 * Math.Max(1, Math.Max(len(0, 1), len(1, 2)));
@@ -1542,7 +1548,7 @@ namespace GTS2D_adp
             DB.BeginUpdate();
             try
             {
-                uint mk = MeshKeyOf(string.IsNullOrEmpty(opt.strMeshSetName) || (opt.bNewName && MeshTable.FindKey(opt.strMeshSetName) != 0) ? GetNewMeshSet() : opt.strMeshSetName);
+                uint mk = MeshKeyOf(MeshSetName(opt.strMeshSetName, opt.bNewName));
                 Dictionary<uint, uint[]> col = new Dictionary<uint, uint[]>();
                 foreach (uint n in segs.SelectMany(s => s).Distinct())
                 {
