@@ -17,7 +17,7 @@ namespace MAF.UI.Forms.Grid
             _grid.BeginUpdate();
             // A new layout starts from plain cells: the values stay, the styles are the parameter's.
             object[,] values = new object[RowTotal(m), ColTotal(m)];
-            for (int r = 0; r < RowTotal(m); r++) for (int c = 0; c < ColTotal(m); c++) values[r, c] = m[r, c].CellValue;
+            for (int r = 0; r < RowTotal(m); r++) for (int c = 0; c < ColTotal(m); c++) values[r, c] = m[r, c].HasValue("CellValue") ? m[r, c].CellValue : null;
             m.ClearCells(GridRangeInfo.Table(), true);
             for (int r = 0; r < RowTotal(m); r++) for (int c = 0; c < ColTotal(m); c++) if (values[r, c] != null) m[r, c].CellValue = values[r, c];
             _rowHeaderCount = Math.Max(0, param.m_nRowHeaderCount);
