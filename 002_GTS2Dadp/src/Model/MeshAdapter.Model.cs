@@ -1334,7 +1334,7 @@ namespace GTS2D_adp
         }
 
         /// <summary>The node of the list standing at (x, z) within tol, or a new node there (added to the list).</summary>
-        uint NodeAt(List<uint> nodes, double x, double z, double tol)
+        internal uint NodeAt(List<uint> nodes, double x, double z, double tol)
         {
             uint same = nodes.FirstOrDefault(k => { T_NODE_CS n = NodeTable.Peek(k); return Math.Abs(n.x - x) <= tol && Math.Abs(n.z - z) <= tol; });
             if (same == 0) nodes.Add(same = MakeNode(x, z));

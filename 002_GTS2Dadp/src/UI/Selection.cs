@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace GTS2D_adp
@@ -62,8 +63,7 @@ namespace GTS2D_adp
         {
             DBAdapter db = DBAdapter.GetDocPoint();
             MeshAdapter mesh = db.meshAdapter;
-            uint[] at = mesh.NodeTable.KeysWhere(n => Math.Abs(n.x - x) < 1e-9 && Math.Abs(n.z - z) < 1e-9);
-            _elemNodes.Add(at.Length > 0 ? at[0] : mesh.MakeNode(x, z));
+            _elemNodes.Add(mesh.NodeAt(mesh.NodeTable.Keys().ToList(), x, z, 1e-9));
             if (_elemNodes.Count < (mode == "L" ? 2 : mode == "T" ? 3 : 4)) return;
             MainAdapter opt = db.mainAdapter;
             mesh.MakeElem(opt.CreateDialog1DElemType, _elemNodes, opt.CreateDialogAttrKey, mesh.MeshKeyOf(opt.CreateDialogMeshName));
