@@ -108,7 +108,10 @@ namespace GTS2D_adp
                     uint ok2 = _posif.Add(key, o) ? key : 0;
                     T_P1DCS_CS c = new T_P1DCS_CS(); c.POsifK = ok2;
                     _p1dcs.Add(key, c);
-                    foreach (string s in r.Steps.Select(x => x.StagName).Where(x => x.Length > 0).Distinct())
+                    // A result without stages keeps one post stage of no name (stage key 0): its steps are the unstaged result.
+                    List<string> stags = r.Steps.Select(x => x.StagName).Where(x => x.Length > 0).Distinct().ToList();
+                    if (stags.Count == 0 && r.Steps.Count > 0) stags.Add(string.Empty);
+                    foreach (string s in stags)
                         _pstag.Add(new PostStag { P1dcsK = key, StagK = DB.stagAdapter.GetStagKey(s), strName = s });
                     foreach (double[] l in r.Cn1dLayers)
                     {
@@ -288,10 +291,11 @@ namespace GTS2D_adp
             return Cn1dTable.KeysWhere(l => l.P1dcsK == p1dcsK).Select(k => Cn1dTable.Peek(k)).GroupBy(l => l.SurfK).Select(g => g.First()).ToList();
         }
 
-        /// <summary>A value of the layer at the end of each stage of the result, in stage order.</summary>
+        /// <summary>A value of the layer at the end of each stage of the result, in stage order (an unstaged result: its one post stage of no name).</summary>
         List<double> ByStage(List<KeyValuePair<ResultFile.Step, double[]>> rows, int value)
         {
-            return rows.Where(x => x.Key.StagName.Length > 0).GroupBy(x => x.Key.StagName).Select(g => g.Last().Value[value]).ToList();
+            bool staged = rows.Any(x => x.Key.StagName.Length > 0);
+            return rows.Where(x => !staged || x.Key.StagName.Length > 0).GroupBy(x => x.Key.StagName).Select(g => g.Last().Value[value]).ToList();
         }
 
         string LayerName(uint surfK)
