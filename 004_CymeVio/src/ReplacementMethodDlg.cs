@@ -361,6 +361,7 @@ namespace CymeVio
             List<D_GMAT_MODEL> lstGeoModel = new List<D_GMAT_MODEL>();
             lstGeoModel.Add(D_GMAT_MODEL.REP_MAT);
             cmbAttr.ChangeGmatType(lstGeoModel);
+            cmbBndrSet.Initialize();
         }
         // 특성
         private void btnAttribute_Click(object sender, EventArgs e)

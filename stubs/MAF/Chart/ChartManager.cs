@@ -128,15 +128,34 @@ namespace MAF.UI.Forms.Chart
         {
             axis.Orientation = ChartOrientation.Vertical;
             if (!_chart.Axes.Contains(axis)) _chart.Axes.Add(axis);
-            SetScale(axis, type, info);
             if (series != null) series.YAxis = axis;
+            SetScale(axis, type, info);
         }
-        private static void SetScale(ChartAxis axis, MAFChartValueType type, MinMaxInfo info)
+        private void SetScale(ChartAxis axis, MAFChartValueType type, MinMaxInfo info)
         {
             if (type == MAFChartValueType.Auto) { axis.ValueType = ChartValueType.Double; axis.RangeType = ChartAxisRangeType.Auto; return; }
             axis.ValueType = type == MAFChartValueType.LOG10 ? ChartValueType.Logarithmic : ChartValueType.Double;
-            if (type == MAFChartValueType.LOG10) axis.LogBase = 10;
+            if (type == MAFChartValueType.LOG10) { axis.LogBase = 10; info = Decades(axis, info); }
             SetRange(axis, info);
+        }
+        /// <summary>A log axis spans whole decades: the range's ends go out to powers of ten, and an end at or
+        /// below 0 (a linear range fitted from 0) is taken from the axis's points instead.</summary>
+        private MinMaxInfo Decades(ChartAxis axis, MinMaxInfo info)
+        {
+            if (info == null || info.Max <= info.Min) return info;
+            double lo = double.MaxValue, hi = 0;
+            bool x = axis.Orientation == ChartOrientation.Horizontal;
+            foreach (ChartSeries s in _chart.Series)
+                if ((x ? s.XAxis : s.YAxis) == axis)
+                    foreach (ChartPoint p in s.Points)
+                    {
+                        double v = x ? p.X : p.YValues.Length > 0 ? p.YValues[0] : 0;
+                        if (v > 0) { lo = Math.Min(lo, v); hi = Math.Max(hi, v); }
+                    }
+            double min = info.Min > 0 ? info.Min : lo, max = info.Max > 0 ? info.Max : hi;
+            if (min > max) return info;
+            min = Math.Pow(10, Math.Floor(Math.Log10(min))); max = Math.Pow(10, Math.Ceiling(Math.Log10(max)));
+            return new MinMaxInfo(min, max > min ? max : min * 10, 1);
         }
         private static void SetRange(ChartAxis axis, MinMaxInfo info)
         {
