@@ -56,7 +56,8 @@ namespace MAF.UI.Forms.Grid
         public int GetColLastIndex() { return ColTotal(_grid.Model) - 1; }
         public int GetCurrentRowIndex() { return _grid.CurrentCell.RowIndex; }
         public virtual int GetDataRowCount() { return Math.Max(0, RowTotal(_grid.Model) - _rowHeaderCount); }
-        public virtual int GetDataColumnCount() { return Math.Max(0, ColTotal(_grid.Model) - _colHeaderCount); }
+        // The callers loop col < GetDataColumnCount() from the first data column: the count ends past the last data column.
+        public virtual int GetDataColumnCount() { return ColTotal(_grid.Model); }
 
         // ---- update batching ----
         public void BeginUpdate() { _updateDepth++; _grid.BeginUpdate(); }

@@ -113,7 +113,7 @@ namespace MAF.UI.Forms.Grid
         public override int GetRowCount() { return _rowHeaderCount + _table.Rows.Count; }
         public override int GetRowLastIndex() { return _rowHeaderCount + _table.Rows.Count - 1; }
         public override int GetDataRowCount() { return _table.Rows.Count; }
-        public override int GetDataColumnCount() { return _table.Columns.Count; }
+        public override int GetDataColumnCount() { return _colHeaderCount + _table.Columns.Count; }
 
         // ---- values ----
         public override object GetDataValue(int row, int col)
