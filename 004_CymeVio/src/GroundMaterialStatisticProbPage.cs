@@ -1547,6 +1547,9 @@ namespace CymeVio
                 }
                 else
                 {
+                    // A refused row leaves no record: the partial one OnInsertRecordLocal2 stored for it goes.
+                    if ( !bAdd )
+                        db.attrAdapter.DelGmap( newKey );
                     bRtn = false;
                 }
 

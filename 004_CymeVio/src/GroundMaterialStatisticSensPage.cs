@@ -833,6 +833,9 @@ namespace CymeVio
         }
         else
         {
+          // A refused row leaves no record: the placeholder OnInsertRecordLocal2 stored for it goes.
+          if (!firstData)
+            docPoint.attrAdapter.DelGmas(newKey);
           retValue = false;
         }
       }
