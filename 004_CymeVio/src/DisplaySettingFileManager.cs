@@ -141,21 +141,23 @@ namespace CymeVio
             int datatableCheckCountIndex = 1;
 
             // Skips section names that are absent from the file to find the first section present;
-            // if none is present, the indexer eventually runs past the name table and throws.
-            int currIndex = input.IndexOf(strOpenBracket + DISP_ID.INSTANCE[datatableCountIndex] + strCloseBracket);
+            // if none is present (not a settings file), nothing is read.
+            int currIndex = SectionAt(input, datatableCountIndex);
             while (currIndex == -1)
             {
                 datatableCountIndex++;
-                currIndex = input.IndexOf(strOpenBracket + DISP_ID.INSTANCE[datatableCountIndex] + strCloseBracket);
+                currIndex = SectionAt(input, datatableCountIndex);
             }
+            if (currIndex == input.Length)
+                return;
 
             // The end of the current section is the start of the next section name that occurs in
             // the file, so missing sections in between are skipped.
-            int currEndIndex = input.IndexOf(strOpenBracket + DISP_ID.INSTANCE[datatableCountIndex + datatableCheckCountIndex] + strCloseBracket);
+            int currEndIndex = SectionAt(input, datatableCountIndex + datatableCheckCountIndex);
             while (currEndIndex == -1)
             {
                 datatableCheckCountIndex++;
-                currEndIndex = input.IndexOf(strOpenBracket + DISP_ID.INSTANCE[datatableCountIndex + datatableCheckCountIndex] + strCloseBracket);
+                currEndIndex = SectionAt(input, datatableCountIndex + datatableCheckCountIndex);
             }
 
             int SCharacterCount = DISP_ID.INSTANCE.NameCount;
@@ -218,13 +220,13 @@ namespace CymeVio
                 {
                     datatableCheckCountIndex = 1;
                     currIndex = currEndIndex;
-                    currEndIndex = input.IndexOf(strOpenBracket + DISP_ID.INSTANCE[datatableCountIndex + datatableCheckCountIndex] + strCloseBracket);
+                    currEndIndex = SectionAt(input, datatableCountIndex + datatableCheckCountIndex);
                     while (currEndIndex == -1)
                     {
                         // This advances the section index itself rather than the look-ahead
                         // offset, so the next loop iteration starts from a later section.
                         datatableCountIndex++;
-                        currEndIndex = input.IndexOf(strOpenBracket + DISP_ID.INSTANCE[datatableCountIndex + datatableCheckCountIndex] + strCloseBracket);
+                        currEndIndex = SectionAt(input, datatableCountIndex + datatableCheckCountIndex);
                     }
                 }
                 else if (datatableCountIndex == SCharacterCount - 1)
@@ -234,7 +236,15 @@ namespace CymeVio
                 }
             }
 
-            while (datatableCountIndex != SCharacterCount - 1);
+            while (datatableCountIndex < SCharacterCount - 1);
+        }
+
+        // Where the bracketed name of the section at nIndex starts (-1 when absent); past the name
+        // table the search ends at the end of the input.
+        private int SectionAt(string input, int nIndex)
+        {
+            string name = DISP_ID.INSTANCE[nIndex];
+            return name == string.Empty ? input.Length : input.IndexOf(strOpenBracket + name + strCloseBracket);
         }
 
         /// <summary>
@@ -462,11 +472,17 @@ namespace CymeVio
 
         /// <summary>
         /// The member's runtime type decides the parse. A boxed uint accepts a decimal number or an
-        /// "rgb(...)" string. A string member whose value is "True" or "False" is replaced by a
-        /// boxed bool.
+        /// "rgb(...)" string. A bool member, or a string member, whose value is "True" or "False"
+        /// is replaced by a boxed bool.
         /// </summary>
         public bool GetValueByMemberType(ref object Member, string strValue)
         {
+            if (Member is bool && (strValue == "True" || strValue == "False"))
+            {
+                Member = strValue == "True";
+                return true;
+            }
+
             if (Member is uint)
             {
                 uint value = 0;

@@ -56,8 +56,9 @@ namespace CymeVio
 
         public ClippedSinePage()
         {
-            lblStart.SetBounds(8, 11, 120, 20); txtStart.SetBounds(132, 8, 90, 21);
-            lblEnd.SetBounds(8, 38, 120, 20); txtEnd.SetBounds(132, 35, 90, 21);
+            // The boxes end inside the 200-wide value panel the page fills.
+            lblStart.SetBounds(8, 11, 100, 20); txtStart.SetBounds(112, 8, 80, 21);
+            lblEnd.SetBounds(8, 38, 100, 20); txtEnd.SetBounds(112, 35, 80, 21);
             Controls.AddRange(new Control[] { lblStart, txtStart, lblEnd, txtEnd });
             lblStart.Text = TM._LS("IDS_LEM_START_VALUE");
             lblEnd.Text = TM._LS("IDS_LEM_END_VALUE");

@@ -144,6 +144,12 @@ namespace GTS2D_adp
             SetRow(gm, row, col, label, value, string.Empty);
         }
 
+        /// <summary>A uint (a method or key of a combo typed uint) is kept as a uint, not widened to double.</summary>
+        public static void SetDataValueInNonTypeRow(ref GridEditManager gm, int row, int col, string label, uint value)
+        {
+            SetRow(gm, row, col, label, value, string.Empty);
+        }
+
         public static void SetDataValueInNonTypeRow(ref GridEditManager gm, int row, int col, string label, int value)
         {
             SetRow(gm, row, col, label, value, string.Empty);
