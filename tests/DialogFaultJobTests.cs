@@ -26,15 +26,22 @@ namespace GTS2D.Tests
                 Assert.True(Find<MComboBoxStrNData>(dlg, "cmbType").SetCurrentSelByKey((uint)D_SPRO_TYPE._PILE));
                 Find<TextBox>(dlg, "txtName").Text = "Pile";
                 var grid = All<SectionPropPile>(dlg).Single();
-                Assert.True(grid.CurrentCell.MoveTo(8, 1));
-                // a space ticks the check box cell, as a user does
-                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Space) });
+                // a space ticks the check box cell, as a user does; the method picked, it is unticked and ticked again
+                System.Action tick = () =>
+                {
+                    Assert.True(grid.CurrentCell.MoveTo(8, 1));
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Space) });
+                };
+                tick();
+                TypeCell(grid, 9, 2, TM._LS("IDS_FUNCTION"));
+                tick();
+                tick();
                 Find<Button>(dlg, "btnAdd").PerformClick();
             });
             var p = new T_SPRO_PILE_CS();
             Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetSproPile(1, p));
             Assert.True(p.bPileTip);
-            Assert.Equal(0u, p.nTipStiff);
+            Assert.Equal(1u, p.nTipStiff);
         }
 
         // The rows of the display option node the user picks.

@@ -784,7 +784,8 @@ namespace Syncfusion.Windows.Forms.Grid
                 var ac = new CancelEventArgs();
                 CurrentCellAcceptedChanges?.Invoke(this, ac);
                 if (ac.Cancel) return false;
-                if (byValue) { if (st.CellValueType == null && value != null) st.CellValueType = value.GetType(); st.CellValue = value; }
+                // a choice's value is held in the cell's value type (a uint cell fed from an int column holds a uint)
+                if (byValue) { if (st.CellValueType == null && value != null) st.CellValueType = value.GetType(); st.CellValue = value is IConvertible ? st.ParseText(Convert.ToString(value, st.CultureInfo ?? CultureInfo.CurrentCulture)) : value; }
                 else st.Text = text;
                 editorModified = false;
                 if (!close) CurrentCellEditingComplete?.Invoke(this, EventArgs.Empty);
