@@ -209,9 +209,7 @@ namespace GTS2D.Tests
             Run<CymeVio.Model.Attributes.Drain_Property.DrainPropertyForm>("CONSOLIDATION", "DRAINPROPERTY", dlg =>
             {
                 dlg.Controls.OfType<TextBox>().Single().Text = "PVD";
-                var grid = All<RecordFieldGrid>(dlg).Single();
-                int row = Enumerable.Range(1, grid.GridManager.GetRowCount()).First(r => (string)grid.GridManager.GetGridModel()[r, 1].CellValue == TM._LS("Dw"));
-                TypeCell(grid, row, 2, "0.05");
+                TypeCell(All<CymeVio.Model.Attributes.Drain_Property.DrainSpecGrid>(dlg).Single(), 2, 2, "0.05");
                 Assert.Equal(0, CountingMessages(() => ButtonByText(dlg, "IDS_ADD").PerformClick()));
             });
             DBAdapter db = DBAdapter.GetDocPoint();

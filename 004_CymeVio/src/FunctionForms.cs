@@ -1,8 +1,8 @@
 /*
  * The shear and rotation spring function dialogs, which are the axial spring dialog over their own
  * tables, the anisotropy function dialog, which is the nonlinear function dialog over its own, and
- * the shear-force function and drain property dialogs, which list their records and
- * edit one through the shared RecordForm, stored in its own table of the attribute adapter.
+ * the shear-force function dialog, which lists its records and edits one through the shared
+ * RecordForm, stored in its own table of the attribute adapter.
  */
 using GTS2D_adp;
 using gdbAdapter;
@@ -111,36 +111,5 @@ namespace CymeVio.Function
         protected override bool Modify(DBAdapter db, uint key, T_SFFC_CS d) { return db.attrAdapter.ModifySffc(key, d); }
         protected override bool Delete(DBAdapter db, uint[] keys) { return db.attrAdapter.DelSffc(keys); }
         protected override void Reset(T_SFFC_CS d) { d.Initialize(); }
-    }
-}
-
-namespace CymeVio.Model.Attributes.Drain_Property
-{
-    /// <summary>Drain properties (vertical drains: spacing, diameters, smear and well resistance).</summary>
-    public class DrainPropertyForm : RecordForm<T_DPRO_CS>
-    {
-        public DrainPropertyForm() : base("IDS_CMD_DPRO_TITLE") { }
-        /// <summary>The property shown first (the caller's key).</summary>
-        public uint SelectedKey { get { return CurKey; } set { CurKey = value; } }
-        protected override int KeyList(DBAdapter db, out uint[] keys) { return db.attrAdapter.GetDproKeyList(out keys); }
-        protected override bool Get(DBAdapter db, uint key, T_DPRO_CS d) { return db.attrAdapter.GetDpro(key, d); }
-        protected override bool Add(DBAdapter db, T_DPRO_CS d)
-        {
-            if (NameTaken(db, 0, d.strName)) return false;
-            return db.attrAdapter.AddDpro(db.attrAdapter.GetDproNewKey(), d);
-        }
-        protected override bool Modify(DBAdapter db, uint key, T_DPRO_CS d) { return !NameTaken(db, key, d.strName) && db.attrAdapter.ModifyDpro(key, d); }
-        protected override bool Delete(DBAdapter db, uint[] keys) { return db.attrAdapter.DelDpro(keys); }
-        protected override void Reset(T_DPRO_CS d) { d.Initialize(); }
-
-        static bool NameTaken(DBAdapter db, uint self, string name)
-        {
-            uint[] keys;
-            db.attrAdapter.GetDproKeyList(out keys);
-            T_DPRO_CS o = new T_DPRO_CS();
-            foreach (uint k in keys ?? new uint[0])
-                if (k != self && db.attrAdapter.GetDpro(k, o) && o.strName == name) return true;
-            return false;
-        }
     }
 }

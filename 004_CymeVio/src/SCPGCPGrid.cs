@@ -52,7 +52,7 @@ namespace CymeVio {
 			// Row수와 Column수 설정
 			iGParam.m_nRowCount = iGParam.m_nRowHeaderCount + _maxRow;
 			// The three data columns are label, editable value and unit text.
-			iGParam.m_nColumnCount = iGParam.m_nColHeaderCount + 2;
+			iGParam.m_nColumnCount = iGParam.m_nColHeaderCount + 3;
 			//첫번째 데이터 Row와 Column 지정
 			int		iFirstDataRowIndex = iGParam.m_nRowHeaderCount;
 			int		iFirstDataColIndex = iGParam.m_nColHeaderCount;

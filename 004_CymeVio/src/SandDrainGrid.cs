@@ -50,7 +50,8 @@ namespace CymeVio {
 			iGParam.m_aColWidthInfo.Add( new GridColWidth( 0, 0 ) );
 			// Row수와 Column수 설정
 			iGParam.m_nRowCount = iGParam.m_nRowHeaderCount + _maxRow;
-			iGParam.m_nColumnCount = iGParam.m_nColHeaderCount + 2;
+			// Label, value and unit, as in the soil strength grid.
+			iGParam.m_nColumnCount = iGParam.m_nColHeaderCount + 3;
 			//첫번째 데이터 Row와 Column 지정
 			int		iFirstDataRowIndex = iGParam.m_nRowHeaderCount;
 			int		iFirstDataColIndex = iGParam.m_nColHeaderCount;
