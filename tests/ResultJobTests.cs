@@ -68,6 +68,7 @@ namespace GTS2D.Tests
                 new List<T_GMAT_MODEL_MOHRC_CS> { new T_GMAT_MODEL_MOHRC_CS() }));
             Assert.True(db.meshAdapter.GridMesh(null, null, new List<double> { 0, 4, 4, 0 }, new List<double> { -3, -3, 0, 0 }, 0, 1, 1, 0, 1, "Ground", true, false, false));
             Assert.True(db.stagAdapter.AddStag(new T_STAG_D_CS { strName = "Fill" }));
+            Assert.True(db.stagAdapter.AddStag(new T_STAG_D_CS { strName = "Load" }));
             uint stlp = 0;
             Assert.True(db.bndrAdapter.AddStlp(new T_STLP_CS { X = 2 }, ref stlp));
             Assert.True(db.stagAdapter.AddAcas(new T_ACAS_CS { strName = "Settle", nAnalysisType = (int)D_ANAL_TYPE._CN1D }));
@@ -87,6 +88,9 @@ namespace GTS2D.Tests
             // The soil column under X = 2: the surface's layer, 3 thick, of the clay, whose strength stays.
             string text = System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(report), @"\[DRG_CELL_PROPERTY\][^\[]*\[/DRG_CELL_PROPERTY\]", "");
             Assert.Contains("X=2.000m", text);
+            // the stage settlement rows: each stage, its days and the days so far
+            Assert.Contains("<tr><td>Fill</td><td>1</td><td>1</td>", text);
+            Assert.Contains("<tr><td>Load</td><td>1</td><td>2</td>", text);
             Assert.Contains(TM._LS("IDS_CMD_SPRO_THICKNESS") + "</td><td>3.0000</td>", text);
             Assert.Contains("<td>Default</td><td>Soft clay</td><td></td><td>12.000</td><td>25.000</td><td>12.000</td><td>25.000</td>", text);
         }

@@ -228,13 +228,13 @@ namespace GTS2D_adp
             return true;
         }
 
-        /// <summary>Settlement history at the point: one row per step (settlement = -DZ).</summary>
+        /// <summary>Settlement history at the point: one row per step (settlement = -DZ), its time the days since the step before.</summary>
         bool SettleRows(uint p1dcsK, uint pxpntK, Func<ResultFile.Step, bool> take, List<T_CN1D_RESULT_CS> rows)
         {
             PostResult r = ResultTable.Peek(p1dcsK);
             if (r == null || rows == null) return false;
             rows.Clear();
-            double first = double.NaN;
+            double first = double.NaN, before = 0;
             foreach (ResultFile.Step s in r.aStep.Where(take))
             {
                 double[] v;
@@ -242,7 +242,7 @@ namespace GTS2D_adp
                 double settle = -v[1];
                 if (double.IsNaN(first)) first = settle;
                 T_CN1D_RESULT_CS row = new T_CN1D_RESULT_CS();
-                row.time = (int)Math.Round(s.Time); row.totSettle = settle; row.totResSettle = settle - first; row.totCsol = settle == 0 ? 0 : 100.0;
+                row.name = s.StagName ?? string.Empty; row.time = (int)Math.Round(s.Time - before); before = s.Time; row.totSettle = settle; row.totResSettle = settle - first; row.totCsol = settle == 0 ? 0 : 100.0;
                 rows.Add(row);
             }
             double last = rows.Count == 0 ? 0 : rows[rows.Count - 1].totSettle;
