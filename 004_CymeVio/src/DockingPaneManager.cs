@@ -51,14 +51,18 @@ namespace CymeVio
             _dockManager.DockPane += new DockEventHandler(ForceSizeDockingPane);
 
             _dockManager.DockingPaneClosed += new DockingPaneClosedEventHandler(OnDockingPaneClosed);
+
+            // A closed main window takes its panes with it; the next main window makes its own instance.
+            if (_dockManager.ParentForm != null)
+                _dockManager.ParentForm.Disposed += delegate { if (_instance == this) _instance = null; };
         }
         #endregion
 
         #region Static functions
 
         /// <summary>
-        /// Only the first call's managers are used; later calls return the existing instance and
-        /// ignore their arguments.
+        /// Only the first call's managers are used; later calls, while its main window is open,
+        /// return the existing instance and ignore their arguments.
         /// </summary>
         public static DockingPaneManager CreateInstance(DockManager dockManager, CommandBarManager commandBarManager)
         {
@@ -72,7 +76,7 @@ namespace CymeVio
 
         public static DockingPaneManager GetInstance()
         {
-            // Returns null until CreateInstance has been called.
+            // Returns null until CreateInstance has been called (and once its main window is disposed).
             return _instance;
         }
 
@@ -245,6 +249,7 @@ namespace CymeVio
                     break;
 
                 case DockingPaneState.DockLeft:
+                case DockingPaneState.DockTop:
                     if (targetDp != null)
                     {
                         AttachDockingPaneToTarget(orgDp, targetDp, dockStyle, outerEdge);
@@ -252,13 +257,13 @@ namespace CymeVio
                     else
                     {
                         // Without a target, Fill would mean the whole form, so it becomes Left
-                        // docking on the main window.
+                        // (DockTop: Top) docking on the main window.
                         if (dockStyle == DockStyle.Fill)
-                            dockStyle = DockStyle.Left;
+                            dockStyle = state == DockingPaneState.DockTop ? DockStyle.Top : DockStyle.Left;
                         
                         _dockManager.DockControl(orgDp, dockStyle, true, outerEdge);
                     }
-                    orgDp.PaneState = DockingPaneState.DockLeft;
+                    orgDp.PaneState = state;
                     break;
 
                 case DockingPaneState.Floating:

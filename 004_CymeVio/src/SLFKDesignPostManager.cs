@@ -188,7 +188,10 @@ namespace CymeVio
         private void ColsePane(String strTable)
         {
             BCGSoft.ControlBars.DockingPane DP = null;
-            DP = DockingPaneManager.GetInstance().FindDockingPaneByName(strTable);
+            // No pane manager (its main window closed): no pane is left to close.
+            DockingPaneManager DPM = DockingPaneManager.GetInstance();
+            if (DPM != null)
+                DP = DPM.FindDockingPaneByName(strTable);
             if (DP != null)
                 DP.Close();
         }

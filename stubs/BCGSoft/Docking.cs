@@ -355,9 +355,13 @@ namespace BCGSoft.ControlBars
             p.Unfloat();
             if (p.TabGroup != null) p.TabGroup.RemovePane(p);
             p.Parent = ParentForm;
-            p.Dock = dock;
             if (dock == DockStyle.Left || dock == DockStyle.Right) p.Width = Math.Min(p.Width, Math.Max(120, ParentForm.ClientSize.Width / 3));
-            if (dock == DockStyle.Top || dock == DockStyle.Bottom) p.Height = Math.Min(p.Height, Math.Max(80, ParentForm.ClientSize.Height / 3));
+            // top or bottom: at most a third of the height the panes and bars docked there leave
+            int room = ParentForm.ClientSize.Height;
+            foreach (Control c in ParentForm.Controls)
+                if (c != p && c.Visible && (c.Dock == DockStyle.Top || c.Dock == DockStyle.Bottom)) room -= c.Height;
+            if (dock == DockStyle.Top || dock == DockStyle.Bottom) p.Height = Math.Min(p.Height, Math.Max(40, room / 3));
+            p.Dock = dock;
             // the control last in the z-order docks first, i.e. nearest the edge
             int mdiOrFill = -1;
             for (int i = 0; i < ParentForm.Controls.Count; i++)
@@ -366,7 +370,8 @@ namespace BCGSoft.ControlBars
                 if (c != p && (c.Dock == DockStyle.Fill || (c is MdiClient))) { mdiOrFill = i; break; }
             }
             if (outerEdge) p.SendToBack();
-            else if (mdiOrFill >= 0) ParentForm.Controls.SetChildIndex(p, mdiOrFill);
+            // just behind the fill (the model view), so it docks before the fill takes the room left
+            else if (mdiOrFill >= 0) ParentForm.Controls.SetChildIndex(p, ParentForm.Controls.GetChildIndex(p) > mdiOrFill ? mdiOrFill + 1 : mdiOrFill);
             else p.BringToFront();
             if (show) p.Visible = true;
             Raise(DockPane, p);
