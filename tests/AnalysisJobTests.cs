@@ -423,6 +423,16 @@ namespace GTS2D.Tests
             return dlg.Controls.OfType<ListBox>().Single(l => !(l is CheckedListBox)).Items.Cast<string>().ToArray();
         }
 
+        // RUNANALYSIS runs every case, then POSTMODE.
+        internal static void RunThenPostMode(MainWindow main)
+        {
+            main.ExecuteCommand("RUNANALYSIS");
+            Form run = MFormBase.FindFormByName("RUNANALYSISREPORT");
+            PressRun(run);
+            run.Close();
+            main.CommandLine.Execute("postmode");
+        }
+
         [Fact]
         public void RunAnalysisRunsTheSolverAndReadsItsResultsBack()
         {

@@ -58,11 +58,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                main.ExecuteCommand("RUNANALYSIS");
-                Form run = MFormBase.FindFormByName("RUNANALYSISREPORT");
-                AnalysisJobTests.PressRun(run);
-                run.Close();
-                main.CommandLine.Execute("postmode");
+                AnalysisJobTests.RunThenPostMode(main);
                 // The stored clay cohesion typed again as a new row: refused ("Warning05"), then Cancel / OK.
                 foreach (var page in new[] { new { Tag = "STATICRESULTPROBMANAGER", Button = "btnCancel", Cells = new[] { "1:Clay", "Cohesion", "Normal", "10", "2", "4", "16" } },
                                              new { Tag = "STATICRESULTSENSMANAGER", Button = "btnOK", Cells = new[] { "1:Clay", "Cohesion", "10", "1", "2" } } })

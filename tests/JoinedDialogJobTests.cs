@@ -144,11 +144,7 @@ namespace GTS2D.Tests
             {
                 main.Show();
                 // SLOPE's list allows the statistics in post mode: a run, then POSTMODE.
-                main.ExecuteCommand("RUNANALYSIS");
-                Form run = MFormBase.FindFormByName("RUNANALYSISREPORT");
-                AnalysisJobTests.PressRun(run);
-                run.Close();
-                main.CommandLine.Execute("postmode");
+                AnalysisJobTests.RunThenPostMode(main);
                 Driver.WhileOpen<GroundMaterialStatistic>(() => main.ExecuteCommand("STATICRESULTSENSMANAGER"), dlg =>
                     Assert.Equal(1, Find<TabControl>(dlg, "tabControlMatStatistic").SelectedIndex));
                 Driver.WhileOpen<GroundMaterialStatistic>(() => main.ExecuteCommand("STATICRESULTPROBMANAGER"), dlg =>
