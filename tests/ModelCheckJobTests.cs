@@ -38,7 +38,13 @@ namespace GTS2D.Tests
         public void MvAndCvLogPFunctionsChartTheTypedRows()
         {
             Run<CymeVio.MVLogPFunction>("CONSOLIDATION", "MVLOGPFUNCTION", ChartShowsTypedRows);
-            Run<CymeVio.CVLogPFunction>("CONSOLIDATION", "CVLOGPFUNCTION", ChartShowsTypedRows);
+            Run<CymeVio.CVLogPFunction>("CONSOLIDATION", "CVLOGPFUNCTION", dlg =>
+            {
+                ChartShowsTypedRows(dlg);
+                // its log axes span the rows' decades
+                var chart = All<MIDASChartComponent>(dlg).Single();
+                Assert.Equal(new[] { 10.0, 100.0, 0.1, 1.0 }, new[] { chart.PrimaryXAxis.Range.Min, chart.PrimaryXAxis.Range.Max, chart.PrimaryYAxis.Range.Min, chart.PrimaryYAxis.Range.Max }.Select(v => System.Math.Round(v, 9)));
+            });
         }
 
         // A modal dialog whose case drops its result: once it is closed, the tag is not answered as unknown.
