@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using CymeVio;
 using gdbAdapter;
@@ -23,16 +24,16 @@ namespace GTS2D.Tests
             return All<MIDASGridEditComponent>(dlg).Single();
         }
 
-        // The file dialog of Open / Save: the path typed into its name box, then its accept button.
-        private static void ChooseFile(Button button, string path)
+        // The file dialog of Open / Save: the path typed into its name box, then its accept button; the message boxes that answer.
+        private static int ChooseFile(Button button, string path)
         {
-            Answering(f =>
+            return CountingMessages(button.PerformClick, f =>
             {
                 if (f.GetType().Name != "DialogForm") return false;
                 All<ComboBox>(f).First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                 ((Button)f.AcceptButton).PerformClick();
                 return true;
-            }, button.PerformClick);
+            });
         }
 
         [Fact]
@@ -60,13 +61,35 @@ namespace GTS2D.Tests
                     Assert.Equal(true, Pick(dlg, DisplaySettingNodeID.VIEW_DISPLAY).Model[6, Data].CellValue);
                     MIDASGridEditComponent grid = Pick(dlg, DisplaySettingNodeID.NODE_DISPLAY);
                     Assert.Equal("15", grid.Model[3, Data].CellValue);
-                    ChooseFile(ButtonByText(dlg, "IDS_SAVE"), file);
+                    Assert.Equal(0, ChooseFile(ButtonByText(dlg, "IDS_SAVE"), file));
                     TypeCell(grid, 3, Data, "20");
-                    ChooseFile(ButtonByText(dlg, "IDS_OPEN"), file);
+                    TypeCell(Pick(dlg, DisplaySettingNodeID.VIEW_DISPLAY), 6, Data, TM._LS("IDS_CMD_DISPSETTING_FALSE"));
+                    Assert.Equal(0, ChooseFile(ButtonByText(dlg, "IDS_OPEN"), file));
                     Assert.Equal("15", Pick(dlg, DisplaySettingNodeID.NODE_DISPLAY).Model[3, Data].CellValue);
+                    Assert.Equal(true, Pick(dlg, DisplaySettingNodeID.VIEW_DISPLAY).Model[6, Data].CellValue);
                     ButtonByText(dlg, "IDS_CANCEL").PerformClick();
                 });
             }
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void DisplaySettingAnswersATextFileInsteadOfHanging()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "notes" + System.Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(file, "Some notes\r\nnot a settings file\r\n");
+            Run<DisplaySetting>("SLOPE", "DISPLAYSETTING", dlg =>
+            {
+                // A guard ends an endless open after 20 s, so the test fails instead of hanging.
+                Thread ui = Thread.CurrentThread;
+                bool hung = false;
+                int answers = 0;
+                var guard = new System.Threading.Timer(_ => { hung = true; ui.Abort(); }, null, 20000, Timeout.Infinite);
+                try { answers = ChooseFile(ButtonByText(dlg, "IDS_OPEN"), file); guard.Dispose(); }
+                catch (ThreadAbortException) { Thread.ResetAbort(); }
+                Assert.False(hung, "opening a text file does not end");
+                Assert.Equal(1, answers);
+            });
             File.Delete(file);
         }
     }
