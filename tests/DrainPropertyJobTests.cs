@@ -43,6 +43,7 @@ namespace GTS2D.Tests
                     Assert.True(Scp(dlg).Model[1, 2].ReadOnly);
                     Assert.False(Sand(dlg).Model[1, 2].ReadOnly);
                     TypeCell(Sand(dlg), 1, 2, "1.5");
+                    TypeCell(All<DrainSpecGrid>(dlg).Single(), 2, 2, "0.05"); // the drain diameter dw
                     Assert.Equal(0, CountingMessages(() => ButtonByText(dlg, "IDS_ADD").PerformClick()));
                 });
                 Driver.WhileOpen<DrainPropertyForm>(() => main.ExecuteCommand("DRAINPROPERTY " + Key(db, "Piles")), dlg =>
@@ -56,6 +57,7 @@ namespace GTS2D.Tests
                 {
                     Assert.Equal(TM._LS("IDS_CMD_SD"), Type(dlg).Text);
                     Assert.Equal(1.5, (double)Sand(dlg).Model[1, 2].CellValue, 9);
+                    Assert.Equal(0.05, (double)All<DrainSpecGrid>(dlg).Single().Model[2, 2].CellValue, 9);
                     Assert.Equal(cAdapter.GetUnitSystem(D_UNITSYS._LENGTH), Sand(dlg).GridManager.GetCellText(1, 3));
                     Assert.True(Scp(dlg).Model[1, 2].ReadOnly);
                 });

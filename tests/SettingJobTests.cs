@@ -204,24 +204,6 @@ namespace GTS2D.Tests
         }
 
         [Fact]
-        public void DrainPropertyStoresATypedProperty()
-        {
-            Run<CymeVio.Model.Attributes.Drain_Property.DrainPropertyForm>("CONSOLIDATION", "DRAINPROPERTY", dlg =>
-            {
-                dlg.Controls.OfType<TextBox>().Single().Text = "PVD";
-                TypeCell(All<CymeVio.Model.Attributes.Drain_Property.DrainSpecGrid>(dlg).Single(), 2, 2, "0.05");
-                Assert.Equal(0, CountingMessages(() => ButtonByText(dlg, "IDS_ADD").PerformClick()));
-            });
-            DBAdapter db = DBAdapter.GetDocPoint();
-            uint[] keys;
-            db.attrAdapter.GetDproKeyList(out keys);
-            var d = new T_DPRO_CS();
-            Assert.True(db.attrAdapter.GetDpro(keys.Single(), d));
-            Assert.Equal("PVD", d.strName);
-            Assert.Equal(0.05, d.dDw, 9);
-        }
-
-        [Fact]
         public void ViewPropertiesListsTheMaterialsInUse()
         {
             Assert.True(Program.OpenProject("SLOPE"));
