@@ -74,8 +74,8 @@ namespace GTS2D
 
         /// <summary>
         /// The post tree is not rebuilt: design results that come in open their panes as it would, the
-        /// summary and each case's detail (docked in the first main window). Panes already showing them
-        /// are made anew.
+        /// summary and each case's detail (docked in the open main window the pane manager was made
+        /// with). Panes already showing them are made anew.
         /// </summary>
         void ShowDesignResults(List<uint> keys)
         {
