@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -7,6 +8,7 @@ using gdbAdapter;
 using GTS2D_adp;
 using MAF.UI.Forms.Grid;
 using MLib;
+using Syncfusion.Windows.Forms.Grid;
 using Xunit;
 using static GTS2D.Tests.Ui;
 
@@ -71,6 +73,24 @@ namespace GTS2D.Tests
                 });
             }
             File.Delete(file);
+        }
+
+        [Fact]
+        public void DisplaySettingShowsTheBackgroundPageWithoutTheNodePagesFontBox()
+        {
+            Run<DisplaySetting>("SLOPE", "DISPLAYSETTING", dlg =>
+            {
+                Pick(dlg, DisplaySettingNodeID.NODE_DISPLAY);
+                Application.DoEvents();
+                MIDASGridEditComponent grid = Pick(dlg, DisplaySettingNodeID.VIEW_DISPLAY);
+                Application.DoEvents();
+                // A click on any of the background page's cells lands on the grid, not on a control of the node page.
+                for (int r = 1; r <= grid.Model.RowCount; r++)
+                {
+                    Rectangle cell = grid.RangeInfoToRectangle(GridRangeInfo.Cell(r, Data));
+                    Assert.Null(grid.GetChildAtPoint(new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2), GetChildAtPointSkip.Invisible));
+                }
+            });
         }
 
         [Fact]

@@ -498,6 +498,9 @@ namespace Syncfusion.Windows.Forms.Grid
             foreach (var (r, c) in range.CellsIn(RowCount, ColCount))
             {
                 if (!cells.TryGetValue(Key(r, c), out var st)) continue;
+                // A cleared style takes its cell's control off the grids that show it.
+                if (clearStyle && st.values.TryGetValue("Control", out var hosted) && hosted is Control ctl)
+                    foreach (var v in views) if (ctl.Parent == v) v.Controls.Remove(ctl);
                 if (clearStyle) st.values.Clear(); else st.values.Remove("CellValue");
             }
             RaiseRefresh();
