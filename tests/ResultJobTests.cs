@@ -67,7 +67,7 @@ namespace GTS2D.Tests
 
         // A CONSOLIDATION model: a clay ground 4 wide and 3 deep, the stages named and a 1D consolidation case
         // "Settle"; the path of its report, not yet written.
-        private static string ClayGround(params string[] stages)
+        internal static string ClayGround(params string[] stages)
         {
             Assert.True(Program.OpenProject("CONSOLIDATION"));
             DBAdapter db = DBAdapter.GetDocPoint();
@@ -84,7 +84,7 @@ namespace GTS2D.Tests
         }
 
         // The report's text without the cells' layout properties.
-        private static string ReportText(string report)
+        internal static string ReportText(string report)
         {
             return Regex.Replace(File.ReadAllText(report), @"\[DRG_CELL_PROPERTY\][^\[]*\[/DRG_CELL_PROPERTY\]", "");
         }

@@ -411,7 +411,9 @@ namespace GTS2D_adp
 
         /// <summary>
         /// The soil column of the case's result under the settlement location: its weak layers (thickness and
-        /// material) and its settlement (the sum of the layers') at each step; the number of layers.
+        /// material, and the drain property the drain change of the case's boundary sets, or of its result's
+        /// stages' sets, puts on the layer's surface) and its settlement (the sum of the layers') at each step;
+        /// the number of layers.
         /// </summary>
         public int GetConsolidation(uint acasK, uint stlpK, T_CONS_POSI_CS d)
         {
@@ -419,10 +421,25 @@ namespace GTS2D_adp
             if (d == null || r == 0) return 0;
             d.Initialize();
             List<Cn1dLayer> layers = Cn1dTable.KeysWhere(l => l.P1dcsK == r && l.StlpK == stlpK).Select(k => Cn1dTable.Peek(k)).ToList();
+            T_ACAS_CS acas = new T_ACAS_CS();
+            List<uint> sets = DB.stagAdapter.GetAcas(acasK, acas) ? acas.aActiveBsetK.ToList() : new List<uint>();
+            foreach (uint k in _pstag.KeysWhere(s => s.P1dcsK == r))
+            {
+                T_STGM_D_CS m = new T_STGM_D_CS();
+                if (DB.stagAdapter.GetStgm(_pstag.Peek(k).StagK, m)) sets.AddRange(m.aActiveBsetK);
+            }
+            List<T_CHDP_CS> changes = new List<T_CHDP_CS>();
+            foreach (uint b in sets.Distinct())
+            {
+                uint[] keys;
+                DB.bndrAdapter.GetChdpKeyList(b, out keys);
+                foreach (uint k in keys) { T_CHDP_CS c = new T_CHDP_CS(); if (DB.bndrAdapter.GetChdp(k, c)) changes.Add(c); }
+            }
             foreach (Cn1dLayer l in layers)
             {
                 T_CONS_WEAKLAYER_CS w = new T_CONS_WEAKLAYER_CS();
                 w.dH = l.H; w.nGmatKey = l.GmatK;
+                w.nDproKey = changes.Where(c => c.SurfK == l.SurfK).Select(c => c.TgtAttrK).FirstOrDefault();
                 d.arWeakLayer.Add(w);
             }
             if (layers.Count == 0) return 0;

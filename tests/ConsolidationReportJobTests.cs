@@ -1,0 +1,67 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CymeVio;
+using CymeVio.Model.Attributes.Drain_Property;
+using gdbAdapter;
+using GTS2D_adp;
+using MLib;
+using Xunit;
+using static GTS2D.Tests.Ui;
+
+namespace GTS2D.Tests
+{
+    public class ConsolidationReportJobTests
+    {
+        [Fact]
+        public void ConsolidationReportWritesTheValuesOfTheDrainChangedOnTheLocationsSurface()
+        {
+            string report = ResultJobTests.ClayGround();
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Surface(main, "0,-3", "4,-3", "4,0", "0,0");
+                // A sand drain of diameter 0.05 and permeability 0.002 on surface 1, in the set the case takes.
+                Driver.WhileOpen<DrainPropertyForm>(() => main.ExecuteCommand("DRAINPROPERTY"), dlg =>
+                {
+                    TypeName(dlg, "Sand");
+                    All<ComboBox>(dlg).First().Text = TM._LS("IDS_CMD_SD");
+                    TypeCell(All<DrainSpecGrid>(dlg).Single(), 2, 2, "0.05");
+                    TypeCell(All<DrainSpecGrid>(dlg).Single(), 3, 2, "0.002");
+                    Assert.Equal(0, CountingMessages(() => ButtonByText(dlg, "IDS_ADD").PerformClick()));
+                });
+                Form change = Open(main, "CHANGEDRAINPROPERTY1D");
+                Find<Control>(change, "cmbBndrSet").Text = "Drains";
+                Find<SelectButton>(change, "btnSelectSurface").Checked = true;
+                main.CommandLine.Execute("1");
+                Accept(Find<Button>(change, "btnOK"));
+                uint[] cases;
+                db.stagAdapter.GetAcasKeyList(out cases);
+                Driver.WhileOpen<AnalysisCaseDetail>(() => main.ExecuteCommand("ANALYSISCASEDETAIL " + cases.Single()), dlg =>
+                {
+                    Find<Button>(dlg, "btnAllBset").PerformClick();
+                    Find<Button>(dlg, "btnOK").PerformClick();
+                });
+                Form pos = Open(main, "DEFINECALCULATIONPOSITIONS");
+                All<UnitText>(pos).Single().Text = "2";
+                ButtonByText(pos, "IDS_ADD").PerformClick();
+                pos.Close();
+                main.ExecuteCommand("RUNANALYSIS");
+                Form run = MFormBase.FindFormByName("RUNANALYSISREPORT");
+                try
+                {
+                    AnalysisJobTests.PressRun(run);
+                    main.ExecuteCommand("RUNREPORT");
+                    AnalysisJobTests.PressRun(run);
+                }
+                finally { run.Close(); }
+            }
+            // The drain table under X = 2: the drain's diameter and permeability.
+            string text = ResultJobTests.ReportText(report);
+            Assert.Contains(TM._LS("IDS_DGN_EQUIVALENT_DIA_F") + "</i></td><td>0.0500", text);
+            Assert.Contains(TM._LS("IDS_DGN_DPRO_KW") + "</i></td><td>0.002", text);
+        }
+    }
+}
