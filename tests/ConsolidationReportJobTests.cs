@@ -63,5 +63,52 @@ namespace GTS2D.Tests
             Assert.Contains(TM._LS("IDS_DGN_EQUIVALENT_DIA_F") + "</i></td><td>0.0500", text);
             Assert.Contains(TM._LS("IDS_DGN_DPRO_KW") + "</i></td><td>0.002", text);
         }
+        [Fact]
+        public void StageSettlementRowsOfAnImportedResultGiveWhatIsLeftToSettle()
+        {
+            string report = ResultJobTests.ClayGround("Fill", "Load");
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint[] gmats, models;
+            db.attrAdapter.GetGmatKeyList(out gmats, out models);
+            string dir = Path.Combine(Path.GetTempPath(), "gts2d-cn1d-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string folder = "";
+            Assert.True(db.mainAdapter.GetDBPath(ref folder));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Surface(main, "0,-3", "4,-3", "4,0", "0,0");
+                Form pos = Open(main, "DEFINECALCULATIONPOSITIONS");
+                All<UnitText>(pos).Single().Text = "2";
+                ButtonByText(pos, "IDS_ADD").PerformClick();
+                pos.Close();
+                // The case's result of two stages: the top settles 0.030, then 0.100 in all.
+                uint[] stlps;
+                db.bndrAdapter.GetStlpKeyList(out stlps);
+                string layer = stlps.Single() + " 1 ";
+                string result = "CASE 9 Settle\nCN1D " + layer + gmats.Single() + " 3\n";
+                foreach (string[] step in new[] { new[] { "1 1 Fill", "-0.03" }, new[] { "2 2 Load", "-0.1" } })
+                    result += "STEP " + step[0] + "\n" + string.Concat(NodeKeys(db).Select(n => "NODE " + n + " 0 " + step[1] + "\n")) + "CN1DRES " + layer + "0 0 0 12 25\n";
+                File.WriteAllText(Path.Combine(dir, "settle.gres"), result);
+                db.mainAdapter.SetDBPath(dir); // the folder picker opens at the project folder
+                try
+                {
+                    Driver.WhileOpen<ResultFileImport>(() => main.ExecuteCommand("IMPORTGNP"), dlg => CountingMessages(() =>
+                    {
+                        Find<Button>(dlg, "btnAddFlip").PerformClick();
+                        Find<Button>(dlg, "btnOK").PerformClick();
+                    }, AnswerImport));
+                }
+                finally { db.mainAdapter.SetDBPath(folder); Directory.Delete(dir, true); }
+                main.ExecuteCommand("RUNREPORT");
+                Form run = MFormBase.FindFormByName("RUNANALYSISREPORT");
+                try { AnalysisJobTests.PressRun(run); }
+                finally { run.Close(); }
+            }
+            // Each stage: its days, the days so far, its settlement, degree and the settlement still to come.
+            string text = ResultJobTests.ReportText(report);
+            Assert.Contains("<tr><td>Fill</td><td>1</td><td>1</td><td>0.030</td><td>30.000</td><td>0.070</td></tr>", text);
+            Assert.Contains("<tr><td>Load</td><td>1</td><td>2</td><td>0.100</td><td>100.000</td><td>0.000</td></tr>", text);
+        }
     }
 }

@@ -228,25 +228,27 @@ namespace GTS2D_adp
             return true;
         }
 
-        /// <summary>Settlement history at the point: one row per step (settlement = -DZ), its time the days since the step before.</summary>
+        /// <summary>
+        /// Settlement history at the point: one row per step (settlement = -DZ), its time the days since the step before,
+        /// its residual settlement what is still left to settle (the last row's settlement less its own).
+        /// </summary>
         bool SettleRows(uint p1dcsK, uint pxpntK, Func<ResultFile.Step, bool> take, List<T_CN1D_RESULT_CS> rows)
         {
             PostResult r = ResultTable.Peek(p1dcsK);
             if (r == null || rows == null) return false;
             rows.Clear();
-            double first = double.NaN, before = 0;
+            double before = 0;
             foreach (ResultFile.Step s in r.aStep.Where(take))
             {
                 double[] v;
                 if (!s.Node.TryGetValue(pxpntK, out v) || v.Length < 2) continue;
                 double settle = -v[1];
-                if (double.IsNaN(first)) first = settle;
                 T_CN1D_RESULT_CS row = new T_CN1D_RESULT_CS();
-                row.name = s.StagName ?? string.Empty; row.time = (int)Math.Round(s.Time - before); before = s.Time; row.totSettle = settle; row.totResSettle = settle - first; row.totCsol = settle == 0 ? 0 : 100.0;
+                row.name = s.StagName ?? string.Empty; row.time = (int)Math.Round(s.Time - before); before = s.Time; row.totSettle = settle; row.totCsol = settle == 0 ? 0 : 100.0;
                 rows.Add(row);
             }
             double last = rows.Count == 0 ? 0 : rows[rows.Count - 1].totSettle;
-            foreach (T_CN1D_RESULT_CS row in rows) row.totCsol = last == 0 ? 0 : 100.0 * row.totSettle / last;
+            foreach (T_CN1D_RESULT_CS row in rows) { row.totCsol = last == 0 ? 0 : 100.0 * row.totSettle / last; row.totResSettle = last - row.totSettle; }
             return rows.Count > 0;
         }
 
