@@ -470,7 +470,9 @@ namespace GTS2D_adp
                 if (r != 0 && GetPXpntKByStlpK(a, stlpK, ref p) && SettleRows(r, p, s => true, rows) && dates != null)
                     foreach (int day in dates)
                     {
-                        T_CN1D_RESULT_CS at = rows.LastOrDefault(x => x.time <= day) ?? rows[0];
+                        // a row's time is the days since the step before; a check date counts from the start
+                        int since = 0;
+                        T_CN1D_RESULT_CS at = rows.TakeWhile(x => (since += x.time) <= day).LastOrDefault() ?? rows[0];
                         g1.aY.Add(at.totSettle); g2.aY.Add(at.totResSettle); g3.aY.Add(at.totCsol);
                     }
                 settle.Add(g1); resSettle.Add(g2); csol.Add(g3);
