@@ -275,8 +275,8 @@ namespace gdbAdapter
 			nDensMatrix = 0;
 			nIntgMethod = 0;
 			nMaxIteration = 0;
-			nSSLQ = 0;
-			nSSST = 0;
+			nSSLQ = 1;
+			nSSST = 2;
 			nStep = 0;
 			WlfcK = 0;
 		}
