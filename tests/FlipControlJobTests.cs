@@ -52,6 +52,8 @@ namespace GTS2D.Tests
                     Find<TextBox>(dlg, "txtName").Text = "Dyn";
                     Assert.True(Find<MComboBoxStrNData>(dlg, "cmbAnalType").SetCurrentSelByKey((uint)D_ANAL_TYPE._FLIP_DYN));
                     Find<Button>(dlg, "btnAllMset").PerformClick();
+                    // a dynamic case offers the ground accelerations (the source tree's root 8)
+                    Assert.NotNull(Find<MTreeView>(dlg, "treeSrcSet").FindNode2(8u, 0));
                     SetHigherOrders(Find<Button>(dlg, "btnAOCtrl"));
                     Find<Button>(dlg, "btnOK").PerformClick();
                 });

@@ -112,11 +112,11 @@ namespace gdbAdapter
         ANAL_CN1D = _CN1D,
         ANAL_COMPLETED = 35,
         ANAL_COMPOSITE_SLIP = 36,
-        ANAL_DYNA = 37,
+        ANAL_DYNA = _FLIP_DYN,   // the FLIP case dialog's names of its dynamic and (nonlinear) static case types
         ANAL_DYNA_FLIP = _FLIP_DYN,   // the FLIP analysis-set dialog's names of the FLIP case types
         ANAL_DYNAMIC_RESPONSE = 39,
         ANAL_LNA = 40,
-        ANAL_NLNA = 41,
+        ANAL_NLNA = _FLIP_STC,
         ANAL_SEEPAGE_TRANSIENT = 42,
         ANAL_SIMPLE_NEWMARK = 43,
         ANAL_STABILITY_SAM = 44,
