@@ -20,7 +20,7 @@ namespace GTS2D.Tests
         }
 
         [Fact]
-        public void LabelsOfTheLiqcaControlViscousBoundaryAndSoilflukMaterialLeaveTheirBoxesFree()
+        public void LabelsOfTheLiqcaControlFlipCaseViscousBoundaryAndSoilflukMaterialLeaveTheirBoxesFree()
         {
             Assert.True(Program.OpenProject("LIQCA"));
             using (var main = new MainWindow())
@@ -44,6 +44,7 @@ namespace GTS2D.Tests
                 Beside(dlg, "lblMDens", "edtMDens");
                 Beside(dlg, "lblWidth", "edtWidth");
                 dlg.Close();
+                Driver.WhileOpen<FlipAnalCaseForm>(() => main.ExecuteCommand("ANALYSISCASEDETAIL"), d => Beside(d, "lblAnalType", "cmbAnalType"));
             }
             Run<SGroundMaterial>("SOILFLUK", "SOLIFLUKMATERIAL", dlg =>
             {
