@@ -62,6 +62,7 @@ namespace GTS2D.Tests
             string text = ResultJobTests.ReportText(report);
             Assert.Contains(TM._LS("IDS_DGN_EQUIVALENT_DIA_F") + "</i></td><td>0.0500", text);
             Assert.Contains(TM._LS("IDS_DGN_DPRO_KW") + "</i></td><td>0.002", text);
+            Assert.Contains("- " + TM._LS("IDS_CMD_DPRO_QUAD") + " arrangement, effective diameter de = 1.128xd</i>", text);
         }
         [Fact]
         public void StageSettlementRowsOfAnImportedResultGiveWhatIsLeftToSettle()
