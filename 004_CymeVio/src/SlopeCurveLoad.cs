@@ -171,9 +171,8 @@ namespace CymeVio
             }
             this.rdoForce.Checked = true;
             // Setting index 0 on the two combos fires their change handlers, which reset the
-            // units, the picture and the direction. Index 0 assumes the load set list is not
-            // empty.
-            this.cmbLoadSet.SelectedIndex = 0;
+            // units, the picture and the direction. The load set list may be empty (no set yet).
+            if (this.cmbLoadSet.Items.Count > 0) this.cmbLoadSet.SelectedIndex = 0;
             this.cmbType.SelectedIndex = 0;
             this.ClearTextBox();
         }
