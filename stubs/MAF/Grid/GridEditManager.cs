@@ -19,6 +19,9 @@ namespace MAF.UI.Forms.Grid
             object[,] values = new object[RowTotal(m), ColTotal(m)];
             for (int r = 0; r < RowTotal(m); r++) for (int c = 0; c < ColTotal(m); c++) values[r, c] = m[r, c].HasValue("CellValue") ? m[r, c].CellValue : null;
             m.ClearCells(GridRangeInfo.Table(), true);
+            // Rows hidden and cells covered under the former layout are shown and uncovered again.
+            m.HideRows.Reset();
+            m.CoveredRanges.Clear();
             for (int r = 0; r < RowTotal(m); r++) for (int c = 0; c < ColTotal(m); c++) if (values[r, c] != null) m[r, c].CellValue = values[r, c];
             _rowHeaderCount = Math.Max(0, param.m_nRowHeaderCount);
             _colHeaderCount = Math.Max(0, param.m_nColHeaderCount);
