@@ -75,7 +75,7 @@ namespace CymeVio
                 rdoRepeat.Checked = (SSGF.nSFace == 2);
                 txtPresInc.SetValue(SSGF.dPresInc);
                 txtElevInc.SetValue(SSGF.dElevInc);
-                txtRepeat.Value = (decimal)SSGF.nMaxRepeat;
+                txtRepeat.Value = (decimal)(SSGF.nMaxRepeat < 1 ? 1 : SSGF.nMaxRepeat);
                 chkLimitMaxMinusPrs.Checked = SSGF.bLimitMaxMinusPrs;
                 edtLimitMaxMinusPrs.SetValue(SSGF.dLimitMaxMinusPrs);
             }
@@ -88,7 +88,7 @@ namespace CymeVio
                 rdoRepeat.Checked = (TGRF.nSFace == 2);
                 txtPresInc.SetValue(TGRF.dPresInc);
                 txtElevInc.SetValue(TGRF.dElevInc);
-                txtRepeat.Value = (decimal)TGRF.nMaxRepeat;
+                txtRepeat.Value = (decimal)(TGRF.nMaxRepeat < 1 ? 1 : TGRF.nMaxRepeat);
                 chkLimitMaxMinusPrs.Checked = TGRF.bLimitMaxMinusPrs;
                 edtLimitMaxMinusPrs.SetValue(TGRF.dLimitMaxMinusPrs);
             }
