@@ -1,0 +1,86 @@
+using System.Linq;
+using System.Windows.Forms;
+using GTS2D_adp;
+using gdbAdapter;
+using Syncfusion.Windows.Forms.Grid;
+using Xunit;
+using static GTS2D.Tests.Ui;
+
+namespace GTS2D.Tests
+{
+    public class TunnelSlopeSeepageJobTests
+    {
+        // LINELOAD (SLOPE) in a new model, whose load set list is still empty: its reset button clears the form
+        // instead of ending the program.
+        [Fact]
+        public void LineLoadResetsWhileNoLoadSetExists()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open<CymeVio.SlopeCurveLoad>(main, "LINELOAD");
+                try
+                {
+                    Find<Control>(dlg, "txtLX").Text = "2";
+                    Find<Button>(dlg, "btnReset").PerformClick();
+                    Assert.Equal(0, Find<ComboBox>(dlg, "cmbType").SelectedIndex);
+                }
+                finally { dlg.Close(); }
+            }
+        }
+
+        // GROUNDMATERIAL (SLOPE): a material switched from the elastic model to Mohr-Coulomb shows Mohr-Coulomb's
+        // reference height row (hidden in the elastic layout, where that row is the safety-factor one) and stores it.
+        [Fact]
+        public void GroundMaterialSwitchedToMohrCoulombStoresTheReferenceHeight()
+        {
+            Run<CymeVio.GroundMaterial>("SLOPE", "GROUNDMATERIAL", dlg =>
+            {
+                All<TextBox>(dlg)[1].Text = "Clay";
+                string mohrc = CAttrAdapter.GetGmatType((int)D_GMAT_MODEL._MOHRC);
+                All<ComboBox>(dlg).Single(c => c.Items.Contains(mohrc)).SelectedItem = mohrc;
+                var grid = All<CymeVio.GMFEMParamGrid>(dlg).Single();
+                GridRangeInfo cover;
+                Assert.False(grid.Model.HideRows[3] || grid.Model.CoveredRanges.Find(3, 2, out cover));
+                TypeCell(grid, 3, 2, "4.5"); // reference height
+                Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
+            });
+            var d = new T_GMAT_MODEL_MOHRC_CS();
+            Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetGmatModel(1, new T_GMAT_BASE_CS(), d));
+            Assert.Equal(4.5, d.dRefHeight, 6);
+        }
+
+        // ANALYSISCASEDETAIL (SEEPAGE): the control button of a new steady seepage case opens its control page (a new
+        // case's repeat count, 0, is below the page's least) and the typed repeat count is stored with the case.
+        [Fact]
+        public void SeepageCaseControlOpensForANewCaseAndStoresTheRepeatCount()
+        {
+            Assert.True(Program.OpenProject("SEEPAGE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            AnalysisJobTests.PileMesh(db);
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<CymeVio.AnalysisCaseDetail>(() => main.ExecuteCommand("ANALYSISCASEDETAIL"), dlg =>
+                {
+                    Find<TextBox>(dlg, "txtName").Text = "Steady";
+                    Find<Button>(dlg, "btnAllMesh").PerformClick();
+                    Driver.WhileOpen<CymeVio.AnalysisControl>(() => Find<Button>(dlg, "btnAnalCtrl").PerformClick(), ctl =>
+                    {
+                        Find<RadioButton>(ctl, "rdoRepeat").Checked = true;
+                        Find<NumericUpDown>(ctl, "txtRepeat").Value = 20;
+                        Find<Button>(ctl, "btnOK").PerformClick();
+                    });
+                    Find<Button>(dlg, "btnOK").PerformClick();
+                });
+            }
+            uint[] cases;
+            db.stagAdapter.GetAcasKeyList(out cases);
+            var s = new T_ACTL_SSGF_CS();
+            Assert.True(db.stagAdapter.GetActlSepg(cases.Single(), s, new T_ACTL_TGRF_CS()));
+            Assert.Equal(2u, s.nSFace);
+            Assert.Equal(20, s.nMaxRepeat);
+        }
+    }
+}
