@@ -554,7 +554,9 @@ namespace CymeVio
                 bAdd = (nStatus == 1 || nStatus == 3 || nStatus == 4);
             }
 
-            if (bAdd)
+            // A page whose tab was never opened has not loaded its record (its Load fills it), so it is
+            // not read back: it would store the designer's values over the record.
+            if (bAdd && tabPage2 != null && tabPage2.Controls.Count > 0 && tabPage2.Controls[0].Created)
             {
                 switch ((D_ACTL_TYPE)_baseActl2.nActlType)
                 {
@@ -599,7 +601,7 @@ namespace CymeVio
                 bAdd = (nStatus == 1 || nStatus == 3 || nStatus == 4);
             }
 
-            if (bAdd)
+            if (bAdd && tabPage3 != null && tabPage3.Controls.Count > 0 && tabPage3.Controls[0].Created)
             {
                 switch ((D_ACTL_TYPE)_baseActl3.nActlType)
                 {
