@@ -82,5 +82,49 @@ namespace GTS2D.Tests
             Assert.Equal(2u, s.nSFace);
             Assert.Equal(20, s.nMaxRepeat);
         }
+
+        // ANALYSISCASEDETAIL (SEEPAGE): the transient control typed on the second tab of a transient case's control
+        // stays when the case is reopened (ANALYSISCASEDETAIL 1) and its control is accepted without that tab opened.
+        [Fact]
+        public void TransientSeepageControlStaysWhenTheCaseIsReopenedAndAccepted()
+        {
+            Assert.True(Program.OpenProject("SEEPAGE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            AnalysisJobTests.PileMesh(db);
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                foreach (string tag in new[] { "ANALYSISCASEDETAIL", "ANALYSISCASEDETAIL 1" })
+                    Driver.WhileOpen<CymeVio.AnalysisCaseDetail>(() => main.ExecuteCommand(tag), dlg =>
+                    {
+                        if (tag == "ANALYSISCASEDETAIL")
+                        {
+                            Find<TextBox>(dlg, "txtName").Text = "Transient";
+                            ComboBox methods = Find<ComboBox>(dlg, "cmbAnalCase");
+                            methods.SelectedIndex = 1;
+                            Assert.Equal(CStagAdapter.GetAcasType((int)D_ANAL_TYPE._TGRF), methods.Text);
+                            Find<Button>(dlg, "btnAllMesh").PerformClick();
+                        }
+                        Driver.WhileOpen<CymeVio.AnalysisControl>(() => Find<Button>(dlg, "btnAnalCtrl").PerformClick(), ctl =>
+                        {
+                            if (tag == "ANALYSISCASEDETAIL")
+                            {
+                                TabControl tabs = All<TabControl>(ctl).Single();
+                                tabs.SelectedIndex = 1;
+                                Find<NumericUpDown>(tabs.TabPages[1], "txtConvMaxNum").Value = 9;
+                                Find<RadioButton>(tabs.TabPages[1], "rdoElevation").Checked = true;
+                                Find<Control>(tabs.TabPages[1], "txtElevInc").Text = "0.5";
+                            }
+                            Find<Button>(ctl, "btnOK").PerformClick();
+                        });
+                        Find<Button>(dlg, "btnOK").PerformClick();
+                    });
+            }
+            var t = new T_ACTL_TGRF_CS();
+            Assert.True(db.stagAdapter.GetActlSepg(1, new T_ACTL_SSGF_CS(), t));
+            Assert.Equal(9, t.nConvMaxNum);
+            Assert.Equal(1u, t.nSFace);
+            Assert.Equal(0.5, t.dElevInc, 6);
+        }
     }
 }
