@@ -314,11 +314,11 @@ namespace gdbAdapter
 		WAVE = 2
 	}
 
-	// Analysis control sub-command
+	// Analysis control sub-command: the control type its page stores in its base record (D_ACTL_TYPE)
 	public enum D_CMD_ANALCTRL_TYPE : uint
 	{
-		_MASS_MATRIX = 1,
-		_SOLVER_OPT = 2
+		_MASS_MATRIX = D_ACTL_TYPE._MSMX,
+		_SOLVER_OPT = D_ACTL_TYPE._SOPT
 	}
 
 	// M-phi curve type
