@@ -126,5 +126,35 @@ namespace GTS2D.Tests
             Assert.Equal(1u, t.nSFace);
             Assert.Equal(0.5, t.dElevInc, 6);
         }
+
+        // ANALYSISCASEDETAIL (SLOPE): the optimisation tab of a limit-equilibrium case's control, once opened, is
+        // stored with the case on OK (its page had marked its record as another control type, and OK ended the program).
+        [Fact]
+        public void SlopeCaseControlStoresTheOpenedOptimisationTab()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            AnalysisJobTests.PileMesh(db);
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<CymeVio.AnalysisCaseDetail>(() => main.ExecuteCommand("ANALYSISCASEDETAIL"), dlg =>
+                {
+                    Find<TextBox>(dlg, "txtName").Text = "Slip";
+                    Find<Button>(dlg, "btnAllMesh").PerformClick();
+                    Driver.WhileOpen<CymeVio.AnalysisControl>(() => Find<Button>(dlg, "btnAnalCtrl").PerformClick(), ctl =>
+                    {
+                        TabControl tabs = All<TabControl>(ctl).Single();
+                        tabs.SelectedIndex = 1;
+                        Find<CheckBox>(tabs.TabPages[1], "ChkUseOpt").Checked = true;
+                        Find<Button>(ctl, "btnOK").PerformClick();
+                    });
+                    Find<Button>(dlg, "btnOK").PerformClick();
+                });
+            }
+            var o = new T_ACTL_SOPT_CS();
+            Assert.True(db.stagAdapter.GetActlSlem(1, new T_ACTL_SLEM_CS(), o, new T_ACTL_SSTC_CS()));
+            Assert.True(o.bUseOpt);
+        }
     }
 }
