@@ -494,7 +494,7 @@ namespace CymeVio
 			this.cmbInitWL.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
 			this.cmbInitWL.FormattingEnabled = true;
 			this.cmbInitWL.IntegralHeight = false;
-			this.cmbInitWL.Location = new System.Drawing.Point(243, 279);
+			this.cmbInitWL.Location = new System.Drawing.Point(250, 386);
 			this.cmbInitWL.Name = "cmbInitWL";
 			this.cmbInitWL.Size = new System.Drawing.Size(125, 20);
 			this.cmbInitWL.TabIndex = 6;

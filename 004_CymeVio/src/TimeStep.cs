@@ -79,7 +79,8 @@ namespace CymeVio
 		{
 			InitializeComponent();
 			ApplyLanguage();
-			_curType = setType;
+			// The user time steps of an analysis control (_USER) are laid out as FROM_LOADTYPE's.
+			_curType = setType == D_STAG_TYPE._USER ? D_STAG_TYPE.FROM_LOADTYPE : setType;
 		}
 		#endregion
 

@@ -1,0 +1,94 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using CymeVio;
+using gdbAdapter;
+using GTS2D_adp;
+using MLib;
+using Xunit;
+using static GTS2D.Tests.Ui;
+
+namespace GTS2D.Tests
+{
+    public class ConsolidationFoundationDesignJobTests
+    {
+        // A click on a check box as a user makes it (its Click handler runs, as with the mouse).
+        private static void Click(CheckBox box)
+        {
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+        }
+
+        // CONSOLIDATION: ANALYSISCASEDETAIL, a 2D consolidation case; act works on its analysis control; the case's key.
+        private static uint ConsolidationCase(MainWindow main, Action<AnalysisControl> act)
+        {
+            Driver.WhileOpen<AnalysisCaseDetail>(() => main.ExecuteCommand("ANALYSISCASEDETAIL"), dlg =>
+            {
+                Find<TextBox>(dlg, "txtName").Text = "Consol";
+                Driver.WhileOpen<AnalysisControl>(() => Find<Button>(dlg, "btnAnalCtrl").PerformClick(), ctl =>
+                {
+                    act(ctl);
+                    Find<Button>(ctl, "btnOK").PerformClick();
+                });
+                Find<Button>(dlg, "btnOK").PerformClick();
+            });
+            uint[] cases;
+            DBAdapter.GetDocPoint().stagAdapter.GetAcasKeyList(out cases);
+            return cases.Single();
+        }
+
+        [Fact]
+        public void ConsolidationControlTakesTheInitialWaterLevelPickedInItsCombo()
+        {
+            Assert.True(Program.OpenProject("CONSOLIDATION"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint acas;
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Line(main, "0,-1", "10,-1");
+                Form level = Open<WaterLevelLiqca>(main, "WATERLEVEL");
+                All<SelectButton>(level).Single().Checked = true;
+                main.CommandLine.Execute("1");
+                ButtonByText(level, "IDS_ADD").PerformClick();
+                level.Close();
+                acas = ConsolidationCase(main, ctl =>
+                {
+                    Find<CheckBox>(ctl, "chkInitWL").Checked = true;
+                    // The level combo beside the elevation, clear of the page's other controls.
+                    var combo = Find<ComboBox>(ctl, "cmbInitWL");
+                    Assert.True(combo.Enabled);
+                    Assert.DoesNotContain(combo.Parent.Controls.Cast<Control>(), c => c != combo && c.Visible && c.Bounds.IntersectsWith(combo.Bounds));
+                    combo.SelectedIndex = combo.Items.Count - 1;
+                });
+            }
+            uint[] levels;
+            db.bndrAdapter.GetWlfcKeyList(out levels);
+            var csol = new T_ACTL_CSOL_CS();
+            Assert.True(db.stagAdapter.GetActlCsol(acas, csol));
+            Assert.True(csol.bInitWL);
+            Assert.Equal(levels.Single(), csol.WlfcK);
+        }
+
+        [Fact]
+        public void ConsolidationControlKeepsTheTypedUserTimeSteps()
+        {
+            Assert.True(Program.OpenProject("CONSOLIDATION"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint acas;
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                acas = ConsolidationCase(main, ctl =>
+                    Driver.WhileOpen<TimeStep>(() => Click(Find<CheckBox>(ctl, "chkUserLoadStep")), dlg =>
+                    {
+                        Find<Control>(dlg, "txtTime").Text = "1,2,5";
+                        Find<Button>(dlg, "btnGenerateStep").PerformClick();
+                        Find<Button>(dlg, "btnOK").PerformClick();
+                    }));
+            }
+            var b = new T_ACTL_BASE_CS();
+            Assert.True(db.stagAdapter.GetActlBase(acas, b, null, null));
+            Assert.Equal(new[] { 1.0, 2.0, 5.0 }, b.aStep.Select(s => s.dTime).ToArray());
+        }
+    }
+}
