@@ -90,5 +90,15 @@ namespace GTS2D.Tests
             Assert.True(db.stagAdapter.GetActlBase(acas, b, null, null));
             Assert.Equal(new[] { 1.0, 2.0, 5.0 }, b.aStep.Select(s => s.dTime).ToArray());
         }
+
+        [Fact]
+        public void StageModelBeforeAnyStageIsDefinedAppliesNothingAndStaysOpen()
+        {
+            Run<StageActiveData>("CONSOLIDATION", "STAGEMODEL", dlg =>
+            {
+                dlg.Controls.OfType<Button>().Single(b => b.Name == "btnApply").PerformClick();
+                Assert.True(dlg.Visible);
+            });
+        }
     }
 }

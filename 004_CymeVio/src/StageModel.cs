@@ -503,7 +503,8 @@ namespace CymeVio
             // The save goes to the stage the trees were built for (_oldSelectedIndex), not to the
             // combo's current selection. This lets a save that runs after the combo has moved
             // still write the edited stage. Before any selection (-1) it falls back to the first
-            // item, so the combo must hold at least one item.
+            // item; with no stage defined there is nothing to save.
+            if (this.cmbStage.Items.Count == 0) return false;
             int nStage = (_oldSelectedIndex == -1) ? 0 : _oldSelectedIndex;
             string strName = this.cmbStage.GetItemText(this.cmbStage.Items[nStage]);
             // The stage key is looked up by the item's display text, so stage names must identify
