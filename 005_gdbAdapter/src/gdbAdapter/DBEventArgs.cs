@@ -127,14 +127,14 @@ namespace gdbAdapter
         ANAL_STC_FLIP = _FLIP_STC,
         ANAL_TSA = 50,
         CONSTRUCT = 51,
-        DYNL = 52,
+        DYNL = _DNTH,   // the case dialog's names of the dynamic module's time-history and response-spectrum cases
         DYNS = 53,
         EQLN = _EQLN,
         ISO = 55,
         LINE = 56,
         PLLN2 = 57,
         PSD = 58,
-        RSPCT = 59,
+        RSPCT = _DNRS,
         // the soil analysis-case dialog's names of the soil-design cases: compaction, consolidation, steel pile
         THCL_CL = _SLFD_COMP,
         THCL_IPF = _SLFD_CLSD,

@@ -1,0 +1,45 @@
+using System.Linq;
+using System.Windows.Forms;
+using CymeVio;
+using gdbAdapter;
+using GTS2D_adp;
+using MLib;
+using Xunit;
+using static GTS2D.Tests.Ui;
+
+namespace GTS2D.Tests
+{
+    /// <summary>Faults met as a new user of DYNAMIC, FLIP, LIQCA and SOILFLUK.</summary>
+    public class DynamicFlipLiqcaSoilflukJobTests
+    {
+        // A DYNAMIC time-history (DNTH) case offers the time-history load cases and keeps the ones its
+        // "All Load Set" button activates.
+        [Fact]
+        public void TimeHistoryCaseTakesTheTimeHistoryLoadCases()
+        {
+            Assert.True(Program.OpenProject("DYNAMIC"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            AnalysisJobTests.PileMesh(db);
+            uint thlc = 0;
+            Assert.True(db.dynaAdapter.AddThlc(new T_THLC_CS { strName = "EQ", nAnalType = (int)D_ANLD_LC_TYPE.DYNL, dEndTime = 10, dTimeInc = 0.01, nOutStep = 1 }, ref thlc));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<AnalysisCaseDetail>(() => main.ExecuteCommand("ANALYSISCASEDETAIL"), dlg =>
+                {
+                    Find<TextBox>(dlg, "txtName").Text = "TH";
+                    Assert.True(Find<MComboBoxStrNData>(dlg, "cmbAnalCase").SetCurrentSelByKey((uint)D_ANAL_TYPE._DNTH));
+                    Find<Button>(dlg, "btnAllMesh").PerformClick();
+                    Find<Button>(dlg, "btnAllLset").PerformClick();
+                    Find<Button>(dlg, "btnOK").PerformClick();
+                });
+            }
+            uint[] keys;
+            db.stagAdapter.GetAcasKeyList(out keys);
+            var a = new T_ACAS_CS();
+            Assert.True(db.stagAdapter.GetAcas(keys.Single(), a));
+            Assert.Equal((int)D_ANAL_TYPE._DNTH, a.nAnalysisType);
+            Assert.Equal(new[] { thlc }, a.aActiveThlcK.ToArray());
+        }
+    }
+}
