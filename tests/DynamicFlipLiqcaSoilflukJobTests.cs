@@ -41,5 +41,19 @@ namespace GTS2D.Tests
             Assert.Equal((int)D_ANAL_TYPE._DNTH, a.nAnalysisType);
             Assert.Equal(new[] { thlc }, a.aActiveThlcK.ToArray());
         }
+
+        // FLIP's joint element dialog shows its pick button's caption, not the designer's text key.
+        [Fact]
+        public void JointElementPickButtonShowsItsCaption()
+        {
+            Assert.True(Program.OpenProject("FLIP"));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "JOINTELEMENT");
+                try { Assert.Equal(TM._LS("IDS_ADP_SELECBTN_SELC_NAME_"), Find<SelectButton>(dlg, "btnSelectObjects").Text); }
+                finally { dlg.Close(); }
+            }
+        }
     }
 }

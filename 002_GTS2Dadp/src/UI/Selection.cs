@@ -296,6 +296,8 @@ namespace GTS2D_adp
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
+            // A caption left as the designer's text key is shown in the current language.
+            if (Text.StartsWith("IDS_")) Text = TM._LS(Text);
             Form f = FindForm();
             if (f == _form) return;
             if (_form != null) _form.Activated -= Form_Activated;
