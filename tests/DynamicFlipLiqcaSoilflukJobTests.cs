@@ -55,5 +55,27 @@ namespace GTS2D.Tests
                 finally { dlg.Close(); }
             }
         }
+
+        // A new FLIP analysis set opens with its analysis type shown picked (the connection analysis it is saved as).
+        [Fact]
+        public void NewFlipAnalysisSetShowsTheTypeItIsSavedAs()
+        {
+            Assert.True(Program.OpenProject("FLIP"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Assert.True(db.stagAdapter.AddAcas(new T_ACAS_CS { strName = "Init", nAnalysisType = (int)D_ANAL_TYPE._FLIP_STC }));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<FlipAnalSetForm>(() => main.ExecuteCommand("RUNANALYSISFLIP"), dlg =>
+                {
+                    Assert.True(Find<RadioButton>(dlg, "rdoConnection").Checked);
+                    Find<Control>(dlg, "txtName").Text = "Set A";
+                    Assert.Equal(0, CountingMessages(() => Find<Button>(dlg, "btnAdd").PerformClick()));
+                });
+            }
+            var set = new T_ASET_CS();
+            Assert.True(db.stagAdapter.GetAset(db.stagAdapter.GetAsetKey("Set A"), set));
+            Assert.Equal((uint)D_ASET_TYPE.ASET_CONNECTION, set.nAnalSetType);
+        }
     }
 }

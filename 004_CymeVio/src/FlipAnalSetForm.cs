@@ -178,6 +178,7 @@ namespace CymeVio
             if (this.SelKey < 1)
             {
                 _data.Initialize();
+                _data.nAnalSetType = (uint)gdbAdapter.D_ASET_TYPE.ASET_CONNECTION;
             }
 
             txtName.Text = _data.strName;
