@@ -79,8 +79,7 @@ namespace CymeVio
 		{
 			InitializeComponent();
 			ApplyLanguage();
-			// The user time steps of an analysis control (_USER) are laid out as FROM_LOADTYPE's.
-			_curType = setType == D_STAG_TYPE._USER ? D_STAG_TYPE.FROM_LOADTYPE : setType;
+			_curType = setType;
 		}
 		#endregion
 

@@ -1046,7 +1046,7 @@ namespace gdbAdapter
         _SOLVER_TEST = 24,
         _STATIC_ANAL_CASE = 25,
         _TEST = 26,
-        _USER = 27,
+        _USER = FROM_LOADTYPE,   // the user time steps of an analysis control, laid out as FROM_LOADTYPE's
         CHRONOLOGICAL_STAGE = 28,
         FROM_LOADTYPE = 29,
         INHERITANCE_STAGE = 30,
