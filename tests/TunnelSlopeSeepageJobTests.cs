@@ -51,40 +51,9 @@ namespace GTS2D.Tests
             Assert.Equal(4.5, d.dRefHeight, 6);
         }
 
-        // ANALYSISCASEDETAIL (SEEPAGE): the control button of a new steady seepage case opens its control page (a new
-        // case's repeat count, 0, is below the page's least) and the typed repeat count is stored with the case.
-        [Fact]
-        public void SeepageCaseControlOpensForANewCaseAndStoresTheRepeatCount()
-        {
-            Assert.True(Program.OpenProject("SEEPAGE"));
-            DBAdapter db = DBAdapter.GetDocPoint();
-            AnalysisJobTests.PileMesh(db);
-            using (var main = new MainWindow())
-            {
-                main.Show();
-                Driver.WhileOpen<CymeVio.AnalysisCaseDetail>(() => main.ExecuteCommand("ANALYSISCASEDETAIL"), dlg =>
-                {
-                    Find<TextBox>(dlg, "txtName").Text = "Steady";
-                    Find<Button>(dlg, "btnAllMesh").PerformClick();
-                    Driver.WhileOpen<CymeVio.AnalysisControl>(() => Find<Button>(dlg, "btnAnalCtrl").PerformClick(), ctl =>
-                    {
-                        Find<RadioButton>(ctl, "rdoRepeat").Checked = true;
-                        Find<NumericUpDown>(ctl, "txtRepeat").Value = 20;
-                        Find<Button>(ctl, "btnOK").PerformClick();
-                    });
-                    Find<Button>(dlg, "btnOK").PerformClick();
-                });
-            }
-            uint[] cases;
-            db.stagAdapter.GetAcasKeyList(out cases);
-            var s = new T_ACTL_SSGF_CS();
-            Assert.True(db.stagAdapter.GetActlSepg(cases.Single(), s, new T_ACTL_TGRF_CS()));
-            Assert.Equal(2u, s.nSFace);
-            Assert.Equal(20, s.nMaxRepeat);
-        }
-
-        // ANALYSISCASEDETAIL (SEEPAGE): the transient control typed on the second tab of a transient case's control
-        // stays when the case is reopened (ANALYSISCASEDETAIL 1) and its control is accepted without that tab opened.
+        // ANALYSISCASEDETAIL (SEEPAGE): the control of a new transient case opens (a new case's repeat count, 0, is below
+        // its page's least); the repeat count typed on its first tab and the transient control typed on its second stay
+        // when the case is reopened (ANALYSISCASEDETAIL 1) and its control is accepted without the second tab opened.
         [Fact]
         public void TransientSeepageControlStaysWhenTheCaseIsReopenedAndAccepted()
         {
@@ -110,6 +79,8 @@ namespace GTS2D.Tests
                             if (tag == "ANALYSISCASEDETAIL")
                             {
                                 TabControl tabs = All<TabControl>(ctl).Single();
+                                Find<RadioButton>(tabs.TabPages[0], "rdoRepeat").Checked = true;
+                                Find<NumericUpDown>(tabs.TabPages[0], "txtRepeat").Value = 20;
                                 tabs.SelectedIndex = 1;
                                 Find<NumericUpDown>(tabs.TabPages[1], "txtConvMaxNum").Value = 9;
                                 Find<RadioButton>(tabs.TabPages[1], "rdoElevation").Checked = true;
@@ -120,8 +91,11 @@ namespace GTS2D.Tests
                         Find<Button>(dlg, "btnOK").PerformClick();
                     });
             }
+            var s = new T_ACTL_SSGF_CS();
             var t = new T_ACTL_TGRF_CS();
-            Assert.True(db.stagAdapter.GetActlSepg(1, new T_ACTL_SSGF_CS(), t));
+            Assert.True(db.stagAdapter.GetActlSepg(1, s, t));
+            Assert.Equal(2u, s.nSFace);
+            Assert.Equal(20, s.nMaxRepeat);
             Assert.Equal(9, t.nConvMaxNum);
             Assert.Equal(1u, t.nSFace);
             Assert.Equal(0.5, t.dElevInc, 6);
