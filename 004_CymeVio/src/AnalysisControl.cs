@@ -554,9 +554,7 @@ namespace CymeVio
                 bAdd = (nStatus == 1 || nStatus == 3 || nStatus == 4);
             }
 
-            // A page whose tab was never opened has not loaded its record (its Load fills it), so it is
-            // not read back: it would store the designer's values over the record.
-            if (bAdd && tabPage2 != null && tabPage2.Controls.Count > 0 && tabPage2.Controls[0].Created)
+            if (bAdd && Loaded(tabPage2))
             {
                 switch ((D_ACTL_TYPE)_baseActl2.nActlType)
                 {
@@ -601,7 +599,7 @@ namespace CymeVio
                 bAdd = (nStatus == 1 || nStatus == 3 || nStatus == 4);
             }
 
-            if (bAdd && tabPage3 != null && tabPage3.Controls.Count > 0 && tabPage3.Controls[0].Created)
+            if (bAdd && Loaded(tabPage3))
             {
                 switch ((D_ACTL_TYPE)_baseActl3.nActlType)
                 {
@@ -646,6 +644,13 @@ namespace CymeVio
         }
 
         return true;
+    }
+
+    // A page whose tab was never opened has not loaded its record (its Load fills it), so it is not
+    // read back: it would store the designer's values over the record.
+    static bool Loaded(TabPage tab)
+    {
+        return tab != null && tab.Controls.Count > 0 && tab.Controls[0].Created;
     }
 
     /// <summary>
