@@ -244,7 +244,7 @@ namespace GTS2D_adp
                 if (!s.Node.TryGetValue(pxpntK, out v) || v.Length < 2) continue;
                 double settle = -v[1];
                 T_CN1D_RESULT_CS row = new T_CN1D_RESULT_CS();
-                row.name = s.StagName ?? string.Empty; row.time = (int)Math.Round(s.Time - before); before = s.Time; row.totSettle = settle; row.totCsol = settle == 0 ? 0 : 100.0;
+                row.name = s.StagName ?? string.Empty; row.time = (int)Math.Round(s.Time - before); before = s.Time; row.totSettle = settle;
                 rows.Add(row);
             }
             double last = rows.Count == 0 ? 0 : rows[rows.Count - 1].totSettle;
