@@ -76,6 +76,24 @@ namespace GTS2D.Tests
         }
 
         [Fact]
+        public void DisplaySettingOpensTheLastRowsOfTheBackgroundAndStructuralPropertyPages()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "display" + System.Guid.NewGuid().ToString("N") + ".txt");
+            Run<DisplaySetting>("SLOPE", "DISPLAYSETTING", dlg =>
+            {
+                TypeCell(Pick(dlg, DisplaySettingNodeID.VIEW_DISPLAY), 7, Data, TM._LS("TRUE", "IDS_CMD_DISPSETTING_TRUE"));
+                TypeCell(Pick(dlg, DisplaySettingNodeID.SPRO_DISPLAY), 10, Data, "5");
+                Assert.Equal(0, ChooseFile(ButtonByText(dlg, "IDS_SAVE"), file));
+                ButtonByText(dlg, "IDS_DEFAULT").PerformClick();
+                Assert.Equal(0, ChooseFile(ButtonByText(dlg, "IDS_OPEN"), file));
+                Assert.Equal(true, Pick(dlg, DisplaySettingNodeID.VIEW_DISPLAY).Model[7, Data].CellValue);
+                Assert.Equal("5", Pick(dlg, DisplaySettingNodeID.SPRO_DISPLAY).Model[10, Data].CellValue);
+                ButtonByText(dlg, "IDS_CANCEL").PerformClick();
+            });
+            File.Delete(file);
+        }
+
+        [Fact]
         public void DisplaySettingShowsTheBackgroundPageWithoutTheNodePagesFontBox()
         {
             Run<DisplaySetting>("SLOPE", "DISPLAYSETTING", dlg =>

@@ -88,7 +88,7 @@ namespace CymeVio
 		#endregion
 
 		private string _name = string.Empty;
-		private int _nCnt = 7;
+		private int _nCnt = 8;
 
 		public T_DISP_GENERAL_VIEWDISP_CS_WRAP( gdbAdapter.T_DISP_GENERAL_VIEWDISP_CS src )
 		{
@@ -951,7 +951,7 @@ namespace CymeVio
 		#endregion
 
 		private string _name = string.Empty;
-		private int _nCnt = 25;
+		private int _nCnt = 28;
 
 		public T_DISP_GENERAL_SPRODISP_CS_WRAP(gdbAdapter.T_DISP_GENERAL_SPRODISP_CS src )
 		{
