@@ -248,5 +248,31 @@ namespace GTS2D.Tests
             Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetGmatModel(1, new T_GMAT_BASE_CS(), d));
             Assert.Equal(150, d.dIncElasticity, 6);
         }
+
+        [Fact]
+        public void DisplaySettingRefusesAnAlphaOutOfRangeAndKeepsItsFormerValue()
+        {
+            uint before = 0;
+            Run<DisplaySetting>("SLOPE", "DISPLAYSETTING", dlg =>
+            {
+                MLib.MTreeView tree = All<MLib.MTreeView>(dlg).Single();
+                tree.SelectedNode = tree.FindNode2(1, (uint)DisplaySettingNodeID.SPRO_DISPLAY);
+                var grid = All<MIDASGridEditComponent>(dlg).Single();
+                object alpha = grid.Model[10, 2].CellValue;
+                Assert.True(grid.CurrentCell.MoveTo(10, 2));
+                grid.CurrentCell.BeginEdit();
+                grid.CurrentCell.Renderer.ControlText = "40";
+                TextBox editor = grid.Controls.OfType<TextBox>().Single(t => t.Visible);
+                // Return: "Enter a value from 0 to 10.", whose OK leaves the cell as it was and the dialog open
+                Assert.Equal(1, CountingMessages(() => typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { new KeyEventArgs(Keys.Return) })));
+                Assert.Equal(alpha, grid.Model[10, 2].CellValue);
+                Assert.True(dlg.Visible);
+                before = uint.Parse(alpha.ToString());
+                ButtonByText(dlg, "IDS_OK").PerformClick();
+            });
+            var o = new T_DISP_OPT_CS();
+            DBAdapter.GetDocPoint().mainAdapter.GetDisplayOption(o);
+            Assert.Equal(before, o.SproDisplay.nSproTransparent);
+        }
     }
 }

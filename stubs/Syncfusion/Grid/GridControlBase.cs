@@ -764,7 +764,7 @@ namespace Syncfusion.Windows.Forms.Grid
             {
                 var ve = new CancelEventArgs();
                 CurrentCellValidating?.Invoke(this, ve);
-                if (ve.Cancel) return false;
+                if (ve.Cancel || activeEditor == null) return false; // a handler that reset the cell (ResetCurrentCellWithoutDeactivate) refused the text
                 var st = Model[r, c];
                 string text = activeEditor.Text;
                 object value = null; bool byValue = false;
