@@ -42,5 +42,26 @@ namespace GTS2D.Tests
                 }
             }
         }
+
+        // GROUNDMATERIAL (SLOPE): Mohr-Coulomb reached from the elastic model through Tresca (whose layout disables
+        // row 3's value cell) has its own layout's enabled reference height cell, and stores the height typed there.
+        [Fact]
+        public void GroundMaterialMohrCoulombReachedThroughTrescaStoresTheReferenceHeight()
+        {
+            Run<GroundMaterial>("SLOPE", "GROUNDMATERIAL", dlg =>
+            {
+                All<TextBox>(dlg)[1].Text = "Clay";
+                ComboBox models = All<ComboBox>(dlg).Single(c => c.Items.Contains(CAttrAdapter.GetGmatType((int)D_GMAT_MODEL._MOHRC)));
+                foreach (D_GMAT_MODEL m in new[] { D_GMAT_MODEL._ELAST, D_GMAT_MODEL._TRESC, D_GMAT_MODEL._MOHRC })
+                    models.SelectedItem = CAttrAdapter.GetGmatType((int)m);
+                var grid = All<GMFEMParamGrid>(dlg).Single();
+                Assert.True(grid.Model[3, 2].Enabled);
+                TypeCell(grid, 3, 2, "4.5"); // reference height
+                Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
+            });
+            var d = new T_GMAT_MODEL_MOHRC_CS();
+            Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetGmatModel(1, new T_GMAT_BASE_CS(), d));
+            Assert.Equal(4.5, d.dRefHeight, 6);
+        }
     }
 }

@@ -16,6 +16,9 @@ namespace MAF.UI.Forms.Grid
             GridModel m = _grid.Model;
             _grid.BeginUpdate();
             // A new layout starts from plain cells: the values stay, the styles are the parameter's.
+            // The cells cleared are the former layout's and the new one's (a grid cleared before has none left).
+            m.RowCount = Math.Max(m.RowCount, param.m_nRowCount - 1);
+            m.ColCount = Math.Max(m.ColCount, param.m_nColumnCount - 1);
             object[,] values = new object[RowTotal(m), ColTotal(m)];
             for (int r = 0; r < RowTotal(m); r++) for (int c = 0; c < ColTotal(m); c++) values[r, c] = m[r, c].HasValue("CellValue") ? m[r, c].CellValue : null;
             m.ClearCells(GridRangeInfo.Table(), true);
