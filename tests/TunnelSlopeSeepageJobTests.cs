@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using GTS2D_adp;
@@ -129,6 +130,65 @@ namespace GTS2D.Tests
             var o = new T_ACTL_SOPT_CS();
             Assert.True(db.stagAdapter.GetActlSlem(1, new T_ACTL_SLEM_CS(), o, new T_ACTL_SSTC_CS()));
             Assert.True(o.bUseOpt);
+        }
+
+        // DEFINESTAGE (SLOPE): stage "Excavate" (CONS), later "SafetyCheck" (SSRM); ANALYSISCASE: a strength-reduction
+        // case. Its control shows the construction tab beside the SSR tab (opened on it while no SSR stage exists); the
+        // load steps typed there come back when the case is reopened and are in the solver input the run writes.
+        [Fact]
+        public void StagedStrengthReductionControlShowsAndStoresItsConstructionTab()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            AnalysisJobTests.PileMesh(db);
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                foreach (D_STAG_TYPE stage in new[] { D_STAG_TYPE._CONS, D_STAG_TYPE._SSRM })
+                {
+                    Driver.WhileOpen<CymeVio.DefineConstructionStage>(() => main.ExecuteCommand("DEFINESTAGE"), dlg =>
+                    {
+                        Find<TextBox>(dlg, "txtName").Text = stage == D_STAG_TYPE._CONS ? "Excavate" : "SafetyCheck";
+                        ComboBox type = Find<ComboBox>(dlg, "cmbType");
+                        type.SelectedIndex = type.FindStringExact(CStagAdapter.GetStagType((int)stage));
+                        Find<Button>(dlg, "btnAdd").PerformClick();
+                    });
+                    Driver.WhileOpen<CymeVio.AnalysisCase>(() => main.ExecuteCommand("ANALYSISCASE"), list =>
+                    {
+                        bool added = stage == D_STAG_TYPE._CONS;
+                        if (!added) Find<ListView>(list, "lstAnalCase").Items[0].Selected = true;
+                        Driver.WhileOpen<CymeVio.AnalysisCaseDetail>(() => Find<Button>(list, added ? "btnAdd" : "btnModify").PerformClick(), dlg =>
+                        {
+                            if (added)
+                            {
+                                Find<TextBox>(dlg, "txtName").Text = "Staged SSR";
+                                ComboBox methods = Find<ComboBox>(dlg, "cmbAnalCase");
+                                methods.SelectedIndex = methods.FindStringExact(CStagAdapter.GetAcasType((int)D_ANAL_TYPE._SSRM));
+                                Find<Button>(dlg, "btnAllMesh").PerformClick();
+                            }
+                            Driver.WhileOpen<CymeVio.AnalysisControl>(() => Find<Button>(dlg, "btnAnalCtrl").PerformClick(), ctl =>
+                            {
+                                TabControl tabs = All<TabControl>(ctl).Single();
+                                Assert.Equal(CStagAdapter.GetAcasType((int)D_ANAL_TYPE.ANAL_STAGED_CONSTRUCTION), tabs.TabPages[1].Text);
+                                Assert.Equal(added ? 1 : 0, tabs.SelectedIndex);
+                                tabs.SelectedIndex = 1;
+                                Control steps = Find<Control>(tabs.TabPages[1], "edtLoadStepNum");
+                                if (added) steps.Text = "7";
+                                else Assert.Equal("7", steps.Text);
+                                Find<Button>(ctl, "btnOK").PerformClick();
+                            });
+                            Find<Button>(dlg, "btnOK").PerformClick();
+                        });
+                    });
+                }
+                AnalysisJobTests.RunThenPostMode(main);
+            }
+            uint[] acas;
+            db.stagAdapter.GetAcasKeyList(out acas);
+            string folder = "";
+            Assert.True(db.mainAdapter.GetDBPath(ref folder));
+            string[] input = File.ReadAllLines(Path.Combine(folder, "DALBETEC_" + acas.Single() + ".txt"));
+            Assert.Contains(input, l => l.Contains("strName=\"Staged SSR\"") && l.Contains(" nNumLoadStep=7 "));
         }
     }
 }

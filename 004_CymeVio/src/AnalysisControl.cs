@@ -683,11 +683,11 @@ namespace CymeVio
                     // The flag named bSRM is set by transient seepage stages, and bSAM by
                     // strength-reduction (SSR) stages. Callers rely on the codes as returned, so
                     // keep that in mind before remapping the names.
-                    if (stag.nType == (int)D_ANAL_TYPE.ANAL_SEEPAGE_TRANSIENT)
+                    if (stag.nType == (uint)D_STAG_TYPE._TGRF)
                         bSRM = true;
-                    if (stag.nType == (int)D_ANAL_TYPE.ANAL_STABILITY_SSR)
+                    if (stag.nType == (uint)D_STAG_TYPE._SSRM)
                         bSAM = true;
-                    if (stag.nType == (int)D_ANAL_TYPE.ANAL_STAGED_CONSTRUCTION)
+                    if (stag.nType == (uint)D_STAG_TYPE._CONS)
                         bCON = true;
                 }
             }
