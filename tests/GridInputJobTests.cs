@@ -267,6 +267,7 @@ namespace GTS2D.Tests
                 Assert.Equal(1, CountingMessages(() => typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { new KeyEventArgs(Keys.Return) })));
                 Assert.Equal(alpha, grid.Model[10, 2].CellValue);
                 Assert.True(dlg.Visible);
+                Assert.True(grid.Focused); // keys typed next reach the cell
                 before = uint.Parse(alpha.ToString());
                 ButtonByText(dlg, "IDS_OK").PerformClick();
             });

@@ -746,7 +746,7 @@ namespace Syncfusion.Windows.Forms.Grid
         internal void RaiseCurrentCellChanged() => CurrentCellChanged?.Invoke(this, EventArgs.Empty);
         internal void RaiseCellButtonClicked(int r, int c, int button) => CellButtonClicked?.Invoke(this, new GridCellButtonClickedEventArgs(r, c, button));
 
-        // Validates the typed text and stores it in the cell. Returns false (editing goes on) when refused.
+        // Validates the typed text and stores it in the cell. Returns false when refused: editing goes on, or ended where a handler reset the cell.
         private bool confirming;
         internal bool ConfirmEditing(bool close)
         {
@@ -817,7 +817,7 @@ namespace Syncfusion.Windows.Forms.Grid
         {
             var ed = activeEditor;
             activeEditor = null;
-            bool hadFocus = ed.Focused;
+            bool hadFocus = ed.Focused || FindForm()?.ActiveControl == ed; // the editor is the form's active control while a message box is up
             ed.Visible = false;
             if (hadFocus && CanFocus) Focus();
             if (CurrentCell.HasCurrentCell) InvalidateCell(CurrentCell.RowIndex, CurrentCell.ColIndex);
