@@ -63,33 +63,21 @@ namespace GTS2D.Tests
                     Assert.Equal(true, Pick(dlg, DisplaySettingNodeID.VIEW_DISPLAY).Model[6, Data].CellValue);
                     MIDASGridEditComponent grid = Pick(dlg, DisplaySettingNodeID.NODE_DISPLAY);
                     Assert.Equal("15", grid.Model[3, Data].CellValue);
+                    // the last rows of their sections too: Background's Matname, Structural Property's Alpha
+                    TypeCell(Pick(dlg, DisplaySettingNodeID.VIEW_DISPLAY), 7, Data, TM._LS("TRUE", "IDS_CMD_DISPSETTING_TRUE"));
+                    TypeCell(Pick(dlg, DisplaySettingNodeID.SPRO_DISPLAY), 10, Data, "5");
                     Assert.Equal(0, ChooseFile(ButtonByText(dlg, "IDS_SAVE"), file));
+                    ButtonByText(dlg, "IDS_DEFAULT").PerformClick();
                     TypeCell(grid, 3, Data, "20");
                     TypeCell(Pick(dlg, DisplaySettingNodeID.VIEW_DISPLAY), 6, Data, TM._LS("IDS_CMD_DISPSETTING_FALSE"));
                     Assert.Equal(0, ChooseFile(ButtonByText(dlg, "IDS_OPEN"), file));
                     Assert.Equal("15", Pick(dlg, DisplaySettingNodeID.NODE_DISPLAY).Model[3, Data].CellValue);
                     Assert.Equal(true, Pick(dlg, DisplaySettingNodeID.VIEW_DISPLAY).Model[6, Data].CellValue);
+                    Assert.Equal(true, Pick(dlg, DisplaySettingNodeID.VIEW_DISPLAY).Model[7, Data].CellValue);
+                    Assert.Equal("5", Pick(dlg, DisplaySettingNodeID.SPRO_DISPLAY).Model[10, Data].CellValue);
                     ButtonByText(dlg, "IDS_CANCEL").PerformClick();
                 });
             }
-            File.Delete(file);
-        }
-
-        [Fact]
-        public void DisplaySettingOpensTheLastRowsOfTheBackgroundAndStructuralPropertyPages()
-        {
-            string file = Path.Combine(Path.GetTempPath(), "display" + System.Guid.NewGuid().ToString("N") + ".txt");
-            Run<DisplaySetting>("SLOPE", "DISPLAYSETTING", dlg =>
-            {
-                TypeCell(Pick(dlg, DisplaySettingNodeID.VIEW_DISPLAY), 7, Data, TM._LS("TRUE", "IDS_CMD_DISPSETTING_TRUE"));
-                TypeCell(Pick(dlg, DisplaySettingNodeID.SPRO_DISPLAY), 10, Data, "5");
-                Assert.Equal(0, ChooseFile(ButtonByText(dlg, "IDS_SAVE"), file));
-                ButtonByText(dlg, "IDS_DEFAULT").PerformClick();
-                Assert.Equal(0, ChooseFile(ButtonByText(dlg, "IDS_OPEN"), file));
-                Assert.Equal(true, Pick(dlg, DisplaySettingNodeID.VIEW_DISPLAY).Model[7, Data].CellValue);
-                Assert.Equal("5", Pick(dlg, DisplaySettingNodeID.SPRO_DISPLAY).Model[10, Data].CellValue);
-                ButtonByText(dlg, "IDS_CANCEL").PerformClick();
-            });
             File.Delete(file);
         }
 
