@@ -12,12 +12,6 @@ namespace GTS2D.Tests
 {
     public class ConsolidationFoundationDesignJobTests
     {
-        // A click on a check box as a user makes it (its Click handler runs, as with the mouse).
-        private static void Click(CheckBox box)
-        {
-            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
-        }
-
         // CONSOLIDATION: ANALYSISCASEDETAIL, a 2D consolidation case; act works on its analysis control; the case's key.
         private static uint ConsolidationCase(MainWindow main, Action<AnalysisControl> act)
         {
@@ -79,7 +73,7 @@ namespace GTS2D.Tests
             {
                 main.Show();
                 acas = ConsolidationCase(main, ctl =>
-                    Driver.WhileOpen<TimeStep>(() => Click(Find<CheckBox>(ctl, "chkUserLoadStep")), dlg =>
+                    Driver.WhileOpen<TimeStep>(() => FlipSoilJobTests.Tick(Find<CheckBox>(ctl, "chkUserLoadStep")), dlg =>
                     {
                         Find<Control>(dlg, "txtTime").Text = "1,2,5";
                         Find<Button>(dlg, "btnGenerateStep").PerformClick();

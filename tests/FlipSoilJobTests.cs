@@ -247,7 +247,7 @@ namespace GTS2D.Tests
         }
 
         // A user's click on a check box: it toggles and raises Click.
-        private static void Tick(CheckBox box)
+        internal static void Tick(CheckBox box)
         {
             typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
         }
