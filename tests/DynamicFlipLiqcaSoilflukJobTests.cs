@@ -77,5 +77,22 @@ namespace GTS2D.Tests
             Assert.True(db.stagAdapter.GetAset(db.stagAdapter.GetAsetKey("Set A"), set));
             Assert.Equal((uint)D_ASET_TYPE.ASET_CONNECTION, set.nAnalSetType);
         }
+
+        // LIQCA ground material: a model's blank separator row shows none of the label the model shown before had there.
+        [Fact]
+        public void LiqcaGroundMaterialSeparatorRowsStayBlankAfterAnotherModel()
+        {
+            Run<GroundMaterialLiqca>("LIQCA", "GROUNDMATERIAL", dlg =>
+            {
+                var combo = Find<MComboBoxStrNData>(dlg, "cmbModelType");
+                var grid = All<GroundMaterialLiqcaDBGrid>(dlg).Single();
+                Assert.True(combo.SetCurrentSelByKey((uint)D_GMAT_MODEL._LIQC_SDMDL));
+                Assert.True(combo.SetCurrentSelByKey((uint)D_GMAT_MODEL._LIQC_ELMDL));
+                Assert.Equal("", grid.Model[10, 1].Text);
+                Assert.True(combo.SetCurrentSelByKey((uint)D_GMAT_MODEL._LIQC_ROMDL));
+                Assert.True(combo.SetCurrentSelByKey((uint)D_GMAT_MODEL._LIQC_SDMDL));
+                Assert.Equal("", grid.Model[15, 1].Text);
+            });
+        }
     }
 }

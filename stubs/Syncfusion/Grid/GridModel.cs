@@ -364,12 +364,23 @@ namespace Syncfusion.Windows.Forms.Grid
         public int RowCount
         {
             get => rowCount;
-            set { value = Math.Max(0, value); if (value == rowCount) return; rowCount = value; RaiseLayout(); }
+            set { value = Math.Max(0, value); if (value == rowCount) return; DropCellsBeyond(true, value); rowCount = value; RaiseLayout(); }
         }
         public int ColCount
         {
             get => colCount;
-            set { value = Math.Max(0, value); if (value == colCount) return; colCount = value; RaiseLayout(); }
+            set { value = Math.Max(0, value); if (value == colCount) return; DropCellsBeyond(false, value); colCount = value; RaiseLayout(); }
+        }
+        // Rows or columns taken off the end take their cells (values, styles and hosted controls) with them.
+        private void DropCellsBeyond(bool rows, int count)
+        {
+            foreach (var st in new List<GridStyleInfo>(cells.Values))
+            {
+                if ((rows ? st.row : st.col) <= count) continue;
+                if (st.values.TryGetValue("Control", out var hosted) && hosted is Control ctl)
+                    foreach (var v in views) if (ctl.Parent == v) v.Controls.Remove(ctl);
+                cells.Remove(Key(st.row, st.col));
+            }
         }
         public GridModelRowColOperations Rows { get; }
         public GridModelRowColOperations Cols { get; }
