@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using CymeVio;
 using gdbAdapter;
 using GTS2D_adp;
+using MLib;
 using Xunit;
 using static GTS2D.Tests.Ui;
 
@@ -62,6 +63,49 @@ namespace GTS2D.Tests
             var d = new T_GMAT_MODEL_MOHRC_CS();
             Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetGmatModel(1, new T_GMAT_BASE_CS(), d));
             Assert.Equal(4.5, d.dRefHeight, 6);
+        }
+
+        // GROUNDMATERIAL (TUNNEL): a Tresca and a Hoek-Brown material added one after the other take E, ν, γt and γsat
+        // typed in the general grid (rows 1, 2, 4, 5); each reopens with its own, and the solver input holds them.
+        [Fact]
+        public void GroundMaterialTrescaAndHoekBrownKeepTheirOwnGeneralParameters()
+        {
+            D_GMAT_MODEL[] models = { D_GMAT_MODEL._TRESC, D_GMAT_MODEL._HSOIL };
+            string[][] values = { new[] { "31000", "0.31", "18.5", "19.5" }, new[] { "42000", "0.22", "24.5", "25.5" } };
+            int[] rows = { 1, 2, 4, 5 };
+            Assert.True(Program.OpenProject("TUNNEL"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<GroundMaterial>(() => main.ExecuteCommand("GROUNDMATERIAL"), dlg =>
+                {
+                    for (int m = 0; m < 2; m++)
+                    {
+                        All<TextBox>(dlg)[0].Text = (m + 1).ToString();
+                        All<TextBox>(dlg)[1].Text = "Soil" + (m + 1);
+                        All<ComboBox>(dlg).Single(c => c.Items.Contains(CAttrAdapter.GetGmatType((int)models[m]))).SelectedItem = CAttrAdapter.GetGmatType((int)models[m]);
+                        for (int r = 0; r < 4; r++) TypeCell(All<GMCommonParamGrid>(dlg).Single(), rows[r], 2, values[m][r]);
+                        Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
+                    }
+                });
+                for (int m = 0; m < 2; m++)
+                    Driver.WhileOpen<GroundMaterial>(() => main.ExecuteCommand("GROUNDMATERIAL " + (m + 1)), dlg =>
+                        Assert.Equal(values[m], rows.Select(r => ((double)All<GMCommonParamGrid>(dlg).Single().Model[r, 2].CellValue).ToString(System.Globalization.CultureInfo.InvariantCulture))));
+                Assert.True(db.stagAdapter.AddAcas(new T_ACAS_CS { strName = "Case1" }));
+                main.ExecuteCommand("RUNANALYSIS");
+                Form run = MFormBase.FindFormByName("RUNANALYSISREPORT");
+                try { AnalysisJobTests.PressRun(run); }
+                finally { run.Close(); }
+            }
+            uint[] acas;
+            db.stagAdapter.GetAcasKeyList(out acas);
+            string folder = "";
+            Assert.True(db.mainAdapter.GetDBPath(ref folder));
+            string[] input = System.IO.File.ReadAllLines(System.IO.Path.Combine(folder, "DALBETEC_" + acas.Single() + ".txt"));
+            for (int m = 0; m < 2; m++)
+                Assert.Contains(input, l => l.Contains("strName=\"Soil" + (m + 1) + "\"") && l.Contains(" dElasticity=" + values[m][0] + " ")
+                    && l.Contains(" dPoissonRatio=" + values[m][1] + " ") && l.Contains(" dWeightDensity=" + values[m][2] + " ") && l.Contains(" dSaturatedWDensity=" + values[m][3] + " "));
         }
     }
 }

@@ -270,6 +270,11 @@ namespace CymeVio
                 case D_GMAT_MODEL.DP:       
                 case D_GMAT_MODEL.LINE:     
                 case D_GMAT_MODEL.SOFT:     
+                case D_GMAT_MODEL._TRESC:
+                case D_GMAT_MODEL._MIESE:
+                case D_GMAT_MODEL._HSOIL:
+                case D_GMAT_MODEL._HYPBC:
+                case D_GMAT_MODEL._CCLAY:
                     GridDHelperMCLAY.SetCommonGridEnableStyle(ref gmModel);
                     break;
                 case D_GMAT_MODEL.SOHTA:
