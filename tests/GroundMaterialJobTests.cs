@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using CymeVio;
 using gdbAdapter;
 using GTS2D_adp;
-using MLib;
 using Xunit;
 using static GTS2D.Tests.Ui;
 
@@ -93,10 +92,7 @@ namespace GTS2D.Tests
                     Driver.WhileOpen<GroundMaterial>(() => main.ExecuteCommand("GROUNDMATERIAL " + (m + 1)), dlg =>
                         Assert.Equal(values[m], rows.Select(r => ((double)All<GMCommonParamGrid>(dlg).Single().Model[r, 2].CellValue).ToString(System.Globalization.CultureInfo.InvariantCulture))));
                 Assert.True(db.stagAdapter.AddAcas(new T_ACAS_CS { strName = "Case1" }));
-                main.ExecuteCommand("RUNANALYSIS");
-                Form run = MFormBase.FindFormByName("RUNANALYSISREPORT");
-                try { AnalysisJobTests.PressRun(run); }
-                finally { run.Close(); }
+                AnalysisJobTests.RunThenPostMode(main);
             }
             uint[] acas;
             db.stagAdapter.GetAcasKeyList(out acas);
