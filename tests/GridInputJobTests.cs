@@ -22,6 +22,22 @@ namespace GTS2D.Tests
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(key) });
         }
 
+        // A key as the message loop hands it to the focused control: its command and dialog keys first, else its key-down.
+        private static void Key(Control focused, Keys key)
+        {
+            Message msg = Message.Create(focused.Handle, 0x100, (IntPtr)key, IntPtr.Zero); // WM_KEYDOWN
+            if (!focused.PreProcessMessage(ref msg))
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(focused, new object[] { new KeyEventArgs(key) });
+        }
+
+        // Types into the current cell, then presses a key in its editor.
+        private static void TypeThen(MIDASGridComponent grid, string text, Keys key)
+        {
+            grid.CurrentCell.BeginEdit();
+            grid.CurrentCell.Renderer.ControlText = text;
+            Key(grid.Controls.OfType<TextBox>().Single(t => t.Visible), key);
+        }
+
         // Chooses an item of a drop-down cell by its text.
         private static void Choose(MIDASGridComponent grid, int row, int col, string item)
         {
@@ -250,9 +266,45 @@ namespace GTS2D.Tests
         }
 
         [Fact]
+        public void LoadSetTakesNamesTypedOneAfterAnotherWithReturn()
+        {
+            Run<LoadSet>("SLOPE", "LOADSET", dlg =>
+            {
+                var grid = Find<MIDASGridPreComponent>(dlg, "edgBndrSetGrid");
+                Assert.True(grid.CurrentCell.MoveTo(grid.GridManager.GetRowCount(), 2));
+                foreach (string name in new[] { "Rain", "Traffic", "Snow" }) TypeThen(grid, name, Keys.Return); // the key column is hidden
+            });
+            Assert.Equal(new[] { "Rain", "Traffic", "Snow" }, ModellingJobTests.LoadSetNames(DBAdapter.GetDocPoint()));
+        }
+
+        [Fact]
+        public void TunnelLoadSetTakesANameAndTypeTabbedRowAfterRow()
+        {
+            Run<TunnelLoadSet>("TUNNEL", "LOADSET", dlg =>
+            {
+                var grid = Find<MIDASGridPreComponent>(dlg, "edgLoadSetGrid");
+                Assert.True(grid.CurrentCell.MoveTo(grid.GridManager.GetRowCount(), 2));
+                foreach (string[] row in new[] { new[] { "Dead", "DL" }, new[] { "Perm", "EV" } })
+                {
+                    TypeThen(grid, row[0], Keys.Tab);
+                    grid.CurrentCell.BeginEdit();
+                    var type = grid.Controls.OfType<ComboBox>().Single(c => c.Visible);
+                    type.SelectedItem = row[1];
+                    Key(type, Keys.Tab);
+                }
+            });
+            DBAdapter db = DBAdapter.GetDocPoint();
+            foreach (var expected in new[] { new { Name = "Dead", Type = 1u }, new { Name = "Perm", Type = 3u } })
+            {
+                var set = new T_LSET_CS();
+                Assert.True(db.loadAdapter.GetLset(LoadSetKey(db, expected.Name), set));
+                Assert.Equal(expected.Type, set.nType);
+            }
+        }
+
+        [Fact]
         public void DisplaySettingRefusesAnAlphaOutOfRangeAndKeepsItsFormerValue()
         {
-            uint before = 0;
             Run<DisplaySetting>("SLOPE", "DISPLAYSETTING", dlg =>
             {
                 MLib.MTreeView tree = All<MLib.MTreeView>(dlg).Single();
@@ -260,20 +312,19 @@ namespace GTS2D.Tests
                 var grid = All<MIDASGridEditComponent>(dlg).Single();
                 object alpha = grid.Model[10, 2].CellValue;
                 Assert.True(grid.CurrentCell.MoveTo(10, 2));
-                grid.CurrentCell.BeginEdit();
-                grid.CurrentCell.Renderer.ControlText = "40";
-                TextBox editor = grid.Controls.OfType<TextBox>().Single(t => t.Visible);
-                // Return: "Enter a value from 0 to 10.", whose OK leaves the cell as it was and the dialog open
-                Assert.Equal(1, CountingMessages(() => typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { new KeyEventArgs(Keys.Return) })));
+                // Return: "Enter a value from 0 to 10." (the spin cell takes an eleven-digit number up to its largest
+                // value), whose OK leaves the cell as it was and the dialog open
+                Assert.Equal(1, CountingMessages(() => TypeThen(grid, "99999999999", Keys.Return)));
                 Assert.Equal(alpha, grid.Model[10, 2].CellValue);
                 Assert.True(dlg.Visible);
                 Assert.True(grid.Focused); // keys typed next reach the cell
-                before = uint.Parse(alpha.ToString());
+                Assert.True(grid.CurrentCell.MoveTo(10, 2));
+                Assert.Equal(0, CountingMessages(() => TypeThen(grid, "-1", Keys.Return))); // the spin cell takes no sign
                 ButtonByText(dlg, "IDS_OK").PerformClick();
             });
             var o = new T_DISP_OPT_CS();
             DBAdapter.GetDocPoint().mainAdapter.GetDisplayOption(o);
-            Assert.Equal(before, o.SproDisplay.nSproTransparent);
+            Assert.Equal(1u, o.SproDisplay.nSproTransparent);
         }
     }
 }

@@ -52,7 +52,7 @@ namespace GTS2D.Tests
             grid.CurrentCell.EndEdit();
         }
 
-        private static string[] LoadSetNames(DBAdapter db)
+        internal static string[] LoadSetNames(DBAdapter db)
         {
             uint[] keys;
             db.loadAdapter.GetLsetKeyList(out keys);

@@ -733,8 +733,21 @@ namespace Syncfusion.Windows.Forms.Grid
         private void OnEditorTextChanged()
         {
             if (settingEditor || activeEditor == null) return;
+            if (activeEditor == textEditor && Model[CurrentCell.RowIndex, CurrentCell.ColIndex].CellType == GridCellTypeName.NumericUpDown)
+            {
+                string spin = SpinText(textEditor.Text);
+                if (spin != textEditor.Text) { textEditor.Text = spin; textEditor.SelectionStart = spin.Length; return; }
+            }
             editorModified = true;
             RaiseCurrentCellChanged();
+        }
+
+        // A numeric spin cell takes digits only, up to its largest value.
+        private static string SpinText(string text)
+        {
+            var digits = new StringBuilder();
+            foreach (char ch in text) if (ch >= '0' && ch <= '9') digits.Append(ch);
+            return digits.Length > 0 && !int.TryParse(digits.ToString(), out _) ? int.MaxValue.ToString() : digits.ToString();
         }
 
         internal bool RaiseCurrentCellChanging()
@@ -867,8 +880,21 @@ namespace Syncfusion.Windows.Forms.Grid
             if (q.Handled && !q.Result) return;
             r = q.RowIndex; c = q.ColIndex;
             while (r > Model.Rows.HeaderCount && r <= Model.RowCount && Model.HideRows[r]) r += dir == GridDirectionType.Up ? -1 : 1;
+            while (c > Model.Cols.HeaderCount && c <= Model.ColCount && Model.HideCols[c]) c += dir == GridDirectionType.Left ? -1 : 1;
             if (r <= Model.Rows.HeaderCount || r > Model.RowCount || c <= Model.Cols.HeaderCount || c > Model.ColCount) return;
             MoveCurrentCell(r, c, true);
+        }
+
+        // The editors would take Tab as the dialog's key to the next control: it ends the edit and moves one cell instead.
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (activeEditor != null && (keyData & ~Keys.Shift) == Keys.Tab)
+            {
+                var e = new KeyEventArgs(keyData);
+                OnEditorKeyDown(activeEditor, e);
+                if (e.Handled) return true;
+            }
+            return base.ProcessDialogKey(keyData);
         }
 
         protected override bool IsInputKey(Keys keyData)
