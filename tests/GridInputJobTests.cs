@@ -292,6 +292,9 @@ namespace GTS2D.Tests
                     type.SelectedItem = row[1];
                     Key(type, Keys.Tab);
                 }
+                Assert.True(grid.CurrentCell.MoveTo(2, 2));
+                Key(grid, Keys.Shift | Keys.Tab); // back over the hidden key column to the row above's type
+                Assert.Equal(new[] { 1, 3 }, new[] { grid.CurrentCell.RowIndex, grid.CurrentCell.ColIndex });
             });
             DBAdapter db = DBAdapter.GetDocPoint();
             foreach (var expected in new[] { new { Name = "Dead", Type = 1u }, new { Name = "Perm", Type = 3u } })

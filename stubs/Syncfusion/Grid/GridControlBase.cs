@@ -874,6 +874,7 @@ namespace Syncfusion.Windows.Forms.Grid
                 case GridDirectionType.Right: c++; break;
             }
             if (c > Model.ColCount && dir == GridDirectionType.Right) { c = Model.Cols.HeaderCount + 1; r++; }
+            if (dir == GridDirectionType.Left) while (c > Model.Cols.HeaderCount && Model.HideCols[c]) c--;
             if (c <= Model.Cols.HeaderCount && dir == GridDirectionType.Left) { c = Model.ColCount; r--; }
             var q = new GridQueryNextCurrentCellPositionEventArgs(dir, r, c);
             QueryNextCurrentCellPosition?.Invoke(this, q);
