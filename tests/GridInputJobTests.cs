@@ -306,6 +306,45 @@ namespace GTS2D.Tests
         }
 
         [Fact]
+        public void SeepageFunctionTakesRowsTypedWithTabAndReturnBesideItsDefaultButton()
+        {
+            Run<SeepageFunction>("SEEPAGE", "SEEPAGEFUNCTION", dlg =>
+            {
+                Find<TextBox>(dlg, "txtName").Text = "Head1";
+                var grid = All<MIDASGridPreComponent>(dlg).Single();
+                Assert.True(grid.CurrentCell.MoveTo(grid.GridManager.GetRowHeaderCount(), 1));
+                foreach (string[] row in new[] { new[] { "0", "1" }, new[] { "10", "5" }, new[] { "20", "8" } })
+                {
+                    TypeThen(grid, row[0], Keys.Tab);
+                    TypeThen(grid, row[1], Keys.Return); // the grid's, not the dialog's Add
+                }
+                Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnAdd")));
+            });
+            DBAdapter db = DBAdapter.GetDocPoint();
+            var d = new T_SEFC_CS();
+            Assert.True(db.bndrAdapter.GetSefc(db.bndrAdapter.GetSefcKey("Head1"), d));
+            Assert.Equal(new[] { 0.0, 10, 20 }, d.aTime);
+            Assert.Equal(new[] { 1.0, 5, 8 }, d.aValue);
+        }
+
+        [Fact]
+        public void GroundMaterialTakesGeneralValuesTypedDownTheGridWithReturn()
+        {
+            Run<GroundMaterial>("TUNNEL", "GROUNDMATERIAL", dlg =>
+            {
+                All<TextBox>(dlg)[1].Text = "Soil";
+                All<ComboBox>(dlg).Single(c => c.Items.Contains(CAttrAdapter.GetGmatType((int)D_GMAT_MODEL._ELAST))).SelectedItem = CAttrAdapter.GetGmatType((int)D_GMAT_MODEL._ELAST);
+                var grid = All<GMCommonParamGrid>(dlg).Single();
+                Assert.True(grid.CurrentCell.MoveTo(1, 2));
+                foreach (string value in new[] { "20000", "0.3", "15", "18", "19.5" }) TypeThen(grid, value, Keys.Return); // over the unit and label cells
+                Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
+            });
+            var b = new T_GMAT_BASE_CS();
+            Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetGmatModel(1, b, new T_GMAT_MODEL_ELAST_CS()));
+            Assert.Equal(new[] { 20000, 0.3, 15, 18, 19.5 }, new[] { b.dElasticity, b.dPoissonRatio, b.dThermalCoef, b.dWeightDensity, b.dSaturatedWDensity });
+        }
+
+        [Fact]
         public void DisplaySettingRefusesAnAlphaOutOfRangeAndKeepsItsFormerValue()
         {
             Run<DisplaySetting>("SLOPE", "DISPLAYSETTING", dlg =>

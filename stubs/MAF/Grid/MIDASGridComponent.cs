@@ -113,9 +113,7 @@ namespace MAF.UI.Forms.Grid
 
         private void OnQueryNextCurrentCellPosition(object sender, GridQueryNextCurrentCellPositionEventArgs e)
         {
-            bool enter = _enterMove;
-            _enterMove = false;
-            if (!enter || e.Direction != GridDirectionType.Down) return;
+            if (!_enterMove || e.Direction != GridDirectionType.Down) return;
             int r = CurrentCell.RowIndex, c = CurrentCell.ColIndex;
             int firstCol = _manager != null ? _manager.GetColHeaderCount() : 1;
             switch (CurrentCellMoving)
@@ -133,7 +131,7 @@ namespace MAF.UI.Forms.Grid
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Enter) _enterMove = true;
+            _enterMove = e.KeyCode == Keys.Enter;
             if (_manager != null && e.KeyCode == Keys.Delete && !CurrentCell.IsEditing)
             {
                 GridRangeInfoList rows = Model.Selections.GetSelectedRows(true, false);

@@ -852,8 +852,8 @@ namespace Syncfusion.Windows.Forms.Grid
             switch (e.KeyCode)
             {
                 case Keys.Escape: CancelEditing(); e.Handled = true; break;
-                case Keys.Enter: if (EndEditing()) MoveByKey(e.Shift ? GridDirectionType.Up : GridDirectionType.Down); e.Handled = true; e.SuppressKeyPress = true; break;
-                case Keys.Tab: if (EndEditing()) MoveByKey(e.Shift ? GridDirectionType.Left : GridDirectionType.Right); e.Handled = true; e.SuppressKeyPress = true; break;
+                case Keys.Enter: if (EndEditing()) MoveByKey(e.Shift ? GridDirectionType.Up : GridDirectionType.Down, true); e.Handled = true; e.SuppressKeyPress = true; break;
+                case Keys.Tab: if (EndEditing()) MoveByKey(e.Shift ? GridDirectionType.Left : GridDirectionType.Right, true); e.Handled = true; e.SuppressKeyPress = true; break;
                 case Keys.Up:
                 case Keys.Down:
                     if (activeEditor == comboEditor) break;
@@ -861,11 +861,28 @@ namespace Syncfusion.Windows.Forms.Grid
             }
         }
 
-        // Moves the current cell one step, letting QueryNextCurrentCellPosition choose another cell.
-        private void MoveByKey(GridDirectionType dir)
+        // Moves the current cell one step, letting QueryNextCurrentCellPosition choose another cell. Return and Tab (toInput)
+        // from a cell that takes input go on by the same steps over cells that take none, and stay put where none is left.
+        private void MoveByKey(GridDirectionType dir, bool toInput = false)
         {
             if (!CurrentCell.HasCurrentCell) { CurrentCell.Move(dir, 1, false); return; }
-            int r = CurrentCell.RowIndex, c = CurrentCell.ColIndex;
+            int r0 = CurrentCell.RowIndex, c0 = CurrentCell.ColIndex, r = r0, c = c0;
+            toInput = toInput && TakesInput(r0, c0);
+            for (int left = Model.RowCount * Model.ColCount; ; left--)
+            {
+                int fromR = r, fromC = c;
+                if (!StepByKey(dir, ref r, ref c)) return;
+                if (!toInput || TakesInput(r, c)) break;
+                if ((r == r0 && c == c0) || (r == fromR && c == fromC) || left <= 0) return;
+            }
+            MoveCurrentCell(r, c, true);
+        }
+
+        // One step from (r, c); the query sees the cell the step starts from as the current cell. False when the step
+        // leaves the grid or the query refuses it.
+        private bool StepByKey(GridDirectionType dir, ref int r, ref int c)
+        {
+            int fromR = r, fromC = c;
             switch (dir)
             {
                 case GridDirectionType.Up: r--; break;
@@ -877,19 +894,29 @@ namespace Syncfusion.Windows.Forms.Grid
             if (dir == GridDirectionType.Left) while (c > Model.Cols.HeaderCount && Model.HideCols[c]) c--;
             if (c <= Model.Cols.HeaderCount && dir == GridDirectionType.Left) { c = Model.ColCount; r--; }
             var q = new GridQueryNextCurrentCellPositionEventArgs(dir, r, c);
-            QueryNextCurrentCellPosition?.Invoke(this, q);
-            if (q.Handled && !q.Result) return;
+            int curR = CurrentCell.RowIndex, curC = CurrentCell.ColIndex;
+            CurrentCell.RowIndex = fromR; CurrentCell.ColIndex = fromC;
+            try { QueryNextCurrentCellPosition?.Invoke(this, q); }
+            finally { CurrentCell.RowIndex = curR; CurrentCell.ColIndex = curC; }
+            if (q.Handled && !q.Result) return false;
             r = q.RowIndex; c = q.ColIndex;
             while (r > Model.Rows.HeaderCount && r <= Model.RowCount && Model.HideRows[r]) r += dir == GridDirectionType.Up ? -1 : 1;
             while (c > Model.Cols.HeaderCount && c <= Model.ColCount && Model.HideCols[c]) c += dir == GridDirectionType.Left ? -1 : 1;
-            if (r <= Model.Rows.HeaderCount || r > Model.RowCount || c <= Model.Cols.HeaderCount || c > Model.ColCount) return;
-            MoveCurrentCell(r, c, true);
+            return r > Model.Rows.HeaderCount && r <= Model.RowCount && c > Model.Cols.HeaderCount && c <= Model.ColCount;
         }
 
-        // The editors would take Tab as the dialog's key to the next control: it ends the edit and moves one cell instead.
+        // A cell the user can type into or tick.
+        private bool TakesInput(int r, int c)
+        {
+            var st = Model[r, c];
+            return IsCellEditable(r, c) || (st.CellType == GridCellTypeName.CheckBox && st.Enabled && st.Clickable && !st.ReadOnly && !Model.ReadOnly);
+        }
+
+        // The editors would take Tab and Return as the dialog's keys (next control, default button): they end the edit and
+        // move one cell instead.
         protected override bool ProcessDialogKey(Keys keyData)
         {
-            if (activeEditor != null && (keyData & ~Keys.Shift) == Keys.Tab)
+            if (activeEditor != null && ((keyData & ~Keys.Shift) == Keys.Tab || (keyData & ~Keys.Shift) == Keys.Enter))
             {
                 var e = new KeyEventArgs(keyData);
                 OnEditorKeyDown(activeEditor, e);
@@ -920,8 +947,8 @@ namespace Syncfusion.Windows.Forms.Grid
                 case Keys.Down: MoveByKey(GridDirectionType.Down); e.Handled = true; break;
                 case Keys.Left: MoveByKey(GridDirectionType.Left); e.Handled = true; break;
                 case Keys.Right: MoveByKey(GridDirectionType.Right); e.Handled = true; break;
-                case Keys.Tab: MoveByKey(e.Shift ? GridDirectionType.Left : GridDirectionType.Right); e.Handled = true; break;
-                case Keys.Enter: MoveByKey(e.Shift ? GridDirectionType.Up : GridDirectionType.Down); e.Handled = true; break;
+                case Keys.Tab: MoveByKey(e.Shift ? GridDirectionType.Left : GridDirectionType.Right, true); e.Handled = true; break;
+                case Keys.Enter: MoveByKey(e.Shift ? GridDirectionType.Up : GridDirectionType.Down, true); e.Handled = true; break;
                 case Keys.F2: BeginEditing(null); e.Handled = true; break;
                 case Keys.Space:
                     if (CurrentCell.HasCurrentCell && Model[CurrentCell.RowIndex, CurrentCell.ColIndex].CellType == GridCellTypeName.CheckBox)
