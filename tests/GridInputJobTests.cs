@@ -67,6 +67,8 @@ namespace GTS2D.Tests
                     var loads = All<StageLoadGrid>(dlg).Single();
                     Choose(loads, 1, 2, "O");
                     Choose(loads, 1, 3, "X");
+                    Key(loads, Keys.Return); // the last cell: none left to go on to
+                    Assert.Equal(new[] { 1, 3 }, new[] { loads.CurrentCell.RowIndex, loads.CurrentCell.ColIndex });
                     dlg.Controls.OfType<Button>().Single(b => b.Name == "btnApply").PerformClick();
                     tabs.SelectedIndex = 1;
                     var grid = All<StageMeshGrid>(dlg).Single();
@@ -342,6 +344,24 @@ namespace GTS2D.Tests
             var b = new T_GMAT_BASE_CS();
             Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetGmatModel(1, b, new T_GMAT_MODEL_ELAST_CS()));
             Assert.Equal(new[] { 20000, 0.3, 15, 18, 19.5 }, new[] { b.dElasticity, b.dPoissonRatio, b.dThermalCoef, b.dWeightDensity, b.dSaturatedWDensity });
+        }
+
+        [Fact]
+        public void FlipGroundMaterialTakesValuesTypedDownTheGridPastItsCheckBoxRow()
+        {
+            Run<FGroundMaterial>("FLIP", "GROUNDMATERIAL", dlg =>
+            {
+                All<TextBox>(dlg)[1].Text = "Sand";
+                var grid = All<FGMCommonParamGrid>(dlg).Single();
+                Assert.True(grid.CurrentCell.MoveTo(1, 2));
+                foreach (string value in new[] { "0.33", "1.8", "98" }) TypeThen(grid, value, Keys.Return);
+                Key(grid, Keys.Return); // from the Fvvg check box, which covers the label and value columns
+                TypeThen(grid, "20000", Keys.Return); // Gma
+                Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
+            });
+            var d = new T_GMAT_MODEL_FLIP_MSPRING_CS();
+            Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetGmatFlipMSpring(1, new T_GMAT_BASE_CS(), d));
+            Assert.Equal(new[] { 0.33, 98, 20000 }, new[] { d.dPoi, d.dSigm0, d.dGma });
         }
 
         [Fact]

@@ -123,7 +123,8 @@ namespace MAF.UI.Forms.Grid
                 case EN_GRID_CELL_MOVING.Down: e.RowIndex = Math.Min(r + 1, Model.RowCount); e.ColIndex = c; break;
                 default:
                     if (c + 1 <= Model.ColCount) { e.RowIndex = r; e.ColIndex = c + 1; }
-                    else { e.RowIndex = Math.Min(r + 1, Model.RowCount); e.ColIndex = firstCol; }
+                    else if (r < Model.RowCount) { e.RowIndex = r + 1; e.ColIndex = firstCol; }
+                    else { e.RowIndex = r; e.ColIndex = c; }
                     break;
             }
             e.Handled = true;

@@ -861,8 +861,9 @@ namespace Syncfusion.Windows.Forms.Grid
             }
         }
 
-        // Moves the current cell one step, letting QueryNextCurrentCellPosition choose another cell. Return and Tab (toInput)
-        // from a cell that takes input go on by the same steps over cells that take none, and stay put where none is left.
+        // Moves the current cell one step, letting QueryNextCurrentCellPosition choose another cell; a step into the rest of
+        // a covered current cell goes on. Return and Tab (toInput) from a cell that takes input go on by the same steps over
+        // cells that take none, and stay put where none is left.
         private void MoveByKey(GridDirectionType dir, bool toInput = false)
         {
             if (!CurrentCell.HasCurrentCell) { CurrentCell.Move(dir, 1, false); return; }
@@ -872,7 +873,8 @@ namespace Syncfusion.Windows.Forms.Grid
             {
                 int fromR = r, fromC = c;
                 if (!StepByKey(dir, ref r, ref c)) return;
-                if (!toInput || TakesInput(r, c)) break;
+                bool inCurrent = Model.CoveredRanges.Find(r, c, out var cov) && cov.Top <= r0 && r0 <= cov.Bottom && cov.Left <= c0 && c0 <= cov.Right;
+                if (!inCurrent && (!toInput || TakesInput(r, c))) break;
                 if ((r == r0 && c == c0) || (r == fromR && c == fromC) || left <= 0) return;
             }
             MoveCurrentCell(r, c, true);
