@@ -555,7 +555,7 @@ namespace Syncfusion.Windows.Forms.Grid
             var area = ChoicesArea(Rectangle.Inflate(cellRect, -1, -1), st);
             int i = (e.X - area.Left) / Math.Max(1, area.Width / st.ChoiceList.Count);
             if (i < 0 || i >= st.ChoiceList.Count || i == ChosenIndex(st)) return;
-            if (!st.Enabled || !st.Clickable || st.ReadOnly || Model.ReadOnly) return;
+            if (!TakesClick(st)) return;
             var ce = new GridCellClickEventArgs(r, c, e);
             CheckBoxClick?.Invoke(this, ce);
             if (ce.Cancel || !RaiseCurrentCellChanging()) return;
@@ -869,12 +869,12 @@ namespace Syncfusion.Windows.Forms.Grid
             if (!CurrentCell.HasCurrentCell) { CurrentCell.Move(dir, 1, false); return; }
             int r0 = CurrentCell.RowIndex, c0 = CurrentCell.ColIndex, r = r0, c = c0;
             toInput = toInput && TakesInput(r0, c0);
+            bool covered = Model.CoveredRanges.Find(r0, c0, out var current);
             for (int left = Model.RowCount * Model.ColCount; ; left--)
             {
                 int fromR = r, fromC = c;
                 if (!StepByKey(dir, ref r, ref c)) return;
-                bool inCurrent = Model.CoveredRanges.Find(r, c, out var cov) && cov.Top <= r0 && r0 <= cov.Bottom && cov.Left <= c0 && c0 <= cov.Right;
-                if (!inCurrent && (!toInput || TakesInput(r, c))) break;
+                if (!(covered && current.Contains(r, c)) && (!toInput || TakesInput(r, c))) break;
                 if ((r == r0 && c == c0) || (r == fromR && c == fromC) || left <= 0) return;
             }
             MoveCurrentCell(r, c, true);
@@ -911,14 +911,18 @@ namespace Syncfusion.Windows.Forms.Grid
         private bool TakesInput(int r, int c)
         {
             var st = Model[r, c];
-            return IsCellEditable(r, c) || (st.CellType == GridCellTypeName.CheckBox && st.Enabled && st.Clickable && !st.ReadOnly && !Model.ReadOnly);
+            return IsCellEditable(r, c) || (st.CellType == GridCellTypeName.CheckBox && TakesClick(st));
         }
+
+        // A check box or radio button cell the user can click.
+        private bool TakesClick(GridStyleInfo st) => st.Enabled && st.Clickable && !st.ReadOnly && !Model.ReadOnly;
 
         // The editors would take Tab and Return as the dialog's keys (next control, default button): they end the edit and
         // move one cell instead.
         protected override bool ProcessDialogKey(Keys keyData)
         {
-            if (activeEditor != null && ((keyData & ~Keys.Shift) == Keys.Tab || (keyData & ~Keys.Shift) == Keys.Enter))
+            Keys key = keyData & ~Keys.Shift;
+            if (activeEditor != null && (key == Keys.Tab || key == Keys.Enter))
             {
                 var e = new KeyEventArgs(keyData);
                 OnEditorKeyDown(activeEditor, e);
@@ -1092,7 +1096,7 @@ namespace Syncfusion.Windows.Forms.Grid
         private void ToggleCheckBox(int r, int c, MouseEventArgs e)
         {
             var st = Model[r, c];
-            if (!st.Enabled || !st.Clickable || st.ReadOnly || Model.ReadOnly) return;
+            if (!TakesClick(st)) return;
             var ce = new GridCellClickEventArgs(r, c, e ?? new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             CheckBoxClick?.Invoke(this, ce);
             if (ce.Cancel || !RaiseCurrentCellChanging()) return;
