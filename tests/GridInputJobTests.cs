@@ -315,18 +315,22 @@ namespace GTS2D.Tests
                 Find<TextBox>(dlg, "txtName").Text = "Head1";
                 var grid = All<MIDASGridPreComponent>(dlg).Single();
                 Assert.True(grid.CurrentCell.MoveTo(grid.GridManager.GetRowHeaderCount(), 1));
-                foreach (string[] row in new[] { new[] { "0", "1" }, new[] { "10", "5" }, new[] { "20", "8" } })
+                // out of order: the grid sorts a new row once the current cell leaves it, a changed time at once
+                foreach (string[] row in new[] { new[] { "20", "8" }, new[] { "0", "1" }, new[] { "10", "5" } })
                 {
                     TypeThen(grid, row[0], Keys.Tab);
                     TypeThen(grid, row[1], Keys.Return); // the grid's, not the dialog's Add
                 }
+                Assert.True(grid.CurrentCell.MoveTo(grid.GridManager.GetRowHeaderCount(), 1));
+                TypeThen(grid, "25", Keys.Tab); // the time 0 goes last, and the current cell with it
+                TypeThen(grid, "7", Keys.Return);
                 Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnAdd")));
             });
             DBAdapter db = DBAdapter.GetDocPoint();
             var d = new T_SEFC_CS();
             Assert.True(db.bndrAdapter.GetSefc(db.bndrAdapter.GetSefcKey("Head1"), d));
-            Assert.Equal(new[] { 0.0, 10, 20 }, d.aTime);
-            Assert.Equal(new[] { 1.0, 5, 8 }, d.aValue);
+            Assert.Equal(new[] { 10.0, 20, 25 }, d.aTime);
+            Assert.Equal(new[] { 5.0, 8, 7 }, d.aValue);
         }
 
         [Fact]

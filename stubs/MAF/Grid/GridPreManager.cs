@@ -35,8 +35,13 @@ namespace MAF.UI.Forms.Grid
         private readonly Dictionary<string, GridStyleInfo> _colStyles = new Dictionary<string, GridStyleInfo>();
         private int _orderCol = -1, _orderCol2 = -1;
         private bool _sortAfterChange, _syncing, _locked;
+        private int _addedRow = -1;               // a new record typed with the grid focused keeps its place until the current cell leaves it
 
-        public GridPreManager(MIDASGridComponent grid) : base(grid) { _binder = new PreDataBinder(this); }
+        public GridPreManager(MIDASGridComponent grid) : base(grid)
+        {
+            _binder = new PreDataBinder(this);
+            grid.Leave += (s, e) => { if (_addedRow >= 0) { _addedRow = -1; Sort(); } };
+        }
 
         // ---- the table ----
         public DataTable GetDataTable() { return _table; }
@@ -291,7 +296,8 @@ namespace MAF.UI.Forms.Grid
         public void InitializeHeaderDataForSort() { _grid.SortOnHeaderClick = true; }
         public void SortAfterCellValueChanged(bool sort) { _sortAfterChange = sort; }
         public void Sort() { SortBy(_orderCol, _orderCol2); }
-        internal void SortBy(int col, int col2)
+        // keepCurrent: the current cell goes with the record it is on.
+        internal void SortBy(int col, int col2, bool keepCurrent = false)
         {
             int a = TableCol(col), b = TableCol(col2);
             if (a < 0 || a >= _table.Columns.Count) return;
@@ -303,6 +309,8 @@ namespace MAF.UI.Forms.Grid
                 if (d == 0 && b >= 0 && b < _table.Columns.Count) d = CompareValues(x[b], y[b]);
                 return d;
             };
+            int cur = _grid.CurrentCell.RowIndex - _rowHeaderCount;
+            object[] current = keepCurrent && cur >= 0 && cur < rows.Count ? rows[cur] : null;
             MergeSort(rows, cmp);
             bool wasLocked = _locked;
             if (!wasLocked) LockUniqueContraints();
@@ -311,6 +319,7 @@ namespace MAF.UI.Forms.Grid
             _updateDepth--;
             if (!wasLocked) UnLockUniqueContraints();
             Sync();
+            if (current != null && rows.IndexOf(current) != cur) _grid.CurrentCell.MoveTo(rows.IndexOf(current) + _rowHeaderCount, _grid.CurrentCell.ColIndex);
         }
         private static void MergeSort(List<object[]> list, Comparison<object[]> cmp)
         {
@@ -452,7 +461,9 @@ namespace MAF.UI.Forms.Grid
             }
             Sync();
             if (!typedNew) base.OnCellCommitted(row, col, oldValue);
-            if (_sortAfterChange && _orderCol > 0) Sort();
+            if (!_sortAfterChange || _orderCol <= 0) return;
+            if (typedNew && _grid.ContainsFocus) _addedRow = row;
+            else if (row != _addedRow) SortBy(_orderCol, _orderCol2, true);
         }
         private bool RowComplete(DataRow dr, bool typedOnly = false)
         {
@@ -477,6 +488,7 @@ namespace MAF.UI.Forms.Grid
                     }
                 Sync();
             }
+            if (_addedRow >= 0 && row != _addedRow) { _addedRow = -1; Sort(); }
             base.OnCellMoved(row, col);
         }
 
