@@ -369,6 +369,25 @@ namespace GTS2D.Tests
         }
 
         [Fact]
+        public void SoilFlukMaterialTakesValuesTypedDownTheGridPastItsTitleRows()
+        {
+            Run<SGroundMaterial>("SOILDESIGN", "SOLIFLUKMATERIAL", dlg =>
+            {
+                All<TextBox>(dlg)[1].Text = "DsSand";
+                var grid = All<SGMCommonParamGrid>(dlg).Single();
+                Assert.True(grid.CurrentCell.MoveTo(2, 2));
+                TypeThen(grid, "0.5", Keys.Return); // FL, then the Flb check box
+                Key(grid, Keys.Return); // over the Flb value that the box keeps off and Ru, set from FL
+                foreach (string value in new[] { "18", "19", "10", "20", "5" }) TypeThen(grid, value, Keys.Return); // over "General" and "Strength"
+                Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
+            });
+            var b = new T_GMAT_BASE_CS();
+            var d = new T_GMAT_MODEL_SOLIFLUK_CS();
+            Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetGmatSoliFluk(1, b, d));
+            Assert.Equal(new[] { 0.5, 18, 19, 10, 20, 5 }, new[] { d.dFL, b.dWeightDensity, b.dSaturatedWDensity, d.dN0, d.dFC, b.dCohesion });
+        }
+
+        [Fact]
         public void DisplaySettingRefusesAnAlphaOutOfRangeAndKeepsItsFormerValue()
         {
             Run<DisplaySetting>("SLOPE", "DISPLAYSETTING", dlg =>

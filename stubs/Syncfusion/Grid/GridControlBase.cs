@@ -907,11 +907,12 @@ namespace Syncfusion.Windows.Forms.Grid
             return r > Model.Rows.HeaderCount && r <= Model.RowCount && c > Model.Cols.HeaderCount && c <= Model.ColCount;
         }
 
-        // A cell the user can type into or tick.
+        // A cell the user can type into, tick or choose; a covered cell as its range's first cell.
         private bool TakesInput(int r, int c)
         {
+            if (Model.CoveredRanges.Find(r, c, out var cov)) { r = cov.Top; c = cov.Left; }
             var st = Model[r, c];
-            return IsCellEditable(r, c) || (st.CellType == GridCellTypeName.CheckBox && TakesClick(st));
+            return IsCellEditable(r, c) || ((st.CellType == GridCellTypeName.CheckBox || st.CellType == GridCellTypeName.RadioButton) && TakesClick(st));
         }
 
         // A check box or radio button cell the user can click.
