@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using CymeVio;
 using gdbAdapter;
@@ -76,6 +77,43 @@ namespace GTS2D.Tests
             var set = new T_ASET_CS();
             Assert.True(db.stagAdapter.GetAset(db.stagAdapter.GetAsetKey("Set A"), set));
             Assert.Equal((uint)D_ASET_TYPE.ASET_CONNECTION, set.nAnalSetType);
+        }
+
+        // LIQCA structural property: a LIQC beam whose a3 fails its check (Nonlinear ticked, a3 left 0) is neither added nor
+        // modified; the range message is the only answer.
+        [Fact]
+        public void LiqcaBeamWhoseA3FailsItsCheckIsNeitherAddedNorModified()
+        {
+            Run<StructuralPropertyLiqcaForm>("LIQCA", "STRUCTURALPROPERTY", dlg =>
+            {
+                var grid = All<StructuralPropertyLiqcaGrid>(dlg).Single();
+                var list = Find<ListView>(dlg, "lstAttr");
+                System.Action tickNonlinear = () =>
+                {
+                    Assert.True(grid.CurrentCell.MoveTo(6, 1));
+                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Space) });
+                };
+                Find<TextBox>(dlg, "txtName").Text = "Bad";
+                tickNonlinear();
+                Assert.Equal(1, CountingMessages(() => Find<Button>(dlg, "btnAdd").PerformClick()));
+                Assert.Empty(list.Items);
+                Assert.False(DBAdapter.GetDocPoint().attrAdapter.ExistSpro(1));
+
+                tickNonlinear();
+                Find<TextBox>(dlg, "txtName").Text = "Beam";
+                Find<Button>(dlg, "btnAdd").PerformClick();
+                list.Items[0].Selected = true;
+                Find<TextBox>(dlg, "txtName").Text = "Renamed";
+                tickNonlinear();
+                Assert.Equal(1, CountingMessages(() => Find<Button>(dlg, "btnModify").PerformClick()));
+            });
+            var attr = DBAdapter.GetDocPoint().attrAdapter;
+            var d = new T_SPRO_D_CS();
+            var b = new T_SPRO_LIQCA_BEAM_CS();
+            Assert.True(attr.GetSpro(1, d));
+            Assert.True(attr.GetSproLiqcaBeam(1, b));
+            Assert.Equal("Beam", d.strName);
+            Assert.False(b.bNonlinear);
         }
 
         // LIQCA ground material: a model's blank separator row shows none of the label the model shown before had there.

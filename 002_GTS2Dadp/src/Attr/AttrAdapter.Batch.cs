@@ -37,7 +37,7 @@ namespace GTS2D_adp
 
         bool AddSproL<TS>(List<uint> keys, List<T_SPRO_D_CS> d, List<TS> s) where TS : class
         {
-            if (keys == null || !SameCount(keys.Count, d, s) || d.Contains(null) || !FreeKeys(_spro, keys)) return false;
+            if (keys == null || !SameCount(keys.Count, d, s) || d.Contains(null) || s.Contains(null) || !FreeKeys(_spro, keys)) return false;
             DB.BeginUpdate();
             try { for (int i = 0; i < keys.Count; i++) if (!AddSproM(keys[i], d[i], s[i])) return false; }
             finally { DB.EndUpdate(); }
@@ -46,7 +46,7 @@ namespace GTS2D_adp
 
         bool ModifySproL<TS>(List<uint> oldKeys, List<uint> newKeys, List<T_SPRO_D_CS> d, List<TS> s) where TS : class
         {
-            if (oldKeys == null || !SameCount(oldKeys.Count, newKeys, d, s) || d.Contains(null) || !MovableKeys(_spro, oldKeys, newKeys)) return false;
+            if (oldKeys == null || !SameCount(oldKeys.Count, newKeys, d, s) || d.Contains(null) || s.Contains(null) || !MovableKeys(_spro, oldKeys, newKeys)) return false;
             DB.BeginUpdate();
             try
             {

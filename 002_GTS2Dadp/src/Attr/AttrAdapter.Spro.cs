@@ -10,9 +10,10 @@ namespace GTS2D_adp
         readonly KeyedTable<T_SPRO_D_CS> _spro = new KeyedTable<T_SPRO_D_CS>(D_CMD.SPRO_ADD, D_CMD.SPRO_MFD, D_CMD.SPRO_MFS, D_CMD.SPRO_DEL);
         readonly KeyedTable<object> _sproSub = new KeyedTable<object>();
 
-        bool AddSproM(uint key, T_SPRO_D_CS d, object sub)
+        // A typed Add or Modify (typed) whose kind's record is null, as after a failed check, stores and changes nothing.
+        bool AddSproM(uint key, T_SPRO_D_CS d, object sub, bool typed = true)
         {
-            if (key == 0 || d == null || _spro.Exists(key)) return false;
+            if (key == 0 || d == null || (typed && sub == null) || _spro.Exists(key)) return false;
             _sproSub.Delete(key);
             if (sub != null) _sproSub.Add(key, sub);
             if (_spro.Add(key, d)) return true;
@@ -29,24 +30,24 @@ namespace GTS2D_adp
         }
 
         // Modifies in place, or moves the property to a new (free) key.
-        bool ModifySproM(uint oldKey, uint newKey, T_SPRO_D_CS d, object sub)
+        bool ModifySproM(uint oldKey, uint newKey, T_SPRO_D_CS d, object sub, bool typed = true)
         {
-            if (d == null || !_spro.Exists(oldKey)) return false;
+            if (d == null || (typed && sub == null) || !_spro.Exists(oldKey)) return false;
             if (newKey == 0) newKey = oldKey;
             if (newKey != oldKey)
             {
                 if (_spro.Exists(newKey)) return false;
                 object old = _sproSub.Get(oldKey);
                 DelSpro(new uint[] { oldKey });
-                return AddSproM(newKey, d, sub ?? old);
+                return AddSproM(newKey, d, sub ?? old, false);
             }
             if (sub != null) _sproSub.Set(oldKey, sub);
             return _spro.Modify(oldKey, d);
         }
 
-        public bool AddSpro(uint key, T_SPRO_D_CS d) { return AddSproM(key, d, null); }
+        public bool AddSpro(uint key, T_SPRO_D_CS d) { return AddSproM(key, d, null, false); }
         public bool GetSpro(uint key, T_SPRO_D_CS d) { return _spro.Get(key, d); }
-        public bool ModifySpro(uint oldKey, uint newKey, T_SPRO_D_CS d) { return ModifySproM(oldKey, newKey, d, null); }
+        public bool ModifySpro(uint oldKey, uint newKey, T_SPRO_D_CS d) { return ModifySproM(oldKey, newKey, d, null, false); }
         public bool ExistSpro(uint key) { return _spro.Exists(key); }
         public uint GetSproNewKey() { return _spro.NewKey(); }
         public UInt32 GetSproLargeKey() { return _spro.LargeKey(); }
