@@ -321,6 +321,7 @@ namespace GTS2D.Tests
                     TypeThen(grid, row[0], Keys.Tab);
                     TypeThen(grid, row[1], Keys.Return); // the grid's, not the dialog's Add
                 }
+                Assert.Equal(new[] { 0.0, 10, 20 }, All<MIDASChartComponent>(dlg).Single().Series[0].Points.Select(p => p.X)); // redrawn in order
                 Assert.True(grid.CurrentCell.MoveTo(grid.GridManager.GetRowHeaderCount(), 1));
                 TypeThen(grid, "25", Keys.Tab); // the time 0 goes last, and the current cell with it
                 TypeThen(grid, "7", Keys.Return);

@@ -40,7 +40,7 @@ namespace MAF.UI.Forms.Grid
         public GridPreManager(MIDASGridComponent grid) : base(grid)
         {
             _binder = new PreDataBinder(this);
-            grid.Leave += (s, e) => { if (_addedRow >= 0) { _addedRow = -1; Sort(); } };
+            grid.Leave += (s, e) => SortAdded();
         }
 
         // ---- the table ----
@@ -296,11 +296,11 @@ namespace MAF.UI.Forms.Grid
         public void InitializeHeaderDataForSort() { _grid.SortOnHeaderClick = true; }
         public void SortAfterCellValueChanged(bool sort) { _sortAfterChange = sort; }
         public void Sort() { SortBy(_orderCol, _orderCol2); }
-        // keepCurrent: the current cell goes with the record it is on.
-        internal void SortBy(int col, int col2, bool keepCurrent = false)
+        // Returns the row the record at row has gone to.
+        internal int SortBy(int col, int col2, int row = -1)
         {
             int a = TableCol(col), b = TableCol(col2);
-            if (a < 0 || a >= _table.Columns.Count) return;
+            if (a < 0 || a >= _table.Columns.Count) return row;
             List<object[]> rows = new List<object[]>();
             foreach (DataRow r in _table.Rows) if (r.RowState != DataRowState.Deleted) rows.Add(r.ItemArray);
             Comparison<object[]> cmp = (x, y) =>
@@ -309,17 +309,25 @@ namespace MAF.UI.Forms.Grid
                 if (d == 0 && b >= 0 && b < _table.Columns.Count) d = CompareValues(x[b], y[b]);
                 return d;
             };
-            int cur = _grid.CurrentCell.RowIndex - _rowHeaderCount;
-            object[] current = keepCurrent && cur >= 0 && cur < rows.Count ? rows[cur] : null;
+            int i = row - _rowHeaderCount;
+            object[] record = i >= 0 && i < rows.Count ? rows[i] : null;
             MergeSort(rows, cmp);
             bool wasLocked = _locked;
             if (!wasLocked) LockUniqueContraints();
             _updateDepth++;
-            for (int i = 0; i < rows.Count; i++) _table.Rows[i].ItemArray = rows[i];
+            for (i = 0; i < rows.Count; i++) _table.Rows[i].ItemArray = rows[i];
             _updateDepth--;
             if (!wasLocked) UnLockUniqueContraints();
             Sync();
-            if (current != null && rows.IndexOf(current) != cur) _grid.CurrentCell.MoveTo(rows.IndexOf(current) + _rowHeaderCount, _grid.CurrentCell.ColIndex);
+            return record != null ? rows.IndexOf(record) + _rowHeaderCount : row;
+        }
+        // A new record is sorted once the current cell leaves it; the form hears of its move as of a change (charts redraw).
+        private void SortAdded()
+        {
+            int row = _addedRow, moved;
+            if (row < 0) return;
+            _addedRow = -1;
+            if ((moved = SortBy(_orderCol, _orderCol2, row)) != row && MODRecord != null) MODRecord(moved, RowAt(moved)[_table.PrimaryKey.Length > 0 ? _table.PrimaryKey[0] : _table.Columns[0]]);
         }
         private static void MergeSort(List<object[]> list, Comparison<object[]> cmp)
         {
@@ -462,8 +470,9 @@ namespace MAF.UI.Forms.Grid
             Sync();
             if (!typedNew) base.OnCellCommitted(row, col, oldValue);
             if (!_sortAfterChange || _orderCol <= 0) return;
-            if (typedNew && _grid.ContainsFocus) _addedRow = row;
-            else if (row != _addedRow) SortBy(_orderCol, _orderCol2, true);
+            if (typedNew && _grid.ContainsFocus) { _addedRow = row; return; }
+            int moved = row != _addedRow ? SortBy(_orderCol, _orderCol2, row) : row;
+            if (moved != row) _grid.CurrentCell.MoveTo(moved, col); // the current cell goes with the record
         }
         private bool RowComplete(DataRow dr, bool typedOnly = false)
         {
@@ -488,7 +497,7 @@ namespace MAF.UI.Forms.Grid
                     }
                 Sync();
             }
-            if (_addedRow >= 0 && row != _addedRow) { _addedRow = -1; Sort(); }
+            if (row != _addedRow) SortAdded();
             base.OnCellMoved(row, col);
         }
 
