@@ -221,17 +221,22 @@ namespace GTS2D.Tests
         }
 
         [Fact]
-        public void LiqcaStructuralPropertyStoresTheTypedBeamModulus()
+        public void LiqcaStructuralPropertyStoresTheTypedBeamModulusAndRayleighCoefficients()
         {
             Run<StructuralPropertyLiqcaForm>("LIQCA", "STRUCTURALPROPERTY", dlg =>
             {
                 Find<TextBox>(dlg, "txtName").Text = "Beam";
-                TypeCell(All<StructuralPropertyLiqcaGrid>(dlg).Single(), 1, 2, "25000000"); // E
+                var grid = All<StructuralPropertyLiqcaGrid>(dlg).Single();
+                TypeCell(grid, 1, 2, "25000000"); // E
+                Press(grid, 3, 1, Keys.Space); // Rayleigh, a check box across the row
+                Key(grid, Keys.Return); // down the grid to α0's value, not α0's label
+                TypeThen(grid, "0.1", Keys.Return);
+                TypeThen(grid, "0.2", Keys.Return);
                 Find<Button>(dlg, "btnAdd").PerformClick();
             });
             var b = new T_SPRO_LIQCA_BEAM_CS();
             Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetSproLiqcaBeam(1, b));
-            Assert.Equal(25000000, b.dE, 6);
+            Assert.Equal(new[] { 25000000, 0.1, 0.2 }, new[] { b.dE, b.dAlpha0, b.dAlpha1 });
         }
 
         [Fact]
@@ -386,6 +391,26 @@ namespace GTS2D.Tests
             var d = new T_GMAT_MODEL_SOLIFLUK_CS();
             Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetGmatSoliFluk(1, b, d));
             Assert.Equal(new[] { 0.5, 18, 19, 10, 20, 5 }, new[] { d.dFL, b.dWeightDensity, b.dSaturatedWDensity, d.dN0, d.dFC, b.dCohesion });
+        }
+
+        [Fact]
+        public void SlopeLemMaterialTakesAPorePressureCoefficientTickedOnANewMaterialThenANailValuePastItsTitle()
+        {
+            Run<GroundMaterial>("SLOPE", "GROUNDMATERIAL", dlg =>
+            {
+                All<TextBox>(dlg)[1].Text = "Soil";
+                All<ComboBox>(dlg).Single(c => c.Items.Contains(CAttrAdapter.GetGmatType((int)D_GMAT_MODEL._LEMMC))).SelectedItem = CAttrAdapter.GetGmatType((int)D_GMAT_MODEL._LEMMC);
+                var grid = All<GMFEMParamGrid>(dlg).Single(g => g.Visible);
+                Press(grid, 5, 1, Keys.Space); // Ppcoeff: its value cell opens
+                Key(grid, Keys.Return);
+                TypeThen(grid, "0.3", Keys.Return); // then over "Nail/Pile(LEM)"
+                TypeThen(grid, "55", Keys.Return); // Nail Qs
+                Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
+            });
+            var m = new T_GMAT_MODEL_LEMMC_CS();
+            Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetGmatLemmc(1, new T_GMAT_BASE_CS(), m));
+            Assert.True(m.bPPCoeff);
+            Assert.Equal(new[] { 0.3, 55 }, new[] { m.dPPCoeff, m.dQS });
         }
 
         [Fact]

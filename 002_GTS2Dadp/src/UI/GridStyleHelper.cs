@@ -174,7 +174,7 @@ namespace GTS2D_adp
             return m[row, col];
         }
 
-        /// <summary>Enables a cell (editable, white, black text) or disables it (read-only, grey).</summary>
+        /// <summary>Enables a cell (editable, white, black text) or disables it (grey).</summary>
         public static void SetCellEnableDefaultStyle(ref GridModel model, int row, int col, bool enable)
         {
             GridStyleInfo s = Cell(model, row, col);
@@ -206,11 +206,12 @@ namespace GTS2D_adp
             if (s != null) SetEnable(ref s, enable);
         }
 
+        // Enabling unlocks the cell; disabling leaves ReadOnly alone, as callers enable a cell again by its Enabled flag alone.
         public static void SetEnable(ref GridStyleInfo style, bool enable)
         {
             if (style == null) return;
             style.Enabled = enable;
-            style.ReadOnly = !enable;
+            if (enable) style.ReadOnly = false;
         }
 
         public static void SetEnableBackColor(ref GridModel model, int row, int col, bool enable)

@@ -875,6 +875,13 @@ namespace Syncfusion.Windows.Forms.Grid
                 int fromR = r, fromC = c;
                 if (!StepByKey(dir, ref r, ref c)) return;
                 if (!(covered && current.Contains(r, c)) && (!toInput || TakesInput(r, c))) break;
+                // up or down out of a covered cell: the first cell across its columns that takes input
+                if (toInput && covered && (r < current.Top || r > current.Bottom))
+                {
+                    int k = current.Left;
+                    while (k <= current.Right && !TakesInput(r, k)) k++;
+                    if (k <= current.Right) { c = k; break; }
+                }
                 if ((r == r0 && c == c0) || (r == fromR && c == fromC) || left <= 0) return;
             }
             MoveCurrentCell(r, c, true);
