@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using CymeVio;
 using gdbAdapter;
@@ -22,11 +21,7 @@ namespace GTS2D.Tests
                 Find<TextBox>(dlg, "txtName").Text = "Pile";
                 var grid = All<SectionPropPile>(dlg).Single();
                 // a space ticks the check box cell, as a user does; the method picked, it is unticked and ticked again
-                System.Action tick = () =>
-                {
-                    Assert.True(grid.CurrentCell.MoveTo(8, 1));
-                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Space) });
-                };
+                System.Action tick = () => GridInputJobTests.Press(grid, 8, 1, Keys.Space);
                 tick();
                 TypeCell(grid, 9, 2, TM._LS("IDS_FUNCTION"));
                 tick();

@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using CymeVio;
 using gdbAdapter;
@@ -88,11 +87,7 @@ namespace GTS2D.Tests
             {
                 var grid = All<StructuralPropertyLiqcaGrid>(dlg).Single();
                 var list = Find<ListView>(dlg, "lstAttr");
-                System.Action tickNonlinear = () =>
-                {
-                    Assert.True(grid.CurrentCell.MoveTo(6, 1));
-                    typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Space) });
-                };
+                System.Action tickNonlinear = () => GridInputJobTests.Press(grid, 6, 1, Keys.Space);
                 Find<TextBox>(dlg, "txtName").Text = "Bad";
                 tickNonlinear();
                 Assert.Equal(1, CountingMessages(() => Find<Button>(dlg, "btnAdd").PerformClick()));

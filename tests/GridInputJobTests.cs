@@ -16,7 +16,7 @@ namespace GTS2D.Tests
     public class GridInputJobTests
     {
         // Presses a key on the grid's current cell (a space ticks a check box cell), as a user does.
-        private static void Press(MIDASGridComponent grid, int row, int col, Keys key)
+        internal static void Press(MIDASGridComponent grid, int row, int col, Keys key)
         {
             Assert.True(grid.CurrentCell.MoveTo(row, col));
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(key) });

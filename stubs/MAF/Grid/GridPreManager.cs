@@ -66,6 +66,8 @@ namespace MAF.UI.Forms.Grid
 
         private int AppendRowIndex { get { return _rowHeaderCount + _table.Rows.Count; } }
         private int TableCol(int col) { return col - _colHeaderCount; }
+        // The column whose value the form's change callback takes as the record's former key.
+        private DataColumn KeyColumn { get { return _table.PrimaryKey.Length > 0 ? _table.PrimaryKey[0] : _table.Columns[0]; } }
         private DataRow RowAt(int row)
         {
             int i = row - _rowHeaderCount;
@@ -324,10 +326,11 @@ namespace MAF.UI.Forms.Grid
         // A new record is sorted once the current cell leaves it; the form hears of its move as of a change (charts redraw).
         private void SortAdded()
         {
-            int row = _addedRow, moved;
+            int row = _addedRow;
             if (row < 0) return;
             _addedRow = -1;
-            if ((moved = SortBy(_orderCol, _orderCol2, row)) != row && MODRecord != null) MODRecord(moved, RowAt(moved)[_table.PrimaryKey.Length > 0 ? _table.PrimaryKey[0] : _table.Columns[0]]);
+            int moved = SortBy(_orderCol, _orderCol2, row);
+            if (moved != row && MODRecord != null) MODRecord(moved, RowAt(moved)[KeyColumn]);
         }
         private static void MergeSort(List<object[]> list, Comparison<object[]> cmp)
         {
@@ -450,8 +453,7 @@ namespace MAF.UI.Forms.Grid
             }
             else
             {
-                DataColumn pk = _table.PrimaryKey.Length > 0 ? _table.PrimaryKey[0] : _table.Columns[0];
-                object prevKey = dr[pk];
+                object prevKey = dr[KeyColumn];
                 object prev = dr[tc];
                 try { dr[tc] = v; }
                 catch (Exception ex) when (ex is ConstraintException || ex is NoNullAllowedException || ex is ArgumentException)
