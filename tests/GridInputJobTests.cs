@@ -273,6 +273,25 @@ namespace GTS2D.Tests
         }
 
         [Fact]
+        public void PropertyTableMSpringTakesFaabbOnlyOnceItsSwitchUngreysIt()
+        {
+            Run<FPropTable>("FLIP", "PROPERTYTABLE", dlg =>
+            {
+                var grid = Find<MIDASGridPreComponent>(dlg, "MSpringGrid");
+                int row = grid.GridManager.GetRowCount();
+                TypeCell(grid, row, 2, "Sand"); // a new record: its IAABB 0 greys FAABB as the grid draws it
+                Assert.True(grid.CurrentCell.MoveTo(row, 22));
+                grid.CurrentCell.BeginEdit();
+                Assert.False(grid.CurrentCell.IsEditing);
+                TypeCell(grid, row, 21, "1"); // IAABB
+                TypeCell(grid, row, 22, "0.5");
+            });
+            var d = new T_GMAT_MODEL_FLIP_MSPRING_CS();
+            Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetGmatFlipMSpring(1, new T_GMAT_BASE_CS(), d));
+            Assert.Equal(0.5, d.dFAABB, 6);
+        }
+
+        [Fact]
         public void LoadSetTakesNamesTypedOneAfterAnotherWithReturn()
         {
             Run<LoadSet>("SLOPE", "LOADSET", dlg =>

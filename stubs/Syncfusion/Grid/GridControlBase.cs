@@ -555,7 +555,7 @@ namespace Syncfusion.Windows.Forms.Grid
             var area = ChoicesArea(Rectangle.Inflate(cellRect, -1, -1), st);
             int i = (e.X - area.Left) / Math.Max(1, area.Width / st.ChoiceList.Count);
             if (i < 0 || i >= st.ChoiceList.Count || i == ChosenIndex(st)) return;
-            if (!TakesClick(st)) return;
+            if (!TakesClick(GetViewStyleInfo(r, c))) return;
             var ce = new GridCellClickEventArgs(r, c, e);
             CheckBoxClick?.Invoke(this, ce);
             if (ce.Cancel || !RaiseCurrentCellChanging()) return;
@@ -650,10 +650,11 @@ namespace Syncfusion.Windows.Forms.Grid
             GridCellTypeName.IntegerTextBox, GridCellTypeName.MonthCalendar, GridCellTypeName.GridListControl
         };
 
+        // Judged by the style the cell is drawn with: a form's PrepareViewStyleInfo may disable or lock it.
         public bool IsCellEditable(int r, int c)
         {
             if (r <= Model.Rows.HeaderCount || c <= Model.Cols.HeaderCount || Model.ReadOnly) return false;
-            var st = Model[r, c];
+            var st = GetViewStyleInfo(r, c);
             return st.Enabled && !st.ReadOnly && editableTypes.Contains(st.CellType ?? GridCellTypeName.TextBox);
         }
 
@@ -918,11 +919,11 @@ namespace Syncfusion.Windows.Forms.Grid
         private bool TakesInput(int r, int c)
         {
             if (Model.CoveredRanges.Find(r, c, out var cov)) { r = cov.Top; c = cov.Left; }
-            var st = Model[r, c];
+            var st = GetViewStyleInfo(r, c);
             return IsCellEditable(r, c) || ((st.CellType == GridCellTypeName.CheckBox || st.CellType == GridCellTypeName.RadioButton) && TakesClick(st));
         }
 
-        // A check box or radio button cell the user can click.
+        // A check box or radio button cell the user can click, by its style as drawn.
         private bool TakesClick(GridStyleInfo st) => st.Enabled && st.Clickable && !st.ReadOnly && !Model.ReadOnly;
 
         // The editors would take Tab and Return as the dialog's keys (next control, default button): they end the edit and
@@ -1104,7 +1105,7 @@ namespace Syncfusion.Windows.Forms.Grid
         private void ToggleCheckBox(int r, int c, MouseEventArgs e)
         {
             var st = Model[r, c];
-            if (!TakesClick(st)) return;
+            if (!TakesClick(GetViewStyleInfo(r, c))) return;
             var ce = new GridCellClickEventArgs(r, c, e ?? new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             CheckBoxClick?.Invoke(this, ce);
             if (ce.Cancel || !RaiseCurrentCellChanging()) return;
