@@ -349,13 +349,17 @@ namespace GTS2D.Tests
                 Assert.True(grid.CurrentCell.MoveTo(grid.GridManager.GetRowHeaderCount(), 1));
                 TypeThen(grid, "25", Keys.Tab); // the time 0 goes last, and the current cell with it
                 TypeThen(grid, "7", Keys.Return);
+                Assert.True(grid.CurrentCell.MoveTo(grid.GridManager.GetRowCount(), 1));
+                TypeThen(grid, "15", Keys.Tab); // a new row, sorted in as the current cell goes up to 25's value,
+                TypeThen(grid, "9", Keys.Shift | Keys.Return);
+                TypeThen(grid, "4", Keys.Return); // which has moved down a row, and the current cell with it
                 Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnAdd")));
             });
             DBAdapter db = DBAdapter.GetDocPoint();
             var d = new T_SEFC_CS();
             Assert.True(db.bndrAdapter.GetSefc(db.bndrAdapter.GetSefcKey("Head1"), d));
-            Assert.Equal(new[] { 10.0, 20, 25 }, d.aTime);
-            Assert.Equal(new[] { 5.0, 8, 7 }, d.aValue);
+            Assert.Equal(new[] { 10.0, 15, 20, 25 }, d.aTime);
+            Assert.Equal(new[] { 5.0, 9, 8, 4 }, d.aValue);
         }
 
         [Fact]

@@ -324,13 +324,17 @@ namespace MAF.UI.Forms.Grid
             return record != null ? rows.IndexOf(record) + _rowHeaderCount : row;
         }
         // A new record is sorted once the current cell leaves it; the form hears of its move as of a change (charts redraw).
-        private void SortAdded()
+        // Returns where the record at current has gone: those between the new record's old and new rows move one row.
+        private int SortAdded(int current = -1)
         {
             int row = _addedRow;
-            if (row < 0) return;
+            if (row < 0) return current;
             _addedRow = -1;
             int moved = SortBy(_orderCol, _orderCol2, row);
             if (moved != row && MODRecord != null) MODRecord(moved, RowAt(moved)[KeyColumn]);
+            if (moved > row && current > row && current <= moved) return current - 1;
+            if (moved < row && current >= moved && current < row) return current + 1;
+            return current;
         }
         private static void MergeSort(List<object[]> list, Comparison<object[]> cmp)
         {
@@ -499,7 +503,11 @@ namespace MAF.UI.Forms.Grid
                     }
                 Sync();
             }
-            if (row != _addedRow) SortAdded();
+            if (row != _addedRow)
+            {
+                int to = SortAdded(row);
+                if (to != row) _grid.FollowRecord(row = to, col); // the current cell stays on the record it moved to
+            }
             base.OnCellMoved(row, col);
         }
 

@@ -35,6 +35,7 @@ namespace MAF.UI.Forms.Grid
         }
 
         internal void Attach(GridManagerBase manager) { _manager = manager; }
+        internal void FollowRecord(int row, int col) { PlaceCurrentCell(row, col); }
 
         /// <summary>Where Enter moves the current cell after an edit.</summary>
         [DefaultValue(EN_GRID_CELL_MOVING.RIGHT_DOWN)]

@@ -643,6 +643,16 @@ namespace Syncfusion.Windows.Forms.Grid
             finally { CurrentCell.IsInMoveTo = false; }
         }
 
+        // Puts the current cell on another cell with no move events, for a grid whose records moved under the current cell
+        // while it was moving (a move can't be made then).
+        protected void PlaceCurrentCell(int r, int c)
+        {
+            InvalidateCell(CurrentCell.RowIndex, CurrentCell.ColIndex);
+            CurrentCell.RowIndex = r; CurrentCell.ColIndex = c;
+            ScrollCellInView(r, c);
+            InvalidateCell(r, c);
+        }
+
         private static readonly HashSet<string> editableTypes = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         {
             GridCellTypeName.TextBox, GridCellTypeName.OriginalTextBox, GridCellTypeName.ComboBox, GridCellTypeName.NumericUpDown,
@@ -1073,6 +1083,7 @@ namespace Syncfusion.Windows.Forms.Grid
             if (Model.Selections.Ranges.Count > 0) Model.Selections.Clear();
             bool wasCurrent = CurrentCell.RowIndex == r && CurrentCell.ColIndex == c;
             if (!MoveCurrentCell(r, c, true)) return;
+            if (!Model.CoveredRanges.Find(r, c, out _)) r = CurrentCell.RowIndex; // a sorted grid's current cell may follow its record
             var st = Model[r, c];
             var cellRect = RangeInfoToRectangle(GridRangeInfo.Cell(r, c));
             var renderer = RendererFor(st.CellType);
