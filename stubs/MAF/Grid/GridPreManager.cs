@@ -506,7 +506,8 @@ namespace MAF.UI.Forms.Grid
             if (row != _addedRow)
             {
                 int to = SortAdded(row);
-                if (to != row) _grid.FollowRecord(row = to, col); // the current cell stays on the record it moved to
+                if (to != row) _grid.FollowRecord(to, col); // the current cell stays on the record it moved to
+                row = to;
             }
             base.OnCellMoved(row, col);
         }
