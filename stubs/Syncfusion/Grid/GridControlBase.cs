@@ -661,12 +661,8 @@ namespace Syncfusion.Windows.Forms.Grid
         };
 
         // Judged by the style the cell is drawn with: a form's PrepareViewStyleInfo may disable or lock it.
-        public bool IsCellEditable(int r, int c)
-        {
-            if (r <= Model.Rows.HeaderCount || c <= Model.Cols.HeaderCount || Model.ReadOnly) return false;
-            var st = GetViewStyleInfo(r, c);
-            return st.Enabled && !st.ReadOnly && editableTypes.Contains(st.CellType ?? GridCellTypeName.TextBox);
-        }
+        public bool IsCellEditable(int r, int c) => !IsHeader(r, c) && TakesTyping(GetViewStyleInfo(r, c));
+        private bool TakesTyping(GridStyleInfo st) => !Model.ReadOnly && st.Enabled && !st.ReadOnly && editableTypes.Contains(st.CellType ?? GridCellTypeName.TextBox);
 
         public bool IsEditing => activeEditor != null;
         internal bool EditorModified => editorModified;
@@ -929,8 +925,8 @@ namespace Syncfusion.Windows.Forms.Grid
         private bool TakesInput(int r, int c)
         {
             if (Model.CoveredRanges.Find(r, c, out var cov)) { r = cov.Top; c = cov.Left; }
-            var st = GetViewStyleInfo(r, c);
-            return IsCellEditable(r, c) || ((st.CellType == GridCellTypeName.CheckBox || st.CellType == GridCellTypeName.RadioButton) && TakesClick(st));
+            var st = GetViewStyleInfo(r, c); // the form's drawing handler runs once a cell
+            return (!IsHeader(r, c) && TakesTyping(st)) || ((st.CellType == GridCellTypeName.CheckBox || st.CellType == GridCellTypeName.RadioButton) && TakesClick(st));
         }
 
         // A check box or radio button cell the user can click, by its style as drawn.
