@@ -482,6 +482,36 @@ namespace GTS2D.Tests
         }
 
         [Fact]
+        public void CombinedLoadSetSpreadsheetTakesFactorsUnderEachBasicLoadSet()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint dead = 0, live = 0, quake = 0;
+            Assert.True(db.loadAdapter.AddLset("Dead", "", 0, ref dead));
+            Assert.True(db.loadAdapter.AddLset("Live", "", 0, ref live));
+            Assert.True(db.loadAdapter.AddLset("Quake", "", 0, ref quake));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<CombinedLoadSet>(() => main.ExecuteCommand("COMBINEDLOADSET"), dlg =>
+                {
+                    Find<Button>(dlg, "btnDlgType").PerformClick();
+                    var sheet = Find<MAF.UI.Forms.Grid.MIDASGridPreComponent>(Find<TabPage>(dlg, "tabPage1"), "preLCom2Grid");
+                    // The basic sets' columns are there before any combination is.
+                    int row = sheet.GridManager.GetRowCount();
+                    TypeCell(sheet, row, dead.ToString(), "1.2");
+                    TypeCell(sheet, row, quake.ToString(), "0.5");
+                    TypeCell(sheet, row, TM._LS("IDS_LOAD_SET"), "Comb1");
+                });
+            }
+            var comb = new T_LSET_CS();
+            Assert.True(db.loadAdapter.GetLset(Stored(LoadSetKey(db, "Comb1")), comb));
+            Assert.Equal(CombinedLoadSet.D_LSET_CASE_FCLM, comb.nCase);
+            Assert.Equal(new[] { dead, quake }, comb.aBase.Select(b => b.LsetK));
+            Assert.Equal(new[] { 1.2, 0.5 }, comb.aBase.Select(b => b.dFactor));
+        }
+
+        [Fact]
         public void PrestressAndDrainCtcRefuseMissingInputAndNonPositiveSizes()
         {
             Assert.True(Program.OpenProject("CONSOLIDATION"));

@@ -56,8 +56,13 @@ namespace MAF.UI.Forms.Grid
         }
         private void Watch(DataTable t, bool on)
         {
-            if (on) { t.RowChanged += OnTableChanged; t.RowDeleted += OnTableChanged; t.TableCleared += OnTableCleared; }
-            else { t.RowChanged -= OnTableChanged; t.RowDeleted -= OnTableChanged; t.TableCleared -= OnTableCleared; }
+            if (on) { t.RowChanged += OnTableChanged; t.RowDeleted += OnTableChanged; t.TableCleared += OnTableCleared; t.DefaultView.ListChanged += OnColumnsChanged; }
+            else { t.RowChanged -= OnTableChanged; t.RowDeleted -= OnTableChanged; t.TableCleared -= OnTableCleared; t.DefaultView.ListChanged -= OnColumnsChanged; }
+        }
+        // A column added, removed or renamed after the table is bound shows at once, as in a bound grid.
+        private void OnColumnsChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
+        {
+            if (e.ListChangedType >= System.ComponentModel.ListChangedType.PropertyDescriptorAdded && _updateDepth == 0 && !_locked) Sync();
         }
         private void OnTableChanged(object sender, DataRowChangeEventArgs e) { if (_updateDepth == 0 && !_locked) Sync(); }
         private void OnTableCleared(object sender, DataTableClearEventArgs e) { if (_updateDepth == 0 && !_locked) Sync(); }
