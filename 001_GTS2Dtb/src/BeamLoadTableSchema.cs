@@ -290,12 +290,13 @@ namespace GTS2D_tb
         #endregion DataTable <-> DB
 
         /// <summary>
-        /// The direction list depends on the load type, so a direction edit repaints the grid to
-        /// reapply the per-row styles below.
+        /// The direction list depends on the load type, so a load type or direction edit repaints
+        /// the grid to reapply the per-row styles below.
         /// </summary>
         protected override void OnCellChanged(int rowIndex, int colIndex, object dataValue, String activeText)
         {
-            if (colIndex == this.NameToModelColIndex(BeamLoadFETableSchema.STR_DIRECTION))
+            if (colIndex == this.NameToModelColIndex(BeamLoadFETableSchema.STR_DIRECTION) ||
+                colIndex == this.NameToModelColIndex(BeamLoadFETableSchema.STR_LOAD_TYPE))
             {
                 this.GridManager.Refresh();
             }
