@@ -389,7 +389,15 @@ namespace GTS2D_dyna
             int pn = 100;
             double interval = (end - start) / pn;
             double interval2 = interval / pn;
-            double Q0 = double.Parse(this.cmbQ0.Text);            
+            double Q0;
+            if (!double.TryParse(this.cmbQ0.Text, System.Globalization.NumberStyles.Float,
+                System.Globalization.CultureInfo.InvariantCulture, out Q0) &&
+                !double.TryParse(this.cmbQ0.Text, System.Globalization.NumberStyles.Float,
+                System.Globalization.CultureInfo.CurrentCulture, out Q0))
+            {
+                MessageBox.Show(this.lblQ0.Text, GTS2D_adp.DBAdapter.GetProductName());
+                return false;
+            }
             double Kw = this.edtKw.GetValue();
             double Q = Q0 * this._kd * this._kr * Kw;
             // Q is floored at 1.5, so a Kw of 0 (the initial text) still gives a finite plateau.
