@@ -170,11 +170,11 @@ namespace CymeVio
             // cmbMesher below does not rebuild cmbType and overwrite the stored type selection.
             this._IsChanging = true;
             this.FillCmbMesher();
-            this.FillCmbType();
             this.cmbMesher.SelectedIndex = this._meshOpt._nMesher;
-            // Sets the type by list position, not by key. When only two shapes are listed, index 0
-            // holds key 1.
-            this.cmbType.SelectedIndex = this._meshOpt._nMeshType;
+            this.FillCmbType();
+            // Converts the stored type key to a list position. When only two shapes are listed,
+            // index 0 holds key 1.
+            this.cmbType.SelectedIndex = (1 == this.cmbMesher.GetCurSelKey()) ? Math.Max(0, this._meshOpt._nMeshType - 1) : this._meshOpt._nMeshType;
             this._IsChanging = false;
         }
 
