@@ -261,7 +261,7 @@ namespace CymeVio
         private void OnInitWLChecked(object sender, EventArgs e)
         {
             this.cmbInitWL.Enabled = this.chkInitWL.Checked;
-            this.txtInitWL.Enabled = this.untInitWL.Enabled = (cmbInitWL.SelectedIndex == 0) ? true : false;
+            this.txtInitWL.Enabled = this.untInitWL.Enabled = (this.chkInitWL.Checked && cmbInitWL.SelectedIndex == 0) ? true : false;
         }
         private void cmbInitWL_SelectedIndexChanged(object sender, EventArgs e)
         {
