@@ -211,6 +211,9 @@ namespace CymeVio
             this.grpAutomatic.Controls.Add(this.txtInitLoadF);
             this.grpLoadStep.Controls.Add(this.edtMaxStep);
             this.grpLoadStep.Controls.Add(this.edtLoadStepNum);
+            this.grpConvergence.ResumeLayout();
+            this.grpAutomatic.ResumeLayout();
+            this.grpLoadStep.ResumeLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
