@@ -514,6 +514,8 @@ namespace CymeVio
 			this.Controls.Add(this.untInitWL);
 			this.Controls.Add(this.txtInitWL);
 			this.Controls.Add(this.cmbInitWL);
+			this.grpConvergence.ResumeLayout();
+			this.grpLoadStep.ResumeLayout();
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}
@@ -556,7 +558,7 @@ namespace CymeVio
 			}
 			// In stress mode chkInitWL is disabled, so the combo and text box are disabled with
 			// it.
-			SetEnableInitWater(this.chkInitWL.Enabled);
+			SetEnableInitWater(this.chkInitWL.Enabled && this.chkInitWL.Checked);
 			// User-defined time steps are offered only on the flow analysis page.
 			SetEnableUserLoadStep(!this._isStage);
 
@@ -577,7 +579,7 @@ namespace CymeVio
 			this.txtForceNorm.Enabled = this.chkForceNorm.Checked;
 
 			this.chkUserLoadStep.Checked = this.CSOL.bUserLoadStep;
-			this.btnUserLoadStep.Enabled = this.chkUserLoadStep.Checked;
+			this.btnUserLoadStep.Enabled = !this._isStage && this.chkUserLoadStep.Checked;
 
 			// If nManual is outside 0 to 2, no radio button stays checked, and Dlg2Data then
 			// leaves nManual unchanged.
@@ -738,6 +740,7 @@ namespace CymeVio
 					dlg.SetActlStepData(ref ACTL.aStep);
 				if (dlg.ShowDialog(this) == DialogResult.OK)
 					dlg.GetActlStepData(ref ACTL.aStep);
+				dlg.Dispose();
 			}
 		}
 
@@ -749,6 +752,7 @@ namespace CymeVio
 				dlg.SetActlStepData(ref ACTL.aStep);
 			if (dlg.ShowDialog(this) == DialogResult.OK)
 				dlg.GetActlStepData(ref ACTL.aStep);
+			dlg.Dispose();
 		}
 
 		private void OnInitWLChecked(object sender, EventArgs e)
