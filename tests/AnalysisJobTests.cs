@@ -68,6 +68,43 @@ namespace GTS2D.Tests
             Assert.Equal(40, slem.nNumSlice);
         }
 
+        // A nonlinear case's control with only the force norm ticked keeps it so when opened again.
+        [Fact]
+        public void NonlinearControlKeepsTheForceNormAloneWhenShownAgain()
+        {
+            Assert.True(Program.OpenProject("TUNNEL"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            PileMesh(db);
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<CymeVio.AnalysisCaseDetail>(() => main.ExecuteCommand("ANALYSISCASEDETAIL"), dlg =>
+                {
+                    Find<TextBox>(dlg, "txtName").Text = "Force only";
+                    ComboBox methods = Find<ComboBox>(dlg, "cmbAnalCase");
+                    methods.SelectedIndex = methods.FindStringExact(CStagAdapter.GetAcasType((int)D_ANAL_TYPE._NONL));
+                    Find<Button>(dlg, "btnAllMesh").PerformClick();
+                    foreach (bool first in new[] { true, false })
+                        Driver.WhileOpen<CymeVio.AnalysisControl>(() => Find<Button>(dlg, "btnAnalCtrl").PerformClick(), ctl =>
+                        {
+                            if (first)
+                            {
+                                Find<CheckBox>(ctl, "chkForceNorm").Checked = true;
+                                Find<CheckBox>(ctl, "chkEnergyNorm").Checked = false;
+                                Find<CheckBox>(ctl, "chkDisplNorm").Checked = false;
+                            }
+                            Assert.False(Find<CheckBox>(ctl, "chkDisplNorm").Checked);
+                            Find<Button>(ctl, "btnOK").PerformClick();
+                        });
+                    Find<Button>(dlg, "btnOK").PerformClick();
+                });
+            }
+            var nonl = new T_ACTL_NONL_CS();
+            Assert.True(db.stagAdapter.GetActlNonl(AcasKeys(db).Single(), nonl));
+            Assert.True(nonl.bForceNorm);
+            Assert.False(nonl.bDisplNorm);
+        }
+
         [Fact]
         public void ResultFromOtherCaseMakesALoadSetOfTheOtherModelsDisplacements()
         {

@@ -603,13 +603,13 @@ namespace CymeVio
 			chkEnergyNorm.Checked = NONL.bEnergyNorm;
 			txtEnergyNorm.SetValue(NONL.dEnergyNorm);
 			txtEnergyNorm.Enabled = chkEnergyNorm.Checked;
-			// With energy and displacement both stored as false, this line fires
+			chkForceNorm.Checked = NONL.bForceNorm;
+			// With all three norms stored as false, this line fires
 			// OnDisplNormChecked, which re-checks the box. The page therefore shows the
 			// displacement norm on even though the stored data has no norm.
 			chkDisplNorm.Checked = NONL.bDisplNorm;
 			txtDisplNorm.SetValue(NONL.dDisplNorm);
 			txtDisplNorm.Enabled = chkDisplNorm.Checked;
-			chkForceNorm.Checked = NONL.bForceNorm;
 			txtForceNorm.SetValue(NONL.dForceNorm);
 			txtForceNorm.Enabled = chkForceNorm.Checked;
 			chkUserLoadStep.Checked = NONL.bUserLoadStep;
@@ -689,6 +689,7 @@ namespace CymeVio
 			{
 				ACTL.aStep = dlg.STEP;
 			}
+			dlg.Dispose();
 		}
 		#endregion
 		
