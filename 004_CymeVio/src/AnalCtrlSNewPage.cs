@@ -287,6 +287,7 @@ namespace CymeVio
             advncDlg.Data2Dlg(_data);
             if (advncDlg.ShowDialog() == DialogResult.OK)
                 advncDlg.Dlg2Data(ref _data);
+            advncDlg.Dispose();
         }
 
         private void UpdateParamBtn(object sender, EventArgs e)
@@ -312,6 +313,7 @@ namespace CymeVio
         {
             // This default stays in use for a key outside the three cases below.
             SFormBase strengthParamForm = new StrengthParam_Nexco_None(this);
+            SFormBase defaultForm = strengthParamForm;
 
             switch(cmbStrength.GetCurSelKey())
             {
@@ -329,9 +331,12 @@ namespace CymeVio
             }
 
 
+            if (!ReferenceEquals(strengthParamForm, defaultForm)) defaultForm.Dispose();
+
             strengthParamForm.Data2Dlg();
             if (strengthParamForm.ShowDialog() == DialogResult.OK)
                 strengthParamForm.Dlg2Data();
+            strengthParamForm.Dispose();
         }
 
         /// <summary> 
