@@ -70,7 +70,7 @@ namespace CymeVio
         {
             rdoEachSlice.Enabled = bEnable;
             rdoSamplingDist.Enabled = bEnable;
-            CtrlEnable_SamplingDist(!rdoEachSlice.Checked);
+            CtrlEnable_SamplingDist(bEnable && !rdoEachSlice.Checked);
         }
         private void CtrlEnable_Probaility(bool bEnable)
         {
