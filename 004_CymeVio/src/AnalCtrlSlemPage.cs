@@ -835,22 +835,25 @@ namespace CymeVio
 
         private void btnFunc_Click(object sender, EventArgs e)
         {
-            var dlg = new UserDefinedLEMFunction();
-            dlg.ShowDialog();
+            using (var dlg = new UserDefinedLEMFunction())
+            {
+                dlg.ShowDialog();
+            }
         }
 
         private void btnAdvanced_Click(object sender, EventArgs e)
         {
-            var dlg = new AdvancedLemDlg();
+            using (var dlg = new AdvancedLemDlg())
+            {
+                // The dialog receives _data by ref. It may replace the object, and SLEM then returns
+                // the replaced instance. Cancelling leaves _data untouched.
+                dlg.Data2Dlg(_data);
 
-            // The dialog receives _data by ref. It may replace the object, and SLEM then returns
-            // the replaced instance. Cancelling leaves _data untouched.
-            dlg.Data2Dlg(_data);
+                if (dlg.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                    return;
 
-            if (dlg.ShowDialog() != System.Windows.Forms.DialogResult.OK)
-                return;
-
-            dlg.Dlg2Data(ref _data);
+                dlg.Dlg2Data(ref _data);
+            }
         }
 
         #endregion //이벤트 핸들러
