@@ -239,6 +239,7 @@ namespace CymeVio
             BoundarySet dlgBndr = new BoundarySet();
             dlgBndr.SetInitPos(MFormBaseInitPos.TOPLEFT, 0, 0, false);
             dlgBndr.ShowDialog(this);
+            dlgBndr.Dispose();
         }
 
         #region 이벤트 처리
@@ -248,6 +249,8 @@ namespace CymeVio
         /// </summary>
         private void rdoBase_CheckedChanged(object sender, EventArgs e)
         {
+            _Sbnd.dLeftOffset = txtBase.GetValue();
+            _Sbnd.dRightOffset = txtPeek.GetValue();
             if (rdoInfinite.Checked)
             {
                 _Sbnd.bInfinite = true;
@@ -264,6 +267,8 @@ namespace CymeVio
 
         private void rdoInfinite_CheckedChanged(object sender, EventArgs e)
         {
+            _Sbnd.dLeftOffset = txtBase.GetValue();
+            _Sbnd.dRightOffset = txtPeek.GetValue();
             if (rdoInfinite.Checked)
             {
                 _Sbnd.bInfinite = true;
@@ -281,6 +286,8 @@ namespace CymeVio
         /// </summary>
         private void rdoPeek_CheckedChanged(object sender, EventArgs e)
         {
+            _Sbnd.dLeftOffset = txtBase.GetValue();
+            _Sbnd.dRightOffset = txtPeek.GetValue();
             if (rdoIsFilled.Checked)
             {
                 _Sbnd.bIsFilled = true;
@@ -295,6 +302,8 @@ namespace CymeVio
 
         private void rdoIsFilled_CheckedChanged(object sender, EventArgs e)
         {
+            _Sbnd.dLeftOffset = txtBase.GetValue();
+            _Sbnd.dRightOffset = txtPeek.GetValue();
             if (rdoIsFilled.Checked)
             {
                 _Sbnd.bIsFilled = true;
