@@ -1431,7 +1431,8 @@ namespace CymeVio
                                 if (adapter.fdnAdapter.GetFdni(iKey, _fdniD) == false)
                                     continue;
 
-                                childNode = this.trvActivated.GetDefaultNode(_fdniD.strName, false, false, 1);
+                                childNode = this.trvActivated.GetDefaultNode(_fdniD.strName, false, false,
+                                    (nActType == (uint)MTreeACItemType._AC_FDNI_PLSF) ? (int)TreeIcon._Plsf : (int)TreeIcon._Pile);
                                 childNode.SetInfo(nActType, iKey);
                                 activeNode.Nodes.Add(childNode);
                             }
@@ -1784,7 +1785,10 @@ namespace CymeVio
                             MTreeACItemType._AC_LAYERSET, TreeIcon._Layer);
                         break;
                     case MTreeACItemType._ST_FDNI_ROOT:
-                        this.ActiveSetNode(0);
+                        // Only one foundation can be active, so the whole group is taken only
+                        // when it holds a single foundation.
+                        if (nodeData.Nodes.Count == 1)
+                            this.ActiveSetNode(0);
                         break;
                     case MTreeACItemType._ST_FDNI_PILE:
                         // Only one foundation can be active: the group is replaced by this node,
@@ -2223,6 +2227,7 @@ namespace CymeVio
                 default:
                     break;
             }
+            dlg.Dispose();
         }
 
         private void btnAllMesh_Clicked(object sender, EventArgs e)
