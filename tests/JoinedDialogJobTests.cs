@@ -31,6 +31,7 @@ namespace GTS2D.Tests
                     {
                         Find<UnitText>(ctl, "edtIncTime").Text = "0.005";
                         Find<UnitText>(ctl, "edtBeta").Text = "0.3";
+                        Find<UnitText>(ctl, "edtWaterDensity").Text = "0.1019716";
                         ButtonByText(ctl, "IDS_OK").PerformClick();
                     });
                     ButtonByText(dlg, "IDS_OK").PerformClick();
@@ -41,6 +42,7 @@ namespace GTS2D.Tests
                     {
                         Assert.Equal(0.005, Find<UnitText>(ctl, "edtIncTime").GetValue());
                         Assert.Equal(0.3, Find<UnitText>(ctl, "edtBeta").GetValue());
+                        Assert.Equal(0.1019716, Find<UnitText>(ctl, "edtWaterDensity").GetValue());
                     }));
                 Driver.WhileOpen<AnalysisSetLiqca>(() => main.ExecuteCommand("RUNANALYSISLIQCA"), dlg =>
                 {

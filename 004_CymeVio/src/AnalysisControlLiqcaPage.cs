@@ -87,6 +87,14 @@ namespace CymeVio
         void GTS2D_adp.ObserverLanguage.LangUpdate()
         {
             ApplyLanguage();
+            // Keep the table's column names in step with the keys used to read cells.
+            if (GManager != null && GManager.GetDataTable() != null)
+            {
+                DataTable langTable = GManager.GetDataTable();
+                langTable.Columns[0].ColumnName = sbXTitle;
+                langTable.Columns[1].ColumnName = sbYTitle;
+                GManager.Refresh();
+            }
         }
         #endregion
 
@@ -208,9 +216,8 @@ namespace CymeVio
             chkInitWL.Checked = _parent.ActlData.bInitWL;
             cmbWlfc.SetCurrentSelByKey(_parent.ActlData.WlfcK);
             chkUseWaterDensity.Checked = _parent.ActlData.bWaterW;
-            // The density is passed as text with five decimals. For example, 1.0 becomes
-            // "1.00000", and anything below 0.000005 shows as "0.00000".
-            edtWaterDensity.SetValue(string.Format("{0:0.00000}", _parent.ActlData.dWaterDensity)); 
+            // The density is passed as a number, so small values keep their full precision.
+            edtWaterDensity.SetValue(_parent.ActlData.dWaterDensity); 
           
             edtWPZ.SetValue(_parent.ActlData.dWPZ);
 
@@ -513,7 +520,7 @@ namespace CymeVio
                 {
                     newRow = GManager.GetNewRow();
 
-                    for (int j = 0; j < colCount; ++j)
+                    for (int j = 0; j < colCount && j < newRow.Table.Columns.Count; ++j)
                     {
                         // Because the paste starts at grid column 1, clipboard column j goes
                         // straight into table column j.
@@ -524,6 +531,7 @@ namespace CymeVio
                     // stay in the table.
                     if (GManager.InsertRecord(newRow) == false)
                     {
+                        GManager.UnLockUniqueContraints();
                         GManager.EndUpdate();
                         return false;
                     }
@@ -560,9 +568,9 @@ namespace CymeVio
                 // Paste
                 DataTable gridTable = GManager.GetDataTable();
 
-                for (int i = 0; i < rowCount; ++i)// 행
+                for (int i = 0; i < rowCount && rowIndex - 1 + i < gridTable.Rows.Count; ++i)// 행
                 {
-                    for (int j = 0; j < colCount; ++j)// 열
+                    for (int j = 0; j < colCount && colIndex - 1 + j < gridTable.Columns.Count; ++j)// 열
                     {
                         // Grid coordinates are one ahead of table indexes. For example, a two-row
                         // block pasted at grid row 3, column 2 writes gridTable.Rows[2][1] and
