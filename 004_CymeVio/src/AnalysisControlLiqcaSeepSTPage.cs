@@ -470,8 +470,8 @@ namespace CymeVio
 			edtMass.SetValue(_parent.ActlData.dA0);
 			edtStiff.SetValue(_parent.ActlData.dA1);
 			chkInitWL.Checked = _parent.ActlData.bInitWL;
-			// The value is passed as text fixed at five decimals, so 0.0000098 appears as 0.00001.
-			this.edtWaterDensity.SetValue(String.Format("{0:0.00000}", _parent.ActlData.dWaterDensity));
+			// The density is passed as a number, so small values keep their full precision.
+			this.edtWaterDensity.SetValue(_parent.ActlData.dWaterDensity);
 			this.edtWPZ.SetValue(String.Format("{0:0.00000}", _parent.ActlData.dWPZ));
 
 			// This line is needed because CheckedChanged fires only when the value changes. If the
