@@ -97,7 +97,7 @@ namespace CymeVio
             columnHeader.Text = TM._LS("IDS_NAME");
             btnModify.Text = TM._LS("IDS_MODIFY");
             lblName.Text = TM._LS("IDS_NAME");
-            columnHeader.Text = TM._LS("IDS_ADD");
+            columnHeader.Text = TM._LS("IDS_NAME");
             columnHeader1.Text = TM._LS("IDS_KIND");
             lblType.Text = TM._LS("IDS_KIND");
             grpPre.Text = TM._LS("IDS_FLIP_HISDATA");
@@ -874,13 +874,15 @@ namespace CymeVio
         }
 
         /// <summary>
-        /// Removes the first selected list row, whatever key the command carried. Selecting row 0
-        /// afterwards fires lstSpring_SelectedIndexChanged, which loads that function; an empty
-        /// list instead clears the pre-grid table.
+        /// Removes the first selected list row, whatever key the command carried. Once no selected
+        /// row remains, selecting row 0 fires lstSpring_SelectedIndexChanged, which loads that
+        /// function; an empty list instead clears the pre-grid table.
         /// </summary>
         private void DeleteItem()
         {
             lstSpring.Items.Remove(lstSpring.SelectedItems[0]);
+            if (lstSpring.SelectedItems.Count > 0)
+                return;
             if (lstSpring.Items.Count > 0)
             {
                 lstSpring.Items[0].Selected = true;
@@ -1170,13 +1172,17 @@ namespace CymeVio
                 for (int i = 0; i < nRowCount; i++)
                 {
                     drNew = GPreManager.GetNewRow();
-                    for (int j = 0; j < nColCount; j++)
+                    for (int j = 0; j < nColCount && j < drNew.Table.Columns.Count; j++)
                     {
                         drNew[j] = dt.Rows[i][j];
                     }
 
                     if (!GPreManager.InsertRecord(drNew))
+                    {
+                        GPreManager.UnLockUniqueContraints();
+                        GPreManager.EndUpdate();
                         return false;
+                    }
                 }
 
                 GPreManager.UnLockUniqueContraints();
@@ -1209,9 +1215,9 @@ namespace CymeVio
                 GPreManager.LockUniqueContraints();
 
                 DataTable dtTarget = GPreManager.GetDataTable();
-                for (int i = 0; i < nRowCount; i++)
+                for (int i = 0; i < nRowCount && rowIndex - 1 + i < dtTarget.Rows.Count; i++)
                 {
-                    for (int j = 0; j < nColCount; j++)
+                    for (int j = 0; j < nColCount && colIndex - 1 + j < dtTarget.Columns.Count; j++)
                     {
                         // Grid row 1 is table row 0 and grid column 1 is table column 0. A 2×2
                         // block pasted at grid cell (3,1) writes table rows 2–3, columns 0–1.
