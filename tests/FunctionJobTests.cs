@@ -452,6 +452,27 @@ namespace GTS2D.Tests
         }
 
         [Fact]
+        public void BaseFunctionKeepsTheAxisOfTheSelectedOneOnModify()
+        {
+            Assert.True(Program.OpenProject("TUNNEL"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Assert.True(db.bndrAdapter.AddFunt(new T_FUNT_CS { strName = "Fz", nXorZ = 1, aLength = { 0.0 }, aValue = { 1.0 } }));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<CymeVio.BaseFunction>(() => main.ExecuteCommand("FUNCTION"), dlg =>
+                {
+                    Find<ListView>(dlg, "lstFunction").Items[0].Selected = true;
+                    Find<TextBox>(dlg, "txtName").Text = "Fz2";
+                    Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnModify")));
+                });
+            }
+            var d = new T_FUNT_CS();
+            Assert.True(db.bndrAdapter.GetFunt(db.bndrAdapter.GetFuntKey("Fz2"), d));
+            Assert.Equal(1, d.nXorZ);
+        }
+
+        [Fact]
         public void SpringFunctionRefusesATakenNameAndAWrongNumber()
         {
             Assert.True(Program.OpenProject("FLIP"));

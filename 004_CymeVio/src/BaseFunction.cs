@@ -693,7 +693,7 @@ namespace CymeVio
 					this.cmbVariable.SelectedIndex = 1;
 				}
 
-				ListViewItem sItem = this.lstFunction.FindItemWithText(td.strName);
+				ListViewItem sItem = this.lstFunction.FindItemWithText(td.strName, false, 0, false);
 				// Selecting the item raises lstFunction_SelectedIndexChanged, which loads its
 				// points and name into the grid and chart.
 				sItem.Selected = true;
@@ -850,7 +850,11 @@ namespace CymeVio
 						newRow[i2] = dt.Rows[i1][i2];
 					}
 					if (!this.GManager.InsertRecord(newRow))
+					{
+						this.GManager.UnLockUniqueContraints();
+						this.GManager.EndUpdate();
 						return false;
+					}
 				}
 
 				this.GManager.UnLockUniqueContraints();
@@ -885,6 +889,12 @@ namespace CymeVio
 							}
 						}
 					}
+				}
+
+				if (rowIndex - 1 + rowCnt > GManager.GetDataTable().Rows.Count ||
+					colIndex - 1 + colCnt > GManager.GetDataTable().Columns.Count)
+				{
+					return false;
 				}
 
 				GManager.BeginUpdate();
@@ -992,6 +1002,8 @@ namespace CymeVio
 			docP.bndrAdapter.GetFunt(iKey, td);
 
 			txtName.Text = td.strName;
+
+			this.cmbVariable.SelectedIndex = (td.nXorZ != 0) ? 1 : 0;
 
 			InitGrid(td);
 			ChartRedraw();
