@@ -456,9 +456,11 @@ namespace CymeVio
 
         private void btnBndrSet_Click(object sender, EventArgs e)
         {
-            BoundarySet form = new BoundarySet();
-            form.SetInitPos(MLib.MFormBaseInitPos.eLastPos, 0, 0, false);
-            form.ShowDialog(this);
+            using (BoundarySet form = new BoundarySet())
+            {
+                form.SetInitPos(MLib.MFormBaseInitPos.eLastPos, 0, 0, false);
+                form.ShowDialog(this);
+            }
         }
 
         private void btnPreview_Click(object sender, EventArgs e)
