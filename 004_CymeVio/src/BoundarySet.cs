@@ -589,19 +589,25 @@ namespace CymeVio {
 
 			// getting key values
 			uint[] key = new uint[bottom - top + 1];
-			// Keys are collected for every row from top to bottom inclusive, so one DelBset call
-			// removes the whole selection.
+			int count = 0;
+			// Keys are collected for every stored row from top to bottom inclusive, so one DelBset
+			// call removes the whole selection.
 			for (int inx = top; inx < bottom + 1; inx++) {
 				object value = this.GManager.GetDataValue(inx, STR_KEY);
-				// A row without a key has not yet been stored, so it is reported as deleted with
-				// no database call.
+				// A row without a key has not yet been stored, so it is skipped and needs no
+				// database call.
 				if (value == System.DBNull.Value) {
 					//for grid special key value
-					return true;
+					continue;
 				}
-				if (!UInt32.TryParse(value.ToString(), out key[inx - top]))
+				if (!UInt32.TryParse(value.ToString(), out key[count]))
 					return false;
+				count++;
 			}
+
+			if (count == 0)
+				return true;
+			Array.Resize(ref key, count);
 
 			bool succeeded = false;
 			try {
@@ -629,7 +635,7 @@ namespace CymeVio {
 				return false;
 
 			value = this.GManager.GetDataValue(rowIndex, BoundarySet.STR_NAME);
-			if (value == System.DBNull.Value) {
+			if (value == System.DBNull.Value || value.ToString() == "") {
 				EmptyDataErrorMessage(STR_NAME);
 				return false;
 			}
@@ -757,6 +763,7 @@ namespace CymeVio {
 			dlg.SetType(2);
 			dlg.SetInitPos(MLib.MFormBaseInitPos.PARENT_RIGHT, 0, 0, false);
 			dlg.ShowDialog(this);
+			dlg.Dispose();
 		}	
 		private void OnHelpRequested( object sender, HelpEventArgs hlpevent )
 		{
