@@ -90,6 +90,11 @@ namespace CymeVio
                 MessageBox.Show(TM._LS("IDS_CMD_DISPSETTING_ERR_ONLY_NUM"), DBAdapter.GetProductName());
                 return false;
             }
+            catch (OverflowException)
+            {
+                MessageBox.Show(string.Format(TM._LS("IDS_CMD_DISPSETTING_ERR_RANGE_"), MIN, MAX), DBAdapter.GetProductName());
+                return false;
+            }
 
             if (value < MIN || MAX < value)
             {
@@ -160,6 +165,11 @@ namespace CymeVio
             catch (FormatException)
             {
                 MessageBox.Show(TM._LS("IDS_CMD_DISPSETTING_ERR_ONLY_NUM"), DBAdapter.GetProductName());
+                return false;
+            }
+            catch (OverflowException)
+            {
+                MessageBox.Show(string.Format(TM._LS("IDS_CMD_DISPSETTING_ERR_RANGE_"), MIN, MAX), DBAdapter.GetProductName());
                 return false;
             }
 
