@@ -807,7 +807,7 @@ namespace CymeVio
                     MessageBox.Show(string.Format(TM._LS("IDS_CMD_ERR_NTH_DATA_"), cnt.ToString()), DBAdapter.GetProductName());
                     return;
                 }
-                if (double.TryParse(eachValue[1], out item.x) == false)
+                if (eachValue.Length < 2 || double.TryParse(eachValue[1], out item.x) == false)
                 {
                     MessageBox.Show(string.Format(TM._LS("IDS_CMD_ERR_NTH_DATA_"), cnt.ToString()), DBAdapter.GetProductName());
                     return;
@@ -848,12 +848,12 @@ namespace CymeVio
 
             if (rdoVariable.Checked)
             {
-                if (_gridManager.GetRowCount() < 2) return false;
+                if (_gridManager.GetRowCount() < 2) { _chtManager.ChartSeriesClear(); return false; }
             }
             else
             {
                 double value = edtConstant.GetValue();
-                if (value == 0.0) return false;
+                if (value == 0.0) { _chtManager.ChartSeriesClear(); return false; }
             }
             ChartSeries series = new ChartSeries();
             series.Type = ChartSeriesType.Line;
@@ -901,10 +901,10 @@ namespace CymeVio
             {
                 cv = edtConstant.GetValue();
                 maxX = 10.0;
-                minX = 0.0;
+                minX = 1.0;
                 maxY = cv;
                 minY = cv;
-                for (int i = 0; i <= 10; ++i)
+                for (int i = 1; i <= 10; ++i)
                 {
                     p = i;
                     series.Points.Add(p, cv);
@@ -1015,7 +1015,7 @@ namespace CymeVio
 
         private void DeleteItem(uint key)
         {
-            int cnt = this.lstFunction.SelectedItems.Count;
+            int cnt = this.lstFunction.Items.Count;
             if (cnt < 1)
             {
                 return;
@@ -1352,6 +1352,8 @@ namespace CymeVio
                     }
                     if (this.GManager.InsertRecord(row1) == false)
                     {
+                        this.GManager.UnLockUniqueContraints();
+                        this.GManager.EndUpdate();
                         return false;
                     }
                 }
@@ -1388,9 +1390,9 @@ namespace CymeVio
                 this.GManager.BeginUpdate();
                 this.GManager.LockUniqueContraints();
                 DataTable aTable = this.GManager.GetDataTable();
-                for (int i = 0; i < rCnt; ++i)
+                for (int i = 0; i < rCnt && rowIndex - 1 + i < aTable.Rows.Count; ++i)
                 {
-                    for (int j = 0; j < cCnt; ++j)
+                    for (int j = 0; j < cCnt && colIndex - 1 + j < aTable.Columns.Count; ++j)
                     {
                         aTable.Rows[rowIndex - 1 + i][colIndex - 1 + j] = dt.Rows[i][j];
                     }
