@@ -230,11 +230,13 @@ namespace CymeVio
 
         private void btnApply_Click(object sender, EventArgs e)
         {
-            // The result is ignored, so selections are cleared and element picking restarts even
-            // when applying fails.
-            Dlg2Data();
-            btnSelectElements.DeselectSelectedKeys();
-            btnSelectBaseElement.DeselectSelectedKeys();
+            // Selections are cleared only when applying succeeds; element picking restarts either
+            // way.
+            if (Dlg2Data())
+            {
+                btnSelectElements.DeselectSelectedKeys();
+                btnSelectBaseElement.DeselectSelectedKeys();
+            }
             btnSelectElements.Checked = true;
         }
 
