@@ -756,6 +756,9 @@ namespace GTS2D.Tests
                 Find<Control>(dlg, "txtAxisX").Text = "3,4";
                 Assert.True(PressExpectingMessage(Find<Button>(dlg, "btnOK")));
                 Assert.Equal(1.0, Table<T_CORD_CS>(db.meshAdapter, "CordTable").Get(a).dPtAxisX);
+                Find<Control>(dlg, "txtOrg").Text = "2,x";
+                Assert.True(PressExpectingMessage(Find<Button>(dlg, "btnOK")));
+                Assert.Equal(1.0, Table<T_CORD_CS>(db.meshAdapter, "CordTable").Get(a).dPtAxisX);
                 Find<CheckBox>(dlg, "chkGlobalCSys").Checked = true;
                 Find<Button>(dlg, "btnOK").PerformClick();
                 if (!dlg.IsDisposed) dlg.Close();

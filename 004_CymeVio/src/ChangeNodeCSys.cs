@@ -432,6 +432,11 @@ namespace CymeVio
                         pVal.dOriginX = dOrglnX;
                         pVal.dOriginZ = dOrglnZ;
                     }
+                    else
+                    {
+                        MessageBox.Show(GTS2D_adp.TM._LS("IDS_CMD_NODECSYS_ERR_ORG"), GTS2D_adp.DBAdapter.GetProductName());
+                        return false;
+                    }
                 }
 
                 if (_IsValidSavedCord2 == true)
@@ -454,6 +459,11 @@ namespace CymeVio
                     {
                         pVal.dPtAxisX = dAxisxlnX;
                         pVal.dPtAxisZ = dAxisxlnZ;
+                    }
+                    else
+                    {
+                        MessageBox.Show(GTS2D_adp.TM._LS("IDS_CMD_NODECSYS_ERR_AXIS_X"), GTS2D_adp.DBAdapter.GetProductName());
+                        return false;
                     }
                 }
                 
@@ -494,7 +504,11 @@ namespace CymeVio
         {
             GTS2D_adp.DBAdapter pDBAdapter = GTS2D_adp.DBAdapter.GetDocPoint();
             if (!pDBAdapter.isConnectDB())
+            {
+                base.OnClosing(e);
+                GTS2D_adp.ViewCtrl.Instance.GetPoints -= new GTS2D_adp.ViewCtrl.DelegateGetPoints(viewCtrl_GetPoints);
                 return;
+            }
             if (_IsPreviewData)
             {
                 pDBAdapter.mainAdapter.SetPreViewData(gdbAdapter.D_LABEL._CORD, false);
@@ -508,15 +522,18 @@ namespace CymeVio
             // keep receiving picked points from the shared ViewCtrl instance.
             view.GetPoints -= new GTS2D_adp.ViewCtrl.DelegateGetPoints(viewCtrl_GetPoints);
 
-            txtOrg.Enter -= new EventHandler(mComTxtPoint1_Click);
-            txtAxisX.Enter -= new EventHandler(mComTxtPoint2_Click);
+            txtOrg.Click -= new EventHandler(mComTxtPoint1_Click);
+            txtAxisX.Click -= new EventHandler(mComTxtPoint2_Click);
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             GTS2D_adp.DBAdapter pDBAdapter = GTS2D_adp.DBAdapter.GetDocPoint();
             if (!pDBAdapter.isConnectDB())
+            {
+                base.OnFormClosed(e);
                 return;
+            }
             // A point pick started from one of the text boxes is still waiting in the main window,
             // so the CAD mode is cancelled to stop it from reporting a point after the dialog is
             // closed.
