@@ -134,7 +134,8 @@ namespace CymeVio
             int h = Math.Max((this.filledLabel ? clientRectangle.Bottom - 1 : bounds.Bottom) - t - this.paddingBottom, 0);
             Rectangle labelBounds = new Rectangle(l, t, w, h);
 
-            g.FillRectangle(new SolidBrush(this.GetCellValueAsColor(rowIndex, colIndex)), labelBounds);
+            using (SolidBrush brush = new SolidBrush(this.GetCellValueAsColor(rowIndex, colIndex)))
+                g.FillRectangle(brush, labelBounds);
             // The frame is drawn one pixel inside the swatch's right and bottom edges, and only
             // when there is room for it.
             if (labelBounds.Width > 1 && labelBounds.Height > 1)
