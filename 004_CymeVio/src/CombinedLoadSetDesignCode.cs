@@ -342,6 +342,7 @@ namespace CymeVio
             LoadTypeManager FormCtrl = new LoadTypeManager();
             FormCtrl.SetInitPos(MLib.MFormBaseInitPos.PARENT_RIGHT, 0, 0, false);
             FormCtrl.ShowDialog(this);
+            FormCtrl.Dispose();
         }
 
         private void OnClickedBtnAdd(object sender, EventArgs e)
