@@ -169,11 +169,20 @@ namespace CymeVio
 			// this returns.
 			_nDesignCode = this.cmbDesignCode.GetCurSelKey();
 			if (_nDesignCode == 2u)
-				GridGetDataValue_JTG(ref _cmblLBCM, ref _cmblSUSM);
+			{
+				if (!GridGetDataValue_JTG(ref _cmblLBCM, ref _cmblSUSM))
+					return false;
+			}
 			else if (_nDesignCode == 3u)
-				GridGetDataValue_TB(ref _cmblBSLM);
+			{
+				if (!GridGetDataValue_TB(ref _cmblBSLM))
+					return false;
+			}
 			else if (_nDesignCode == 4u)
-				GridGetDataValue_SL(ref _cmblOPPM, ref _cmblCHPM, ref _cmblCSPM);
+			{
+				if (!GridGetDataValue_SL(ref _cmblOPPM, ref _cmblCHPM, ref _cmblCSPM))
+					return false;
+			}
 			else
 				return false;
 			return true;
@@ -608,7 +617,10 @@ namespace CymeVio
 					newRow[0] = dt.Rows[r][0];
 					
 					if (false == _curGridManager.InsertRecord(newRow))
+					{
+						_curGridManager.EndUpdate();
 						return false;
+					}
 				}
 				_curGridManager.EndUpdate();
 			}
@@ -631,7 +643,7 @@ namespace CymeVio
 				// Grid indices are one past table indices because of the header row and header
 				// column. For example, a paste at rowIndex 3, colIndex 2 writes its first value to
 				// dtTarget.Rows[2][1] and continues downward.
-				for (int r = 0; r < nRow; r++)
+				for (int r = 0; r < nRow && rowIndex - 1 + r < dtTarget.Rows.Count; r++)
 				{
 					dtTarget.Rows[rowIndex - 1 + r][colIndex - 1] = dt.Rows[r][0];
 				}
@@ -689,6 +701,7 @@ namespace CymeVio
 			LoadTypeManager ltm = new LoadTypeManager();
 			ltm.SetInitPos(MLib.MFormBaseInitPos.CENTER_SCREEN);
 			ltm.ShowDialog(this);
+			ltm.Dispose();
 		}
 
 		void OnClickedBtnAdd(object sender, System.EventArgs e)
