@@ -261,7 +261,7 @@ namespace CymeVio
             // 조합하중 grid의 Load set 수정
             GridManagerComFactor.BeginUpdate();
             DataRow row = GridManagerCom.GetDataRowWithPK(nKey);
-            row[STR_LOAD_SET] = lsetData.strName;
+            if (row != null) row[STR_LOAD_SET] = lsetData.strName;
 
             // 선택된 하중세트라면 팩터 그리드도 갱신함
             DataRow comRow = GridManagerCom.GetDataRowAtRowIndex(_nComCurrentIndex);
