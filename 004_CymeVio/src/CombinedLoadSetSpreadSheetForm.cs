@@ -271,6 +271,7 @@ namespace CymeVio
         public void ModRowOnGrid(uint nKey, T_LSET_CS lsetData)
         {
             DataRow dataRow = GridManager.GetDataRowWithPK(nKey);
+            if (dataRow == null) return;
             dataRow[STR_LOAD_SET] = lsetData.strName;
 
             DataColumnCollection columns = dataRow.Table.Columns;
@@ -340,6 +341,7 @@ namespace CymeVio
 			{
 				Graphics g = preLCom2Grid.CreateGraphics();
 				int nWidth = (int) g.MeasureString( strColName, GridManager.GetInternalColumnStyleInfo( strKey ).Font.GdipFont ).Width + 20;
+				g.Dispose();
 				this.GridManager.GetGridModel().ColWidths[strKey] = Max(this.GridManager.GetGridModel().ColWidths[strKey], nWidth);
 			}
         }
@@ -516,6 +518,13 @@ namespace CymeVio
                     if (!double.TryParse(value.ToString(), out theData.dFactor)) return false;
                     lsetData.aBase.Add(theData);
                 }
+            }
+
+            // A combined set needs at least one factor.
+            if (lsetData.aBase.Count == 0)
+            {
+                EmptyFactorErrorMessage();
+                return false;
             }
 
             bool bResult;
