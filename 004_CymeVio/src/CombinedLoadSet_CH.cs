@@ -466,6 +466,8 @@ namespace CymeVio
         private void ModLsetNoneToNF(uint nKey, T_LSET_CS lsetData)
         {
             DataRow dr = _dtCellTypeLoadSet.Rows.Find(nKey);
+            if (dr == null)
+                return;
             dr[STR_LOAD_SET] = lsetData.strName;
         }
 
@@ -633,9 +635,11 @@ namespace CymeVio
 
         private void btnDesignCode_Click(object sender, EventArgs e)
         {
-            CombinedLoadSetDesignCode_CH _dlg = new CombinedLoadSetDesignCode_CH();
-            _dlg.SetInitPos(MFormBaseInitPos.Bottom);
-            _dlg.ShowDialog(this);
+            using (CombinedLoadSetDesignCode_CH _dlg = new CombinedLoadSetDesignCode_CH())
+            {
+                _dlg.SetInitPos(MFormBaseInitPos.Bottom);
+                _dlg.ShowDialog(this);
+            }
         }
 
         private void btnDlgType_Click(object sender, EventArgs e)
@@ -669,6 +673,11 @@ namespace CymeVio
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _NormalForm.Dispose();
+                _SpreadSheetForm.Dispose();
             }
             base.Dispose(disposing);
         }
