@@ -156,8 +156,8 @@ namespace CymeVio
             // The cast truncates toward zero, so 3.7 becomes 3 rows.
             _ParentForm.Prev.nPileCount = (int)txtPileCnt.GetValue();
 
-            // This reads Prev.SproK as it stood before this call; the combo's key is copied back
-            // into Prev only at the end of the method.
+            // The combo's key is copied into Prev first, so the selected material is read.
+            _ParentForm.Prev.SproK = cmbAttr.GetCurSelKey();
             if (_ParentForm.Prev.SproK > 0)
             {
                 DBAdapter dbA = DBAdapter.GetDocPoint();
@@ -190,7 +190,7 @@ namespace CymeVio
                 _ParentForm.Prev.bPlusB = false;
                 // A left-hand base width is kept as a negative dB, so the sign carries the
                 // direction.
-                _ParentForm.Prev.dB *= -1;
+                _ParentForm.Prev.dB = -Math.Abs(_ParentForm.Prev.dB);
             }
 
             _ParentForm.Prev.SproK = cmbAttr.GetCurSelKey();
