@@ -895,6 +895,7 @@ namespace CymeVio
             LoadSet dlg = new LoadSet();
             dlg.SetInitPos(MLib.MFormBaseInitPos.None, 0, 0, false);
             dlg.ShowDialog(this);
+            dlg.Dispose();
         }
 
         void btnOK_Click(object sender, EventArgs e)
@@ -939,6 +940,7 @@ namespace CymeVio
             // Apply keeps the dialog open for the next curve. The load set list is reloaded, the
             // boxes are reset to 0 and the selection is released.
             InitCtrls();
+            SetUnit(cmbType.SelectedIndex);
             ClearTextBox();
             btnSelectCurve.DeselectSelectedKeys();
         }
