@@ -201,10 +201,10 @@ namespace CymeVio
         public void notifyUpdate( int lHint, int nDBID, int nCMD, 
 			bool bDirectDrawLabel )
         {
-            // Only this hint pulls the current control values into Prev. Other hints are ignored.
+            // Only this hint refreshes the property list and controls from Prev. Other hints are ignored.
             if( lHint == D_UPDATE._BUFFER_AFTER )
             {
-                Dlg2Data();
+                Data2Dlg();
             }
         }
         #endregion
