@@ -117,7 +117,7 @@ namespace CymeVio
             // If no radio in this group is checked, the value falls through to 1 (right), because
             // only radioLeft maps to 0.
             _JointOpt.nDirect = radioNo.Checked ? 2u : _JointOpt.nDirect;
-            _JointOpt.nDirect = radioBoth.Checked ? 3u : _JointOpt.nDirect;
+            _JointOpt.nDirect = ( radioBoth.Enabled && radioBoth.Checked ) ? 3u : _JointOpt.nDirect;
 
             // 조인트 설치 방향
             if (rdoBoth.Checked)
@@ -313,6 +313,7 @@ namespace CymeVio
             CymeVio.MeshSet actMeshSet = new CymeVio.MeshSet();
             actMeshSet.SetInitPos(MFormBaseInitPos.None, 0, 0);
             actMeshSet.ShowDialog(this);
+            actMeshSet.Dispose();
         }
         /// <summary>
         /// The install direction limits which water pressure sides are allowed. Left or right
