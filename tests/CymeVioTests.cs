@@ -51,5 +51,21 @@ namespace GTS2D.Tests
             Assert.Equal(3.0, node.x);
             Assert.Equal(4.0, node.z);
         }
+
+        [Fact]
+        public void CreateNodeRefusesCoordinatesThatAreNotNumbers()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "CREATENODE");
+                Find<Control>(dlg, "txtUserText").Text = "3,4x";
+                Assert.True(PressExpectingMessage(Find<Button>(dlg, "btnApply")));
+                dlg.Close();
+            }
+            Assert.Empty(NodeKeys(db));
+        }
     }
 }

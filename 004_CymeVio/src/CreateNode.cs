@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 using GTS2D_adp;
@@ -103,7 +104,7 @@ namespace CymeVio
 
             // Eight decimals keep the converted value, e.g. 1.5 shows as "1.50000000,2.00000000",
             // in the same "x,z" form that Apply and OK split on the comma.
-            this.txtUserText.Text = string.Format("{0:F8},{1:F8}",
+            this.txtUserText.Text = string.Format(CultureInfo.InvariantCulture, "{0:F8},{1:F8}",
                 this._firstPoint_x, this._firstPoint_z);
             this.txtUserText.SelectAll();
 
@@ -184,9 +185,27 @@ namespace CymeVio
 
         private void OnClickBtnMeshSet(object sender, EventArgs e)
         {
+            // The chosen mesh set is remembered by key, so a rename in the dialog follows it. A
+            // typed name that is not a mesh set stays as typed.
+            DBAdapter docPoint = DBAdapter.GetDocPoint();
+            gdbAdapter.T_MESH_CS mesh = new gdbAdapter.T_MESH_CS();
+            uint[] aKey = null;
+            int count = docPoint.meshAdapter.GetMeshKeyList(out aKey);
+            uint meshK = 0;
+            for (int i = 0; i < count && meshK == 0; ++i)
+            {
+                if (docPoint.meshAdapter.GetMesh(aKey[i], mesh) && mesh.strName == this.cmbMeshSet.Text)
+                    meshK = aKey[i];
+            }
+
             MeshSet frmMeshSet = new MeshSet();
             frmMeshSet.SetInitPos(MLib.MFormBaseInitPos.CENTER, 0, 0, false);
             frmMeshSet.ShowDialog(this);
+            frmMeshSet.Dispose();
+
+            string strName = this.cmbMeshSet.Text;
+            this.UpdateNameCombo();
+            this.cmbMeshSet.Text = (meshK != 0 && docPoint.meshAdapter.GetMesh(meshK, mesh)) ? mesh.strName : strName;
         }
 
         private void OnHelpRequested(object sender, HelpEventArgs hlpevent)
@@ -217,14 +236,19 @@ namespace CymeVio
             }
 
             double dValue1, dValue2;
-            // Parsing uses the current culture and allows surrounding spaces, so the initial "0 ,
-            // 0" parses. If either part fails, the last picked or parsed coordinates are kept and
-            // the node is added there.
-            if (double.TryParse(aValue[0], out dValue1) &&
-                double.TryParse(aValue[1], out dValue2))
+            // Parsing uses the invariant culture and allows surrounding spaces, so the initial "0 ,
+            // 0" parses. If either part fails, a message is shown and no node is added.
+            if (double.TryParse(aValue[0], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dValue1) &&
+                double.TryParse(aValue[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dValue2))
             {
                 this._firstPoint_x = dValue1;
                 this._firstPoint_z = dValue2;
+            }
+            else
+            {
+                MessageBox.Show(TM._LS("IDS_CMD_NODECSYS_ERR_ORG"),
+                    DBAdapter.GetProductName());
+                return;
             }
 
             // The mesh set is passed by its displayed name. It is empty when no mesh set exists.
@@ -247,13 +271,19 @@ namespace CymeVio
             }
 
             double dValue1, dValue2;
-            // Same parsing rule as Apply: a part that does not parse leaves the previous
-            // coordinates in place.
-            if (double.TryParse(aValue[0], out dValue1) &&
-                double.TryParse(aValue[1], out dValue2))
+            // Same parsing rule as Apply: a part that does not parse is rejected with a
+            // message.
+            if (double.TryParse(aValue[0], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dValue1) &&
+                double.TryParse(aValue[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dValue2))
             {
                 this._firstPoint_x = dValue1;
                 this._firstPoint_z = dValue2;
+            }
+            else
+            {
+                MessageBox.Show(TM._LS("IDS_CMD_NODECSYS_ERR_ORG"),
+                    DBAdapter.GetProductName());
+                return;
             }
 
             docPoint.meshAdapter.AddNode(this._firstPoint_x, this._firstPoint_z, this.cmbMeshSet.Text);
