@@ -176,6 +176,7 @@ namespace CymeVio
             MeshSet meshDlg = new MeshSet();
             meshDlg.SetInitPos(MLib.MFormBaseInitPos.CenterRight, 0, 0, false);
             meshDlg.ShowDialog(this);
+            meshDlg.Dispose();
         }
         private void OnHelpRequested(object sender, HelpEventArgs hlpevent)
         {
