@@ -476,6 +476,7 @@ namespace CymeVio {
             MeshSet dlg = new MeshSet();
             dlg.SetInitPos(MFormBaseInitPos.None, 0, 0, false);
             dlg.ShowDialog(this);
+            dlg.Dispose();
         }
 
         private void OnHelpRequested(object sender, HelpEventArgs hlpevent) {
