@@ -159,6 +159,7 @@ namespace CymeVio
             dlg.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, 0, 0);
 
             dlg.ShowDialog(this);
+            dlg.Dispose();
         }
 
         #region Help관련
