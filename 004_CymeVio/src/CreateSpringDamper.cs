@@ -320,6 +320,7 @@ namespace CymeVio
             MeshSet dlgMeshSet = new MeshSet();
             dlgMeshSet.SetInitPos(MFormBaseInitPos.CENTER_SCREEN, 0, 0, false);
             dlgMeshSet.ShowDialog(this);
+            dlgMeshSet.Dispose();
         }
 
         private void OnHelpRequested(object sender, HelpEventArgs hlpevent)
@@ -604,6 +605,7 @@ namespace CymeVio
             this.btnMeshSet.Size = new System.Drawing.Size(23, 23);
             this.btnMeshSet.TabIndex = 1;
             this.btnMeshSet.UseVisualStyleBackColor = true;
+            this.btnMeshSet.Click += new System.EventHandler(this.OnClickBtnMeshSet);
             // 
             // grpSelect
             // 
