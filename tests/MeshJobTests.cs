@@ -607,6 +607,29 @@ namespace GTS2D.Tests
             Assert.True(k.bDamping);
         }
 
+        [Fact]
+        public void SurfaceSpringMakesElasticLinksWithoutAFixedEndOrABoundarySet()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Quads(db, 1, 1);
+            uint quad = ElemKeys(db).Single();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "SURFACESPRING");
+                Find<ComboBox>(dlg, "cmbType").SelectedIndex = 1;   // element edges
+                Find<RadioButton>(dlg, "rdoElasticLink").Checked = true;
+                Find<CheckBox>(dlg, "ChkSupport").Checked = false;
+                Find<SelectButton>(dlg, "btnSelectElements").Checked = true;
+                main.CommandLine.Execute((quad * 10 + 0).ToString());
+                Find<Control>(dlg, "cmbMeshSet").Text = "Links";
+                Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnApply")));
+                dlg.Close();
+            }
+            Assert.Equal(2, Elems(db, T_ELEM_CS._D_ELEM_TYPE_1D_ELINK).Length);
+        }
+
         // ---- rules the jobs rest on ------------------------------------------------------------
 
         [Fact]

@@ -315,11 +315,10 @@ namespace CymeVio
 			{	
 				// 지지점 구속 여부
 				bool support = ChkSupport.Checked;
-				// A boundary set name is needed for every elastic link, whether or not the
-				// fixed-end box is ticked.
+				// A boundary set name is needed only when the fixed-end box is ticked.
 				string strSupport = cmbBndrSet.Text;
 
-				if(strSupport == string.Empty)
+				if(support && strSupport == string.Empty)
 				{
 					MessageBox.Show(TM._LS("IDS_CMD_ERR_SELECT_BNDR"), DBAdapter.GetProductName());
 					return false;
@@ -517,6 +516,7 @@ namespace CymeVio
 			MeshSet MS = new MeshSet();
 			MS.SetInitPos(MFormBaseInitPos.CENTER);
 			MS.ShowDialog(this);
+			MS.Dispose();
 		}
 
 		// Called when help key is pressed.
@@ -556,6 +556,7 @@ namespace CymeVio
 			BoundarySet BS = new BoundarySet();
 			BS.SetInitPos(MFormBaseInitPos.CENTER);
 			BS.ShowDialog(this);
+			BS.Dispose();
 		}
 
 
