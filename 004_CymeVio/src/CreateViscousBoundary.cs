@@ -85,15 +85,28 @@ namespace CymeVio
                 // so grpFStruct goes from 346 to 370.
                 int shift = 24;
                 int originBottom = grpSideVBound.Bottom;
-                // Only top-level controls are moved. grpSideVBound sits inside grpVBound, so its
-                // Bottom is in grpVBound coordinates (21 + 75 = 96).
-                foreach (Control ctrl in this.Controls)
+                // grpSideVBound sits inside grpVBound, so its Bottom is in grpVBound coordinates
+                // (21 + 75 = 96). Its siblings move first, then the parent grows and the
+                // top-level controls below it move.
+                Control parent = grpSideVBound.Parent;
+                foreach (Control ctrl in parent.Controls)
                 {
                     if (ctrl == grpSideVBound) continue;
                     if (ctrl.Top >= originBottom)
                         ctrl.Top = ctrl.Top + shift;
                 }
                 grpSideVBound.Height += shift;
+                if (parent != this)
+                {
+                    int parentBottom = parent.Bottom;
+                    foreach (Control ctrl in this.Controls)
+                    {
+                        if (ctrl == parent) continue;
+                        if (ctrl.Top >= parentBottom)
+                            ctrl.Top = ctrl.Top + shift;
+                    }
+                    parent.Height += shift;
+                }
                 this.Height = this.Height + shift;
 
                 chkUseKKf.Text = "K + Kf";
@@ -135,7 +148,14 @@ namespace CymeVio
             // dropped while the fluid–structure option is chosen.
             _VBoundOpt.bSide = chkSideVBound.Enabled && chkSideVBound.Checked;
             _VBoundOpt.strSideName = cmbSideVBoundMeshSet.Text;
-            _VBoundOpt.dVpInc = Convert.ToDouble(edtVpInc.Text);
+            double dVpInc;
+            if (!double.TryParse(edtVpInc.Text, out dVpInc) && _VBoundOpt.bSide)
+            {
+                MessageBox.Show(TM._LS("IDS_CMD_INVALID_DATA"), DBAdapter.GetProductName());
+                edtVpInc.Focus();
+                return false;
+            }
+            _VBoundOpt.dVpInc = dVpInc;
             // K + Kf is sent only with an active side boundary, whatever the box shows.
             _VBoundOpt.bUseKKf = chkSideVBound.Enabled && chkSideVBound.Checked && chkUseKKf.Checked;
             _VBoundOpt.bBase = chkBaseVBound.Enabled && chkBaseVBound.Checked;
