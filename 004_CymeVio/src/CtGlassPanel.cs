@@ -784,7 +784,7 @@ namespace CymeVio
         private void OnPrepareViewStyleInfo(GridPrepareViewStyleInfoEventArgs e)
         {
             if ((e).RowIndex == 0) return;
-            if ((e).RowIndex < 0 && (e).RowIndex >= GridManager.GetRowCount()) return;
+            if ((e).RowIndex < 0 || (e).RowIndex >= GridManager.GetRowCount()) return;
 
             // Cell 편집 가능여부
             int nColType = 39;
