@@ -1322,6 +1322,7 @@ namespace CymeVio
                 dlgLDF.SetInitPos(MFormBaseInitPos.CENTER);
                 if (dlgLDF.ShowDialog(this) == DialogResult.OK)
                     this._stagD.aLDF = dlgLDF.LDF;
+                dlgLDF.Dispose();
             }
         }
 
@@ -1357,10 +1358,10 @@ namespace CymeVio
         {
             if (!Dlg2Data())
                 return;
-            // The partial factor key is cleared unless the tree is empty and the data is a
-            // sub-stage. In effect it is kept only when the very first stage is added.
+            // The partial factor key is cleared unless the tree is empty or the data is a
+            // sub-stage, the same places where the partial factor box is enabled.
             if (this.trvStage.Nodes.Count != 0
-                ||
+                &&
                 this._stagD.bSubStage == false)
             {
                 this._stagD.PaftK = 0;
@@ -1478,6 +1479,7 @@ namespace CymeVio
                 if (!this.chkLDF.Checked)
                     this.chkLDF.Checked = true;
             }
+            dlgLDF.Dispose();
         }
 
          
@@ -1486,6 +1488,7 @@ namespace CymeVio
             AddStage dlgAddStage = new AddStage();
             dlgAddStage.SetInitPos(MFormBaseInitPos.CENTER);
             dlgAddStage.ShowDialog(this);
+            dlgAddStage.Dispose();
         }
 
         private void btnUP_Click(object sender, EventArgs e)
