@@ -693,6 +693,7 @@ namespace CymeVio
                 {
                     _stagD.aLDF = frmLDF.LDF;
                 }
+                frmLDF.Dispose();
             }
         }
         private void chkLoadStep_CheckedChanged(object sender, EventArgs e)
@@ -767,6 +768,7 @@ namespace CymeVio
                 if (chkLDF.Checked == false)
                     chkLDF.Checked = true;
             }
+            frmLDF.Dispose();
         }
         private void btnUserDefineStep_Click(object sender, EventArgs e)
         {
@@ -791,6 +793,7 @@ namespace CymeVio
                 {
                     frmTimeStep.GetStagStepData(ref _stagD.aTimeStep);
                 }
+                frmTimeStep.Dispose();
             }
         }
         private void btnBatchNew_Click(object sender, EventArgs e)
@@ -798,6 +801,7 @@ namespace CymeVio
             AddStage Dialog = new AddStage();
             Dialog.SetInitPos(MFormBaseInitPos.CENTER_SCREEN, 0, 0, false);
             Dialog.ShowDialog(this);
+            Dialog.Dispose();
         }
         private void btnUP_Click(object sender, EventArgs e)
         {
