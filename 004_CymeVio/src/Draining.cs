@@ -153,10 +153,11 @@ namespace CymeVio
 
         private void btnBndrSet_Click(object sender, EventArgs e)
         {
-            BoundarySet frmPrevBndrSet = new BoundarySet();
-
-            frmPrevBndrSet.SetInitPos(MFormBaseInitPos.CENTER_SCREEN);
-            frmPrevBndrSet.ShowDialog(this);
+            using (BoundarySet frmPrevBndrSet = new BoundarySet())
+            {
+                frmPrevBndrSet.SetInitPos(MFormBaseInitPos.CENTER_SCREEN);
+                frmPrevBndrSet.ShowDialog(this);
+            }
         }
 
         private void OnHelpRequested(object sender, HelpEventArgs hlpevent)
