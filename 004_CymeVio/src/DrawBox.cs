@@ -170,6 +170,7 @@ namespace CymeVio
             Pen pen = new Pen(m_Color, m_fLineSize);
             
             m_Graphics.DrawLine(pen, map1, map2);
+            pen.Dispose();
 
             m_Graphics.Flush();
         }
@@ -183,6 +184,7 @@ namespace CymeVio
             // Ellipse x and y are the top-left of its bounding box, so the 10 px circle sits right
             // of and below the point. It is drawn in white whatever COLOR is.
             m_Graphics.DrawEllipse(pen, mapped.X, mapped.Y, diameter, diameter);
+            pen.Dispose();
 
             m_Graphics.Flush();
         }
@@ -199,13 +201,15 @@ namespace CymeVio
                 int eh = (int)(m_Font.Size * 1.5f);
                 Point cp;
                 CorrectEllipsePos(mp, out cp, ew, eh);
-                 m_Graphics.FillEllipse(new SolidBrush(Color.White), cp.X,cp.Y, ew, eh);
+                using (SolidBrush ellipseBrush = new SolidBrush(Color.White))
+                    m_Graphics.FillEllipse(ellipseBrush, cp.X,cp.Y, ew, eh);
             }
 
             // Moves the text left by 0.4 font size per character and up by 0.75 font size so it
             // sits near the point. m_Font must be set through FONT first.
             CorrectFontPos(str, ref mp);
-            m_Graphics.DrawString(str, m_Font, new SolidBrush(m_Color), mp);
+            using (SolidBrush textBrush = new SolidBrush(m_Color))
+                m_Graphics.DrawString(str, m_Font, textBrush, mp);
 
             m_Graphics.Flush();
         }
@@ -320,6 +324,10 @@ namespace CymeVio
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && m_Graphics != null)
+            {
+                m_Graphics.Dispose();
             }
             base.Dispose(disposing);
         }
