@@ -441,7 +441,7 @@ namespace CymeVio
 			{
 				T_EPFC_BASE_CS data = new T_EPFC_BASE_CS();
 				values = value.Split(',');
-				if(!double.TryParse(values[0], out data.p))
+				if(values.Length < 2 || !double.TryParse(values[0], out data.p))
 				{
 					MessageBox.Show(string.Format(TM._LS("IDS_CMD_ERR_NTH_DATA_"), count.ToString()), DBAdapter.GetProductName());
 					return;
@@ -557,6 +557,9 @@ namespace CymeVio
 			_chtManager.SetChartAxisTitleName(_chartTitleP, _chartTitleE);
 			if (!_chtManager.SetSeriesData(_series))
 				return false;
+			// With no plotted point the axes stay on automatic scaling.
+			if (series.Points.Count == 0)
+				return true;
 
 			_chtMinMaxInfoX.Min = xMin;
 			_chtMinMaxInfoX.Max = xMax;
@@ -1018,7 +1021,7 @@ namespace CymeVio
 						return false;
 					if(!double.TryParse(value.ToString(), out tempVal))
 						return false;
-					if (columns == 2)
+					if (columns >= 2)
 					{
 						value = dt.Rows[i][1];
 						if(!double.TryParse(value.ToString(), out tempVal))
@@ -1032,13 +1035,17 @@ namespace CymeVio
 				for (int i = 0; i < rows; i++)
 				{
 					dr = GManager.GetNewRow();
-					for (int j = 0; j < columns; j++)
+					for (int j = 0; j < columns && j < dr.Table.Columns.Count; j++)
 					{
 						dr[j] = dt.Rows[i][j];
 					}
 
 					if (!this.GManager.InsertRecord(dr))
+					{
+						this.GManager.UnLockUniqueContraints();
+						GManager.EndUpdate();
 						return false;
+					}
 				}
 				this.GManager.UnLockUniqueContraints();
 				GManager.EndUpdate();
@@ -1068,9 +1075,9 @@ namespace CymeVio
 				GManager.BeginUpdate();
 				this.GManager.LockUniqueContraints();
 				DataTable dst = GManager.GetDataTable();
-				for (int i = 0; i < rows; i++)
+				for (int i = 0; i < rows && rowIndex - 1 + i < dst.Rows.Count; i++)
 				{
-					for (int j = 0; j < columns; j++)
+					for (int j = 0; j < columns && colIndex - 1 + j < dst.Columns.Count; j++)
 					{
 						// Grid indices start at 1 for data while DataTable indices start at 0, so
 						// a paste at grid row 3, column 1 writes DataTable row 2, column 0.
