@@ -806,9 +806,12 @@ namespace CymeVio
             {
                 // The row is found by displayed name; selecting it raises SelectedIndexChanged,
                 // which looks the key up by that name and reloads the same record.
-                ListViewItem item = this.lstFunction.FindItemWithText(this.SelData.strName);
-                item.Selected = true;
-                item.EnsureVisible();
+                ListViewItem item = this.lstFunction.FindItemWithText(this.SelData.strName, false, 0, false);
+                if (item != null)
+                {
+                    item.Selected = true;
+                    item.EnsureVisible();
+                }
             }
         }
 
@@ -870,6 +873,7 @@ namespace CymeVio
                     ChartRedraw();
                 }
             }
+            dlg.Dispose();
         }
 
         /// <summary>
@@ -1088,6 +1092,7 @@ namespace CymeVio
 
                     if (GManager.InsertRecord(row) == false)
                     {
+                        GManager.UnLockUniqueContraints();
                         GManager.EndUpdate();
                         return false;
                     }
@@ -1129,9 +1134,9 @@ namespace CymeVio
                 GManager.LockUniqueContraints();
 
                 DataTable mgrTable = GManager.GetDataTable();
-                for (int i = 0; i < rowCount; i++)
+                for (int i = 0; i < rowCount && rowIndex - 1 + i < mgrTable.Rows.Count; i++)
                 {
-                    for (int j = 0; j < colCount; j++)
+                    for (int j = 0; j < colCount && colIndex - 1 + j < mgrTable.Columns.Count; j++)
                     {
                         // Grid coordinates are one above table indexes: a 2×2 block pasted at grid
                         // row 3, column 1 fills table rows 2–3 and columns 0–1.
