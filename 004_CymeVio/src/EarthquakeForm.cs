@@ -142,10 +142,11 @@ namespace CymeVio
 
 			_isComboChange = false;
 
-			// Selecting index 0 assumes the list returned at least one entry. The guard is already
+			// Index 0 is selected only when the list returned at least one entry. The guard is already
 			// cleared here, so this assignment raises OnSelchangeEarthquake, and ChangeEarthquake
 			// runs again below.
-			this.cmbEarthquake.SelectedIndex = 0;
+			if (nCount > 0)
+				this.cmbEarthquake.SelectedIndex = 0;
 
 			// 설명 갱신
 			ChangeEarthquake();
@@ -308,6 +309,7 @@ namespace CymeVio
 				// 설명 갱신
 				ChangeEarthquake();
 			}
+			dlg.Dispose();
 		}
 
 
