@@ -93,6 +93,7 @@ namespace CymeVio
         private void InitHandler()
         {
             this.Load += new System.EventHandler(this.OnLoadForm);
+            this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.OnHelpRequested);
             this.chkCheckFreeGround.Click += new System.EventHandler(this.chkCheckFreeGround_Click);
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
