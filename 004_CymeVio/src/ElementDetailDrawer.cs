@@ -330,8 +330,8 @@ namespace CymeVio
             {
                 if (m_IAR.INTERFACE_KEY > 0)
                 {
-                    // The x comes from INTERFACE_POINT but the y from INTERFACE1_POINT.
-                    m_DrawBox.DrawStringByRealPoint(m_IAR.INTERFACE_KEY, m_IAR.INTERFACE_POINT.X, m_IAR.INTERFACE1_POINT.Y);
+                    // Both x and y come from INTERFACE_POINT.
+                    m_DrawBox.DrawStringByRealPoint(m_IAR.INTERFACE_KEY, m_IAR.INTERFACE_POINT.X, m_IAR.INTERFACE_POINT.Y);
                 }
             }
             else if (m_IAR.InterfaceType == INTERFACE_TYPE.BETWEEN1D2D)
