@@ -855,6 +855,7 @@ namespace CymeVio
                 // a row can pass through a state that would break them.
                 GridManager.LockUniqueContraints();
                 DataTable data = GridManager.GetDataTable();
+                copyRowCount = Math.Max(0, Math.Min(copyRowCount, data.Rows.Count - (rowIndex - 1)));
                 for (int i = 0; i < copyRowCount; i++)
                 {
                     for (int j = 0; j < copyColCount; j++)
