@@ -497,7 +497,7 @@ namespace CymeVio
             GridStyleHelper.MakeComboCellType_Exclusive(out rangeStyle[nCntCheck],
                 GridRangeInfo.Cell(9, 2), typeof(int));
             dt[nCntCombo] = new DataTable(TM._LS("Rayleigh Damping", "IDS_SWX_FLIP_GMAT_REYDAMPING"));
-            dt[nCntCombo].Columns.Add(new DataColumn("value", Type.GetType("System.UInt32")));
+            dt[nCntCombo].Columns.Add(new DataColumn("value", Type.GetType("System.Int32")));
             dt[nCntCombo].Columns.Add(new DataColumn("display", Type.GetType("System.String")));
             dt[nCntCombo].Rows.Add(new object[] { 0, TM._LS("전체", "IDS_FLIP_SPRO_TOTAL") });
             dt[nCntCombo].Rows.Add(new object[] { 1, TM._LS("요소별", "IDS_FLIP_SPRO_ELEM") });
@@ -1568,6 +1568,7 @@ namespace CymeVio
                 param.SetInitPos(MLib.MFormBaseInitPos.CURSOR);
                 if (param.ShowDialog(this) == DialogResult.OK)
                     this._fvvgD = param._fvvgD;
+                param.Dispose();
             }
             else if (rowIndex == 9)
             {
@@ -1576,6 +1577,7 @@ namespace CymeVio
                 param.SetInitPos(MLib.MFormBaseInitPos.CURSOR);
                 if (param.ShowDialog(this) == DialogResult.OK)
                     this._ivvcD = param._ivvcD;
+                param.Dispose();
             }
             else if (rowIndex == 15)
             {
@@ -1584,6 +1586,7 @@ namespace CymeVio
                 param.SetInitPos(MLib.MFormBaseInitPos.CURSOR);
                 if (param.ShowDialog(this) == DialogResult.OK)
                     this._mLiquidD = param._liquidD;
+                param.Dispose();
             }
         }
 
@@ -1600,6 +1603,7 @@ namespace CymeVio
                 param.SetInitPos(MLib.MFormBaseInitPos.CURSOR);
                 if (param.ShowDialog(this) == DialogResult.OK)
                     this._cLiquidD = param._liquidD;
+                param.Dispose();
             }
         }
 
