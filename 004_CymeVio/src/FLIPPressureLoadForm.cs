@@ -77,8 +77,8 @@ namespace CymeVio
 
         /// <summary>
         /// Copies the dialog into _data and adds the pressure load. Returns false when no database
-        /// is connected or the adapter rejects the load. The callers keep the selection in that
-        /// case.
+        /// is connected, no edge side is picked for object type 1, or the adapter rejects the load.
+        /// The callers keep the selection in that case.
         /// </summary>
         public override bool Dlg2Data()
         {
@@ -124,6 +124,7 @@ namespace CymeVio
                 if (matchedKeyList.Count < 1)
                 {
                     System.Windows.Forms.MessageBox.Show(TM._LS("IDS_CMD_ERR_SELECT_EDGE"), DBAdapter.GetProductName());
+                    return false;
                 }
 
                 // From here on only the matched keys are sent, so a key with no picked side is
@@ -171,6 +172,7 @@ namespace CymeVio
                 if (matchedKeyList.Count < 1)
                 {
                     System.Windows.Forms.MessageBox.Show(TM._LS("IDS_CMD_ERR_SELECT_EDGE"), DBAdapter.GetProductName());
+                    return false;
                 }
 
                 selectedKeyList = matchedKeyList;
@@ -194,6 +196,7 @@ namespace CymeVio
             LoadSet load_set_form = new LoadSet();
             load_set_form.SetInitPos(MLib.MFormBaseInitPos.PARENT_RIGHT, 0, 0);
             load_set_form.ShowDialog(this);
+            load_set_form.Dispose();
         }
         
         private void OnClickedRdoLoadType(object sender, EventArgs e)
@@ -223,6 +226,7 @@ namespace CymeVio
                 formBaseFunction.CurKey = this.cmbFunt.GetCurSelKey();
             }
             formBaseFunction.ShowDialog(this);
+            formBaseFunction.Dispose();
         }
 
         private void OnClickedBtnPreview(object sender, System.EventArgs e)
