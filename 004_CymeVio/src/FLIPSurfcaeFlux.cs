@@ -460,11 +460,11 @@ namespace CymeVio
                 MessageBox.Show(GTS2D_adp.TM._LS("IDS_CMD_ERR_SELECT_BNDR"), GTS2D_adp.DBAdapter.GetProductName());
                 return false;
             }
-            // nType is never set here, so the preview condition keeps the default type of a new
-            // T_FSFFL_CS even when linear is checked.
+            // nType follows the radio buttons as in Dlg2Data: uniform is 0 and linear is 1.
             gdbAdapter.T_FSFFL_CS pCond = new gdbAdapter.T_FSFFL_CS();
 
             pCond.nObjectType = groupSelectObject.SelectedIndex;
+            pCond.nType = rdoLinear.Checked ? 1u : 0u;
             pCond.dPW1 = txtP1.GetValue();
             pCond.dPW2 = txtP2.GetValue();
 
@@ -622,6 +622,7 @@ namespace CymeVio
             LoadSet LoadSet = new LoadSet();
             LoadSet.SetInitPos(MLib.MFormBaseInitPos.CENTER_SCREEN, 0, 0, false);
             LoadSet.ShowDialog(this);
+            LoadSet.Dispose();
         }
         #endregion
 
