@@ -292,6 +292,29 @@ namespace GTS2D.Tests
         }
 
         [Fact]
+        public void PropertyTableKeepsTheStoredCtGlassKxKyAndWkfWhenTheRowIsRenamed()
+        {
+            Assert.True(Program.OpenProject("FLIP"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            var stored = new T_GMAT_MODEL_FLIP_CTGLASS_CS { dKf = 2e6, dKx = 5, dKy = 7 };
+            Assert.True(db.attrAdapter.AddGmatFlipCtGlass(1, new T_GMAT_BASE_CS { strName = "Sand", nModel = (uint)D_GMAT_MODEL.GMAT_MODEL_CTGLASS }, stored));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<FPropTable>(() => main.ExecuteCommand("PROPERTYTABLE"), dlg =>
+                {
+                    var grid = Find<MIDASGridPreComponent>(dlg, "CtGlassGrid");
+                    TypeCell(grid, grid.GridManager.GetRowHeaderCount(), 2, "Loose sand");
+                });
+            }
+            var d = new T_GMAT_MODEL_FLIP_CTGLASS_CS();
+            var b = new T_GMAT_BASE_CS();
+            Assert.True(db.attrAdapter.GetGmatFlipCtGlass(1, b, d));
+            Assert.Equal("Loose sand", b.strName);
+            Assert.Equal(new[] { 2e6, 5, 7 }, new[] { d.dKf, d.dKx, d.dKy });
+        }
+
+        [Fact]
         public void LoadSetTakesNamesTypedOneAfterAnotherWithReturn()
         {
             Run<LoadSet>("SLOPE", "LOADSET", dlg =>

@@ -568,7 +568,10 @@ namespace CymeVio
                 plk = ctglassData.dLk,
                 ry = ctglassData.dRy,
                 rmtmp = ctglassData.dRrmtmp,
-                I865SW = ctglassData.nI865SW
+                I865SW = ctglassData.nI865SW,
+                WKF = ctglassData.dKf,
+                Kx = ctglassData.dKx,
+                Ky = ctglassData.dKy
             };
 
             return data;
@@ -935,7 +938,10 @@ namespace CymeVio
                 plk = ctglassData.dLk,
                 ry = ctglassData.dRy,
                 rmtmp = ctglassData.dRrmtmp,
-                I865SW = ctglassData.nI865SW
+                I865SW = ctglassData.nI865SW,
+                WKF = ctglassData.dKf,
+                Kx = ctglassData.dKx,
+                Ky = ctglassData.dKy
             };
 
             m_ctglassL.Add(data);
@@ -1381,8 +1387,7 @@ namespace CymeVio
             ctglass.dQus = data.qus;
             ctglass.dKf = data.WKF;
             ctglass.dKx = data.Kx;
-            // Kx and Ky are saved here but no read or default path fills them, so they hold
-            // whatever the row was given.
+            // Kx and Ky are saved here as the row holds them.
             ctglass.dKy = data.Ky;
             ctglass.bYmin = (data.IAABB == 1) ? true : false;
             ctglass.dFAABB = data.FAABB;
