@@ -764,9 +764,15 @@ namespace CymeVio
             {
                 this.txtID.Text = SelectedKey.ToString();
 
-                ListViewItem item = lstAttr.FindItemWithText(SelectedKey.ToString());
-                item.Selected = true;
-                item.EnsureVisible();
+                foreach (ListViewItem item in lstAttr.Items)
+                {
+                    if (item.Text == SelectedKey.ToString())
+                    {
+                        item.Selected = true;
+                        item.EnsureVisible();
+                        break;
+                    }
+                }
             }
             else
             {
@@ -1015,13 +1021,10 @@ namespace CymeVio
                 return;
             }
             uint nID = 0;
-            if (uint.TryParse(txtID.Text, out nID) == true)
+            if (!uint.TryParse(txtID.Text, out nID) || nID < 1)
             {
-                if (nID < 1)
-                {
-                    MessageBox.Show(TM._LS("IDS_ERR_INPUT_ID_FAIL"), DBAdapter.GetProductName());
-                    return;
-                }
+                MessageBox.Show(TM._LS("IDS_ERR_INPUT_ID_FAIL"), DBAdapter.GetProductName());
+                return;
             }
             if (txtName.Text == string.Empty)
             {
@@ -1134,13 +1137,10 @@ namespace CymeVio
                 return;
             }
             uint nID = 0;
-            if (uint.TryParse(txtID.Text, out nID) == true)
+            if (!uint.TryParse(txtID.Text, out nID) || nID < 1)
             {
-                if (nID < 1)
-                {
-                    MessageBox.Show(TM._LS("IDS_ERR_INPUT_ID_FAIL"), DBAdapter.GetProductName());
-                    return;
-                }
+                MessageBox.Show(TM._LS("IDS_ERR_INPUT_ID_FAIL"), DBAdapter.GetProductName());
+                return;
             }
 
             // The record to change is always the first selected row, not the ID box. With no
