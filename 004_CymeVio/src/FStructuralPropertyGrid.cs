@@ -1022,7 +1022,7 @@ namespace CymeVio
                     // Applies the nonlinear and Takeda rules from the model after the Rayleigh
                     // rows are set. It reads the row 12 and 13 cells that SetGridData_BEAM has
                     // already filled.
-                    EnableDisableCtrl(_beamD.bNonLinear, _beamD.bTakedaModel);
+                    if (_beamD.nSpecies != 0) EnableDisableCtrl(_beamD.bNonLinear, _beamD.bTakedaModel);
                     break;
                 case D_SPRO_TYPE._LSPRING: SetShowHideRow_LSPRING(ref Model); break;
                 case D_SPRO_TYPE._NSPRING: SetShowHideRow_NSPRING(ref Model); break;
@@ -1421,7 +1421,7 @@ namespace CymeVio
                 }
             }
 
-            if (bFlag == true)
+            if (bFlag == true && _curModel == D_SPRO_TYPE._NSPRING)
             {
                 // Rebuilds the whole grid from the cached nonlinear spring model, so the combos on
                 // rows 2 to 4 list the current spring functions again. Values that were typed but
@@ -1495,6 +1495,7 @@ namespace CymeVio
                         gridModel[12, 3].Clickable = bUseAxial;
                         gridModel[12, 3].TextColor = bUseAxial ? Color.Black : Color.LightGray;
                     }
+                    mpcurve.Dispose();
                 }
                 else if (rowIndex == 12)
                 {
@@ -1511,6 +1512,7 @@ namespace CymeVio
                         _beamD = mnCurve.GetMNData();
                         GridManager.SetDataValue(12, 2, _beamD.nAxial);
                     }
+                    mnCurve.Dispose();
                 }
                 else if (rowIndex == 13)
                 {
@@ -1527,6 +1529,7 @@ namespace CymeVio
                         _beamD = mqCurve.GetMPData();
                         GridManager.SetDataValue(13, 2, _beamD.nMQCurve);
                     }
+                    mqCurve.Dispose();
                 }
             }
             else if (_curModel == D_SPRO_TYPE._NSPRING)
@@ -1547,6 +1550,7 @@ namespace CymeVio
                     axialFuc._curKey = uKey;
                     axialFuc.SetInitPos(MLib.MFormBaseInitPos.CENTER);
                     axialFuc.ShowDialog(this);
+                    axialFuc.Dispose();
                 }
                 else if (rowIndex == 3)
                 {
@@ -1556,6 +1560,7 @@ namespace CymeVio
                     shearFuc._curKey = uKey;
                     shearFuc.SetInitPos(MLib.MFormBaseInitPos.CENTER);
                     shearFuc.ShowDialog(this);
+                    shearFuc.Dispose();
                 }
                 else if (rowIndex == 4)
                 {
@@ -1565,6 +1570,7 @@ namespace CymeVio
                     rotationFuc._curKey = uKey;
                     rotationFuc.SetInitPos(MLib.MFormBaseInitPos.CENTER);
                     rotationFuc.ShowDialog(this);
+                    rotationFuc.Dispose();
                 }
             }
         }
