@@ -845,6 +845,7 @@ namespace CymeVio
                 _sctlD = sctlForm.SctlData;
                 _isChangedSctl = true;
             }
+            sctlForm.Dispose();
         }
 
         private void OnClickedBtnAllMset(object sender, EventArgs e)
@@ -895,7 +896,7 @@ namespace CymeVio
             // Both checks look only at the first dragged node. With multi-select at the same
             // level, all dragged nodes share one level.
             if (_aTreeNode == null) return;
-            if (_aTreeNode[0] == null) return;
+            if (_aTreeNode.Length < 1 || _aTreeNode[0] == null) return;
             // Nodes from the target tree have type values at or above _AC_ANAL_ROOT, so only a
             // drag that started in the target tree may drop here, which removes sets from the
             // case.
@@ -992,7 +993,7 @@ namespace CymeVio
         private void OnDragOverTgtSet(object sender, DragEventArgs e)
         {
             if (_aTreeNode == null) return;
-            if (_aTreeNode[0] == null) return;
+            if (_aTreeNode.Length < 1 || _aTreeNode[0] == null) return;
             // Only source-tree nodes, whose type values are below _AC_ANAL_ROOT, may be dropped on
             // the target tree. Target nodes dragged back onto it get no effect.
             if (((MTreeNode)_aTreeNode[0]).NEnumType < (uint)MTreeACItemType._AC_ANAL_ROOT)
@@ -1135,7 +1136,7 @@ namespace CymeVio
         private void OnDragOver(object sender, DragEventArgs e)
         {
             if (_aTreeNode == null) return;
-            if (_aTreeNode[0] == null) return;
+            if (_aTreeNode.Length < 1 || _aTreeNode[0] == null) return;
             // The form itself also accepts target-tree nodes, so dropping them anywhere outside
             // the target tree removes them as well.
             if (((MTreeNode)_aTreeNode[0]).NEnumType >= (uint)MTreeACItemType._AC_ANAL_ROOT)
