@@ -89,5 +89,23 @@ namespace GTS2D.Tests
             Assert.Contains(withOrders, l => l.StartsWith(acas + " ") && l.Contains("strName=\"Dyn\""));
             Assert.Equal(2, withOrders.Length);
         }
+
+        // Picking one integration method after another gives each its own default α/θ, as none was typed.
+        [Fact]
+        public void ControlDialogGivesEachPickedMethodItsOwnDefault()
+        {
+            Assert.True(Program.OpenProject("FLIP"));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<FlipAnalCaseForm>(() => main.ExecuteCommand("ANALYSISCASEDETAIL"), dlg =>
+                    Driver.WhileOpen<FlipSctlForm>(() => Find<Button>(dlg, "btnAOCtrl").PerformClick(), ctl =>
+                    {
+                        var method = Find<MComboBoxStrNData>(ctl, "cmbIntgMethod");
+                        foreach (uint key in new uint[] { 0, 1, 2 }) method.SetCurrentSelByKey(key);
+                        Assert.Equal(1.4, Find<UnitText>(ctl, "edtALP").GetValue(), 6);
+                    }));
+            }
+        }
     }
 }

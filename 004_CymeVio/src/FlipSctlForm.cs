@@ -2076,6 +2076,7 @@ namespace CymeVio
         private void SetChangeIntgMethod()
         {
             uint val = this.cmbIntgMethod.GetCurSelKey();
+            bool wasChangedALP = _isChangedALP;
             switch (val)
             {
                 case 0:
@@ -2108,6 +2109,7 @@ namespace CymeVio
                     
                     break;
             }
+            _isChangedALP = wasChangedALP;
 
             this.lblDLT.Enabled = this.edtDLT.Enabled = (val == 1);
 
@@ -2210,8 +2212,8 @@ namespace CymeVio
         private void SetInitWLEnableDisable()
         {
             bool bEnabled = this.chkInitWL.Checked;
-            this.edtInitWL.Enabled = bEnabled;
-            this.untInitWL.Enabled = bEnabled;
+            this.edtInitWL.Enabled = bEnabled && this.cmbWlfc.SelectedIndex == 0;
+            this.untInitWL.Enabled = bEnabled && this.cmbWlfc.SelectedIndex == 0;
             this.cmbWlfc.Enabled = bEnabled;
             this.chkDrain.Enabled = bEnabled;
 
