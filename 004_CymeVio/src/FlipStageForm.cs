@@ -593,7 +593,7 @@ namespace CymeVio
             MakeNodes(ref treeTgtSet, ref rootNode, _stgmD.aActiveLsetK.ToArray(), MTreeACItemType._AC_LOADSET_ROOT, TM._LS("IDS_LOAD_SET"), (int)TreeIcon._LSET);
             treeTgtSet.Nodes.Add(rootNode);
 
-            rootNode = MakeRootNode(ref treeSrcSet, 0, MTreeACItemType._ST_OUT_ROOT, TM._LS("IDS_OUTPUT_DATA"), (int)TreeIcon._OUT);
+            rootNode = MakeRootNode(ref treeTgtSet, 0, MTreeACItemType._AC_OUT_ROOT, TM._LS("IDS_OUTPUT_DATA"), (int)TreeIcon._OUT);
             MakeNodes(ref treeTgtSet, ref rootNode, _stgmD.aActiveNoutK.ToArray(), MTreeACItemType._AC_NODESET_ROOT, TM._LS("IDS_NODE_OUTSET"), (int)TreeIcon._NSET);
             MakeNodes(ref treeTgtSet, ref rootNode, _stgmD.aActiveEoutK.ToArray(), MTreeACItemType._AC_ELEMSET_ROOT, TM._LS("IDS_ELEM_OUTSET"), (int)TreeIcon._ESET);
             treeTgtSet.Nodes.Add(rootNode);
@@ -1203,6 +1203,7 @@ namespace CymeVio
             var dlg = new AddStage();
             dlg.SetInitPos(MFormBaseInitPos.CENTER_SCREEN, 0, 0);
             dlg.ShowDialog(this);
+            dlg.Dispose();
         }
 
         /// <summary>
@@ -1386,6 +1387,7 @@ namespace CymeVio
             {
                 this._sctlD = dlg.SctlData;
             }
+            dlg.Dispose();
         }
 
         /// <summary>
@@ -1879,6 +1881,7 @@ namespace CymeVio
             dlg.SelKey = this.SelKey;
             dlg.SetInitPos(MFormBaseInitPos.CENTER_SCREEN, 0, 0);
             dlg.ShowDialog(this);
+            dlg.Dispose();
         }
 
         private void OnClickedBtnReset(object sender, EventArgs e)
@@ -2041,9 +2044,9 @@ namespace CymeVio
                 }
             }
 
-            // Passing true makes the dropped meshes visible even though they were moved to the
+            // Passing false hides the dropped meshes, since they were moved to the
             // delete tree.
-            UpdateCurNodeCheckData(ref _aTreeNode, true);
+            UpdateCurNodeCheckData(ref _aTreeNode, false);
         }
 
         /// <summary>
