@@ -89,6 +89,7 @@ namespace CymeVio
             DBAdapter db = DBAdapter.GetDocPoint();
             db.isConnectDB();
             uint[] UspfKeyList;
+            _dicEnable.Clear();
 
             if (db.attrAdapter.GetUspfKeyList(out UspfKeyList) > 0)
             {
@@ -218,7 +219,7 @@ namespace CymeVio
 
                 // The key is looked up only when the checkbox is on. When it is off, no key is
                 // read and rows 5 and 6 are disabled anyway.
-                EnableGrid_ByFuncType(ref gridModel, gBase.bUnsaturatedProp, gBase.bUnsaturatedProp && _dicEnable[gBase.UspfK]);
+                EnableGrid_ByFuncType(ref gridModel, gBase.bUnsaturatedProp, gBase.bUnsaturatedProp && _dicEnable.ContainsKey(gBase.UspfK) && _dicEnable[gBase.UspfK]);
 
             }
             GridStyleHelper.SetColExpFormulaOnGeneralType(ref gridModel, 2, 3, false);
@@ -387,6 +388,7 @@ namespace CymeVio
                 UspfListForm uListForm = new UspfListForm();
                 uListForm.SetInitPos(MLib.MFormBaseInitPos.CENTER);
                 uListForm.ShowDialog(this.ParentForm);
+                uListForm.Dispose();
             }
         }
 
@@ -409,7 +411,8 @@ namespace CymeVio
             {
                 return false;
             }
-            return _dicEnable[uspf_key];
+            bool bKeyEnable;
+            return _dicEnable.TryGetValue(uspf_key, out bKeyEnable) && bKeyEnable;
 
 
 
