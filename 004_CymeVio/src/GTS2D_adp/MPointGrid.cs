@@ -224,8 +224,8 @@ namespace GTS2D_adp
 
                     DataRow dr = dt.Rows[i];
 
-                    double dX = (double)dr["X"];
-                    double dZ = (double)dr["Z"];
+                    double dX = (double)dr[0];
+                    double dZ = (double)dr[1];
 
                     dbAdapter.CtrlManager.FormMain.ExecuteCommand(dX.ToString() + "," + dZ.ToString());
                 }
@@ -486,7 +486,7 @@ namespace GTS2D_adp
 
             // Returning false rejects the insert. A value that is not a double is rejected without
             // a message.
-            obj = GridManager.GetDataValue(rowIndex, "X");
+            obj = GridManager.GetDataValue(rowIndex, GridManager.GetCellText(0, 1));
             if (System.DBNull.Value.Equals(obj) == true)
             {
                 MessageBox.Show(string.Format(TM._LS("IDS_ERROR_EMPTY_"), "X"), DBAdapter.GetProductName());
@@ -495,7 +495,7 @@ namespace GTS2D_adp
             else if (obj.GetType() != typeof(double)) return false;
             dX = (double)obj;
 
-            obj = GridManager.GetDataValue(rowIndex, "Z");
+            obj = GridManager.GetDataValue(rowIndex, GridManager.GetCellText(0, 2));
             if (System.DBNull.Value.Equals(obj) == true)
             {
                 MessageBox.Show(string.Format(TM._LS("IDS_ERROR_EMPTY_"), "Z"), DBAdapter.GetProductName());
@@ -539,7 +539,7 @@ namespace GTS2D_adp
             // Grid row 1 is point 0 because row 0 is the header.
             index = rowIndex - 1;
 
-            obj = GridManager.GetDataValue(rowIndex, "X");
+            obj = GridManager.GetDataValue(rowIndex, GridManager.GetCellText(0, 1));
             if (System.DBNull.Value.Equals(obj) == true)
             {
                 MessageBox.Show(string.Format(TM._LS("IDS_ERROR_EMPTY_"), "X"), DBAdapter.GetProductName());
@@ -548,7 +548,7 @@ namespace GTS2D_adp
             else if (obj.GetType() != typeof(double)) return false;
             dX = (double)obj;
 
-            obj = GridManager.GetDataValue(rowIndex, "Z");
+            obj = GridManager.GetDataValue(rowIndex, GridManager.GetCellText(0, 2));
             if (System.DBNull.Value.Equals(obj) == true)
             {
                 MessageBox.Show(string.Format(TM._LS("IDS_ERROR_EMPTY_"), "Z"), DBAdapter.GetProductName());
