@@ -84,7 +84,7 @@ namespace GTS2D_adp
             /// <param name="z">Z coordinates of point.</param>
             public PointGridEventArgs(double x, double z)
             {
-                // Index keeps its default of 0 on this path, as used for inserts and deletes.
+                // Index keeps its default of 0 on this path, as used for inserts.
                 this._x = x;
                 this._z = z;
             }
@@ -454,9 +454,9 @@ namespace GTS2D_adp
             {
                 if (OnDeleteRecord != null)
                 {
-                    // The arguments carry no index or coordinates; listeners learn only that one
-                    // record was removed per call.
-                    OnDeleteRecord(this, new PointGridEventArgs(0.0, 0.0));
+                    // The arguments carry the zero-based point index but no coordinates; one
+                    // record is removed per call.
+                    OnDeleteRecord(this, new PointGridEventArgs(idx - 1, 0.0, 0.0)); // As the first row is fixed.
                 }
             }
             return true;
