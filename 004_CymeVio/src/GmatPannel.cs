@@ -773,8 +773,8 @@ namespace CymeVio
         /// <summary>
         /// Deletes grid rows top to bottom, inclusive, from the database by their ID cells. It
         /// stops at the first null, unparsable or failed row, so rows already deleted stay deleted.
-        /// A row with ID 0 was never stored, so it is only removed from the grid, and that result
-        /// is returned at once, ending the loop.
+        /// A row with ID 0 was never stored, so it has nothing to delete from the database and is
+        /// skipped.
         /// </summary>
         private bool OnDeleteRecord(int top, int bottom)
         {
@@ -787,7 +787,7 @@ namespace CymeVio
 
                 if (DBNull.Value.Equals(val)) { return false; }
                 if (!uint.TryParse(val.ToString(), out uiID)) { return false; }
-                if (uiID == 0) { return GridManager.DeleteRecordAtRowIndex(row); }
+                if (uiID == 0) { continue; }
 
                 if (!docData.attrAdapter.DelGmat(uiID)) { return false; }
             }
@@ -899,6 +899,7 @@ namespace CymeVio
                     // A pasted RU is replaced by the value derived from FL, as in the single-row
                     // callbacks.
                     SLFK.RU = SetCalcRu(SLFK.FL);
+                    SLFK.bFLB = !(SLFK.FLB > SLFK.FL - 1.0e-10 && SLFK.FLB < SLFK.FL + 1.0e-10);
 
                     // ALPHA must be one of the two combo values; any other value rejects the whole
                     // paste.
@@ -1048,6 +1049,7 @@ namespace CymeVio
                     } 
 
                     temp.RU = SetCalcRu(temp.FL);
+                    temp.bFLB = !(temp.FLB > temp.FL - 1.0e-10 && temp.FLB < temp.FL + 1.0e-10);
 
                     if (temp.ALPHA != 2 && temp.ALPHA != 8) { return false; }
 
@@ -1070,15 +1072,13 @@ namespace CymeVio
                 GridManager.LockUniqueContraints();
 
                 DataTable curDt = GridManager.GetDataTable();
-                // Copies the raw pasted values into the table. Grid row rowIndex+i is table row
-                // rowIndex-1+i, so grid row 3 is table row 2, and grid column colIndex+j is table
-                // column colIndex-1+j.
+                // Copies the stored records and their keys into the table. Grid row rowIndex+i is
+                // table row rowIndex-1+i, so grid row 3 is table row 2.
                 for (int i = 0; i < rowCnt; i++)
                 {
-                    for (int j = 0; j < colCnt; j++)
-                    {
-                        curDt.Rows[rowIndex - 1 + i][colIndex - 1 + j] = dt.Rows[i][j];
-                    }
+                    DataRow curDr = curDt.Rows[rowIndex - 1 + i];
+                    SetGridData(ref curDr, lSLFK[i]);
+                    curDr[(int)HEADER.ID] = lID[i];
                 }
 
                 GridManager.EndUpdate();
