@@ -332,15 +332,18 @@ namespace CymeVio
             if (_category)
             {
                 int offset = 2;
-                System.Drawing.Font font = new System.Drawing.Font("Sans Serif", 10, System.Drawing.FontStyle.Regular);
+                using (System.Drawing.Font font = new System.Drawing.Font("Sans Serif", 10, System.Drawing.FontStyle.Regular))
+                using (System.Drawing.SolidBrush xbrush = new System.Drawing.SolidBrush(System.Drawing.Color.Green), ybrush = new System.Drawing.SolidBrush(System.Drawing.Color.Purple))
+                {
                 // The X label sits just below the right end of the X axis, and the Y label sits 15
                 // px above the top of the Y axis.
                 System.Drawing.PointF px = new System.Drawing.PointF(_axis.XRIGHT.X - offset, _axis.XRIGHT.Y + offset);
                 System.Drawing.PointF py = new System.Drawing.PointF(_axis.YTOP.X + offset, _axis.YTOP.Y - axislen);
 
                 // A null label is skipped, so one axis can be labelled alone.
-                if (_axis.XCATEGORY != null) _g.DrawString(_axis.XCATEGORY, font, new System.Drawing.SolidBrush(System.Drawing.Color.Green), px);
-                if (_axis.YCATEGORY != null) _g.DrawString(_axis.YCATEGORY, font, new System.Drawing.SolidBrush(System.Drawing.Color.Purple), py);
+                if (_axis.XCATEGORY != null) _g.DrawString(_axis.XCATEGORY, font, xbrush, px);
+                if (_axis.YCATEGORY != null) _g.DrawString(_axis.YCATEGORY, font, ybrush, py);
+                }
             }
         }
 
@@ -374,10 +377,12 @@ namespace CymeVio
                 // marks its end, so every point gets one marker.
                 if (_drawpoint)
                 {
-                    System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(System.Drawing.Color.Blue);
+                    using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(System.Drawing.Color.Blue))
+                    {
                     _g.FillRectangle(brush, new System.Drawing.Rectangle(p1.X - 2, p1.Y - 2, 4, 4));
                     if (i == count - 2)
                         _g.FillRectangle(brush, new System.Drawing.Rectangle(p2.X - 2, p2.Y - 2, 4, 4));
+                    }
                 }
             }
         }
@@ -614,6 +619,10 @@ namespace CymeVio
                 if (components != null)
                 {
                     components.Dispose();
+                }
+                if (_g != null)
+                {
+                    _g.Dispose();
                 }
             }
             base.Dispose(disposing);
