@@ -55,8 +55,8 @@ namespace CymeVio
         /// </summary>
         public static void SetCommonGridEnableStyle(ref GridModel comGridModel)
         {
-            // This covers rows 1 through 9, since _R_TP (10) is the exclusive bound. Only rows 3
-            // to 7 (_R_CR through _R_DRAIN) get an enabled header style; rows 1, 2, 8 and 9 are
+            // This covers rows 1 through 9, since _R_TP (10) is the exclusive bound. Only rows 4
+            // to 7 (_R_CR through _R_DRAIN) get an enabled header style; rows 1 to 3, 8 and 9 are
             // styled disabled.
             for (int nrow = (int) TABLE_ROW._R_SPTN; nrow < (int) TABLE_ROW._R_TP; nrow++)
             {
@@ -489,18 +489,21 @@ namespace CymeVio
                     ELogPFunction pDlg = new ELogPFunction();
                     pDlg.SetInitPos(MFormBaseInitPos.CENTER);
                     pDlg.ShowDialog(ParentForm);
+                    pDlg.Dispose();
                 }
                 else if (rowIndex == (int)TABLE_ROW._R_MV_LOGP)
                 {
                     MVLogPFunction pDlg = new MVLogPFunction();
                     pDlg.SetInitPos(MFormBaseInitPos.CENTER);
                     pDlg.ShowDialog(ParentForm);
+                    pDlg.Dispose();
                 }
                 else if (rowIndex == (int)TABLE_ROW._R_CV_LOGP)
                 {
                     CVLogPFunction pDlg = new CVLogPFunction();
                     pDlg.SetInitPos(MFormBaseInitPos.CENTER);
                     pDlg.ShowDialog(ParentForm);
+                    pDlg.Dispose();
                 }
             }
         }
