@@ -353,10 +353,10 @@ namespace CymeVio
             GridManager.SetDataValue(rowIndex, colIndex, isEnable ? "1" : "0");
 
             uint[] objKey = null;
-            // Holds 1 when at least one table key exists, otherwise 0.
-            uint initKey = (uint)((DocPoint.attrAdapter.GetHbfcKeyList(ref objKey) > 0) ? 1 : 0);
+            // Holds the first stored table key when at least one exists, otherwise 0.
+            uint initKey = (uint)((DocPoint.attrAdapter.GetHbfcKeyList(ref objKey) > 0) ? objKey[0] : 0);
             // A stored key of 0 counts as "none chosen" and shows initKey instead. With any keys
-            // present, that is key 1.
+            // present, that is the first stored key.
             GridManager.SetDataValue(rowIndex, colIndex + 1, (HelperModel.GsiTableK == 0) ? initKey : HelperModel.GsiTableK);
 
             GridStyleHelper.SetCellEnableDefaultStyle(ref GridModel, rowIndex, colIndex + 1, isEnable);
@@ -552,6 +552,7 @@ namespace CymeVio
                     // The dialog runs modally. The reload below starts only after it closes,
                     // because the dialog may have added, renamed or removed tables.
                     theEx.ShowDialog(ParentForm);
+                    theEx.Dispose();
                     // <USE Over>
 
                     // <ReDataLoad.Part.3>
