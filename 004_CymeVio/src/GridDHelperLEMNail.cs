@@ -251,9 +251,9 @@ namespace CymeVio
             #region shear force function
 
             DBAdapter DBAdp = DBAdapter.GetDocPoint();
-            // Without a database connection the rows after this one, including the pile-only rows,
-            // keep their default style.
-            if (!DBAdp.isConnectDB()) { return; }
+            // Without a database connection the shear-force function row keeps its default style.
+            if (DBAdp.isConnectDB())
+            {
 
             row = (int)TABLE_ROW._R_SHEAR_F_FUNC;
             GridManager.SetDataValue(row, col, TM._LS("IDS_CMD_SPRO_SHEAR_FORCE_FUNCTION"));
@@ -261,6 +261,7 @@ namespace CymeVio
 
             GridStyleHelper.SetRowEnableDefaultStyle(ref gm, row, (int)TABLE_COL._1, bNailMethod);
             GridStyleHelper.SetClickable(ref gm, row, (int)TABLE_COL._3, bNailMethod); // button
+            }
 
             #endregion
 
@@ -306,9 +307,11 @@ namespace CymeVio
                         {
                             GridStyleHelper.SetRowEnableDefaultStyle(ref gmodel, (int)TABLE_ROW._R_MIN_APPLIED_LENGTH, col, false);
                             GridStyleHelper.SetRowEnableDefaultStyle(ref gmodel, (int)TABLE_ROW._R_RCS_FORM_QS, col, true);
+                            GridStyleHelper.SetClickable(ref gmodel, (int)TABLE_ROW._R_RCS_FORM_QS, (int)TABLE_COL._1, true);
                             GridStyleHelper.SetRowEnableDefaultStyle(ref gmodel, (int)TABLE_ROW._R_PULL_OUT_F, col, true);
                             GridStyleHelper.SetRowEnableDefaultStyle(ref gmodel, (int)TABLE_ROW._R_SHEAR_F, col, true);
                             GridStyleHelper.SetRowEnableDefaultStyle(ref gmodel, (int)TABLE_ROW._R_SHEAR_F_FUNC, col, true);
+                            GridStyleHelper.SetClickable(ref gmodel, (int)TABLE_ROW._R_SHEAR_F_FUNC, (int)TABLE_COL._3, true); // button
                             GridStyleHelper.SetRowEnableDefaultStyle(ref gmodel, (int)TABLE_ROW._R_PLASTIC_MOMENT, col, false);
                             GridStyleHelper.SetRowEnableDefaultStyle(ref gmodel, (int)TABLE_ROW._R_FLEX_STIFF, col, false);
                             GridStyleHelper.SetRowEnableDefaultStyle(ref gmodel, (int)TABLE_ROW._R_CRITICAL_ANGLE, col, false);
