@@ -325,9 +325,10 @@ namespace CymeVio {
             GridManager.SetDataValue(rowIndex, colIndex, (bEnableCtrl == true ? "1" : "0"));
 
             uint[] TableKeys = null;
-            // When at least one table key exists, the fallback key is 1; otherwise it is 0. It is
-            // only used when the model holds key 0, which is treated as "no table chosen".
-            uint defaultKey = (doc.attrAdapter.GetShfcKeyList(ref TableKeys) > 0) ? (uint)1 : (uint)0;
+            // The fallback key is the first table key of the matching type, or 0 when none exists.
+            // It is only used when the model holds key 0, which is treated as "no table chosen".
+            doc.attrAdapter.GetShfcKeyList(ref TableKeys);
+            uint defaultKey = GetDefaultShfcKey(doc, TableKeys, 0);
 
             //TU_SIGMA_TABLE::DropDownList
             GridManager.SetDataValue(rowIndex, colIndex + 1, (0 == LEMModel.TauSigmaVTableK) ? defaultKey : LEMModel.TauSigmaVTableK);
@@ -372,7 +373,7 @@ namespace CymeVio {
             GridManager.SetDataValue(rowIndex, colIndex, (bEnableCtrl == true ? "1" : "0"));
 
             //OCR_TABLE::DropDownList
-            GridManager.SetDataValue(rowIndex, colIndex + 1, (0 == LEMModel.OCRTableK) ? defaultKey : LEMModel.OCRTableK);
+            GridManager.SetDataValue(rowIndex, colIndex + 1, (0 == LEMModel.OCRTableK) ? GetDefaultShfcKey(doc, TableKeys, 1) : LEMModel.OCRTableK);
             // The OCR table combo and button mirror the tau/sigma table but require the calculated
             // method.
             GridStyleHelper.SetCellEnableDefaultStyle(ref GridModel, rowIndex, colIndex + 1, (bEnableCtrl == true && !bDirectInput));
@@ -428,6 +429,16 @@ namespace CymeVio {
             // rowIndex is not advanced after the last row, so on return it points at the Ho soil
             // row.
             GridStyleHelper.SetDataValueInUnitTypeRow(ref GridManager, rowIndex, colIndex, GTS2D_adp.TM._LS("IDS_CMD_GMAT_HOSOIL_ELACOEFF"), LEMModel.dHoSoilElaCoeff, gdbAdapter.D_UNITSYS._ELAST);
+        }
+
+        // Returns the first table key of the given type, or 0 when there is none.
+        private static uint GetDefaultShfcKey(GTS2D_adp.DBAdapter doc, uint[] keys, int nType) {
+            if(null == keys) return 0;
+            gdbAdapter.T_SHFC_CS shfcTmpStruc = new T_SHFC_CS();
+            foreach(uint tmpKey in keys) {
+                if(false != doc.attrAdapter.GetShfc(tmpKey, shfcTmpStruc) && nType == shfcTmpStruc.nType) return tmpKey;
+            }
+            return 0;
         }
 
         /// <summary>
@@ -582,6 +593,7 @@ namespace CymeVio {
 
                     shansepForm.SetInitPos(MFormBaseInitPos.CENTER_SCREEN, 0, 0, false);
                     shansepForm.ShowDialog(ParentForm);
+                    shansepForm.Dispose();
 
                     GTS2D_adp.DBAdapter doc = GTS2D_adp.DBAdapter.GetDocPoint();
                     // After the dialog closes, both lists are rebuilt from the database, because
