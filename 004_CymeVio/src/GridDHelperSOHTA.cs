@@ -362,6 +362,7 @@ Object dataValue, string activeText)
                 // The check-box value is applied after SaveData because the grid may still report
                 // the previous state.
                 data.bCc = (dataValue.ToString() == "1" ? true : false);
+                GridStyleHelper.SetCellEnableStyleNonChangeTextColor(ref gridModel, rowIndex, 2, data.bCc);
             }
             else if (rowIndex == 5 && colIndex == 1) // CR 직접입력
             {
