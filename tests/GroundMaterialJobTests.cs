@@ -64,6 +64,37 @@ namespace GTS2D.Tests
             Assert.Equal(4.5, d.dRefHeight, 6);
         }
 
+        // GROUNDMATERIAL (SLOPE, lengths in cm): the Karibe SOHTP auto-calculation takes the drainage length typed in cm
+        // as it is, so H = 200 cm gives the initial volume strain ratio of H = 2 m.
+        [Fact]
+        public void GroundMaterialSohtpKaribeTakesTheDrainageLengthInTheCurrentUnit()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<CymeVio.UnitSystem>(() => main.ExecuteCommand("UNITSYSTEM"), dlg =>
+                {
+                    Find<RadioButton>(dlg, "rdoLengthCm").Checked = true;
+                    Find<Button>(dlg, "btnOK").PerformClick();
+                });
+                Driver.WhileOpen<GroundMaterial>(() => main.ExecuteCommand("GROUNDMATERIAL"), dlg =>
+                {
+                    All<TextBox>(dlg)[1].Text = "Clay";
+                    All<ComboBox>(dlg).Single(c => c.Items.Contains(CAttrAdapter.GetGmatType((int)D_GMAT_MODEL._SOHTP))).SelectedItem = CAttrAdapter.GetGmatType((int)D_GMAT_MODEL._SOHTP);
+                    var grid = All<GMFEMParamGrid>(dlg).Single();
+                    GridInputJobTests.Press(grid, 1, 1, Keys.Space); // auto calculation, Karibe
+                    TypeCell(grid, 3, 2, "20");  // IP
+                    TypeCell(grid, 7, 2, "200"); // H, cm
+                    Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
+                });
+            }
+            var d = new T_GMAT_MODEL_SOHTA_CS();
+            Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetGmatModel(1, new T_GMAT_BASE_CS(), d));
+            double cv = System.Math.Pow(10, -0.025 * 20 - 0.25);
+            Assert.InRange(d.dInitVolModR / (d.d2DDCoeff * cv / (200 * 200 * 0.848)), 0.999, 1.001);
+        }
+
         // GROUNDMATERIAL (TUNNEL): a Tresca and a Hoek-Brown material added one after the other take E, ν, γt and γsat
         // typed in the general grid (rows 1, 2, 4, 5); each reopens with its own, and the solver input holds them.
         [Fact]

@@ -778,10 +778,18 @@ namespace CymeVio
             // gives 10^(-0.5) ≈ 0.316.
             dCv = Math.Pow(10, (-0.025 * (data.dIP)) - 0.25);
 
-            // Karibe path scales the drainage length by 100 before squaring, which assumes dDrainL
-            // is held in metres; the experience path instead converts it to centimetres through
-            // the unit system. Example: dDrainL = 2 gives (200)^2 * 0.848 / dCv.
-            dT50 = Math.Pow((data.dDrainL * 100), 2) * 0.848 / dCv;
+            // The drainage length is converted to centimetres through the unit system before
+            // squaring; with no open document it is taken as metres and scaled by 100.
+            // Example: dDrainL = 2 m gives (200)^2 * 0.848 / dCv.
+            DBAdapter adapter = DBAdapter.GetDocPoint();
+            double dDrainL = data.dDrainL * 100;
+            if (adapter.isConnectDB() == true)
+            {
+                D_UNIT_INDEX dUnitIndex = new D_UNIT_INDEX(true);
+                dUnitIndex.nBase_Length = D_UNITSYS_LENGTH._INDEX_CM;
+                dDrainL = adapter.mainAdapter.ConvertCurUnitData2TgtUnit(dUnitIndex, D_UNITSYS._LENGTH, data.dDrainL);
+            }
+            dT50 = Math.Pow(dDrainL, 2) * 0.848 / dCv;
             d2DDCoef = 0.05 * data.dRCSlope;
 
             data.d2DDCoeff = d2DDCoef / (1 + dEc);
@@ -848,8 +856,7 @@ namespace CymeVio
 
             double dDrainL = adapter.mainAdapter.ConvertCurUnitData2TgtUnit(dUnitIndex, D_UNITSYS._LENGTH, data.dDrainL);
 
-            // dDrainL here is already converted to centimetres, so it is squared directly without
-            // the factor of 100 used in the Karibe path.
+            // dDrainL here is already converted to centimetres, so it is squared directly.
             dT50 = Math.Pow((dDrainL ), 2) * 0.848 / dCv;
             d2DDCoef = 0.05 * data.dRCSlope;
 
