@@ -516,7 +516,7 @@ namespace CymeVio
             else if (this.rdoArea.Checked)
             {
                 this.btnSelectObjects.SelectType = (SelectType.CHAIN);
-                this.btnSelectCornerPoints.Enabled = false;
+                this.btnSelectCornerPoints.Enabled = true;
             }
         }
         private void btnAttribute_Click(object sender, EventArgs e)
