@@ -165,101 +165,102 @@ namespace CymeVio
             // back gives the D_GMAT_MODEL value. A model type with no case below adds nothing, and
             // the dialog still closes with OK.
             D_GMAT_MODEL eModel = (D_GMAT_MODEL)cmbModelType.GetCurSelKey();
+            bool bAdded = true;
             switch (eModel)
             {
                 // ELASTIC
                 case D_GMAT_MODEL.MPDB_GMAT_NL_ELASTIC:
-                    AddGmatELAST(vecSelList);
+                    bAdded = AddGmatELAST(vecSelList);
                     break;
 
                 // TRISO
                 case D_GMAT_MODEL.MPDB_GMAT_NL_TRISO:
-                    AddGmatTRISO(vecSelList);
+                    bAdded = AddGmatTRISO(vecSelList);
                     break;
 
                 // TRESC
                 case D_GMAT_MODEL.MPDB_GMAT_NL_TRESC:
-                    AddGmatTRESC(vecSelList);
+                    bAdded = AddGmatTRESC(vecSelList);
                     break;
 
                 // MISES
                 case D_GMAT_MODEL.MPDB_GMAT_NL_MISES:
-                    AddGmatMISES(vecSelList);
+                    bAdded = AddGmatMISES(vecSelList);
                     break;
 
                 // B_DRUCK
                 case D_GMAT_MODEL.MPDB_GMAT_NL_B_DRUCK:
-                    AddGmatDRUCK(vecSelList);
+                    bAdded = AddGmatDRUCK(vecSelList);
                     break;
 
                 // MOHRC
                 case D_GMAT_MODEL.MPDB_GMAT_NL_MOHRC:
-                    AddGmatMOHRC(vecSelList);
+                    bAdded = AddGmatMOHRC(vecSelList);
                     break;
 
                 // HOEKB
                 case D_GMAT_MODEL.MPDB_GMAT_NL_HOEKB:
-                    AddGmatHOEKB(vecSelList);
+                    bAdded = AddGmatHOEKB(vecSelList);
                     break;
 
                 // HYPBC
                 case D_GMAT_MODEL.MPDB_GMAT_NL_HYPBC:
-                    AddGmatHYPBC(vecSelList);
+                    bAdded = AddGmatHYPBC(vecSelList);
                     break;
 
                 // STRNS
                 case D_GMAT_MODEL.MPDB_GMAT_NL_STRNS:
-                    AddGmatSTRNS(vecSelList);
+                    bAdded = AddGmatSTRNS(vecSelList);
                     break;
 
                 // MCLAY
                 case D_GMAT_MODEL.MPDB_GMAT_NL_MCLAY:
-                    AddGmatMCLAY(vecSelList);
+                    bAdded = AddGmatMCLAY(vecSelList);
                     break;
 
                 // CCLAY
                 case D_GMAT_MODEL.MPDB_GMAT_NL_CCLAY:
-                    AddGmatCCLAY(vecSelList);
+                    bAdded = AddGmatCCLAY(vecSelList);
                     break;
 
                 // RMASS
                 case D_GMAT_MODEL.MPDB_GMAT_NL_RMASS:
-                    AddGmatRMASS(vecSelList);
+                    bAdded = AddGmatRMASS(vecSelList);
                     break;
 
                 // MODMH
                 case D_GMAT_MODEL.MPDB_GMAT_AMD_MODMH:
-                    AddGmatMODMH(vecSelList);
+                    bAdded = AddGmatMODMH(vecSelList);
                     break;
 
                 // D_MIN
                 case D_GMAT_MODEL.MPDB_GMAT_AMD_D_MIN:
-                    AddGmatD_MIN(vecSelList);
+                    bAdded = AddGmatD_MIN(vecSelList);
                     break;
 
                 // LEMMC
                 case D_GMAT_MODEL.MPDB_GMAT_CAMD_LEMMC:
-                    AddGmatLEMMC(vecSelList);
+                    bAdded = AddGmatLEMMC(vecSelList);
                     break;
 
                 // LEMHB
                 case D_GMAT_MODEL.MPDB_GMAT_CAMD_LEMHB:
-                    AddGmatLEMHB(vecSelList);
+                    bAdded = AddGmatLEMHB(vecSelList);
                     break;
 
                 // LEMSP
                 case D_GMAT_MODEL.MPDB_GMAT_CAMD_LEMSP:
-                    AddGmatLEMSP(vecSelList);
+                    bAdded = AddGmatLEMSP(vecSelList);
                     break;
 
 
                 // SOHTA
                 case D_GMAT_MODEL.MPDB_GMAT_PL_SOHTA:
-                    AddGmatSOHTA(vecSelList);
+                    bAdded = AddGmatSOHTA(vecSelList);
                     break;
                 // SOHTP
                 case D_GMAT_MODEL.MPDB_GMAT_PL_SOHTP:
-                    AddGmatSOHTP(vecSelList);
+                    bAdded = AddGmatSOHTP(vecSelList);
                     break;
 
                 // 기본 물성 재료
@@ -267,32 +268,32 @@ namespace CymeVio
                 // Both base-only model types share one path that sends base records without any
                 // sub-model record.
                 case D_GMAT_MODEL.MPDB_GMAT_PL_BASE:
-                    AddGmatBase(vecSelList);
+                    bAdded = AddGmatBase(vecSelList);
                     break;
 
                 // PYPRM
                 case D_GMAT_MODEL.MPDB_GMAT_NL_PYPRM:
-                    AddGmatPYPRM(vecSelList);
+                    bAdded = AddGmatPYPRM(vecSelList);
                     break;
 
                 // CSLEK
                 case D_GMAT_MODEL.MPDB_GMAT_NL_CSLEK:
-                    AddGmatCSLEK(vecSelList);
+                    bAdded = AddGmatCSLEK(vecSelList);
                     break;
 
                 // CSLSN
                 case D_GMAT_MODEL.MPDB_GMAT_NL_CSLSN:
-                    AddGmatCSLSN(vecSelList);
+                    bAdded = AddGmatCSLSN(vecSelList);
                     break;
 
                 // CSLCL
                 case D_GMAT_MODEL.MPDB_GMAT_NL_CSLCL:
-                    AddGmatCSLCL(vecSelList);
+                    bAdded = AddGmatCSLCL(vecSelList);
                     break;
 
                 // EQLN
                 case D_GMAT_MODEL.MPDB_GMAT_NL_EQLN:
-                    AddGmatEQLN(vecSelList);
+                    bAdded = AddGmatEQLN(vecSelList);
                     break;
 
                 // PLPRM
@@ -302,12 +303,13 @@ namespace CymeVio
                 case D_GMAT_MODEL.MPDB_GMAT_PL_PLMOH:
                 case D_GMAT_MODEL.MPDB_GMAT_PL_PLMST:
                 case D_GMAT_MODEL.MPDB_GMAT_PL_PLSLP:
-                    AddGmatPLPRM(vecSelList);
+                    bAdded = AddGmatPLPRM(vecSelList);
                     break;
             }
 
             // OK is set after the add call so the caller can tell that an assignment was made, as
             // opposed to Close, which leaves Cancel.
+            if (!bAdded) return;
             DialogResult = DialogResult.OK;
             Close();
         }
