@@ -840,8 +840,8 @@ namespace CymeVio
                     this.SetSizeDlg(2);
                     // One assignment sets both the check box and btnParam.Enabled from the stored
                     // bModiSoil flag. Changing Checked also raises chkModSand_CheckedChanged,
-                    // which computes the same Enabled value because _baseGmat.nModel is LIQ_CA_S
-                    // here.
+                    // which computes the same Enabled value because the combo selection is
+                    // LIQ_CA_S here.
                     this.chkModSand.Checked = (this.btnParam.Enabled = _sdmdlGmat.bModiSoil);
                     break;
                 case D_GMAT_MODEL.LIQ_CA_RO: //돌다짐몸통
@@ -1410,6 +1410,7 @@ namespace CymeVio
 
             _baseGmat.strName = txtName.Text;
             _baseGmat.crColor = DBAdapter.ConvertColor(btnColorPick.GetColor());
+            _baseGmat.nModel = (uint)nType;
 
             // The model type selected in the combo chooses which record and which modify call are
             // used.
@@ -1419,15 +1420,18 @@ namespace CymeVio
                     if (null == _elmdlGmat)
                         _elmdlGmat = new T_GMAT_MODEL_LELMDL_CS();
 
-                    GridCtrl.SaveDataELMDL(ref _elmdlGmat);
+                    if (!GridCtrl.SaveDataELMDL(ref _elmdlGmat))
+                        return;
                     db.attrAdapter.ModifyGmatLiqcaElmdl(nSelKey, key, _baseGmat, _elmdlGmat);
                     break;
                 case D_GMAT_MODEL.LIQ_CA_S:
                     if (null == _sdmdlGmat)
                         _sdmdlGmat = new T_GMAT_MODEL_LSDMDL_CS();
 
-                    GridCtrl.SaveDataSDMDL(ref _sdmdlGmat);
-                    GridCtrlEx.SaveDataSDMDL(_sdmdlGmat);                    
+                    if (!GridCtrl.SaveDataSDMDL(ref _sdmdlGmat))
+                        return;
+                    if (!GridCtrlEx.SaveDataSDMDL(_sdmdlGmat))
+                        return;
                     _sdmdlGmat.bModiSoil = this.chkModSand.Checked;
                     db.attrAdapter.ModifyGmatLiqcaSdmdl(nSelKey, key, _baseGmat, _sdmdlGmat);
                     break;
@@ -1435,30 +1439,36 @@ namespace CymeVio
                     if (null == _romdlGmat)
                         _romdlGmat = new T_GMAT_MODEL_LROMDL_CS();
 
-                    GridCtrl.SaveDataROMDL(ref _romdlGmat);
+                    if (!GridCtrl.SaveDataROMDL(ref _romdlGmat))
+                        return;
                     db.attrAdapter.ModifyGmatLiqcaRomdl(nSelKey, key, _baseGmat, _romdlGmat);
                     break;
                 case D_GMAT_MODEL.LIQ_CA_RE: //치환부
                     if (null == _remdlGmat)
                         _remdlGmat = new T_GMAT_MODEL_LREMDL_CS();
 
-                    GridCtrl.SaveDataREMDL(ref _remdlGmat);
-                    GridCtrlEx.SaveDataREMDL(_remdlGmat);
+                    if (!GridCtrl.SaveDataREMDL(ref _remdlGmat))
+                        return;
+                    if (!GridCtrlEx.SaveDataREMDL(_remdlGmat))
+                        return;
                     db.attrAdapter.ModifyGmatLiqcaRemdl(nSelKey, key, _baseGmat, _remdlGmat);
                     break;
                 case D_GMAT_MODEL.LIQ_CA_EC:
                     if (null == _ecmdlGmat)
                         _ecmdlGmat = new T_GMAT_MODEL_LECMDL_CS();
 
-                    GridCtrl.SaveDataECMDL(ref _ecmdlGmat);
+                    if (!GridCtrl.SaveDataECMDL(ref _ecmdlGmat))
+                        return;
                     db.attrAdapter.ModifyGmatLiqcaEcmdl(nSelKey, key, _baseGmat, _ecmdlGmat);
                     break;
                 case D_GMAT_MODEL.LIQ_CA_REP_S://v2.4 동적 치환부
                     if (null == _rep_sdmdlGmat)
                         _rep_sdmdlGmat = new T_GMAT_MODEL_REP_LSDMDL_CS();
 
-                    GridCtrl.SaveDataRepSDMDL(ref _rep_sdmdlGmat);
-                    GridCtrlEx.SaveDataRepSDMDL(_rep_sdmdlGmat);
+                    if (!GridCtrl.SaveDataRepSDMDL(ref _rep_sdmdlGmat))
+                        return;
+                    if (!GridCtrlEx.SaveDataRepSDMDL(_rep_sdmdlGmat))
+                        return;
                     db.attrAdapter.ModifyGmatLiqcaRepSdmdl(nSelKey, key, _baseGmat, _rep_sdmdlGmat);
                     break;
                 default:
@@ -1566,6 +1576,7 @@ namespace CymeVio
                 optForm.SetData(ref _rep_sdmdlGmat);
                 if (optForm.ShowDialog() == DialogResult.OK)
                     _rep_sdmdlGmat = optForm.GetData();
+                optForm.Dispose();
             }
             else if (nType == D_GMAT_MODEL.LIQ_CA_S)
             {
@@ -1573,19 +1584,19 @@ namespace CymeVio
                 modSandForm.SetData(ref _sdmdlGmat);
                 if (modSandForm.ShowDialog() == DialogResult.OK)
                     _sdmdlGmat = modSandForm.GetData();                
+                modSandForm.Dispose();
             }
         }
 
         /// <summary>
-        /// Enables btnParam when chkModSand is checked, and always when _baseGmat.nModel is not
-        /// LIQ_CA_S. The model comes from the value last stored in _baseGmat, not from the combo
-        /// selection.
+        /// Enables btnParam when chkModSand is checked, and always when the combo's model type is
+        /// not LIQ_CA_S. The model comes from the combo selection.
         /// </summary>
         private void chkModSand_CheckedChanged(object sender, EventArgs e)
         {
             bool bParamEn = this.chkModSand.Checked;
 
-            if (_baseGmat.nModel != (uint)D_GMAT_MODEL.LIQ_CA_S)
+            if (GetModelType() != D_GMAT_MODEL.LIQ_CA_S)
                 bParamEn = true;
 
             this.btnParam.Enabled = bParamEn;
