@@ -173,6 +173,19 @@ namespace GTS2D.Tests
             Assert.Equal(2.5, d.dCd, 6);
         }
 
+        [Fact]
+        public void LiqcaGroundMaterialAddsNothingWhenAValueCellIsLeftEmpty()
+        {
+            Run<GroundMaterialLiqca>("LIQCA", "GROUNDMATERIAL", dlg =>
+            {
+                Assert.True(Find<MLib.MComboBoxStrNData>(dlg, "cmbModelType").SetCurrentSelByKey((uint)D_GMAT_MODEL._LIQC_ELMDL));
+                Find<TextBox>(dlg, "txtName").Text = "Clay";
+                TypeCell(All<GroundMaterialLiqcaDBGrid>(dlg).Single(), 1, 2, ""); // Yt emptied
+                Find<Button>(dlg, "btnAdd").PerformClick();
+            });
+            Assert.False(DBAdapter.GetDocPoint().attrAdapter.ExistGmat(1));
+        }
+
         // Types into a text box and leaves it, as a user does.
         private static void TypeAndLeave(TextBox box, string text)
         {

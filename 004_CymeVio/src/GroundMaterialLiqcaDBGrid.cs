@@ -963,15 +963,18 @@ namespace CymeVio
         }
         /// <summary>
         /// Reads the EL_MDL grid back into data. The offsets are relative to the first data row and
-        /// skip header and blank rows, for example +16 is grid row 17, the Rayleigh checkbox. Value
-        /// cells are cast straight to double, so an empty or non-double cell throws
-        /// InvalidCastException or NullReferenceException instead of returning false. The method
-        /// only ever returns true.
+        /// skip header and blank rows, for example +16 is grid row 17, the Rayleigh checkbox. The
+        /// main value cells are checked first, so an empty or non-double one returns false before
+        /// data is changed. The α and drain cells are still cast straight to double.
         /// </summary>
         internal bool SaveDataELMDL(ref T_GMAT_MODEL_LELMDL_CS data)
         {
             int nRow = GridManager.GetDataRowFirstIndex();
             int nCol = GridManager.GetDataColFirstIndex() + 1;
+
+            foreach (int nOffset in new int[] { 0, 1, 2, 5, 6, 7, 8, 10, 11, 12, 14, 15 })
+                if (!(GridManager.GetDataValue(nRow + nOffset, nCol) is double))
+                    return false;
 
             object value = GridManager.GetDataValue(nRow, nCol);
             data.dYt = (double)value;
@@ -1039,6 +1042,10 @@ namespace CymeVio
             int nRow = GridManager.GetDataRowFirstIndex();
             int nCol = GridManager.GetDataColFirstIndex() + 1;
 
+            foreach (int nOffset in new int[] { 0, 1, 2, 4, 5, 6, 8, 9, 10, 11, 12, 13, 15, 16, 18, 19 })
+                if (!(GridManager.GetDataValue(nRow + nOffset, nCol) is double))
+                    return false;
+
             object value = GridManager.GetDataValue(nRow, nCol);
             data.dYt = (double)value;
             value = GridManager.GetDataValue(nRow + 1, nCol);
@@ -1104,6 +1111,10 @@ namespace CymeVio
             int nRow = GridManager.GetDataRowFirstIndex();
             int nCol = GridManager.GetDataColFirstIndex() + 1;
 
+            foreach (int nOffset in new int[] { 0, 1, 2, 4, 5, 6, 8, 9, 10, 11, 12, 13, 15, 16, 18, 19 })
+                if (!(GridManager.GetDataValue(nRow + nOffset, nCol) is double))
+                    return false;
+
             object value = GridManager.GetDataValue(nRow, nCol);
             data.dYt = (double)value;
             value = GridManager.GetDataValue(nRow + 1, nCol);
@@ -1168,6 +1179,10 @@ namespace CymeVio
         {
             int nRow = GridManager.GetDataRowFirstIndex();
             int nCol = GridManager.GetDataColFirstIndex() + 1;
+
+            foreach (int nOffset in new int[] { 0, 1, 2, 3, 5, 6, 9, 10, 11, 12, 18, 19, 20, 22, 23 })
+                if (!(GridManager.GetDataValue(nRow + nOffset, nCol) is double))
+                    return false;
 
             object value = GridManager.GetDataValue(nRow, nCol);
             data.dYt = (double)value;
@@ -1260,6 +1275,10 @@ namespace CymeVio
             int nRow = GridManager.GetDataRowFirstIndex();
             int nCol = GridManager.GetDataColFirstIndex() + 1;
 
+            foreach (int nOffset in new int[] { 0, 1, 2, 4, 5, 6, 8, 9, 10, 11, 13, 14, 16, 17 })
+                if (!(GridManager.GetDataValue(nRow + nOffset, nCol) is double))
+                    return false;
+
             object value = GridManager.GetDataValue(nRow, nCol);
             data.dYt = (double)value;
             value = GridManager.GetDataValue(nRow + 1, nCol);
@@ -1322,6 +1341,10 @@ namespace CymeVio
         {
             int nRow = GridManager.GetDataRowFirstIndex();
             int nCol = GridManager.GetDataColFirstIndex() + 1;
+
+            foreach (int nOffset in new int[] { 0, 1, 2, 3, 5, 6, 8, 9, 11, 12 })
+                if (!(GridManager.GetDataValue(nRow + nOffset, nCol) is double))
+                    return false;
 
             object value = GridManager.GetDataValue(nRow, nCol);
             data.dYt = (double)value;
