@@ -212,7 +212,7 @@ namespace CymeVio
                 int nData = 0;
                 while (nCurRow < nRowCount)
                 {
-                    oValue = GridManager.GetDataValue(nCurRow, 8);
+                    oValue = GridManager.GetDataValue(nCurRow, 9);
 
                     // An empty cell counts as unchecked. Any value other than "0" counts as
                     // checked, and the cast requires the cell to hold a string.
@@ -235,7 +235,7 @@ namespace CymeVio
         }
 
         /// <summary>
-        /// Sets the cell at index 8 in every data row to "1" or "0".
+        /// Sets the cell at index 9 in every data row to "1" or "0".
         /// </summary>
         public void SelectAll(bool bSel)
         {
@@ -245,7 +245,7 @@ namespace CymeVio
 
             for (int i = nRowFirstIndex; i < nRowCount; i++)
             {
-                GridManager.SetDataValue(i, 8, strSet);
+                GridManager.SetDataValue(i, 9, strSet);
             }
         }
 
