@@ -56,8 +56,7 @@ namespace CymeVio
         List<T_GMAP_CS> _gmapList = new List<T_GMAP_CS>();
         /// <summary>
         /// Keys of the stored records in the order Data2Dlg loaded them; entry i belongs to
-        /// _gmapList[i] and to row i of the filled grid, and its length seeds the keys given to
-        /// pasted rows.
+        /// _gmapList[i] and to row i of the filled grid.
         /// </summary>
         uint[] _refKeyList;
         /// <summary>
@@ -113,11 +112,13 @@ namespace CymeVio
 
         /// <summary>
         /// Writes every grid row to the database. Rows with a stored record are modified and the
-        /// rest are inserted, and bRes ends up holding only the last row's result.
+        /// rest are inserted; bRes holds the last row's result, and the method reports whether
+        /// every row saved.
         /// </summary>
         public bool Dlg2Data()
         {
             bool bRes = true;
+            bool bAllRes = true;
             DBAdapter db = DBAdapter.GetDocPoint();
             db.isConnectDB();
 
@@ -149,6 +150,8 @@ namespace CymeVio
                 {
                     bRes = OnInsertRecordLocal(row, 1);
                 }
+                if (bRes == false)
+                    bAllRes = false;
             }
 
             // Only when the page is being cancelled does a failed save remove the record of the
@@ -157,7 +160,7 @@ namespace CymeVio
             {
                 this.DeleteLastRow();
             }
-            return bRes;
+            return bAllRes;
         }
 
         /// <summary>
@@ -684,13 +687,8 @@ namespace CymeVio
                 double lb = System.Math.Round(gmapD.da_Rayl, 8);
                 double ub = System.Math.Round(gmapD.dMin, 8);
 
-                // Rayleigh: when the shift lies within 0.00001 of Min the method returns true at
-                // once, so such a record skips the duplicate scan below.
-                if (System.Math.Abs(lb - ub) < lowerLimit)
-                {
-                    return true;
-                }
-                else if (lb > ub)
+                // Rayleigh: a shift within 0.00001 of Min counts as equal to Min and is accepted.
+                if (System.Math.Abs(lb - ub) >= lowerLimit && lb > ub)
                 {
                     WarningMessage("Shift Parameter < Min");
                     return false;
@@ -790,10 +788,22 @@ namespace CymeVio
                     src.dCorrelatation = gmapD.dCorrelatation;
                     if (db.attrAdapter.ModifyGmap(retKey, src))
                     {
-                        int nIndex = (int)retKey;
+                        int nIndex = -1;
+                        for (int r = 1; r < GManager.GetRowCount(); r++)
+                        {
+                            uint uRowKey = 0;
+                            if (uint.TryParse(GManager.GetDataValue(r, strKey).ToString(), out uRowKey) && uRowKey == retKey)
+                            {
+                                nIndex = r;
+                                break;
+                            }
+                        }
                         // Refrash Grid Data
-                        GManager.SetDataValue(nIndex, strCorrelationChk, (object)src.bCorrelatation);
-                        GManager.SetDataValue(nIndex, strCorrelation, (object)src.dCorrelatation);
+                        if (nIndex > 0)
+                        {
+                            GManager.SetDataValue(nIndex, strCorrelationChk, (object)src.bCorrelatation);
+                            GManager.SetDataValue(nIndex, strCorrelation, (object)src.dCorrelatation);
+                        }
                     }
                 }
             }
@@ -811,6 +821,15 @@ namespace CymeVio
             {
                 if (CheckParameterToOtherRow(aChkKey[i], aChkData[i], true) == false)
                     return false;
+                for (int j = 0; j < i; j++)
+                {
+                    if (aChkData[j].GmatK == aChkData[i].GmatK && aChkData[j].nParameter == aChkData[i].nParameter)
+                    {
+                        if (IsCancel == false)
+                            MessageBox.Show(string.Format(TM._LS("IDS_SWX_MAT_STATISTIC_PROB_Warning05"), DBAdapter.GetProductName()), DBAdapter.GetProductName());
+                        return false;
+                    }
+                }
             }
             return true;
         }
@@ -1249,12 +1268,11 @@ namespace CymeVio
         }
 
         /// <summary>
-        /// Runs the full insert for the row and reports true whatever the insert returned.
+        /// Runs the full insert for the row and reports its result.
         /// </summary>
         private bool OnInsertRecordLocal(int rowIndex, int colIndex)
         {
-            OnInsertRecord(rowIndex);
-            return true;
+            return OnInsertRecord(rowIndex);
         }
 
         /// <summary>
@@ -1878,7 +1896,7 @@ namespace CymeVio
                     data.Initialize();
                     // Pasted columns map from table column 0 no matter where the paste started: 0
                     // material position, 1 parameter, 2 distribution, 3 to 6 mean, deviation, min
-                    // and max, 7 the check (cast directly, so it must already be a bool), 8
+                    // and max, 7 the check (read as text, so only True or TRUE sets it), 8
                     // coefficient, 9 advanced. Each row starts from Initialize() defaults.
                     for ( int j = nCol - 1; j > -1; j-- )
                     {
@@ -1891,6 +1909,8 @@ namespace CymeVio
                         if ( j == 0 )
                         {
                             if ( !int.TryParse( obj.ToString(), out nValue ) )
+                                return false;
+                            if ( ( nValue < 0 ) || ( nValue >= _refGmatKList.Length ) )
                                 return false;
 
                             data.GmatK = _refGmatKList[nValue];
@@ -1931,7 +1951,8 @@ namespace CymeVio
                         }
                         else if ( j == 7 )
                         {
-                            data.bCorrelatation = (bool)obj;
+                            String strVal = obj.ToString();
+                            data.bCorrelatation = (strVal == "TRUE" || strVal == "True") ? true : false;
                         }
                         else if ( j == 8 )
                         {
@@ -1945,9 +1966,9 @@ namespace CymeVio
                         }
                     }
                     aData.Add( data );
-                    // New keys follow on from the loaded key count: with 4 loaded records, the two
+                    // New keys follow on from the next free key: with keys up to 4 stored, the two
                     // pasted rows get keys 5 and 6.
-                    uint uNewKey = (uint)( _refKeyList.Count() + ( i + 1 ) );
+                    uint uNewKey = (uint)( _DB.attrAdapter.GetNewGmapKey() + i );
                     aChkKey.Add( uNewKey );
                 }
 
@@ -1999,6 +2020,9 @@ namespace CymeVio
                     T_GMAP_CS data = new T_GMAP_CS();
                     int nValue = 0;
                     uint uValue = 0;
+                    uint uStoredKey = 0;
+                    if (uint.TryParse(GManager.GetDataValue(rowIndex + i, 11).ToString(), out uStoredKey))
+                        _DB.attrAdapter.GetGmap(uStoredKey, data);
                     obj = GManager.GetDataValue(rowIndex + i, strMaterial);
                     if (DBNull.Value.Equals(obj))
                     {
@@ -2105,6 +2129,8 @@ namespace CymeVio
                         {
                             if (!int.TryParse(obj.ToString(), out nValue))
                                 return false;
+                            if ((nValue < 0) || (nValue >= _refGmatKList.Length))
+                                return false;
 
                             aData[i].GmatK = _refGmatKList[nValue];
                         }
@@ -2157,7 +2183,7 @@ namespace CymeVio
                         }
                         else if (colIndex + j == 10)
                         {
-                            if (!double.TryParse(obj.ToString(), out aData[i].dCorrelatation))
+                            if (!double.TryParse(obj.ToString(), out dValue))
                                 return false;
                         }
                     }
