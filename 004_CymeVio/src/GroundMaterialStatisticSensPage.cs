@@ -254,12 +254,12 @@ namespace CymeVio
 
       // Material combo
       DataTable tblDropTable = new DataTable(strMaterial);
-      // The combo value is the list position and the display member is the "key:name" text, so the
-      // cell stores an int while showing the name.
+      // The combo value is the material's position in _refGmatKList and the display member is the
+      // "key:name" text, so the cell stores an int while showing the name.
       tblDropTable.Columns.Add(new DataColumn("value", typeof(System.Int32)));
       tblDropTable.Columns.Add(new DataColumn(string.Format("display")));
       for (int i = 0; i < _MatNameList.Count(); i++)
-        tblDropTable.Rows.Add(new object[] { i, _MatNameList[i] });
+        tblDropTable.Rows.Add(new object[] { GetGMatComboNum(uint.Parse(_MatNameList[i].Substring(0, _MatNameList[i].IndexOf(':')))), _MatNameList[i] });
 
       GRID.GridStyleInfo style = dataBinder.InternalColumns[strMaterial].StyleInfo;
       style.CellType = GRID.GridCellTypeName.ComboBox;
@@ -586,7 +586,7 @@ namespace CymeVio
 
     /// <summary>
     /// Validates each pasted record in turn and stops at the first failure; keys and records are
-    /// paired by index. Each check compares against database records only, not against the other
+    /// paired by index. Each record is compared against database records and against the earlier
     /// entries of the same list.
     /// </summary>
     private bool CheckParameterToMultiRow(List<uint> aChkKey, List<gdbAdapter.T_GMAS_CS> aChkData)
@@ -596,8 +596,13 @@ namespace CymeVio
 
       int total = aChkKey.Count();
       for (int i = 0; i < total; i++)
+      {
         if (!CheckParameterToOtherRow(aChkKey[i], aChkData[i]))
           return false;
+        for (int k = 0; k < i; k++)
+          if (aChkData[k].GmatK == aChkData[i].GmatK && aChkData[k].nParameter == aChkData[i].nParameter)
+            return false;
+      }
       return true;
     }
 
@@ -1047,6 +1052,8 @@ namespace CymeVio
             {
               if (!int.TryParse(objValue.ToString(), out refKey))
                 return false;
+              if ((refKey < 0) || (refKey >= _refGmatKList.Length))
+                return false;
               regsm.GmatK = _refGmatKList[refKey];
             }
             else if(j == 1) // Parameter
@@ -1083,9 +1090,9 @@ namespace CymeVio
           }
           grdData.Add(regsm);
 
-          // New keys are numbered after the loaded record count: with 4 keys in _refKeyList and 2
-          // pasted rows, the keys are 5 and 6.
-          uint regsmK = (uint)(_refKeyList.Count() + (i + 1));
+          // New keys are numbered from the next free key: if that key is 5 and 2 rows are pasted,
+          // the keys are 5 and 6.
+          uint regsmK = docPoint.attrAdapter.GetNewGmasKey() + (uint)i;
           refGrdKey.Add(regsmK);
         }
 
@@ -1204,6 +1211,8 @@ namespace CymeVio
             if (colIndex + j == 1) // Material
             {
               if (!int.TryParse(objValue.ToString(), out refKey))
+                return false;
+              if ((refKey < 0) || (refKey >= _refGmatKList.Length))
                 return false;
               grdData[i].GmatK = _refGmatKList[refKey];
             }
