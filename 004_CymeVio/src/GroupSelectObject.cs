@@ -34,8 +34,9 @@ namespace CymeVio
                 // names.
                 if (ProgramGlobal.InDesignTime)
                     return;
-                // Items are appended without clearing here. ResetSelectType rebuilds the whole
+                // Items are cleared and re-added here. ResetSelectType rebuilds the whole
                 // list when the control is created.
+                cmbType.Items.Clear();
                 foreach (SelectType type in _selectTypeList)
                     cmbType.Items.Add(EnumSelectType.ToString(type));
             }
