@@ -107,6 +107,27 @@ namespace GTS2D.Tests
         }
 
         [Fact]
+        public void HoekBrownFunctionModifiesTheTableJustAdded()
+        {
+            Run<CymeVio.HoekBrownFunction>("SLOPE", "HOEKBROWNFUNCTION", dlg =>
+            {
+                TypeTable(dlg, "HB1");
+                var list = Find<ListView>(dlg, "lstFunction");
+                list.SelectedItems.Clear();
+                list.Items[0].Selected = true;
+                Find<TextBox>(dlg, "txtName").Text = "HB2";
+                Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnAdd")));
+                // The new table is the selected one, so Modify renames it, not HB1.
+                Find<TextBox>(dlg, "txtName").Text = "HB3";
+                Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnModify")));
+            });
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Assert.NotEqual(0u, db.attrAdapter.GetHbfcKey("HB1"));
+            Assert.Equal(0u, db.attrAdapter.GetHbfcKey("HB2"));
+            Assert.NotEqual(0u, db.attrAdapter.GetHbfcKey("HB3"));
+        }
+
+        [Fact]
         public void ShansepFunctionStoresTypedPoints()
         {
             Run<CymeVio.ShansepFunction>("SLOPE", "SHANSEPFUNCTION", dlg => TypeTable(dlg, "SH"));

@@ -572,9 +572,12 @@ namespace CymeVio
         private bool ChartRedraw()
         {
             // A count below 2 means only the header row exists, so there is nothing to plot and
-            // the chart is left as it was.
+            // the chart is cleared.
             if (GManager.GetRowCount() < 2)
+            {
+                _chtManager.ChartSeriesClear();
                 return false;
+            }
 
             List<ChartSeries> toSeries = new List<ChartSeries>();
             ChartSeries chartSeriesX = new ChartSeries();
@@ -764,6 +767,7 @@ namespace CymeVio
             // Selecting the new item raises SelectedIndexChanged. The flag makes that handler skip
             // one call, so the grid and name box keep what the user has just added instead of
             // being reloaded from the database.
+            _curKey = key;
             bFunctionChanging = true;
             lstFunction.Items[index].Selected = true;
 			lstFunction.EnsureVisible(index);
@@ -771,9 +775,12 @@ namespace CymeVio
 
 		private void DeleteItem()
 		{
-            // The first selected item is removed, then the first remaining item is selected, which
-            // reloads the grid. With an empty list, the grid's rows are cleared directly.
+            // The first selected item is removed. Once no selected item remains, the first remaining
+            // item is selected, which reloads the grid. With an empty list, the grid's rows are
+            // cleared directly.
             lstFunction.Items.Remove(lstFunction.SelectedItems[0]);
+            if (lstFunction.SelectedItems.Count > 0)
+                return;
             
             if (lstFunction.Items.Count > 0)
             {
@@ -826,7 +833,7 @@ namespace CymeVio
                 T_HBFC_CS data = new T_HBFC_CS();
                 pDBAdapter.attrAdapter.GetHbfc(_curKey, data);
 
-                ListViewItem item = lstFunction.FindItemWithText(data.strName);
+                ListViewItem item = lstFunction.FindItemWithText(data.strName, false, 0, false);
                 if (item != null)
                 {
                     item.Selected = true;
@@ -937,9 +944,8 @@ namespace CymeVio
 
             if (GManager.IsAddNew())
             {
-                // A paste into a new row is accepted only when it starts in the depth column.
-                // Every depth must be a number. The value column is checked only when the
-                // clipboard carries two columns.
+                // Every depth must be a number, and so must the value column when the clipboard
+                // carries it; columns past the table's two are left out.
                 if (colIndex != 1)
                     return false;
 
@@ -951,7 +957,7 @@ namespace CymeVio
                         return false;
                     if(!double.TryParse(obj.ToString(), out dbVal))
                         return false;
-                    if(colCount == 2) {
+                    if(colCount >= 2) {
                         obj = dt.Rows[i][1];
                         if(!double.TryParse(obj.ToString(), out dbVal))
                             return false;
@@ -967,7 +973,7 @@ namespace CymeVio
                 for (int i = 0; i < rowCount; i++)
                 {
                     insertDataRow = this.GManager.GetNewRow();
-                    for (int j = 0; j < colCount; j++)
+                    for (int j = 0; j < colCount && j < insertDataRow.Table.Columns.Count; j++)
                     {
                         insertDataRow[j] = dt.Rows[i][j];
                     }
