@@ -199,10 +199,14 @@ namespace CymeVio {
         }
 
         /// <summary>
-        /// Values are loaded before the unit types are set; C00 is shown as stress, while Cz and Cx
+        /// Unit types are set before the values are loaded; C00 is shown as stress, while Cz and Cx
         /// use the density unit.
         /// </summary>
         private void DataToDlg() {
+            txtC00.UnitType = D_UNITSYS._STRESS;
+            txtCz.UnitType = D_UNITSYS._DENSITY;
+            txtCx.UnitType = D_UNITSYS._DENSITY;
+
             txtC00.SetValue(_ivvcD.dC00);
             txtCz.SetValue(_ivvcD.dCz);
             txtCx.SetValue(_ivvcD.dCx);
