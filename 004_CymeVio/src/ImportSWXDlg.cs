@@ -284,6 +284,7 @@ namespace CymeVio
             {
                 strResult = dlg.FileName;
             }
+            dlg.Dispose();
             // Cancelling the file dialog leaves the current path and list unchanged.
             if (strResult != string.Empty)
             {
@@ -368,9 +369,8 @@ namespace CymeVio
             _aStepNum.Clear();
             _aStepNum_Stag.Clear();
 
-            // Results are offered only when the path contains ".stb" or ".scb". This is a
-            // case-sensitive substring test, so it can also match inside a folder name.
-            bool bResultOpt = SWXFileLocation.Contains(".stb") || SWXFileLocation.Contains(".scb");
+            // Results are offered only when the file extension is "stb" or "scb", in any case.
+            bool bResultOpt = _CurSWXFileExt == "STB" || _CurSWXFileExt == "SCB";
             this.chkResultFileImport.Enabled = bResultOpt;
             this.lstResultInfo.Enabled = bResultOpt;
             if (bResultOpt)
@@ -397,16 +397,17 @@ namespace CymeVio
 
             // The same enable rule as in LoadResultInfo is applied again, because LoadResultInfo
             // never runs when the dialog opening on show is cancelled.
-            bool bResultOpt = SWXFileLocation.Contains(".stb") || SWXFileLocation.Contains(".scb");
+            bool bResultOpt = _CurSWXFileExt == "STB" || _CurSWXFileExt == "SCB";
             this.chkResultFileImport.Enabled = bResultOpt;
             this.lstResultInfo.Enabled = bResultOpt;
         }
 
         private void txtFileLocation_TextChanged(object sender, EventArgs e)
         {
-            // Typing a path updates the parsed name and extension but does not rebuild the result
-            // list; only the browse button does that.
+            // Typing a path updates the parsed name and extension and clears the result list, but
+            // does not rebuild it; only the browse button does that.
             SWXFileLocation = this.txtFileLocation.Text;
+            this.lstResultInfo.Items.Clear();
         }
 
         private void btnFileLocation_Click(object sender, EventArgs e)
