@@ -325,6 +325,7 @@ namespace CymeVio
                 form = new BoundarySet();
                 form.SetInitPos(MFormBaseInitPos.CENTER, 0, 0, false);
                 form.ShowDialog(this);
+                form.Dispose();
             }
         }
 
