@@ -518,11 +518,11 @@ namespace CymeVio
             txtSigZ.SetValue(instcs.dSigz);
             txtTauX.SetValue(instcs.dTaux);
 
-            // Data2Dlg sets Checked directly and never raises the click handler. chkSelfweight's
-            // Enabled state is therefore not matched to chkEquForce here, so the two checkboxes
-            // can disagree until chkEquForce is clicked.
+            // Data2Dlg sets Checked directly and never raises the click handler, so
+            // chkSelfweight's Enabled state is matched to chkEquForce here.
             chkEquForce.Checked = instcs.bEqNodalForce;
             chkSelfweight.Checked = instcs.bSelfWeight;
+            chkSelfweight.Enabled = chkEquForce.Checked;
         }
 
         /// <summary>
@@ -652,6 +652,7 @@ namespace CymeVio
             LoadSet a = new LoadSet();
             a.SetInitPos(MFormBaseInitPos.CENTER);
             a.ShowDialog(this);
+            a.Dispose();
         }
 
         private void btnFunction_Click(object sender, EventArgs e)
@@ -659,6 +660,7 @@ namespace CymeVio
             BaseFunction a = new BaseFunction();
             a.SetInitPos(MFormBaseInitPos.CENTER);
             a.ShowDialog(this);
+            a.Dispose();
         }
 
         private void btnOK_Click(object sender, EventArgs e)
