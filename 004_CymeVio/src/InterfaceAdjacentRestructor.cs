@@ -124,7 +124,7 @@ namespace CymeVio
 
         private void CalcMinMaxAsAWhole()
         {
-            // Bounds cover both sides' corner nodes before any shift; the mid node lists are not
+            // Bounds cover both sides' corner nodes where they now lie; the mid node lists are not
             // included.
             List<T_NODE_CS> _2DNodeD1 = m_AdjaD.a2DNodeD1;
             int n = _2DNodeD1.Count;
@@ -323,8 +323,8 @@ namespace CymeVio
                     CalcMinMax(NodeD);
                 }
             }
-            // Fewer than two matches on a side ends the refit early, and no margin is added.
-            if (count < 2) { return; }
+            // Fewer than two matches on a side falls back to the bounds of all shifted corner nodes.
+            if (count < 2) { ResetMinMaxOnly(); CalcMinMaxAsAWhole(); }
 
             count = 0;
             List<T_NODE_CS> aNodeD2 = m_AdjaD.a2DNodeD2;
@@ -336,7 +336,7 @@ namespace CymeVio
                     CalcMinMax(NodeD);
                 }
             }
-            if (count < 2) { return; }
+            if (count < 2) { ResetMinMaxOnly(); CalcMinMaxAsAWhole(); }
 
             m_dXMin -= m_dXMarginSize;
             m_dXMax += m_dXMarginSize;
