@@ -447,7 +447,7 @@ namespace CymeVio
             // Only rows from 1 up to, but not including, GetRowCount() are styled.
             if (e.RowIndex > 0 && e.RowIndex < GridManager.GetRowCount() && strFlip != string.Empty)
             {
-                uint val = Convert.ToUInt32(strFlip);
+                int val = Convert.ToInt32(strFlip);
                 bool bEn = false;
                 if (val == 0)
                 {
@@ -595,7 +595,8 @@ namespace CymeVio
         private bool OnPasteClipboard(int rowIndex, int colIndex, DataTable dt)
         {
             DBAdapter db = DBAdapter.GetDocPoint();
-            db.isConnectDB();
+            if (!db.isConnectDB())
+                return false;
 
             
             List<LBEAM> lbeamL = new List<LBEAM>();
@@ -915,9 +916,10 @@ namespace CymeVio
                     for (int nCol = 0; nCol < nCols; nCol++)
                     {
                         // Copies the raw clipboard objects, not the parsed LBEAM fields, into the
-                        // DataTable. The table's row and column are the grid's row and column
-                        // minus one.
-                        dtGrid.Rows[rowIndex - 1 + nRow][colIndex - 1 + nCol] = dt.Rows[nRow][nCol];
+                        // DataTable, except on the ID column, which keeps the row's key. The
+                        // table's row and column are the grid's row and column minus one.
+                        if (colIndex - 1 + nCol != (int)HEADER.ID)
+                            dtGrid.Rows[rowIndex - 1 + nRow][colIndex - 1 + nCol] = dt.Rows[nRow][nCol];
                     }
                 }
                 GridManager.EndUpdate();
