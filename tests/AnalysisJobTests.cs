@@ -403,12 +403,23 @@ namespace GTS2D.Tests
                     Find<CheckBox>(dlg, "chkUpToTop").Checked = false;
                     Find<Button>(dlg, "btnGenHeight").PerformClick();
                     Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnAdd")));
+                    // A second study, split up to the top.
+                    Find<TextBox>(dlg, "txtName").Text = "Top";
+                    Find<SelectButton>(dlg, "btnSelectSurface").Checked = true;
+                    main.CommandLine.Execute("1");
+                    Find<CheckBox>(dlg, "chkUpToTop").Checked = true;
+                    Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnAdd")));
                 }
                 finally { dlg.Close(); }
                 dlg = Open(main, "MAXEMBANK");
                 try
                 {
-                    Find<ListView>(dlg, "lstPreLoading").Items.Cast<ListViewItem>().Single(i => i.Text == "Study").Selected = true;
+                    var studies = Find<ListView>(dlg, "lstPreLoading");
+                    studies.Items.Cast<ListViewItem>().Single(i => i.Text == "Top").Selected = true;
+                    Assert.True(Find<CheckBox>(dlg, "chkUpToTop").Checked);
+                    studies.SelectedItems.Clear();
+                    studies.Items.Cast<ListViewItem>().Single(i => i.Text == "Study").Selected = true;
+                    Assert.False(Find<CheckBox>(dlg, "chkUpToTop").Checked);
                     Assert.Equal("Study", Find<TextBox>(dlg, "txtName").Text);
                     Assert.Equal("Embank", Find<ComboBox>(dlg, "cmbAnalCase").Text);
                     Assert.Equal(0.5, Find<UnitText>(dlg, "txtIncreHeight").GetValue(), 6);

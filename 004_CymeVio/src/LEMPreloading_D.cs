@@ -107,8 +107,8 @@ namespace CymeVio
         }
         /// <summary>
         /// GetLemp fills LempD from the database; if it fails only the name is cleared, and the
-        /// remaining controls still take whatever LempD currently holds. The checkbox is always
-        /// cleared here, which through OnUpToTopChecked re-enables the height inputs.
+        /// remaining controls still take whatever LempD currently holds. The checkbox takes the
+        /// stored flag, which through OnUpToTopChecked enables or disables the height inputs.
         /// </summary>
         public override void Data2Dlg()
         {
@@ -128,7 +128,7 @@ namespace CymeVio
                 List<uint> lstTab = new List<uint>();
                 lstTab.Add(LempD.surfK);
                 this.btnSelectSurface.SetSelectedKeyList(lstTab);
-                this.chkUpToTop.Checked = false;
+                this.chkUpToTop.Checked = LempD.bUpToTop;
                 this.txtIncreHeight.SetValue(LempD.dIncH);
                 this.txtStartH.SetValue(LempD.dStartH);
 
@@ -598,6 +598,7 @@ namespace CymeVio
             analCaseForm.IsOpenedFromParametric = true;
             analCaseForm.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, 0, 0, false);
             analCaseForm.ShowDialog(this);
+            analCaseForm.Dispose();
         }
 
         /// <summary>
@@ -699,6 +700,7 @@ namespace CymeVio
 
                     if (!GManager.InsertRecord(dataRow))
                     {
+                        GManager.EndUpdate();
                         return false;
                     }
                 }
@@ -728,6 +730,7 @@ namespace CymeVio
                 {
                     // Grid rows start at 1 and table rows at 0; for example, pasting three values
                     // at grid row 2 writes table rows 1, 2 and 3.
+                    if (rowIndex - 1 + i >= table.Rows.Count) break;
                     table.Rows[rowIndex - 1 + i][0] = (object)dt.Rows[i][0];
                 }
 
