@@ -61,12 +61,14 @@ namespace CymeVio
             docDB.mainAdapter.SetPreViewData(_nLabelType, !_IsPreviewData);
 
             // Preview was off: the ON flag was just sent, and the state flips only if
-            // AddPreviewData succeeds, so a failure leaves _IsPreviewData false while the view was
-            // told to show it.
+            // AddPreviewData succeeds; on failure the view is switched back off.
             if (!_IsPreviewData)  //OFF -> ON
             {
                 if (!AddPreviewData())
+                {
+                    docDB.mainAdapter.SetPreViewData(_nLabelType, false);
                     return;
+                }
             }
             else
             {
