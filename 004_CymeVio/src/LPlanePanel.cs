@@ -376,7 +376,7 @@ namespace CymeVio
                 // Any nonzero IRYL, for example 1, enables both angle cells. A value of 0 disables
                 // them and paints them WhiteSmoke with white text, so the stored values are
                 // hidden.
-                uint result = Convert.ToUInt32(str);
+                int result = Convert.ToInt32(str);
                 bool bSwitch = false;
                 if (result == 0)
                     bSwitch = false;
@@ -507,7 +507,7 @@ namespace CymeVio
         private bool OnPasteClipboard(int rowIndex, int colIndex, DataTable dt)
         {
             DBAdapter dbAdapater = DBAdapter.GetDocPoint();
-            dbAdapater.isConnectDB();
+            if (false == dbAdapater.isConnectDB()) return false;
 
             List<LPLANE> _lplaneL = new List<LPLANE>();
             List<uint> keyL = new List<uint>();
@@ -753,10 +753,11 @@ namespace CymeVio
                 if (false == dbAdapater.attrAdapter.ModifyGmatFlipLPlane(keyL, keyL, tGmatBaseL, tGmatLPlaneL))
                     return false;
 
-                // Once the database update succeeds, the raw pasted values are copied into the
-                // bound table. Table row and column indices are the grid indices minus one; for
-                // example, rowIndex 2 and colIndex 3 put dt cell [0][0] into table row 1, column 2
-                // (E). Unique constraints are locked for the duration of these writes.
+                // Once the database update succeeds, the raw pasted values, except any on the ID
+                // column, are copied into the bound table. Table row and column indices are the
+                // grid indices minus one; for example, rowIndex 2 and colIndex 3 put dt cell
+                // [0][0] into table row 1, column 2 (E). Unique constraints are locked for the
+                // duration of these writes.
                 GridManager.BeginUpdate();
                 GridManager.LockUniqueContraints();
                 DataTable tempTable = GridManager.GetDataTable();
@@ -764,7 +765,8 @@ namespace CymeVio
                 {
                     for (int j = 0; j < col; j++)
                     {
-                        tempTable.Rows[rowIndex - 1 + i][colIndex - 1 + j] = dt.Rows[i][j];
+                        if (colIndex - 1 + j != (int)HEADER.ID)
+                            tempTable.Rows[rowIndex - 1 + i][colIndex - 1 + j] = dt.Rows[i][j];
                     }
                 }
                 GridManager.EndUpdate();
