@@ -441,7 +441,8 @@ namespace CymeVio
     private bool OnPasteClipboard(int rowIndex, int colIndex, DataTable dt)
     {
       DBAdapter ad = DBAdapter.GetDocPoint();
-      ad.isConnectDB();
+      if (!ad.isConnectDB())
+        return false;
 
       List<LSPRING> lspringL = new List<LSPRING>();
       List<uint> keyL = new List<uint>();
@@ -651,16 +652,17 @@ namespace CymeVio
         if (!ad.attrAdapter.ModifySproFlipLSpring(keyL, keyL, tSPRO_DL, tLSpringL))
           return false;
 
-        // The pasted values are copied straight into the DataTable. Grid row rowIndex is table row
-        // rowIndex - 1, and grid column colIndex is table column colIndex - 1. Unique constraints
-        // are locked during the copy and unlocked after EndUpdate.
+        // The pasted values, except any on the ID column, are copied straight into the DataTable.
+        // Grid row rowIndex is table row rowIndex - 1, and grid column colIndex is table column
+        // colIndex - 1. Unique constraints are locked during the copy and unlocked after EndUpdate.
         GridManager.BeginUpdate();
         GridManager.LockUniqueContraints();
 
         DataTable dt_grid = GridManager.GetDataTable();
         for (int i = 0; i < nrow; i++)
           for (int j = 0; j < ncol; j++)
-            dt_grid.Rows[rowIndex - 1 + i][colIndex - 1 + j] = dt.Rows[i][j];
+            if (colIndex - 1 + j != (int)HEADER.ID)
+              dt_grid.Rows[rowIndex - 1 + i][colIndex - 1 + j] = dt.Rows[i][j];
 
         GridManager.EndUpdate();
         GridManager.UnLockUniqueContraints();
