@@ -139,6 +139,22 @@ namespace CymeVio
             fIndent = _dic[level].fIndention;
         }
 
+        private static string ToRoman(int n)
+        {
+            int[] vals = { 1000, 900, 500, 400, 100, 90, 50, 40, 10, 9, 5, 4, 1 };
+            string[] syms = { "M", "CM", "D", "CD", "C", "XC", "L", "XL", "X", "IX", "V", "IV", "I" };
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            for (int i = 0; i < vals.Length; i++)
+            {
+                while (n >= vals[i])
+                {
+                    sb.Append(syms[i]);
+                    n -= vals[i];
+                }
+            }
+            return sb.ToString();
+        }
+
         public string GetLabel()
         {
             string strLabel = string.Empty;
@@ -150,8 +166,8 @@ namespace CymeVio
             switch (_curLvl)
             {
                 case (int)LevelType.LABEL_RD:
-                    // Only ten Roman numerals exist; an eleventh label at this level throws.
-                    strLabel = string.Format("{0}.", _lvlRMD[nCurNum - 1]);
+                    // The first ten Roman numerals come from the table; later ones are built.
+                    strLabel = string.Format("{0}.", (nCurNum <= _lvlRMD.Length) ? _lvlRMD[nCurNum - 1] : ToRoman(nCurNum));
                     break;
                 case (int)LevelType.LABEL_ND:
                     strLabel = string.Format("{0}.", nCurNum);
