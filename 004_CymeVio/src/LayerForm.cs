@@ -325,6 +325,8 @@ namespace CymeVio
             for (int nRow = 1; nRow < GManager.GetRowCount(); nRow++)
             {
                 strLayrKey = GManager.GetCellText(nRow, "ID");
+                if (string.IsNullOrEmpty(strLayrKey))
+                    continue;
                 nLayrKey = Convert.ToUInt32(strLayrKey);
                 adapter.geomAdapter.GetLayr(nLayrKey, r);
             }
