@@ -99,6 +99,7 @@ namespace CymeVio {
             BoundarySet dlg = new BoundarySet();
             dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER);
             dlg.ShowDialog(this);
+            dlg.Dispose();
         }
         void cmbType_SelectedIndexChanged(object sender, EventArgs e) {
             // With the whole-arc type only x1 and x2 are entered; x3 and x4 are disabled but their
@@ -107,10 +108,10 @@ namespace CymeVio {
             lblX3.Enabled = txtX3.Enabled = untX3.Enabled = !bState;
             lblX4.Enabled = txtX4.Enabled = untX4.Enabled = !bState;
             ((ISupportInitialize)picBox).BeginInit();
-            // The picture swap sits between a BeginInit with no matching EndInit, so the
-            // PictureBox is left inside an init block after this handler runs.
+            // The picture swap sits between a BeginInit and its matching EndInit.
             if (bState) { picBox.Image = Properties.Resources.LimitCircularSurface_total; }
             else { picBox.Image = Properties.Resources.LimitCircularSurface_StartEnd; }
+            ((ISupportInitialize)picBox).EndInit();
         }
 
         void btnApply_Click(object sender, EventArgs e) {            // 적용
