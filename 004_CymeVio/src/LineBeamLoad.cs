@@ -88,9 +88,12 @@ namespace CymeVio
 
 			// LoadSet 지정
 			cmbLoadSet.Initialize();
-			// Index 0 is the line (two-node) mode. The select buttons keep their designer enabled
-			// state here because the change handler is suppressed.
+			// Index 0 is the line (two-node) mode. The change handler is suppressed here, so the
+			// select buttons are set for that mode directly.
 			this.cmbSelection.SelectedIndex = 0;
+			btnSelectFirstNode.Enabled = true;
+			btnSelectSecondNode.Enabled = true;
+			btnSelectElements.Enabled = false;
 
 			UpdateSelectButtonCheckState();
 
@@ -101,7 +104,7 @@ namespace CymeVio
 			this.txtX1.SetValue( 0 );
 			this.untX1.Hide();
 
-			txtX2.SetUnitType( D_UNITSYS._LENGTH );
+			txtX2.SetUnitType( D_UNITSYS._NONE );
 			untX2.SetUnitType( D_UNITSYS._LENGTH );
 			this.txtX2.ResetText();
 			this.txtX2.SetValue( 0 );
@@ -126,6 +129,8 @@ namespace CymeVio
 			this.UpdateDirection( true );
 			
 			_IsStateChanging = false;
+
+			rdoLoad_Click( rdoDistributed, EventArgs.Empty );
 
 			// 개수로 모듈이면 제약 적용
 			ApplyFlipConstraints();
@@ -445,6 +450,7 @@ namespace CymeVio
 			LoadSet dlg = new LoadSet();
 			dlg.SetInitPos( MFormBaseInitPos.CENTER, 0, 0, false );
 			dlg.ShowDialog( this );
+			dlg.Dispose();
 		}
 
 		private void btnOK_Click( object sender, EventArgs e )
