@@ -247,6 +247,7 @@ namespace CymeVio
         {
             this.InitCtrls();
             this.Data2Dlg();
+            UpdateSum();
         }
 
         //Validate Error
@@ -319,7 +320,8 @@ namespace CymeVio
             int paste_colCnt = dt.Columns.Count;
             
             // When pasting into the new-row line, the paste must start at the stage column and
-            // each pasted row is appended. A second column of shares is optional.
+            // each pasted row is appended. A second column of shares is optional; columns past it
+            // are left out.
             if (GManager.IsAddNew())
             {
                 if (colIndex != 1)
@@ -342,7 +344,7 @@ namespace CymeVio
                         return false;
                     }
                     
-                    if (paste_colCnt == 2)
+                    if (paste_colCnt >= 2)
                     {
                         value = dt.Rows[i][1];
                         if (!double.TryParse(value.ToString(), out damgImpactRatio))
@@ -363,7 +365,7 @@ namespace CymeVio
                 for (int i = 0; i < paste_rowCnt; i++) 
                 {
                     newRow = GManager.GetNewRow();                                                                      
-                    for (int j = 0; j < paste_colCnt; j++)
+                    for (int j = 0; j < paste_colCnt && j < newRow.Table.Columns.Count; j++)
                     {
                         newRow[j] = dt.Rows[i][j];
                     }
@@ -414,6 +416,9 @@ namespace CymeVio
                 #endregion
 
                 #region 복사된 데이터 변경
+                if (rowIndex - 1 + paste_rowCnt > GManager.GetDataTable().Rows.Count ||
+                    colIndex - 1 + paste_colCnt > GManager.GetDataTable().Columns.Count)
+                    return false;
                 GManager.BeginUpdate();
                 GManager.LockUniqueContraints();
 
