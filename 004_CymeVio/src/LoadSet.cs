@@ -269,8 +269,8 @@ namespace CymeVio
 
             uint[] keyList;
             // Rows are filled by position, so column 0 must stay Key and column 1 must stay Name,
-            // matching the column order above. If any GetLset call fails, the method returns
-            // before SetDataTable, and the grid keeps no table from this call.
+            // matching the column order above. If a GetLset call fails, that key is skipped and
+            // the remaining sets are still loaded.
             if (dc.loadAdapter.GetLsetKeyList(out keyList) > 0)
             {
                 gdbAdapter.T_LSET_CS ts = new gdbAdapter.T_LSET_CS();
@@ -278,7 +278,7 @@ namespace CymeVio
                 foreach (uint key in keyList)
                 {
                     if (!dc.loadAdapter.GetLset(key, ts))
-                        return;
+                        continue;
 
                     dt.Rows.Add(dt.NewRow());
                     dt.Rows[i][0] = key;
@@ -531,23 +531,27 @@ namespace CymeVio
             // Keys for the selected rows top..bottom inclusive are gathered into one array so that
             // a single DelLset call deletes them all. For example, top 2 and bottom 4 gives 3
             // keys.
-            uint[] uiKeys = new uint[bottom - top + 1];
+            List<uint> uiKeys = new List<uint>();
             for (int i = top; i < bottom + 1; i++)
             {
                 object obj = GManager.GetDataValue(i, STR_KEY);
                 // A row without a key was never saved, so there is nothing to delete in the
-                // database. Returning true lets the grid drop the row. Any keys already collected
-                // are not deleted.
+                // database for it. It is skipped, and the grid still drops the row.
                 if (obj == System.DBNull.Value)
                 {
-                    return true;
+                    continue;
                 }
 
-                if (!uint.TryParse(obj.ToString(), out uiKeys[i - top]))
+                uint uiKey;
+                if (!uint.TryParse(obj.ToString(), out uiKey))
                 {
                     return false;
                 }
+                uiKeys.Add(uiKey);
             }
+
+            if (uiKeys.Count == 0)
+                return true;
 
             bool bSuccess = false;
             try
@@ -555,7 +559,7 @@ namespace CymeVio
                 // Deletions made here are already reflected in the grid, so their notifications
                 // are suppressed to avoid deleting the rows a second time.
                 LockIgnore();
-                bSuccess = dba.loadAdapter.DelLset(uiKeys);
+                bSuccess = dba.loadAdapter.DelLset(uiKeys.ToArray());
             }
             finally
             {
@@ -631,6 +635,7 @@ namespace CymeVio
             boundaryDialog.SetType(1);  // load set
             boundaryDialog.SetInitPos(MFormBaseInitPos.CENTER);
             boundaryDialog.ShowDialog(this);
+            boundaryDialog.Dispose();
         }
         private void OnHelpRequested(object sender, HelpEventArgs hlpevent)
         {
