@@ -493,8 +493,8 @@ namespace CymeVio
 		}
 
 		/// <summary>
-		/// _Slod must be set first. Setting Checked here can raise the handlers, which write back
-		/// into _Slod and call Data2Dlg again.
+		/// _Slod must be set first. Setting Checked here can raise the handlers, which write the
+		/// flag back into _Slod and update the box state.
 		/// </summary>
 		public void Data2Dlg()
 		{
@@ -587,21 +587,21 @@ namespace CymeVio
 		private void chkA2_CheckedChanged( object sender, EventArgs e )
 		{
 			_Slod.bA2 = this.chkA2.Checked;
-			// Data2Dlg reloads every box from _Slod, so values typed but not yet stored by
-			// Dlg2Data are replaced.
-			this.Data2Dlg();
+			// Only the flag and the box state change, so values typed but not yet stored by
+			// Dlg2Data are kept.
+			this.txtA2.Enabled = !this.chkA2.Checked;
 		}
 
 		private void chkBu_CheckedChanged( object sender, EventArgs e )
 		{
 			_Slod.bBu = this.chkBu.Checked;
-			this.Data2Dlg();
+			this.txtBU.Enabled = !this.chkBu.Checked;
 		}
 
 		private void chkBb_CheckedChanged( object sender, EventArgs e )
 		{
 			_Slod.bBb = this.chkBb.Checked;
-			this.Data2Dlg();
+			this.txtBb.Enabled = !this.chkBb.Checked;
 		}
 
         private void rdoCustom_CheckedChanged(object sender, EventArgs e)
