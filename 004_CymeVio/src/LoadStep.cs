@@ -65,9 +65,9 @@ namespace CymeVio
                 if (!GManager.SaveCurrentEditing()) return false;
             }
 
-            // The list is cleared before parsing, so a failed row below leaves it holding only the
-            // rows read so far.
-            STEP.Clear();
+            // Rows are parsed into a separate list first, so a failed row below leaves the
+            // caller's list untouched.
+            List<T_ACTL_STEP_CS> parsed = new List<T_ACTL_STEP_CS>();
 
             // Grid row 0 is the header, so data rows start at 1; the step number in column 1 is
             // not stored and is rebuilt from list order.
@@ -92,8 +92,10 @@ namespace CymeVio
                 }
 
 
-                STEP.Add(tc);
+                parsed.Add(tc);
             }
+            STEP.Clear();
+            STEP.AddRange(parsed);
             return true;
         }
 
@@ -227,7 +229,7 @@ namespace CymeVio
                 rowData++;
             }
 
-            for (int i = bottom + 1; i <= maxRow; i++)
+            for (int i = bottom + 1; i < maxRow; i++)
             {
                 GManager.SetCellText(i, strStep, rowData.ToString());
                 rowData++;
@@ -306,15 +308,21 @@ namespace CymeVio
                     }
                     else dr[strChk] = false;
 
-                    // Returns on the first failed insert, so rows already added stay and EndUpdate
-                    // is not reached.
-                    if (!GManager.InsertRecord(dr)) return false;
+                    // Returns on the first failed insert, so rows already added stay.
+                    if (!GManager.InsertRecord(dr))
+                    {
+                        GManager.EndUpdate();
+                        return false;
+                    }
                 }
 
                 GManager.EndUpdate();
             }
             else
             {
+                if ((rowIndex - 1) + RowCount > GManager.GetDataTable().Rows.Count) return false;
+                if ((colIndex - 1) + ColCount > GManager.GetDataTable().Columns.Count) return false;
+
                 for (int i = 0; i < RowCount; i++)
                 {
                     for (int j = 0; j < ColCount; j++)
