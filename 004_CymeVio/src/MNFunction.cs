@@ -899,6 +899,7 @@ namespace CymeVio
             // cmbMN_SelectedIndexChanged, which only updates the picture while _isLoading is set.
             if (cmbMN.Items.Count == _mnData.nMNSymmetry)
             {
+                _mnData.nMNSymmetry = 0;
                 cmbMN.SelectedIndex = 0;
                 SetGridDataInit();
             }
@@ -988,7 +989,7 @@ namespace CymeVio
                 // Data rows are taken from index 1 up to GetRowCount minus 1, and nMN becomes that
                 // count minus 1. For a count of 3, rows 1 and 2 go to array indices 0 and 1 and
                 // nMN is 2.
-                if (GManager.GetRowCount() < 2)
+                if (GManager.GetRowCount() < 3)
                 {
                     MessageBox.Show(TM._LS("M-N관계곡선 데이터는 2개 이상이어야 합니다.", "IDS_FLIP_SPRO_MNFUNT_DATA_ERR"), DBAdapter.GetProductName());
                     return false;
@@ -1422,8 +1423,8 @@ namespace CymeVio
                 }
                 nIndex++;
             }
-            // nIndex counts every data row read, and nMN is set to one more than that count.
-            _mnData.nMN = nIndex + 1;
+            // nIndex counts every data row read, and nMN is set to that count.
+            _mnData.nMN = nIndex;
 
             // Grid의 데이터 삭제
             GManager.DeleteAllRecords();
@@ -1624,6 +1625,7 @@ namespace CymeVio
                     {
                         // Grid positions are 1-based and table positions 0-based, so pasting at
                         // row 3, column 2 writes the first value to table row 2, column 1.
+                        if (rowIndex - 1 + row >= dtPoint.Rows.Count || colIndex - 1 + col >= dtPoint.Columns.Count) continue;
                         dtPoint.Rows[rowIndex - 1 + row][colIndex - 1 + col] = dt.Rows[row][col];
                     }
                 }
@@ -1649,6 +1651,7 @@ namespace CymeVio
             {
                 _mnData = dlg.GetData();
             }
+            dlg.Dispose();
         }
         /// <summary>
         /// Unlike the other handlers, this one has no _isLoading guard, so when Data2Dlg sets the
