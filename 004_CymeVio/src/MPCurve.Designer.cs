@@ -615,7 +615,7 @@ namespace CymeVio
             this.lblAutoErrMsg.Name = "lblAutoErrMsg";
             this.lblAutoErrMsg.Size = new System.Drawing.Size(335, 12);
             this.lblAutoErrMsg.TabIndex = 1;
-            this.lblAutoErrMsg.Text = "단면특성이 계산되지 않아\\n자동계산이 수행될 수 없습니다.";
+            this.lblAutoErrMsg.Text = "단면특성이 계산되지 않아\r\n자동계산이 수행될 수 없습니다.";
             // 
             // MPCurve
             // 
