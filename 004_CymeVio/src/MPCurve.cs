@@ -475,6 +475,8 @@ namespace CymeVio
             double r2 = _mpData.dE2I / _mpData.dE0I;
 
             double cy = r1 * r2;
+            if (_mpData.dMyP == 0.0 || r1 == 0.0)
+                return;
             // The x coordinates come only from stiffness ratios and the Mp/My ratio.
             double mu = cy + r2 * ((_mpData.dMpP / _mpData.dMyP) - 1);
 
@@ -572,8 +574,7 @@ namespace CymeVio
             MakeChartData();
 
             // CENTERTRACE is set only for asymmetric curves.
-            if (rdoAsymmetric.Checked)
-                _graphBox.CENTERTRACE = true;
+            _graphBox.CENTERTRACE = rdoAsymmetric.Checked;
 
             _graphBox.DrawGraphAll(_graph);
         }
@@ -598,10 +599,10 @@ namespace CymeVio
 
             // Keeps the SetValue and Checked writes below from re-entering the text and radio
             // handlers, which would call ChartReDraw again.
-            _isLoading = true;
             DBAdapter currentTab = DBAdapter.GetDocPoint();
             if (currentTab == null)
                 return;
+            _isLoading = true;
 
             // The product is zero if any of dIy, dZp or dZy is zero. In that case _mpData is reset
             // with Initialize, but the stiffness calculation below still runs on the reset data.
