@@ -840,7 +840,7 @@ namespace CymeVio
             {
                 if (e.ColIndex == nIFAABB || e.ColIndex == nIAA || e.ColIndex == nIBB)
                 {
-                    uint nValue = Convert.ToUInt32(strIAABB);
+                    int nValue = Convert.ToInt32(strIAABB);
                     bool value = false;
                     if (nValue == 0)
                         value = true;
@@ -908,7 +908,7 @@ namespace CymeVio
             {
                 if (e.ColIndex == nIALPHAE || e.ColIndex == nIBETAE)
                 {
-                    uint nValue = Convert.ToUInt32(strIRYL);
+                    int nValue = Convert.ToInt32(strIRYL);
                     bool value = false;
                     if (nValue == 0)
                         value = false;
@@ -1048,7 +1048,8 @@ namespace CymeVio
         bool OnPasteClipboard(int rowIndex, int colIndex, DataTable dt)
         {
             DBAdapter docPoint = DBAdapter.GetDocPoint();
-            docPoint.isConnectDB();
+            if (!docPoint.isConnectDB())
+                return false;
 
             List<MSPRING> listMSpring = new List<MSPRING>();
             List<uint> lid = new List<uint>();
