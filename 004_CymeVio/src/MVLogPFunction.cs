@@ -1184,10 +1184,12 @@ namespace CymeVio
                     }
                 }
 
+                DataTable targetDT = GManager.GetDataTable();
+                if (rowIndex - 1 + rowCount > targetDT.Rows.Count || colIndex - 1 + colCount > targetDT.Columns.Count)
+                    return false;
+
                 GManager.BeginUpdate();
                 GManager.LockUniqueContraints();
-
-                DataTable targetDT = GManager.GetDataTable();
 
                 for (int i = 0; i < rowCount; i++)
                 {
