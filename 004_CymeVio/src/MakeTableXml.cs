@@ -66,9 +66,9 @@ namespace CymeVio
             Int64 lMergeRowFlag = 0;
             Int64 lMergeColFlag = 0;
 
-            // With 1 as the starting value, the row loops in HeaderElementSet and RecordDataSet
-            // still run once when the file gives no counts.
-            lHeaderTotRow = lHeaderTotCol = lRecordTotRow = lRecordTotCol = 1;// 初始化
+            // With 0 as the starting value, the row loops in HeaderElementSet and RecordDataSet
+            // do not run when the file gives no counts.
+            lHeaderTotRow = lHeaderTotCol = lRecordTotRow = lRecordTotCol = 0;// 初始化
 
             System.Xml.XmlTextReader xmlReader = null;
 
@@ -293,12 +293,11 @@ namespace CymeVio
                                     // The pattern repeats at a step equal to its own span. For
                                     // start index 0, span 2 and 6 rows, the anchors are rows 0, 2
                                     // and 4 and the covered rows are 1, 3 and 5. A span that does
-                                    // not divide the row count leaves covered indexes past the
-                                    // last row.
+                                    // not divide the row count is cut short at the last row.
                                     for (int i = (int)lMergeStartRow; i < lRecordTotRow; i += (int)lMergeRowFlag)
                                     {
                                         RINFO[i][lMergeStartCol].lMergeRowCount = lMergeRowFlag;
-                                        for (int j = i + 1; j < (int)(lMergeRowFlag + i); j++)
+                                        for (int j = i + 1; j < (int)(lMergeRowFlag + i) && j < lRecordTotRow; j++)
                                         {
                                             RINFO[j][lMergeStartCol].lMergeRowCount = -1;
                                         }
@@ -359,7 +358,7 @@ namespace CymeVio
                                     // to come before column merge units to set that height. For a
                                     // row merge with start index 0 and span 3, a column merge on
                                     // index 0 repeats on rows 0, 3 and 6.
-                                    for (int i = (int)lMergeStartRow; i < lRecordTotRow; i += (int)lRecordHeadRowMaxCnt)
+                                    for (int i = (int)lMergeStartRow; i < lRecordTotRow; i += (int)Math.Max(1, lRecordHeadRowMaxCnt))
                                     {
                                         RINFO[i][lMergeStartCol].lMergeColCount = lMergeColFlag;
                                         for (int j = (int)lMergeStartCol + 1; j < (int)(lMergeColFlag + lMergeStartCol); j++)
@@ -482,6 +481,8 @@ namespace CymeVio
             xmlReader = new System.Xml.XmlTextReader(this.srcTableXmlPath);
             xmlReader.XmlResolver = null;
             Int64 HeaderRowCount = 0;
+            try
+            {
             foreach (XElement rowElem in HeaderElement.Elements("HeaderRow"))
             {
                 for (Int32 colCount = 0; colCount < lHeaderTotCol; colCount++)
@@ -531,7 +532,11 @@ namespace CymeVio
                 }
                 HeaderRowCount++;
             }
-            if (xmlReader != null) xmlReader.Close();
+            }
+            finally
+            {
+                if (xmlReader != null) xmlReader.Close();
+            }
         }
         private void RecordMergeInfoSet()
         {
@@ -587,6 +592,8 @@ namespace CymeVio
             xmlReader = new System.Xml.XmlTextReader(this.srcTableXmlPath);
             xmlReader.XmlResolver = null;
             Int64 RecordRowCount = 0;
+            try
+            {
             foreach (XElement rowElem in RecordsElement.Elements("Record"))
             {
                 for (Int32 colCount = 0; colCount < lRecordTotCol; colCount++)
@@ -631,7 +638,11 @@ namespace CymeVio
                 }
                 RecordRowCount++;
             }
-            if (xmlReader != null) xmlReader.Close();
+            }
+            finally
+            {
+                if (xmlReader != null) xmlReader.Close();
+            }
         }
         /// <summary>
         /// Splits a cell text on the property markers. Pieces holding a known key become style
