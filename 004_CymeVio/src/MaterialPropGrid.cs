@@ -422,6 +422,7 @@ namespace CymeVio
             //ProstressReinforcing member
             if (sproType == gdbAdapter.D_SPRO_TYPE.PF)
             {
+              gridIdleRow.Clear();
               SetTableData_PF(rIdx, colIndex, ref matlData);
             }
             else
