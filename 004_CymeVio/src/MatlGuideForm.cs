@@ -73,11 +73,13 @@ namespace CymeVio
             this.GuideGrid.CurrentCellMoving = MAF.UI.Forms.Grid.EN_GRID_CELL_MOVING.RIGHT_DOWN;
             this.GuideGrid.Location = new System.Drawing.Point(0, 0);
             this.GuideGrid.OriginCellColor = System.Drawing.Color.Empty;
-            this.AutoScroll = true;
-            // Horizontal scrolling is switched off after AutoScroll is enabled, so only vertical
+            this.AutoScroll = false;
+            // Horizontal scrolling is switched off before AutoScroll is enabled, so only vertical
             // scrolling remains when the grid is taller than the window.
             this.HorizontalScroll.Enabled = false;
             this.HorizontalScroll.Visible = false;
+            this.HorizontalScroll.Maximum = 0;
+            this.AutoScroll = true;
             this.GuideGrid.Size = new System.Drawing.Size(720, 160);
             this.GuideGrid.TabIndex = 0;
 
