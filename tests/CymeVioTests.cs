@@ -30,6 +30,27 @@ namespace GTS2D.Tests
         }
 
         [Fact]
+        public void MergeNodeKeepsTheBaseNodeTheChosenCaptionNames()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint a = db.meshAdapter.AddNode(0, 0, "M1");
+            uint b = db.meshAdapter.AddNode(0.0005, 0, "M1");
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "MERGENODE");
+                Find<Control>(dlg, "txtTolerance").Text = "0.001";
+                Find<SelectButton>(dlg, "btnSelectNodes").Checked = true;
+                main.CommandLine.Execute(a + " " + b);
+                ByText<RadioButton>(dlg, "IDS_CMD_MERGENODE_MAX_ID").Checked = true;
+                Find<Button>(dlg, "btnApply").PerformClick();
+                dlg.Close();
+            }
+            Assert.Equal(new[] { b }, NodeKeys(db));
+        }
+
+        [Fact]
         public void CreateNodeAddsANodeAtTypedCoordinates()
         {
             Assert.True(Program.OpenProject("SLOPE"));

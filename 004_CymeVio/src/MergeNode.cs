@@ -40,8 +40,8 @@ namespace CymeVio
             lblTolerance.Text = TM._LS("IDS_TOLERANCE");//공차
             grpNodes.Text = TM._LS("IDS_CMD_MERGENODE_BASE");//IDS_CMD_MERGENODE_BASE
 
-            rdoLargestID.Text = TM._LS("IDS_CMD_MERGENODE_MIN_ID");//IDS_CMD_MERGENODE_MIN_ID
-            rdoSmallestID.Text = TM._LS("IDS_CMD_MERGENODE_MAX_ID");//IDS_CMD_MERGENODE_MAX_ID
+            rdoLargestID.Text = TM._LS("IDS_CMD_MERGENODE_MAX_ID");//IDS_CMD_MERGENODE_MAX_ID
+            rdoSmallestID.Text = TM._LS("IDS_CMD_MERGENODE_MIN_ID");//IDS_CMD_MERGENODE_MIN_ID
 
             chkMergeLocation.Text = TM._LS("IDS_CMD_MERGENODE_MERGE");//IDS_CMD_MERGENODE_MERGE
 
