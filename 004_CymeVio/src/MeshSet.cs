@@ -565,22 +565,29 @@ namespace CymeVio
 				return false;
 
             // One slot per selected row, inclusive of both ends. For example, top 3 and bottom 5
-            // gives 3 keys, stored at slots i - top, that is 0 to 2.
+            // gives 3 slots. Saved keys fill them from slot 0, and the array is then cut to the
+            // number of saved keys.
             uint[] nKeys = new uint[bottom - top + 1];
+            int nSaved = 0;
             for (int i = top; i < bottom + 1; i++)
 			{
 				object oKey = GManager.GetDataValue(i, STR_KEY);
-                // A row with no key was never saved to the database. Returning true lets the grid
-                // drop the row without any database call, and the rest of the range is not
+                // A row with no key was never saved to the database. It is skipped, so the grid
+                // drops it without any database call while the other rows in the range are still
                 // deleted.
                 if (oKey == DBNull.Value)
-					return true;
+					continue;
 
 				// If any key cannot be parsed, the whole delete is refused before the database is
 				// touched.
-				if(!uint.TryParse(oKey.ToString(), out nKeys[i-top]))
+				if(!uint.TryParse(oKey.ToString(), out nKeys[nSaved]))
 					return false;
+				nSaved++;
 			}
+
+            Array.Resize(ref nKeys, nSaved);
+            if (nSaved == 0)
+                return true;
 
             bool bResult = false;
             // The lock keeps the MESH_DEL notifications from trying to remove rows that the grid
@@ -722,6 +729,7 @@ namespace CymeVio
             frmCMS.SetType(0);
             frmCMS.SetInitPos(MLib.MFormBaseInitPos.CENTER, 0, 0, false);
             frmCMS.ShowDialog();
+            frmCMS.Dispose();
         }
 		#endregion
 
