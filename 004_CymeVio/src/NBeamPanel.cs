@@ -676,7 +676,7 @@ namespace CymeVio
             if (strModel != string.Empty)
             {
                 // IRYL of 0 disables the alpae and betae cells; any other value enables them.
-                uint nModel = System.Convert.ToUInt32(strModel);
+                int nModel = System.Convert.ToInt32(strModel);
 
                 bool Enabled = false;
                 if (nModel == 0)
@@ -716,8 +716,8 @@ namespace CymeVio
                 {
                     Enabled = true;
                 }
-                int nColI = (int)HEADER.EI2;
-                int nColR = (int)HEADER.RM2;
+                int nColI = (int)HEADER.EI2 + 1;
+                int nColR = (int)HEADER.RM2 + 1;
 
                 if (e.ColIndex == nColI || e.ColIndex == nColR)
                 {
@@ -839,7 +839,7 @@ namespace CymeVio
         {
             // 외부 복사..
             DBAdapter db = DBAdapter.GetDocPoint();
-            db.isConnectDB();
+            if (!db.isConnectDB()) return false;
 
             List<NBEAM> lstData = new List<NBEAM>();
             List<uint> lstID = new List<uint>();
