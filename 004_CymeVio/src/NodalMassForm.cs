@@ -161,10 +161,9 @@ namespace CymeVio
             {
                 CheckPreviewData(false);
                 grpSelect.DeselectSelectedKeys();
+                DialogResult = DialogResult.OK;
+                Close();
             }
-
-            DialogResult = DialogResult.OK;
-            Close();
         }
 
         private void btnClose_Click(object sender, EventArgs e)
@@ -217,6 +216,7 @@ namespace CymeVio
             LoadSet ldSet = new LoadSet();
             ldSet.SetInitPos(MLib.MFormBaseInitPos.CenterRight, 0, 0, false);
             ldSet.ShowDialog(this);
+            ldSet.Dispose();
         }
 
         private void selectButtonVariableType_SelectedKeyListChanged(object sender, EventArgs e)
