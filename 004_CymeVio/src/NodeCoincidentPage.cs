@@ -165,9 +165,11 @@ namespace CymeVio
 
         private void BtnMeshSet_Click(object sender, EventArgs e)
         {
-            MeshSet mdlg = new MeshSet();
-            mdlg.SetInitPos(MFormBaseInitPos.CENTER, 0, 0, false);
-            mdlg.ShowDialog(this);
+            using (MeshSet mdlg = new MeshSet())
+            {
+                mdlg.SetInitPos(MFormBaseInitPos.CENTER, 0, 0, false);
+                mdlg.ShowDialog(this);
+            }
         }
 
         void ObserverLanguage.LangUpdate()
