@@ -421,6 +421,7 @@ namespace CymeVio
             MeshSet dlg = new MeshSet();
             dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER);
             dlg.ShowDialog(this);
+            dlg.Dispose();
         }
 
         private void rdoType_Click(object sender, EventArgs e)
@@ -693,6 +694,7 @@ namespace CymeVio
             MeshSet dlg = new MeshSet();
             dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER);
             dlg.ShowDialog(this);
+            dlg.Dispose();
         }
 
 
