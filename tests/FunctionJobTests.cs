@@ -74,6 +74,45 @@ namespace GTS2D.Tests
         }
 
         [Fact]
+        public void NonLinearFunctionModifiesTheFunctionJustAdded()
+        {
+            Run<CymeVio.NonLinearFunction>("SLOPE", "NONLINEARFUNCTION", dlg =>
+            {
+                TypeTable(dlg, "NL");
+                ListView list = Find<ListView>(dlg, "lstFunction");
+                list.Items[0].Selected = false;
+                list.Items[0].Selected = true; // NL picked from the list
+                Find<TextBox>(dlg, "txtName").Text = "NL2";
+                Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnAdd")));
+                Find<TextBox>(dlg, "txtName").Text = "NL3";
+                Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnModify")));
+            });
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Assert.NotEqual(0u, db.attrAdapter.GetNlfcKey("NL"));
+            Assert.Equal(0u, db.attrAdapter.GetNlfcKey("NL2"));
+            Assert.NotEqual(0u, db.attrAdapter.GetNlfcKey("NL3"));
+        }
+
+        [Fact]
+        public void NonLinearFunctionListDropsTheDeletedFunctions()
+        {
+            Run<CymeVio.NonLinearFunction>("SLOPE", "NONLINEARFUNCTION", dlg =>
+            {
+                TypeTable(dlg, "NL1");
+                foreach (string name in new[] { "NL2", "NL3" })
+                {
+                    Find<TextBox>(dlg, "txtName").Text = name;
+                    Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnAdd")));
+                }
+                ListView list = Find<ListView>(dlg, "lstFunction");
+                list.Items[1].Selected = true; // NL2 and NL3 picked
+                Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnDelete")));
+                Assert.Equal(new[] { "NL1" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+            });
+            Assert.NotEqual(0u, DBAdapter.GetDocPoint().attrAdapter.GetNlfcKey("NL1"));
+        }
+
+        [Fact]
         public void ShearStiffnessFunctionStoresTypedPoints()
         {
             Run<CymeVio.ShearStiffnessFunction>("TUNNEL", "SHEARSTIFFNESSFUNCTION", dlg => TypeTable(dlg, "PD"));

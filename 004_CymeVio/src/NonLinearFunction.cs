@@ -1042,6 +1042,7 @@ namespace CymeVio
             }
 
             int iIndex = lstFunction.Items.Count - 1;
+            _curKey = key;
             // Raising the flag makes the next SelectedIndexChanged return at once, so the grid
             // keeps what the user just added instead of reloading it from the database.
             bFunctionChanging = true;
@@ -1050,8 +1051,9 @@ namespace CymeVio
         }
 
         /// <summary>
-        /// Removes the first selected entry. If entries remain, it selects the first one, which
-        /// loads that function through SelectedIndexChanged; otherwise it empties the grid.
+        /// Removes the first selected entry. If entries remain and none is still selected, it
+        /// selects the first one, which loads that function through SelectedIndexChanged;
+        /// otherwise it empties the grid.
         /// </summary>
         private void DeleteItem()
         {
@@ -1059,7 +1061,10 @@ namespace CymeVio
 
             if (lstFunction.Items.Count > 0)
             {
-                lstFunction.Items[0].Selected = true;
+                if (lstFunction.SelectedItems.Count == 0)
+                {
+                    lstFunction.Items[0].Selected = true;
+                }
                 lstFunction.EnsureVisible(0);
             }
             else
@@ -1128,9 +1133,21 @@ namespace CymeVio
 
                 // The list stores names only, so the preset key is turned into a name and the item
                 // is found by its text.
-                ListViewItem pListViewItem = lstFunction.FindItemWithText(nlfcData.strName);
-                pListViewItem.Selected = true;
-                pListViewItem.EnsureVisible();
+                ListViewItem pListViewItem = null;
+                foreach (ListViewItem lvi in lstFunction.Items)
+                {
+                    if (lvi.Text == nlfcData.strName)
+                    {
+                        pListViewItem = lvi;
+                        break;
+                    }
+                }
+
+                if (pListViewItem != null)
+                {
+                    pListViewItem.Selected = true;
+                    pListViewItem.EnsureVisible();
+                }
             }
         }
 
@@ -1354,7 +1371,11 @@ namespace CymeVio
                         }
 
                         if (!GManager.InsertRecord(drNew))
+                        {
+                            GManager.UnLockUniqueContraints();
+                            GManager.EndUpdate();
                             return false;
+                        }
                     }
 
                     GManager.UnLockUniqueContraints();
@@ -1393,9 +1414,9 @@ namespace CymeVio
 
                 DataTable dtSource = GManager.GetDataTable();
 
-                for (i = 0; i < nRows; i++)
+                for (i = 0; i < nRows && rowIndex - 1 + i < dtSource.Rows.Count; i++)
                 {
-                    for (int j = 0; j < nCols; j++)
+                    for (int j = 0; j < nCols && colIndex - 1 + j < dtSource.Columns.Count; j++)
                     {
                         // Grid row and column indexes are one higher than DataTable indexes: grid
                         // row 3, column 2 is table row 2, column 1.
