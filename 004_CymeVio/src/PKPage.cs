@@ -682,9 +682,9 @@ namespace CymeVio
             _chtMinMaxInfoX.Min = dXMin;
             _chtMinMaxInfoX.Max = dXMax;
             _chtMinMaxInfoY.Min = 0.0f;
-            _chtMinMaxInfoY.Max = dPMax;
+            if (dPMax != double.MinValue) _chtMinMaxInfoY.Max = dPMax;
             _chtMinMaxInfoX.Interval = dXMax / 10;
-            _chtMinMaxInfoY.Interval = dPMax / 10;
+            if (dPMax != double.MinValue) _chtMinMaxInfoY.Interval = dPMax / 10;
 
             this.ChtManager.SetChartAxisMinMaxInfo(_chtMinMaxInfoX, _chtMinMaxInfoY);
 
@@ -708,7 +708,8 @@ namespace CymeVio
             secYAxis.LineType.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(182)))), ((int)(((byte)(182)))), ((int)(((byte)(183)))));
             secYAxis.TickColor = System.Drawing.Color.FromArgb(((int)(((byte)(182)))), ((int)(((byte)(182)))), ((int)(((byte)(183)))));
             secYAxis.TitleColor = System.Drawing.SystemColors.ControlText;
-            secYAxis.TitleFont = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            if (_initChart)
+                secYAxis.TitleFont = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             secYAxis.Title = _strK;
 
             // The axis is added only on the first full redraw, so later redraws do not add
@@ -1029,7 +1030,12 @@ namespace CymeVio
                     {
                         newRow[j] = dt.Rows[i][j];
                     }
-                    if (!this.GPManager.InsertRecord(newRow)) return false;
+                    if (!this.GPManager.InsertRecord(newRow))
+                    {
+                        this.GPManager.UnLockUniqueContraints();
+                        this.GPManager.EndUpdate();
+                        return false;
+                    }
                 }
 
                 this.GPManager.UnLockUniqueContraints();
@@ -1063,9 +1069,9 @@ namespace CymeVio
 
                 DataTable dtCurrent = this.GPManager.GetDataTable();
 
-                for (int i = 0; i < rowCount; i++)
+                for (int i = 0; i < rowCount && (rowIndex - 1) + i < dtCurrent.Rows.Count; i++)
                 {
-                    for (int j = 0; j < colCount; j++)
+                    for (int j = 0; j < colCount && (colIndex - 1) + j < dtCurrent.Columns.Count; j++)
                     {
                         // Grid indices count from 1 after the header row and row header, while
                         // table indices count from 0. Pasting 2 rows by 2 columns at grid row 3,
@@ -1132,7 +1138,12 @@ namespace CymeVio
                     {
                         newRow[j] = dt.Rows[i][j];
                     }
-                    if (!this.GKManager.InsertRecord(newRow)) return false;
+                    if (!this.GKManager.InsertRecord(newRow))
+                    {
+                        this.GKManager.UnLockUniqueContraints();
+                        this.GKManager.EndUpdate();
+                        return false;
+                    }
                 }
 
                 this.GKManager.UnLockUniqueContraints();
@@ -1162,9 +1173,9 @@ namespace CymeVio
 
                 DataTable dtCurrent = this.GKManager.GetDataTable();
 
-                for (int i = 0; i < rowCount; i++)
+                for (int i = 0; i < rowCount && (rowIndex - 1) + i < dtCurrent.Rows.Count; i++)
                 {
-                    for (int j = 0; j < colCount; j++)
+                    for (int j = 0; j < colCount && (colIndex - 1) + j < dtCurrent.Columns.Count; j++)
                     {
                         dtCurrent.Rows[(rowIndex - 1) + i][(colIndex - 1) + j] = dt.Rows[i][j];
                     }
