@@ -1854,7 +1854,11 @@ namespace CymeVio
                         dr[iX] = dt.Rows[iY][iX];
                     }
                     if (!_gridPManager.InsertRecord(dr))     // DB에 저장
+                    {
+                        _gridPManager.UnLockUniqueContraints();
+                        _gridPManager.EndUpdate();
                         return false;
+                    }
                 }
                 _gridPManager.UnLockUniqueContraints();
                 _gridPManager.EndUpdate();
@@ -1894,9 +1898,9 @@ namespace CymeVio
                 // DataTable ones are 0-based. A block anchored at grid row 3, column 2 writes its
                 // first cell to dtRef.Rows[2][1].
                 DataTable dtRef = _gridPManager.GetDataTable();
-                for (int iY = 0; iY < nRowCnt; iY++)
+                for (int iY = 0; iY < nRowCnt && rowIndex - 1 + iY < dtRef.Rows.Count; iY++)
                 {
-                    for (int iX = 0; iX < nColCnt; iX++)
+                    for (int iX = 0; iX < nColCnt && colIndex - 1 + iX < dtRef.Columns.Count; iX++)
                     {
                         dtRef.Rows[rowIndex - 1 + iY][colIndex - 1 + iX] = dt.Rows[iY][iX];
                     }
@@ -2001,7 +2005,11 @@ namespace CymeVio
                         dr[iX] = dt.Rows[iY][iX];
                     }
                     if (!_gridWManager.InsertRecord(dr))     // DB에 저장
+                    {
+                        _gridWManager.UnLockUniqueContraints();
+                        _gridWManager.EndUpdate();
                         return false;
+                    }
                 }
                 _gridWManager.UnLockUniqueContraints();
                 _gridWManager.EndUpdate();
@@ -2036,9 +2044,9 @@ namespace CymeVio
                 _gridWManager.BeginUpdate();
                 _gridWManager.LockUniqueContraints();
                 DataTable dtRef = _gridWManager.GetDataTable();
-                for (int iY = 0; iY < nRowCnt; iY++)
+                for (int iY = 0; iY < nRowCnt && rowIndex - 1 + iY < dtRef.Rows.Count; iY++)
                 {
-                    for (int iX = 0; iX < nColCnt; iX++)
+                    for (int iX = 0; iX < nColCnt && colIndex - 1 + iX < dtRef.Columns.Count; iX++)
                     {
                         dtRef.Rows[rowIndex - 1 + iY][colIndex - 1 + iX] = dt.Rows[iY][iX];
                     }
