@@ -256,7 +256,7 @@ namespace CymeVio
                 {
                     return false;
                 }
-                if (!this.GetCtrlValue(ref this.txtReinf, ref this._curPaft.dReinf, TM._LS("IDS_FORCE_SHEAR")))
+                if (!this.GetCtrlValue(ref this.txtReinf, ref this._curPaft.dReinf, TM._LS("IDS_CMD_PAFT_REINF")))
                 {
                     return false;
                 }
