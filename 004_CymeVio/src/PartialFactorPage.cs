@@ -50,6 +50,7 @@ namespace CymeVio
 
         public void Data2Dlg(ref T_PAFT_D_CS PaftD)
         {
+            _curPaftD = PaftD;
             _factorPage.Data2Dlg(ref PaftD);
             _propPage.Data2Dlg(ref PaftD);
             _loadPage.Data2Dlg(ref PaftD);
