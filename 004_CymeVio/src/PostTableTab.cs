@@ -95,6 +95,15 @@ namespace CymeVio
 		}
 		#endregion
 		#region 가상 함수
+		protected override void Dispose(bool disposing)
+		{
+			base.Dispose(disposing);
+			if (disposing)
+			{
+				if (_titleFont != null) _titleFont.Dispose();
+				if (_valueFont != null) _valueFont.Dispose();
+			}
+		}
 		protected virtual void ResetValueLabel()
 		{
 
