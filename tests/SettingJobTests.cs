@@ -105,6 +105,35 @@ namespace GTS2D.Tests
         }
 
         [Fact]
+        public void PreferenceResetsTheTolerancesToTheirDefaultInACentimetreProject()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<CymeVio.UnitSystem>(() => main.ExecuteCommand("UNITSYSTEM"), dlg =>
+                {
+                    Find<RadioButton>(dlg, "rdoLengthCm").Checked = true;
+                    Find<Button>(dlg, "btnOK").PerformClick();
+                });
+                foreach (string reset in new[] { "btnSetDefault", "btnDefaultAll" })
+                    Driver.WhileOpen<Preference>(() => main.ExecuteCommand("PREFERENCE"), dlg =>
+                    {
+                        UnitText tol = All<UnitText>(All<PreferenceDataTolerances>(dlg).Single())[0];
+                        Find<TabControl>(dlg, "tabControl1").SelectedTab = Find<TabPage>(dlg, "tpDataTolerances");
+                        tol.Text = "5";
+                        Find<Button>(dlg, reset).PerformClick();
+                        Assert.Equal(1.0E-05, tol.GetValue(), 12); // shown in cm, read back in m
+                        var p = new T_PREFERENCE_CS();
+                        db.mainAdapter.GetPreference(p);
+                        Assert.Equal(1.0E-05, p.Data.dblDuplicateTolerance, 12);
+                        dlg.Close();
+                    });
+            }
+        }
+
+        [Fact]
         public void PreferenceRefusesAToleranceNotAboveZero()
         {
             Assert.True(Program.OpenProject("SLOPE"));

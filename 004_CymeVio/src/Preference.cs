@@ -21,8 +21,8 @@ namespace CymeVio
         private void InitializeControls()
         {
             DBAdapter DBAdapter = DBAdapter.GetDocPoint();
-            // With no open project the sub-pages are never created, and every handler that touches
-            // them would fail on null fields.
+            // With no open project the sub-pages are never created, so every handler that touches
+            // them checks the connection first.
             if (!DBAdapter.isConnectDB())
                 return;
 
@@ -69,17 +69,19 @@ namespace CymeVio
 
         private void btnDefaultAll_Click(object sender, EventArgs e)
         {
+            DBAdapter DBAdapter = DBAdapter.GetDocPoint();
+            if (!DBAdapter.isConnectDB())
+                return;
+
             // This resets every group in the shared object, so each page is reloaded from it
-            // before saving. Unlike the single-tab reset, no length unit conversion is done here.
+            // before saving. Tolerances are held in internal units; the page shows them in the
+            // project's length unit.
             _data.Initialize();
             _generalInfo.InitializeData(_data.General);
             _dataTolerances.InitializeData(_data.Data);
             _reportFormats.InitializeData(_data.Report);
             _analOpt.InitializeData(_data.AnalOpt);
 
-            DBAdapter DBAdapter = DBAdapter.GetDocPoint();
-            if (!DBAdapter.isConnectDB())
-                return;
             DBAdapter.mainAdapter.SetPreference(_data, true);
         }
 
@@ -99,11 +101,8 @@ namespace CymeVio
             else if (tabControl1.SelectedTab == tpDataTolerances)
             {
                 _data.Data.Initialize();
-                // Defaults are held in internal units; converting them with ConvertUnitLengthOut
-                // shows them in the project's current length unit, as the page's InitializeData
-                // expects.
-                _data.Data.dblDuplicateTolerance = DBAdapter.mainAdapter.ConvertUnitLengthOut(_data.Data.dblDuplicateTolerance);
-                _data.Data.dblIntersectTolerance = DBAdapter.mainAdapter.ConvertUnitLengthOut(_data.Data.dblIntersectTolerance);
+                // Defaults are held in internal units, as stored; the page's InitializeData shows
+                // them in the project's current length unit.
                 _dataTolerances.InitializeData(_data.Data);
             }
             else if (tabControl1.SelectedTab == tpReportFormats)
@@ -124,6 +123,9 @@ namespace CymeVio
         {
             // Pages are applied in this order and the first that rejects its input stops the save,
             // leaving the dialog open; earlier pages may already have written into _data.
+            DBAdapter DBAdapter = DBAdapter.GetDocPoint();
+            if (!DBAdapter.isConnectDB())
+                return;
             if (!_dataTolerances.Apply(ref _data))
                 return;
             if (!_generalInfo.Apply(ref _data))
@@ -133,9 +135,6 @@ namespace CymeVio
             if (!_analOpt.Apply(ref _data))
                 return;
 
-            DBAdapter DBAdapter = DBAdapter.GetDocPoint();
-            if (!DBAdapter.isConnectDB())
-                return;
             DBAdapter.mainAdapter.SetPreference(_data, true);
 
             DialogResult = DialogResult.OK;
@@ -151,6 +150,9 @@ namespace CymeVio
         {
             // Only the visible page's input is checked and copied into _data before the whole
             // object is saved.
+            DBAdapter DBAdapter = DBAdapter.GetDocPoint();
+            if (!DBAdapter.isConnectDB())
+                return;
             if (tabControl1.SelectedTab == tpGeneralInformation)
             {
                 if (!_generalInfo.Apply(ref _data))
@@ -172,9 +174,6 @@ namespace CymeVio
                     return;
             }
 
-            DBAdapter DBAdapter = DBAdapter.GetDocPoint();
-            if (!DBAdapter.isConnectDB())
-                return;
             DBAdapter.mainAdapter.SetPreference(_data, true);
         }
 
