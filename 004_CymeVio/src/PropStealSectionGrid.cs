@@ -638,8 +638,8 @@ namespace CymeVio
           break;
       }
 
-      // When H2 exceeds D this returns 0, which makes CalcPipeSheetB return false.
-      if (dH2 > dD) return 0;
+      // When H2 exceeds D/2 this returns 0, which makes CalcPipeSheetB return false.
+      if (dH2 > dD / 2) return 0;
 
       // LT effective width is D/2 + H1 + sqrt((D/2)^2 - H2^2). For example, D = 600 mm with shape
       // 0 gives 300 + 76 + sqrt(90000 - 6400) ≈ 665.1 mm.
