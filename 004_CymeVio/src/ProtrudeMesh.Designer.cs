@@ -166,7 +166,7 @@ namespace CymeVio
             this.rdoElementSize.TabStop = true;
             this.rdoElementSize.Text = "요소크기";
             this.rdoElementSize.UseVisualStyleBackColor = true;
-            this.rdoDivision.CheckedChanged += new System.EventHandler(this.rdoMSize_CheckedChanged);
+            this.rdoElementSize.CheckedChanged += new System.EventHandler(this.rdoMSize_CheckedChanged);
             // 
             // grpAttribute
             // 
