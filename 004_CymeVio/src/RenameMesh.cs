@@ -161,12 +161,14 @@ namespace CymeVio
             base.OnHandleCreated(e);
             // The observer is attached when the handle is created and detached when it is
             // destroyed, so each handle keeps these two calls paired.
-            _selectCtrl.AttachObserver(this);
+            if (_selectCtrl != null)
+                _selectCtrl.AttachObserver(this);
         }
         protected override void OnHandleDestroyed(EventArgs e)
         {
             base.OnHandleDestroyed(e);
-            _selectCtrl.DettachObserver(this);
+            if (_selectCtrl != null)
+                _selectCtrl.DettachObserver(this);
         }
 
         public void notify(GTS2D_adp.SelectionNotify selNotify)
