@@ -172,6 +172,7 @@ namespace CymeVio
 			BoundarySet dlg = new BoundarySet();
 			dlg.SetInitPos(MLib.MFormBaseInitPos.TOPLEFT, 0, 0);
 			dlg.ShowDialog(this);
+			dlg.Dispose();
 		}
 
 		void chkAllMeshSet_Click(object sender, EventArgs e)
