@@ -83,7 +83,13 @@ namespace CymeVio
             {
                 LabelLevel0();
                 if(!Write_Condition())
+                {
+                    SaveClose();
+                    Close();
+                    _chart.Close();
+                    RptNotify(_resProg.iEnd);
                     return;
+                }
                 PageBreak();
             }
 
@@ -96,8 +102,8 @@ namespace CymeVio
 
             // The table of contents is filled in only after all the labels exist.
             InsertContents();
-            // Nothing after an early return reaches this point, so the document is then neither
-            // saved nor closed.
+            // Write_StabilityCheck always returns true, so only a failed conditions chapter ends
+            // early, and it saves and closes the document there.
             SaveClose();
             Close();
             _chart.Close();
@@ -464,9 +470,11 @@ namespace CymeVio
                 !WirteStab02_Anal_ResStrength())
             {
                 RptNotify(_resProg.GetUpdatePos());
+                LabelLevelUp();
                 return false;
             }
             RptNotify(_resProg.GetUpdatePos());
+            LabelLevelUp();
             return true;
         }
 
@@ -528,8 +536,7 @@ namespace CymeVio
                 {
                     if(!WriteStab02_Drain_XPnt(key))
                     {
-                        LabelLevelUp();
-                        return false;
+                        continue;
                     }
                 }
             }
@@ -800,10 +807,10 @@ namespace CymeVio
                         gdbAdapter.T_GMAT_MODEL_CSLCL_CS tConsD  = new gdbAdapter.T_GMAT_MODEL_CSLCL_CS();
                         if(!_DB.attrAdapter.GetGmatCslcl(posi.arWeakLayer[i].nGmatKey,gmat, tConsD))
                             continue;
-                        // The drainage condition of the last MCC layer wins. Of the two flags,
-                        // exactly one ends up true.
-                        bSingle = (tConsD.nDrain == (uint)GC.DRAIN_CONDITION.SINGLE);
-                        bDouble = (tConsD.nDrain != (uint)GC.DRAIN_CONDITION.SINGLE);
+                        // The drainage condition of every MCC layer is recorded. Both flags end up
+                        // true when the layers differ.
+                        bSingle |= (tConsD.nDrain == (uint)GC.DRAIN_CONDITION.SINGLE);
+                        bDouble |= (tConsD.nDrain != (uint)GC.DRAIN_CONDITION.SINGLE);
                     }
                     // A ratio of 1 is used when the vertical permeability is zero. A zero smear
                     // ratio gives 0.
@@ -995,7 +1002,7 @@ namespace CymeVio
                         strName     = string.Format(@"{0} {1}", TM._LS("IDS_CMD_PREANAL_WEAK"),
                             TM._LS("IDS_CMD_SPRO_THICKNESS"));
                         tb.Rows.Add(strName, lstSettle[(int)SETTLE.weakH],
-                            lstImgFile[n++]);
+                            lstImgFile[n]);
                         TB.SetRecordCellImage(0, 2, 20, 20);
                         tb.Rows.Add(TM._LS("IDS_DGN_BANK"), lstSettle[(int) SETTLE.embankH],
                              string.Empty);
@@ -1003,6 +1010,9 @@ namespace CymeVio
                              string.Empty);
                         if (_resAcasD.bExistDpac)
                         {
+                            List<string> lstDrain = new List<string>();
+                            if (!GetDrainSpec(key, ref lstDrain))
+                                _strCurDrain = string.Empty;
                             tb.Rows.Add(TM._LS("IDS_CMD_DRAINNG"), _strCurDrain, string.Empty);
                             tb.Rows.Add(TM._LS("IDS_DGN_DRAIN_TYPE"), _resAcasD.GetDproType());
                         }
@@ -1035,6 +1045,7 @@ namespace CymeVio
                         RptNotify(_resProg.GetUpdatePos());
                     }
                 }
+                n++;
             }
             LabelLevelUp();
             _chart.Hide();
@@ -1237,6 +1248,7 @@ namespace CymeVio
                     }
                     else if (tCur.dCompaction > d[0])
                     {
+                        GetInterpolateValue(dCur, ref tPre, ref tCur, ref _tCur);
                         nStart      = n;
                         break;
                     }
@@ -1393,7 +1405,10 @@ namespace CymeVio
             
             List<gdbAdapter.T_CN1D_INCSTRESS_CS> lstPStress  = _resAcasD.lstIncStress;
             if(lstPStress.Count == 0)
+            {
+                LabelLevelUp();
                 return false;
+            }
             
             int nColCnt                         = lstPStress.Count;
             // The stress results are split into tables of four stage columns each. The first slot
@@ -1467,7 +1482,10 @@ namespace CymeVio
             InsertLabel(TM._LS("시공단계별 지반강도 결과", "IDS_DGN_STAG_STRENGTH_RESULT"));
             List<gdbAdapter.T_CN1D_INCSTRENGTH_CS> lstStg    = _resAcasD.lstIncStrength;
             if (lstStg.Count == 0)
+            {
+                LabelLevelUp();
                 return false;
+            }
 
             int nStgCol                         = lstStg.Count;
             // The strength results use three column pairs per table. The first table spends two
@@ -1559,7 +1577,6 @@ namespace CymeVio
                 // entries further on.
                 idx_all                         += 3;
             }
-            LabelLevelUp();
             LabelLevelUp();
             return true;
         }
@@ -1895,7 +1912,7 @@ namespace CymeVio
                 // sections in total give 100 / (3 + 6 + 5) = 7 per step. Integer division means
                 // the bar can stop short of 100, which is why Write jumps straight to iEnd at the
                 // end.
-                iInv        = iEnd / (nDefault + nAnal * nAnalContents + nAnal * nStlp);
+                iInv        = iEnd / (nDefault + nAnal * nAnalContents + nStlp);
             }
 
             public int GetUpdatePos()
