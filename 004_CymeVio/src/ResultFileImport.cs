@@ -196,11 +196,10 @@ namespace CymeVio
 
                     D_UNIT_INDEX unitIndex;
                     FileInfo gnpInfo = new FileInfo(key);
-                    // If Flip.gnp is not there yet, its units cannot be read. All three are set to
+                    // If Flip.gnp is not there yet or cannot be read, its units cannot be read. All three are set to
                     // -1, so the row shows red and the user is asked for units before import.
-                    if (gnpInfo.Exists == true) {
-                        ResultFileInfo rinfo = new ResultFileInfo( SetNodeID, SetElemID );
-                        rinfo.Read(key);
+                    ResultFileInfo rinfo = new ResultFileInfo( SetNodeID, SetElemID );
+                    if (gnpInfo.Exists == true && rinfo.Read(key)) {
                         unitIndex = rinfo.fileHeaderBlock.GetUnitIndex();
                     }
                     else {
@@ -454,6 +453,7 @@ namespace CymeVio
                     this.lstResultFile.SelectedIndices.Clear();
                     this.lstResultFile.SelectedIndices.Add(item.Index);
 
+                    if (frm != null) frm.Dispose();
                     frm = new UnitSystemImport(item);
                     frm.SetInitPos(MFormBaseInitPos.CENTER, 0, 0, false);
                     dlgRes = frm.ShowDialog(this);
@@ -484,6 +484,7 @@ namespace CymeVio
                 }
             }
             this.lstResultFile.SelectedIndices.Clear();
+            if (frm != null) frm.Dispose();
 
             return bRes;
         }
@@ -502,6 +503,7 @@ namespace CymeVio
                 if (item.SubItems[ColID_FileName].Text != string.Empty) continue;
                 colDirs.Add(item.SubItems[ColID_PathName].Text);
             }
+            if (colDirs.Count == 0) return true;
 
             // Combo index 1 selects version 730. Any other index selects 725.
             uint nOptFlipVersion = (this.cmbAddFlip.SelectedIndex == 1 ? 730u : 725u);
@@ -678,7 +680,10 @@ namespace CymeVio
             if (ShowUnitSystemImportDlg() == false) return;
 
             // Generate Flip.gnp;
-            ConvertFlipResults();
+            if (ConvertFlipResults() == false) {
+                MessageBox.Show(TM._LS("IDS_ADP_ERR_IMPORT_RESULT_FAIL"), DBAdapter.GetProductName());
+                return;
+            }
 
             #region Import Result files
             DBAdapter dbAdp = DBAdapter.GetDocPoint();
