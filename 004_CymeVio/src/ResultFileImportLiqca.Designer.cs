@@ -544,6 +544,13 @@ namespace CymeVio
             }
             if (!db.postAdapter.CanImportLiqcaResult(colPaths))
             {
+                if (Directory.Exists(colPaths)) {
+                    foreach (DirectoryInfo subDirInfo in GetSubDirectoriesForLiqcaResult(new DirectoryInfo(colPaths))) {
+                        if (db.postAdapter.CanImportLiqcaResult(subDirInfo.FullName)) {
+                            AddFolders(subDirInfo.FullName);
+                        }
+                    }
+                }
                 return;
             }
             {
@@ -553,9 +560,8 @@ namespace CymeVio
                 }
                 D_UNIT_INDEX index;
                 FileInfo file = new FileInfo(sFileName);
-                if (file.Exists) {
-                    ResultFileInfo resfileInfo = new ResultFileInfo(this.SetNodeID, this.SetElemID);
-                    resfileInfo.Read(sFileName);
+                ResultFileInfo resfileInfo = new ResultFileInfo(this.SetNodeID, this.SetElemID);
+                if (file.Exists && resfileInfo.Read(sFileName)) {
                     index = resfileInfo.fileHeaderBlock.GetUnitIndex();
                 }
                 else {
@@ -847,6 +853,9 @@ namespace CymeVio
                 if ( bReload == false ) {
                     lstResultFile.SelectedIndices.Clear();
                     lstResultFile.SelectedIndices.Add(item.Index);
+                    if ( dlg != null ) {
+                        dlg.Dispose();
+                    }
                     dlg = new UnitSystemImport(item);
                     dlg.SetInitPos(MFormBaseInitPos.CENTER_SCREEN, 0, 0, false);
                     result = dlg.ShowDialog(this);
@@ -872,6 +881,9 @@ namespace CymeVio
                     bSuccess = false;
                     break;
                 }
+            }
+            if ( dlg != null ) {
+                dlg.Dispose();
             }
             lstResultFile.SelectedIndices.Clear();
             return bSuccess;
