@@ -73,9 +73,10 @@ namespace CymeVio
             // This flag stops OnSelectedIndexChangedList from running while rows are added.
             _isInitList = true;
             string strType = "";
-            // These rows come first and the stage rows follow them, so btnModify_Click can map a
-            // row index below _aResultFileName.Count to the plain lists and any larger index to
-            // the _Stag lists. Keep this order if more rows are added.
+            // These rows come first and the stage rows follow them. Each row's Tag holds its
+            // number in this order, so btnModify_Click can map a Tag below _aResultFileName.Count
+            // to the plain lists and any larger one to the _Stag lists. Keep this order if more
+            // rows are added.
             for(int i = 0, n = _aShowName.Count; i < n; ++i) {
                 // The type text depends only on _nRfocType, so every non-stage row shows the same
                 // analysis type.
@@ -85,8 +86,9 @@ namespace CymeVio
                 lvItem.SubItems.Add(strType);
                 // The third column holds the position inside the row's own list, not a database
                 // key; btnModify_Click reads it only to check that a row is selected and uses the
-                // row index to pick the data.
+                // row's Tag to pick the data.
                 lvItem.SubItems.Add(i.ToString());
+                lvItem.Tag = i;
                 lstResultFile.Items.Add(lvItem);
             }
             for(int i = 0, n = _aShowName_Stag.Count; i < n; ++i) {
@@ -95,6 +97,7 @@ namespace CymeVio
                 lvItem.Text = _aShowName_Stag[i];
                 lvItem.SubItems.Add(strType);
                 lvItem.SubItems.Add(i.ToString());
+                lvItem.Tag = _aResultFileName.Count + i;
                 lstResultFile.Items.Add(lvItem);
             }
 
@@ -134,9 +137,9 @@ namespace CymeVio
 
             uint key = 0;
             for(int i = 0, n = lstResultFile.Items.Count; i < n; ++i) {
-                // A row is matched by the number in its third column. Rows whose text does not
-                // parse are skipped.
-                if(!uint.TryParse(lstResultFile.Items[i].SubItems[2].Text, out key)) {
+                // A row is matched by the number in its third column. Rows of the other model
+                // (with a Tag) and rows whose text does not parse are skipped.
+                if(lstResultFile.Items[i].Tag != null || !uint.TryParse(lstResultFile.Items[i].SubItems[2].Text, out key)) {
                     continue;
                 }
                 if(oldKey != key) {
@@ -157,7 +160,7 @@ namespace CymeVio
 
         private void DeleteItem(uint key) {
             {
-                int ii = lstResultFile.SelectedItems.Count;
+                int ii = lstResultFile.Items.Count;
                 if(ii < 1) {
                     return;
                 }
@@ -165,7 +168,7 @@ namespace CymeVio
             List<int> aIndex = new List<int>();
             uint uKey = 0;
             for(int i = 0, n = lstResultFile.Items.Count; i < n; ++i) {
-                if(!uint.TryParse(lstResultFile.Items[i].SubItems[2].Text, out uKey)) {
+                if(lstResultFile.Items[i].Tag != null || !uint.TryParse(lstResultFile.Items[i].SubItems[2].Text, out uKey)) {
                     continue;
                 }
                 if(key != uKey) {
@@ -323,14 +326,18 @@ namespace CymeVio
             }
             DBAdapter db = DBAdapter.GetDocPoint(); db.isConnectDB();
 
-            // cnt marks where the stage rows begin in the list; see MakeItemEx.
+            // cnt marks where the stage rows begin in the Tag numbering; see MakeItemEx.
             int cnt = _aResultFileName.Count;
             List<string> aResultFileName = new List<string>();
             List<string> aShowName = new List<string>();
             List<int> aStepID = new List<int>();
             List<int> aStepNum = new List<int>();
             for(int i = 0, n = lstResultFile.SelectedItems.Count; i < n; ++i) {
-                int idx = lstResultFile.SelectedItems[i].Index;
+                object tag = lstResultFile.SelectedItems[i].Tag;
+                if(!(tag is int)) {
+                    continue;
+                }
+                int idx = (int)tag;
                 if(idx < cnt) {
                     aResultFileName.Add(_aResultFileName[idx]);
                     aShowName.Add(_aShowName[idx]);
@@ -360,7 +367,7 @@ namespace CymeVio
             uint key;
             foreach(ListViewItem item in lstResultFile.SelectedItems) {
                 key = 0;
-                if(uint.TryParse(item.SubItems[2].Text, out key)) {
+                if(item.Tag == null && uint.TryParse(item.SubItems[2].Text, out key)) {
                     aKey.Add(key);
                 }
             }
@@ -376,6 +383,10 @@ namespace CymeVio
                 return;
             }
             if(lstResultFile.SelectedItems.Count == 0) {
+                return;
+            }
+            if(lstResultFile.SelectedItems[0].Tag is int) {
+                btnImport.Enabled = true;
                 return;
             }
             uint key = 0;
@@ -431,6 +442,7 @@ namespace CymeVio
                 _YieldProgress = dlg.YieldProgress;
                 _YieldProgressType = dlg.YieldProgressType;
             }
+            dlg.Dispose();
         }
         #endregion
     }
