@@ -216,6 +216,7 @@ namespace CymeVio {
             if (dlgWiz.ShowDialog(this) == System.Windows.Forms.DialogResult.OK) {
                 this._IntfOpt = dlgWiz.IntfOpt;
             }
+            dlgWiz.Dispose();
         }
 
         private void btnAttribute_Click(object sender, EventArgs e)
@@ -261,6 +262,7 @@ namespace CymeVio {
             MeshSet dlg = new MeshSet();
             dlg.SetInitPos(MFormBaseInitPos.TOP, 0, 0);
             dlg.ShowDialog(this);
+            dlg.Dispose();
         }
         private void OnCheckedGenLink(object sender, EventArgs e)
         {
