@@ -251,7 +251,7 @@ namespace CymeVio
         /// <summary>
         /// Fills the list with the name of every stored function, in the order the adapter returns
         /// the keys, reusing one record object that is reset for each key. Items are later matched
-        /// back to records only by this name text, through GetSefcKey and FindItemWithText.
+        /// back to records only by this name text, through GetSefcKey and a search of the list.
         /// </summary>
         private void InitList()
         {
@@ -607,9 +607,15 @@ namespace CymeVio
                 dba.isConnectDB();
                 T_SEFC_CS data = new T_SEFC_CS();
                 dba.bndrAdapter.GetSefc(_curKey, data);
-                ListViewItem item = lstFunction.FindItemWithText(data.strName);
-                item.Selected = true;
-                item.EnsureVisible();
+                foreach (ListViewItem item in lstFunction.Items)
+                {
+                    if (item.Text == data.strName)
+                    {
+                        item.Selected = true;
+                        item.EnsureVisible();
+                        break;
+                    }
+                }
             }
 
         }

@@ -557,9 +557,15 @@ namespace CymeVio
                 gdbAdapter.T_SRFC_CS pData = new gdbAdapter.T_SRFC_CS();
                 pDoc.bndrAdapter.GetSrfc(_curKey, pData);
 
-                ListViewItem pItem = lstFunction.FindItemWithText(pData.strName);
-                pItem.Selected = true;
-                pItem.EnsureVisible();                
+                foreach (ListViewItem pItem in lstFunction.Items)
+                {
+                    if (pItem.Text == pData.strName)
+                    {
+                        pItem.Selected = true;
+                        pItem.EnsureVisible();
+                        break;
+                    }
+                }
             }
         }
         private void btnModify_Click(object sender, EventArgs e)

@@ -371,9 +371,15 @@ namespace CymeVio
                 _Doc.loadAdapter.GetLset(_selKey, _dataLset);
 
                 // Finds the row by its displayed load set name, not by key.
-                ListViewItem item = lstSeismL.FindItemWithText(_dataLset.strName);
-                item.Selected = true;
-                item.EnsureVisible();
+                foreach (ListViewItem item in lstSeismL.Items)
+                {
+                    if (item.Text == _dataLset.strName)
+                    {
+                        item.Selected = true;
+                        item.EnsureVisible();
+                        break;
+                    }
+                }
             }
         }
 

@@ -682,7 +682,7 @@ namespace CymeVio
             this.InitList();
 
             // A preset key selects the matching entry by name once the list is filled; the list
-            // must be loaded first for FindItemWithText to find it.
+            // must be loaded first for the search to find it.
             if (_curKey > 0)
             {
                 DBAdapter adapter = DBAdapter.GetDocPoint();
@@ -691,11 +691,14 @@ namespace CymeVio
                 T_SHFC_CS data = new T_SHFC_CS();
                 adapter.attrAdapter.GetShfc(_curKey, data);
 
-                ListViewItem item = lstFunction.FindItemWithText(data.strName);
-                if (item != null)
+                foreach (ListViewItem item in lstFunction.Items)
                 {
-                    item.Selected = true;
-                    item.EnsureVisible();
+                    if (item.Text == data.strName)
+                    {
+                        item.Selected = true;
+                        item.EnsureVisible();
+                        break;
+                    }
                 }
 
             }

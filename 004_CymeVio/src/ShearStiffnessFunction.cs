@@ -559,9 +559,15 @@ namespace CymeVio
                 gdbAdapter.T_PDFC_CS data = new gdbAdapter.T_PDFC_CS();
                 dbAdapter.attrAdapter.GetPdfc(this._curKey, data);
 
-                var item = this.lstFunction.FindItemWithText(data.strName);
-                item.Selected = true;
-                item.EnsureVisible();
+                foreach (ListViewItem item in this.lstFunction.Items)
+                {
+                    if (item.Text == data.strName)
+                    {
+                        item.Selected = true;
+                        item.EnsureVisible();
+                        break;
+                    }
+                }
             }
         }
 

@@ -628,14 +628,18 @@ namespace CymeVio
 
                 // Not done during a reload from list selection, because the row is already
                 // selected and selecting it again would recurse through lstAttrSelChanged.
-                // FindItemWithText returns the first item whose text starts with the key, so key 1
-                // can match a row such as 12 that comes earlier.
                 if (!_IsReLoading)
                 {
-                    ListViewItem item = lstAttr.FindItemWithText(SelectedKey.ToString());
-                    item.Selected = true;
+                    foreach (ListViewItem item in lstAttr.Items)
+                    {
+                        if (item.Text == SelectedKey.ToString())
+                        {
+                            item.Selected = true;
 
-                    lstAttr.EnsureVisible(item.Index);
+                            lstAttr.EnsureVisible(item.Index);
+                            break;
+                        }
+                    }
                 }
             }            
     
@@ -786,9 +790,11 @@ namespace CymeVio
         /// </summary>
         private bool AskResetKey()
         {
-            ListViewItem item = lstAttr.FindItemWithText(_beforeKey.ToString());
-            if (item != null)
-                return false;
+            foreach (ListViewItem item in lstAttr.Items)
+            {
+                if (item.Text == _beforeKey.ToString())
+                    return false;
+            }
 
             return true;
         }

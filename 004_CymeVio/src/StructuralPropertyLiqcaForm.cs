@@ -722,9 +722,15 @@ namespace CymeVio
             {
                 this.txtID.Text = SelectedKey.ToString();
 
-                ListViewItem lvi = lstAttr.FindItemWithText(SelectedKey.ToString());
-                lvi.Selected = true;
-                lvi.EnsureVisible();
+                foreach (ListViewItem lvi in lstAttr.Items)
+                {
+                    if (lvi.Text == SelectedKey.ToString())
+                    {
+                        lvi.Selected = true;
+                        lvi.EnsureVisible();
+                        break;
+                    }
+                }
             }
             else
             {

@@ -905,9 +905,15 @@ namespace CymeVio
                 dp.isConnectDB();
                 gdbAdapter.T_FDFC_CS funcD = new gdbAdapter.T_FDFC_CS();
                 dp.attrAdapter.GetFdfc(_curKey, funcD);
-                ListViewItem item = lstFunction.FindItemWithText(funcD.strName);
-                item.Selected = true;
-                item.EnsureVisible();
+                foreach (ListViewItem item in lstFunction.Items)
+                {
+                    if (item.Text == funcD.strName)
+                    {
+                        item.Selected = true;
+                        item.EnsureVisible();
+                        break;
+                    }
+                }
             }
         }
 
