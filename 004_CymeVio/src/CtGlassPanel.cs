@@ -298,7 +298,7 @@ namespace CymeVio
             switch (head)
             {
                 // ID defaults to 0. A row with ID 0 has no stored record: OnModifyRecord refuses
-                // it and OnDeleteRecord removes it from the grid only.
+                // it and OnDeleteRecord skips it.
                 case HEADER.ID: SetDataColumn(ref dc, true, typeof(uint), 0); break;
                 case HEADER.NAME: SetDataColumn(ref dc, false, typeof(string), string.Empty); break;
                 case HEADER.v: SetDataColumn(ref dc, false, typeof(double), tmp.v); break;
@@ -930,8 +930,8 @@ namespace CymeVio
         /// <summary>
         /// Deletes grid rows top to bottom inclusive from the database, reading each ID from grid
         /// column 1. It stops with false at the first empty or unparsable ID or failed database
-        /// delete, and rows handled before that stay deleted. A row whose ID is 0 is removed from
-        /// the grid only, and the method returns that result at once without visiting later rows.
+        /// delete, and rows handled before that stay deleted. A row whose ID is 0 was never stored,
+        /// so it has nothing to delete from the database and is skipped.
         /// </summary>
         private bool OnDeleteRecord(int top, int bottom)
         {
@@ -947,10 +947,9 @@ namespace CymeVio
                 if (!uint.TryParse(objID.ToString(), out nID)) return false;
                 if (nID == 0)
                 {
-                    // For example, with top 3 and bottom 5 and row 4 holding ID 0, row 3 is
-                    // deleted in the database, row 4 is removed from the grid, and row 5 is not
-                    // visited.
-                    return this.GridManager.DeleteRecordAtRowIndex(i);
+                    // For example, with top 3 and bottom 5 and row 4 holding ID 0, rows 3 and 5
+                    // are deleted in the database and row 4 is skipped.
+                    continue;
                 }
                 else
                 {

@@ -668,11 +668,11 @@ namespace CymeVio
                 if (!uint.TryParse(obj.ToString(), out key))
                     return false;
 
-                // A row with key 0 exists only in the grid. It is removed from the grid, and the
-                // method returns right away without visiting the rows below it.
+                // A row with key 0 exists only in the grid, so it has nothing to delete from the
+                // database and is skipped.
                 if (key == 0)
                 {
-                    return GridManager.DeleteRecordAtRowIndex(rowIndex);
+                    continue;
                 }
                 else
                 {

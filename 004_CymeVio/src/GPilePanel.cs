@@ -216,7 +216,7 @@ namespace CymeVio
                 object value = GridManager.GetDataValue(row, (int)HEADER.ID + 1);
                 uint key;
                 if (DBNull.Value.Equals(value) || !uint.TryParse(value.ToString(), out key)) return false;
-                if (key == 0) return GridManager.DeleteRecordAtRowIndex(row);
+                if (key == 0) continue;
                 if (!ad.attrAdapter.DelSpro(key)) return false;
             }
             return true;

@@ -565,15 +565,14 @@ namespace CymeVio
                 if (DBNull.Value.Equals(val))
                     return false;
 
-                // After parsing, a key of 0 marks a row that was never stored. Only its grid row
-                // is removed and the method returns at once, so later rows in the range are not
-                // visited.
+                // After parsing, a key of 0 marks a row that was never stored, so it has nothing to
+                // delete from the database and is skipped.
                 if (!UInt32.TryParse(val.ToString(), out nKey))
                     return false;
                 
                 //Local Definition -> Delete RecordS
                 if (nKey == 0)
-                    return GridManager.DeleteRecordAtRowIndex(i);
+                    continue;
 
                 // Rows already deleted from the database earlier in the loop stay deleted if this
                 // call fails.

@@ -484,11 +484,10 @@ namespace CymeVio
                 if (DBNull.Value.Equals(data)) return false;
                 if (!uint.TryParse(data.ToString(), out key)) return false;
 
-                // A row with ID 0 has no database record, so only the grid row is removed and its
-                // result is returned.
+                // A row with ID 0 has no database record, so it is skipped.
                 if (key == 0)
                 {
-                    return GridManager.DeleteRecordAtRowIndex(i);
+                    continue;
                 }
 
                 if (false == dbAdapater.attrAdapter.DelGmat(key))

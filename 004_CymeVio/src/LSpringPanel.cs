@@ -405,9 +405,8 @@ namespace CymeVio
 
     /// <summary>
     /// Deletes rows top through bottom, inclusive, from the database one key at a time. A row whose
-    /// ID is 0 has no database record, so it is removed from the grid only and the method returns
-    /// at once without looking at later rows. If a delete fails part-way, the records deleted
-    /// before it stay deleted.
+    /// ID is 0 has no database record, so it is skipped. If a delete fails part-way, the records
+    /// deleted before it stay deleted.
     /// </summary>
     private bool OnDeleteRecord(int top, int bottom)
     {
@@ -425,7 +424,7 @@ namespace CymeVio
           return false;
 
         if (key == 0)
-          return GridManager.DeleteRecordAtRowIndex(row);
+          continue;
         if (!ad.attrAdapter.DelSpro(key))
           return false;
       }

@@ -41,7 +41,7 @@ namespace CymeVio
         {
             /// <summary>
             /// Database key. A value of 0 marks a row that was never stored, so OnModifyRecord
-            /// refuses it and OnDeleteRecord removes it from the grid only.
+            /// refuses it and OnDeleteRecord skips it.
             /// </summary>
             ID,			//0
             /// <summary>
@@ -1007,8 +1007,8 @@ namespace CymeVio
         /// Deletes grid rows top to bottom, inclusive, reading each row's ID from grid column 1
         /// (HEADER.ID plus one). Stored rows are removed from the database one at a time with
         /// DelGmat. A DBNull or unparsable ID, or a failed DelGmat, returns false after the earlier
-        /// rows were already passed to DelGmat. A row with ID 0 was never stored, so it is removed
-        /// from the grid with DeleteRecordAtRowIndex and that result is returned at once.
+        /// rows were already passed to DelGmat. A row with ID 0 was never stored, so it has nothing
+        /// to delete from the database and is skipped.
         /// </summary>
         bool OnDeleteRecord(int top, int bottom)
         {
@@ -1026,7 +1026,7 @@ namespace CymeVio
 
                 if (nID == 0)
                 {
-                    return GridManager.DeleteRecordAtRowIndex(nRow);
+                    continue;
                 }
                 else
                 {

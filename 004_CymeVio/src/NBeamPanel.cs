@@ -665,7 +665,7 @@ namespace CymeVio
         {
             if (e.RowIndex == 0) return;
 
-            if (e.RowIndex < 0 && e.RowIndex >= GridManager.GetRowCount()) return;
+            if (e.RowIndex < 0 || e.RowIndex >= GridManager.GetRowCount()) return;
 
             // Both values are looked up by header name, so they rely on _aHeader matching the
             // table columns. An empty cell leaves the dependent columns with their normal style.
@@ -817,11 +817,10 @@ namespace CymeVio
 
                 if (!uint.TryParse(data.ToString(), out nKey)) return false;
 
-                // A row with ID 0 has no database record, so it is only removed from the grid, and
-                // the method returns that result at once; later rows in the range are not visited.
+                // A row with ID 0 has no database record, so it is skipped.
                 if (nKey == 0)
                 {
-                    return GridManager.DeleteRecordAtRowIndex(i);
+                    continue;
                 }
 
                 // A failed delete returns false; records deleted earlier in the loop stay deleted.
