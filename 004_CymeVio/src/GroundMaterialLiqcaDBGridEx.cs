@@ -805,6 +805,10 @@ namespace CymeVio
 			// EnableDestructionStandard toggles.
 			int nColIdx = GridManager.GetDataColFirstIndex() + 1;
 
+			foreach ( int nOffset in new int[] { 2, 4, 5, 6, 7, 9, 10, 11 } )
+				if ( !( GridManager.GetDataValue( nRowIdx + nOffset, nColIdx ) is double ) )
+					return false;
+
 			object objValue;
 			objValue = GridManager.GetDataValue( nRowIdx + 1, nColIdx );
 			// An empty combo (DBNull) leaves nMm at its previous value. Text that does not parse
@@ -817,9 +821,9 @@ namespace CymeVio
 				// Mode 0 means this row holds the angle in degrees. M*m is then recomputed from
 				// it, replacing any ratio stored earlier.
 				objValue = GridManager.GetDataValue( nRowIdx + 2, nColIdx );
-				// Every value cell read by this method must hold a boxed double. DBNull or any
-				// other boxed type makes the unboxing cast throw, so the method either returns
-				// true or throws, and never returns false.
+				// The main value cells were checked above, so an empty or non-double one returned
+				// false before data was changed. The ω*m and ω*f cells are still cast straight to
+				// double.
 				data.dMangle = (double)objValue;
 				CalculateMm(data);
 			}
@@ -910,6 +914,10 @@ namespace CymeVio
 			// Same offsets and rules as SaveDataSDMDL.
 			int nColIdx = GridManager.GetDataColFirstIndex() + 1;
 
+			foreach ( int nOffset in new int[] { 2, 4, 5, 6, 7, 9, 10, 11 } )
+				if ( !( GridManager.GetDataValue( nRowIdx + nOffset, nColIdx ) is double ) )
+					return false;
+
 			object objValue;
 			objValue = GridManager.GetDataValue( nRowIdx + 1, nColIdx );
 			if ( objValue != System.DBNull.Value && !UInt32.TryParse( objValue.ToString(), out data.nMm ) )
@@ -997,6 +1005,10 @@ namespace CymeVio
 		{
 			int nRowIdx = GridManager.GetDataRowFirstIndex();
 			int nColIdx = GridManager.GetDataColFirstIndex() + 1;
+
+			foreach ( int nOffset in new int[] { 1, 2, 3, 4, 5, 7, 8, 9, 10, 12, 13, 14, 15, 16, 17 } )
+				if ( !( GridManager.GetDataValue( nRowIdx + nOffset, nColIdx ) is double ) )
+					return false;
 
 			object objValue;
 			objValue = GridManager.GetDataValue( nRowIdx + 1, nColIdx );
