@@ -636,9 +636,11 @@ namespace CymeVio
 
         private void ModLsetNoneToNF(uint nKey, N.T_LSET_CS lsetData)
         {
-            // Rows.Find returns null when the key is absent, and the next line then throws. This
-            // path assumes every basic set was added through AddLsetNoneToNF first.
+            // Rows.Find returns null when the key is absent, that is when the basic set was not
+            // added through AddLsetNoneToNF first; there is then no row to rename.
             DataRow dr = _dtCellTypeLoadSet.Rows.Find(nKey);
+            if (dr == null)
+                return;
             dr[STR_LOAD_SET] = lsetData.strName;
         }
 
