@@ -88,6 +88,7 @@ namespace CymeVio
       this.Name = "GroundMaterialStatistic";
       this.Text = "Material Statistic";
       this.Load += new System.EventHandler(this.OnLoadForm);
+      this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.OnHelpRequested);
       this.ResumeLayout(false);
 
     }

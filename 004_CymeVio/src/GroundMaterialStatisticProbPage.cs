@@ -2713,6 +2713,7 @@ namespace CymeVio
             this.Name = "GroundMaterialStatisticProbPage";
             this.Size = new System.Drawing.Size(734, 470);
             this.Load += new System.EventHandler(this.OnLoadForm);
+            this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.OnHelpRequested);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -1546,6 +1546,7 @@ namespace CymeVio
       this.Name = "GroundMaterialStatisticSensPage";
       this.Size = new System.Drawing.Size(734, 470);
       this.Load += new System.EventHandler(OnLoadForm);
+      this.HelpRequested += new System.Windows.Forms.HelpEventHandler(OnHelpRequested);
       this.ResumeLayout(false);
       this.PerformLayout();
     }

@@ -111,6 +111,7 @@ namespace CymeVio
 		void InitHandler()
 		{
 			Load += new EventHandler(OnLoadForm);
+			HelpRequested += new HelpEventHandler(OnHelpRequested);
 
 			this.btnBndrSet.Click += new System.EventHandler(this.btnBndrSet_Click);
 			this.chkAllMeshSet.Click += new System.EventHandler(this.chkAllMeshSet_Click);

@@ -920,6 +920,7 @@ namespace CymeVio
             this.Name = "SeismicJapanLoad";
             this.Text = "지진하중";
             this.Load += new System.EventHandler(this.OnLoadForm);
+            this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.OnHelpRequested);
             this.grpLoadSet.ResumeLayout(false);
             this.grpLoadSet.PerformLayout();
             this.grpEarthQ.ResumeLayout(false);

@@ -388,6 +388,7 @@ namespace CymeVio
             this.Name = "VBoundLiqca";
             this.Text = "점성경계";
             this.Load += new System.EventHandler(this.OnLoadForm);
+            this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.OnHelpRequested);
             grpVbudMat.ResumeLayout(false);
             grpVbudMat.PerformLayout();
             this.grpObject.ResumeLayout(false);
