@@ -53,10 +53,11 @@ namespace CymeVio
                 docPoint.mainAdapter.SetPreViewData(this._nLabelType, !this._IsPreviewData);
                 if (!this._IsPreviewData)
                 {
-                    // If the subclass adds nothing, the flag stays unchanged, so the next call
-                    // tries to turn the preview on again.
+                    // If the subclass adds nothing, the view is switched back off and the flag
+                    // stays unchanged, so the next call tries to turn the preview on again.
                     if (!this.AddPreviewData())
                     {
+                        docPoint.mainAdapter.SetPreViewData(this._nLabelType, false);
                         return;
                     }
                 }
