@@ -51,6 +51,10 @@ namespace CymeVio
 		}
 		private void  DataToDlg()
 		{
+			txtG00.UnitType = D_UNITSYS._STRESS;
+			txtGz.UnitType  = D_UNITSYS._DENSITY;
+			txtGx.UnitType  = D_UNITSYS._DENSITY;
+
 			txtFVVG.SetValue(_fvvgD.dFVVG);
 			txtG00.SetValue (_fvvgD.dG00 );
 			txtGz.SetValue  (_fvvgD.dGz  );
