@@ -536,12 +536,15 @@ namespace CymeVio
         }
 
         /// <summary>
-        /// Removes the first selected item, then selects the first remaining one, which reloads its
-        /// data through the selection handler; with no items left, the grid table is emptied.
+        /// Removes the first selected item. Once no selected item remains, it selects the first
+        /// remaining one, which reloads its data through the selection handler; with no items left,
+        /// the grid table is emptied.
         /// </summary>
         private void DeleteItem()
         {
             lstFunction.Items.Remove(lstFunction.SelectedItems[0]);
+            if (lstFunction.SelectedItems.Count > 0)
+                return;
             if (lstFunction.Items.Count > 0)
             {
                 lstFunction.Items[0].Selected = true;

@@ -393,7 +393,8 @@ namespace CymeVio
         }
         /// <summary>
         /// Needs a selected entry and valid grid data. The record written is the one under _curKey,
-        /// which lstFunction_SelectedIndexChanged set from the current selection.
+        /// which lstFunction_SelectedIndexChanged (or InsertItem, for an added entry) set from the
+        /// current selection.
         /// </summary>
         private bool ModifySeepageRateFunction()
         {
@@ -491,18 +492,20 @@ namespace CymeVio
 
             foreach (ListViewItem item in lstFunction.Items) item.Selected = false;
             int index = lstFunction.Items.Count - 1;
+            _curKey = key;
             bFunctionChanging = true;
             lstFunction.Items[index].Selected = true;
             lstFunction.EnsureVisible(index);
         }
         /// <summary>
-        /// Removes the first selected entry. Selecting entry 0 afterwards raises
-        /// SelectedIndexChanged, which loads that function into the grid and chart. When the list
-        /// becomes empty, only the table is cleared; the chart is not redrawn.
+        /// Removes the first selected entry. Once no selected entry remains, selecting entry 0
+        /// raises SelectedIndexChanged, which loads that function into the grid and chart. When the
+        /// list becomes empty, only the table is cleared; the chart is not redrawn.
         /// </summary>
         private void DeleteItem()
         {
             lstFunction.Items.Remove(lstFunction.SelectedItems[0]);
+            if (lstFunction.SelectedItems.Count > 0) return;
             if (lstFunction.Items.Count > 0)
             {
                 lstFunction.Items[0].Selected = true;

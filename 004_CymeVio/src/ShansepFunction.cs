@@ -612,6 +612,7 @@ namespace CymeVio
 
             // Selecting the new item raises SelectedIndexChanged; this flag makes the handler skip
             // exactly one call so the grid keeps the values just saved instead of reloading them.
+            _curKey = key;
             this.bFunctionChanging = true;
             lstFunction.Items[idx].Selected = true;
             lstFunction.EnsureVisible(idx);
@@ -625,10 +626,14 @@ namespace CymeVio
                 return;
             }
 
-            // Only the first selected item is removed and the first remaining item is then
-            // selected; when the list becomes empty the grid is cleared so it shows no deleted
-            // data.
+            // Only the first selected item is removed. Once no selected item remains, the first
+            // remaining item is selected; when the list becomes empty the grid is cleared so it
+            // shows no deleted data.
             lstFunction.Items.Remove(lstFunction.SelectedItems[0]);
+            if (lstFunction.SelectedItems.Count > 0)
+            {
+                return;
+            }
 
             if (lstFunction.Items.Count > 0)
             {

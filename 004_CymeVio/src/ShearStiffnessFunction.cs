@@ -51,8 +51,8 @@ namespace CymeVio
         /// </summary>
         private List<ChartSeries> _series = new List<ChartSeries>();
         /// <summary>
-        /// Database key of the function last loaded by a list selection, or a key set by the caller
-        /// through CurKey before the form loads. ModifyFunction writes to this key.
+        /// Database key of the function last loaded by a list selection or just added, or a key set
+        /// by the caller through CurKey before the form loads. ModifyFunction writes to this key.
         /// </summary>
         private uint _curKey;
         /// <summary>
@@ -474,8 +474,8 @@ namespace CymeVio
       
             var selectedItem = this.lstFunction.SelectedItems[0];
             uint tempkey = dbAdapter.attrAdapter.GetPdfcKey(selectedItem.Text);
-            // _curKey comes from the last selection that loaded the grid, so the grid and name
-            // being saved belong to that record.
+            // _curKey comes from the last selection that loaded the grid (or from InsertItem after
+            // an add), so the grid and name being saved belong to that record.
             bool success = dbAdapter.attrAdapter.ModifyPdfc(this._curKey, this.FuntD);
 
             return success;
@@ -907,19 +907,22 @@ namespace CymeVio
             int index = this.lstFunction.Items.Count - 1;
             // Set before selecting, so the selection event does not reload the grid, which already
             // shows the data just saved.
+            this._curKey = key;
             this.bFunctionChanging = true;
             this.lstFunction.Items[index].Selected = true;
             this.lstFunction.EnsureVisible(index);
         }
 
         /// <summary>
-        /// Removes the selected list item, then selects the first remaining one, and that selection
-        /// event reloads the grid and chart. When the list is left empty, the grid table is cleared
-        /// instead.
+        /// Removes the first selected list item. Once no selected item remains, it selects the first
+        /// remaining one, and that selection event reloads the grid and chart. When the list is left
+        /// empty, the grid table is cleared instead.
         /// </summary>
         private void DeleteItem()
         {
             lstFunction.Items.Remove(this.lstFunction.SelectedItems[0]);
+            if (this.lstFunction.SelectedItems.Count > 0)
+                return;
             if (this.lstFunction.Items.Count > 0)
             {
                 this.lstFunction.Items[0].Selected = true;

@@ -721,8 +721,8 @@ namespace CymeVio
 
         /// <summary>
         /// Requires a selected list entry and valid grid data. The record written is the one under
-        /// _curKey, which was set when the selection last loaded a function or when a caller set
-        /// CurKey.
+        /// _curKey, which was set when the selection last loaded a function, when InsertItem
+        /// selected an added one, or when a caller set CurKey.
         /// </summary>
         private bool ModifyFunction()
         {
@@ -837,19 +837,21 @@ namespace CymeVio
                 lv.Selected = false;
             }
             int idx = lstFunction.Items.Count - 1;
+            _curKey = key;
             bFunctionChanging = true;
             lstFunction.Items[idx].Selected = true;
             lstFunction.EnsureVisible(idx);
         }
 
         /// <summary>
-        /// Removes the selected entry, so it depends on the deleted function still being selected.
-        /// When entries remain, the first one is selected, which loads it into the grid; when none
-        /// remain, the grid table is emptied.
+        /// Removes the first selected entry, so it depends on the deleted function still being
+        /// selected. When entries remain and none is still selected, the first one is selected,
+        /// which loads it into the grid; when none remain, the grid table is emptied.
         /// </summary>
         private void DeleteItem()
         {
             lstFunction.Items.Remove(lstFunction.SelectedItems[0]);
+            if (lstFunction.SelectedItems.Count > 0) return;
             if (lstFunction.Items.Count > 0)
             {
                 lstFunction.Items[0].Selected = true;
