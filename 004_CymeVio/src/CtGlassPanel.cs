@@ -1419,7 +1419,7 @@ namespace CymeVio
 
                 for (int i = 0; i < nRow; i++)
                 {
-                    for (int n = 0; n < nCol; n++)
+                    for (int n = 0; n < nCol && colIndex - 1 + n < dtgrid.Columns.Count; n++)
                     {
                         // The DataTable row index is the grid row minus 1 and the column index is
                         // the grid column minus 1, which is the header index, so each pasted cell

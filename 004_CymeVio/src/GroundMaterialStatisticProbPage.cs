@@ -2204,7 +2204,7 @@ namespace CymeVio
 
                 for ( int row = 0; row < nRow; row++ )
                 {
-                    for ( int col = 0; col < nCol; col++ )
+                    for ( int col = 0; col < nCol && colIndex - 1 + col < dtTmp.Columns.Count; col++ )
                     {
                         // Grid rows and columns are offset by one from the table's, so a paste at
                         // grid row 3, column 4 writes table row 2, column 3, which is the mean.

@@ -1264,7 +1264,7 @@ namespace CymeVio
           // Grid indices are one based because of the header, while DataTable indices are zero
           // based. So grid cell (2, 3) is table row 1, column 2, which is the Mean column.
           for (int i = 0; i < totRow; i++)
-            for (int j = 0; j < totCol; j++)
+            for (int j = 0; j < totCol && colIndex - 1 + j < grdT.Columns.Count; j++)
               grdT.Rows[rowIndex - 1 + i][colIndex - 1 + j] = dt.Rows[i][j];
         }
         GManager.EndUpdate();

@@ -912,7 +912,7 @@ namespace CymeVio
                 DataTable dtGrid = GridManager.GetDataTable();
                 for (int nRow = 0; nRow < nRows; nRow++)
                 {
-                    for (int nCol = 0; nCol < nCols; nCol++)
+                    for (int nCol = 0; nCol < nCols && colIndex - 1 + nCol < dtGrid.Columns.Count; nCol++)
                     {
                         // Copies the raw clipboard objects, not the parsed LBEAM fields, into the
                         // DataTable, except on the ID column, which keeps the row's key. The

@@ -762,7 +762,7 @@ namespace CymeVio
                 DataTable tempTable = GridManager.GetDataTable();
                 for (int i = 0; i < row; i++)
                 {
-                    for (int j = 0; j < col; j++)
+                    for (int j = 0; j < col && colIndex - 1 + j < tempTable.Columns.Count; j++)
                     {
                         if (colIndex - 1 + j != (int)HEADER.ID)
                             tempTable.Rows[rowIndex - 1 + i][colIndex - 1 + j] = dt.Rows[i][j];

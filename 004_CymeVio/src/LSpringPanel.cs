@@ -659,7 +659,7 @@ namespace CymeVio
 
         DataTable dt_grid = GridManager.GetDataTable();
         for (int i = 0; i < nrow; i++)
-          for (int j = 0; j < ncol; j++)
+          for (int j = 0; j < ncol && colIndex - 1 + j < dt_grid.Columns.Count; j++)
             if (colIndex - 1 + j != (int)HEADER.ID)
               dt_grid.Rows[rowIndex - 1 + i][colIndex - 1 + j] = dt.Rows[i][j];
 

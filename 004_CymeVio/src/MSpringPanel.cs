@@ -1555,7 +1555,7 @@ namespace CymeVio
                 DataTable dtGrid = GridManager.GetDataTable();
                 for (int nRow = 0; nRow < dtrowcount; nRow++)
                 {
-                    for (int nCol = 0; nCol < dtcolumncount; nCol++)
+                    for (int nCol = 0; nCol < dtcolumncount && colIndex - 1 + nCol < dtGrid.Columns.Count; nCol++)
                     {
                         dtGrid.Rows[rowIndex - 1 + nRow][colIndex - 1 + nCol] = dt.Rows[nRow][nCol];
                     }

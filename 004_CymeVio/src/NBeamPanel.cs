@@ -1169,11 +1169,11 @@ namespace CymeVio
 
                 for (int r = 0; r < nRowCount; r++)
                 {
-                    for (int c = 0; c < nClipColCount; c++)
+                    for (int c = 0; c < nClipColCount && colIndex - 1 + c < dtSource.Columns.Count; c++)
                     {
                         // Table rows and columns are one less than grid indexes: a paste at grid
                         // row 2, column 3 writes clipboard cell [0][0] to table row 1, column 2.
-                        // Every clipboard cell is copied as given.
+                        // Every clipboard cell within the table's columns is copied as given.
                         dtSource.Rows[rowIndex - 1 + r][colIndex - 1 + c] = dt.Rows[r][c];
                     }
                 }

@@ -782,7 +782,12 @@ namespace CymeVio
                         dr[jj] = dt.Rows[ii][jj];
                     }
 
-                    if (!GManager.InsertRecord(dr)) return false;
+                    if (!GManager.InsertRecord(dr))
+                    {
+                        GManager.UnLockUniqueContraints();
+                        GManager.EndUpdate();
+                        return false;
+                    }
                 }
 
                 GManager.UnLockUniqueContraints();
@@ -821,9 +826,9 @@ namespace CymeVio
 
                 DataTable dtSrc = GManager.GetDataTable();
 
-                for (int ii = 0; ii < nRowCount; ii++)
+                for (int ii = 0; ii < nRowCount && rowIndex - 1 + ii < dtSrc.Rows.Count; ii++)
                 {
-                    for (int jj = 0; jj < nColCount; jj++)
+                    for (int jj = 0; jj < nColCount && colIndex - 1 + jj < dtSrc.Columns.Count; jj++)
                     {
                         // Grid indices are one-based and the table's are zero-based: a paste at
                         // grid row 3, column 1 starts at table row 2, column 0.

@@ -708,7 +708,12 @@ namespace CymeVio
                         row[pasteColIdx] = dt.Rows[pasteRowIdx][pasteColIdx];
                     }
 
-                    if (GManager.InsertRecord(row) == false) return false;
+                    if (GManager.InsertRecord(row) == false)
+                    {
+                        GManager.UnLockUniqueContraints();
+                        GManager.EndUpdate();
+                        return false;
+                    }
                 }
                 GManager.UnLockUniqueContraints();
                 GManager.EndUpdate();
@@ -737,9 +742,9 @@ namespace CymeVio
                 GManager.BeginUpdate();
                 GManager.LockUniqueContraints();
                 DataTable gridTable = GManager.GetDataTable();
-                for (int pasteRowIdx = 0; pasteRowIdx < pasteRows; pasteRowIdx++)
+                for (int pasteRowIdx = 0; pasteRowIdx < pasteRows && rowIndex - 1 + pasteRowIdx < gridTable.Rows.Count; pasteRowIdx++)
                 {
-                    for (int pasteColIdx = 0; pasteColIdx < pasteCols; pasteColIdx++)
+                    for (int pasteColIdx = 0; pasteColIdx < pasteCols && colIndex - 1 + pasteColIdx < gridTable.Columns.Count; pasteColIdx++)
                     {
                         // Grid coordinates are one-based and table coordinates zero-based. A 2×2
                         // paste at grid row 3, column 1 fills table rows 2 to 3 and columns 0 to

@@ -760,6 +760,8 @@ namespace CymeVio
                     }
                     if (!this.GManager.InsertRecord(newRow))
                     {
+                        this.GManager.UnLockUniqueContraints();
+                        this.GManager.EndUpdate();
                         return false;
                     }
                 }
@@ -807,9 +809,9 @@ namespace CymeVio
                 this.GManager.BeginUpdate();
                 this.GManager.LockUniqueContraints();
                 DataTable dtbl = this.GManager.GetDataTable();
-                for (int r1 = 0; r1 < rowsToPaste; ++r1)
+                for (int r1 = 0; r1 < rowsToPaste && rowIndex - 1 + r1 < dtbl.Rows.Count; ++r1)
                 {
-                    for (int c1 = 0; c1 < colsToPaste; ++c1)
+                    for (int c1 = 0; c1 < colsToPaste && colIndex - 1 + c1 < dtbl.Columns.Count; ++c1)
                     {
                         // Grid indices are one above table indices. Pasting at grid row 3, column
                         // 2 therefore writes table row 2, column 1, the column InitGrid fills with

@@ -1117,6 +1117,8 @@ namespace CymeVio
                     }
                     if (!GStiffManager.InsertRecord(dataRow))
                     {
+                        GStiffManager.UnLockUniqueContraints();
+                        GStiffManager.EndUpdate();
                         return false;
                     }
                 }
@@ -1160,13 +1162,13 @@ namespace CymeVio
                 GStiffManager.LockUniqueContraints();     // if there are unique constraints
 
                 DataTable tb = GStiffManager.GetDataTable();
-                for (int row = 0; row < crowIndex; row++)
+                for (int row = 0; row < crowIndex && rowIndex - 1 + row < tb.Rows.Count; row++)
                 {
-                    for (int col = 0; col < ccolIndex; col++)
+                    for (int col = 0; col < ccolIndex && colIndex - 1 + col < tb.Columns.Count; col++)
                     {
                         // Converts grid positions to table indices by subtracting 1. A 2×1 block
-                        // pasted at grid (3, 2) writes table rows 2 and 3, column 1. The block
-                        // must fit inside the existing rows.
+                        // pasted at grid (3, 2) writes table rows 2 and 3, column 1. Cells past
+                        // the existing rows or columns are not written.
                         tb.Rows[rowIndex - 1 + row][colIndex - 1 + col] = dt.Rows[row][col];
                     }
                 }
@@ -1244,6 +1246,8 @@ namespace CymeVio
                     }
                     if (!GDampManager.InsertRecord(dataRow))
                     {
+                        GDampManager.UnLockUniqueContraints();
+                        GDampManager.EndUpdate();
                         return false;
                     }
                 }
@@ -1284,9 +1288,9 @@ namespace CymeVio
                 GDampManager.LockUniqueContraints();     // if there are unique constraints
 
                 DataTable tb = GDampManager.GetDataTable();
-                for (int row = 0; row < crowIndex; row++)
+                for (int row = 0; row < crowIndex && rowIndex - 1 + row < tb.Rows.Count; row++)
                 {
-                    for (int col = 0; col < ccolIndex; col++)
+                    for (int col = 0; col < ccolIndex && colIndex - 1 + col < tb.Columns.Count; col++)
                     {
                         tb.Rows[rowIndex - 1 + row][colIndex - 1 + col] = dt.Rows[row][col];
                     }

@@ -584,7 +584,10 @@ namespace CymeVio
 					}
 
 					if (!GManager.InsertRecord(newRow))
+					{
+						GManager.EndUpdate();
 						return false;
+					}
 				}
 				GManager.EndUpdate();
 			}
@@ -627,9 +630,9 @@ namespace CymeVio
 				GManager.BeginUpdate();
 
 				DataTable gridTable = GManager.GetDataTable();
-				for (int i = 0; i < rowCount; i++)
+				for (int i = 0; i < rowCount && rowIndex - 1 + i < gridTable.Rows.Count; i++)
 				{
-					for (int j = 0; j < colCount; j++)
+					for (int j = 0; j < colCount && colIndex - 1 + j < gridTable.Columns.Count; j++)
 					{
 						// Grid columns are 1-based and table columns 0-based, hence the - 1. A
 						// paste at grid cell (2, 2) writes to table row 1, column 1.
@@ -722,7 +725,10 @@ namespace CymeVio
 					}
 
 					if (!GManager.InsertRecord(newRow))
+					{
+						GManager.EndUpdate();
 						return false;
+					}
 				}
 				GManager.EndUpdate();
 			}
@@ -755,9 +761,9 @@ namespace CymeVio
 
 				GManager.BeginUpdate();
 				DataTable gridTable = GManager.GetDataTable();
-				for (int i = 0; i < rowCount; i++)
+				for (int i = 0; i < rowCount && rowIndex - 1 + i < gridTable.Rows.Count; i++)
 				{
-					for (int j = 0; j < colCount; j++)
+					for (int j = 0; j < colCount && colIndex - 1 + j < gridTable.Columns.Count; j++)
 					{
 						gridTable.Rows[rowIndex - 1 + i][colIndex - 1 + j] = dt.Rows[i][j];
 					}

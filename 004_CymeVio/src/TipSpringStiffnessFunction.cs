@@ -1063,7 +1063,11 @@ namespace CymeVio
                         drNewRow[j] = dt.Rows[i][j];
                     }
                     if (!GManager.InsertRecord(drNewRow))
+                    {
+                        GManager.UnLockUniqueContraints();
+                        GManager.EndUpdate();
                         return false;
+                    }
                 }
                 GManager.UnLockUniqueContraints();
                 GManager.EndUpdate();
@@ -1095,9 +1099,9 @@ namespace CymeVio
                 GManager.BeginUpdate();
                 GManager.LockUniqueContraints();
                 DataTable dtGridTable = GManager.GetDataTable();
-                for (int i = 0; i < insertCount; ++i)
+                for (int i = 0; i < insertCount && rowIndex - 1 + i < dtGridTable.Rows.Count; ++i)
                 {
-                    for (int j = 0; j < insertColCount; ++j)
+                    for (int j = 0; j < insertColCount && colIndex - 1 + j < dtGridTable.Columns.Count; ++j)
                     {
                         // Grid rows and columns are one ahead of the DataTable because of the
                         // headers. A 2-by-2 block pasted at grid row 3, column 1 fills table rows
