@@ -216,9 +216,7 @@ namespace CymeVio
          */
         private void DeleteItem(uint key)
         {
-            // Rows are removed only while something is selected. A delete notification that
-            // arrives with no selection leaves the list unchanged.
-            int count = lstAnalCase.SelectedItems.Count;
+            int count = lstAnalCase.Items.Count;
             if (count < 1)
             {
                 return;

@@ -310,8 +310,7 @@ namespace CymeVio {
 		/// </summary>
 		/// <param name="key">지울 해석세트의 키</param>
 		private void DeleteItem( UInt32 key ) {
-			// Nothing is removed when the user has no selection, even if the key is in the list.
-			int countSel = this.lstAset.SelectedItems.Count;
+			int countSel = this.lstAset.Items.Count;
 			if( countSel < 1 ) return;
 
 			List<int> aDelIndexesList = new List<int>();

@@ -681,12 +681,12 @@ namespace CymeVio
 		}
 
 		/// <summary>
-		/// Runs only while some item is selected. It removes every row whose stored key equals the
-		/// key, working from the highest index down so lower indices stay valid.
+		/// Removes every row whose stored key equals the key, working from the highest index down
+		/// so lower indices stay valid.
 		/// </summary>
 		private void DeleteItem(uint key)
 		{
-			int nSel = lstFunction.SelectedItems.Count;
+			int nSel = lstFunction.Items.Count;
 			if (nSel < 1)
 				return;
 

@@ -396,13 +396,13 @@ namespace CymeVio
         }
 
         /// <summary>
-        /// Runs only when the list has a selection. It removes every row whose key subitem equals
-        /// key, clears the selection and then selects a nearby row.
+        /// Removes every row whose key subitem equals key, clears the selection and then selects a
+        /// nearby row.
         /// </summary>
         private void DeleteItem(uint key)
         {
 
-            int nSelectedCount = lstFunction.SelectedItems.Count;
+            int nSelectedCount = lstFunction.Items.Count;
             if (nSelectedCount < 1)
                 return;
 

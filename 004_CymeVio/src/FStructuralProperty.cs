@@ -333,13 +333,11 @@ namespace CymeVio
         }
 
         /// <summary>
-        /// Removes the rows whose ID equals key, then moves the selection to a neighbouring row. It
-        /// does nothing unless at least one row is selected. The shown delete path,
-        /// DeleteStructuralProperty, always starts from a selection.
+        /// Removes the rows whose ID equals key, then moves the selection to a neighbouring row.
         /// </summary>
         private void DeleteItem(uint key)
         {
-            int nSelectedItemCount = lstAttr.SelectedItems.Count;
+            int nSelectedItemCount = lstAttr.Items.Count;
             if (nSelectedItemCount < 1)
                 return;
 
@@ -1229,8 +1227,7 @@ namespace CymeVio
 
         /// <summary>
         /// Deletes the IDs of all selected rows in one database call, skipping rows whose text does
-        /// not parse. The rows are removed later through notifyUpdate and DeleteItem, which acts
-        /// only while a selection still exists.
+        /// not parse. The rows are removed later through notifyUpdate and DeleteItem.
         /// </summary>
         private void DeleteStructuralProperty()
         {

@@ -521,9 +521,8 @@ namespace CymeVio
         /// <param name="key"></param>
         private void DeleteItem(uint key)
         {
-            // This only acts while the list has a selection, and rows are matched by the key in
-            // subitem [3] rather than by the selected rows.
-            int iSelItemCount = lstAset.SelectedItems.Count;
+            // Rows are matched by the key in subitem [3] rather than by the selected rows.
+            int iSelItemCount = lstAset.Items.Count;
             if (iSelItemCount < 1) return;
 
             List<int> aDelItemIndex = new List<int>();

@@ -728,15 +728,14 @@ namespace CymeVio
         }
 
         /// <summary>
-        /// Removes every row whose stored key equals key, then selects a neighbouring row. It does
-        /// nothing unless some row is selected.
+        /// Removes every row whose stored key equals key, then selects a neighbouring row.
         /// </summary>
         private void DeleteItem(uint key)
         {
             int i;
             uint nKey = 0;
 
-            int count = lstFunction.SelectedItems.Count;
+            int count = lstFunction.Items.Count;
             if (count < 1)
                 return;
 

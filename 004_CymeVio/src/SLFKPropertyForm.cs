@@ -605,9 +605,7 @@ namespace CymeVio
 
         private void DeleteItem(uint key)
         {
-            // Rows are removed only while something is selected. With no selection the call
-            // returns and the list keeps the deleted key.
-            int selectCount = this.lstAttr.SelectedItems.Count;
+            int selectCount = this.lstAttr.Items.Count;
             if (selectCount < 1)
             {
                 return;

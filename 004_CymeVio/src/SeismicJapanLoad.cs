@@ -243,9 +243,7 @@ namespace CymeVio
         }
         private void DeleteItem(uint key)
         {
-            int selItemCnt = lstSeismL.SelectedItems.Count;
-            // With no selected row nothing is removed from the list, even when the key matches a
-            // row.
+            int selItemCnt = lstSeismL.Items.Count;
             if (selItemCnt < 1) return;
 
             List<int> itemList = new List<int>();

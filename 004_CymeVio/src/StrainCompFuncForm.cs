@@ -411,11 +411,11 @@ namespace CymeVio
         }
         /// <summary>
         /// Removes every list row whose stored key equals key, then moves the selection to a
-        /// neighbouring row. It does nothing unless at least one row is selected when called.
+        /// neighbouring row.
         /// </summary>
         private void DeleteItem(uint key)
         {
-            int nSel = lstFunc.SelectedItems.Count;
+            int nSel = lstFunc.Items.Count;
             if (nSel < 1)
             {
                 return;

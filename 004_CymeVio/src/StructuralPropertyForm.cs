@@ -1460,15 +1460,14 @@ namespace CymeVio
         }
 
         /// <summary>
-        /// Returns at once when nothing is selected, so a delete notification is dropped while the
-        /// list has no selection. Matching rows are removed from the highest index down so earlier
+        /// Matching rows are removed from the highest index down so earlier
         /// indices stay valid; after that, the selection moves to the row that took the first
         /// removed row's place. Example: 5 rows, row 2 removed, 4 left; 2 &lt; 3, so row 2 is
         /// selected. If the last row is removed, the new last row is selected.
         /// </summary>
         private void DeleteItem(uint key)
         {
-            int iSelectItem = lstAttr.SelectedItems.Count;
+            int iSelectItem = lstAttr.Items.Count;
 
             if (iSelectItem < 1)
                 return;

@@ -218,8 +218,7 @@ namespace CymeVio
         //----------------------------------------
         void DeleteItem(UInt32 key)
         {
-            // Returns without changing the list while no row is selected.
-            int nCount = lstAttr.SelectedItems.Count;
+            int nCount = lstAttr.Items.Count;
             if (nCount < 1)
             {
                 return;

@@ -141,11 +141,11 @@ namespace CymeVio
         }
 
         /// <summary>
-        /// Does nothing when no row is selected, whatever the key.
+        /// Removes every row whose key equals key, then selects a neighbouring row.
         /// </summary>
         private void DeleteItem(uint key)
         {
-            int count = lstItem.SelectedItems.Count;
+            int count = lstItem.Items.Count;
             if (count < 1)
                 return;
 
