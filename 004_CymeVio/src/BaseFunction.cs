@@ -845,7 +845,7 @@ namespace CymeVio
 				for (int i1 = 0; i1 < rowCnt; i1++)
 				{
 					newRow = this.GManager.GetNewRow();
-					for (int i2 = 0; i2 < colCnt; i2++)
+					for (int i2 = 0; i2 < colCnt && i2 < newRow.Table.Columns.Count; i2++)
 					{
 						newRow[i2] = dt.Rows[i1][i2];
 					}

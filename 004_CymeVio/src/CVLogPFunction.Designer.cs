@@ -1346,7 +1346,7 @@ namespace CymeVio
                 for (int i = 0; i < rCnt; ++i)
                 {
                     row1 = this.GManager.GetNewRow();
-                    for (int j = 0; j < cCnt; ++j)
+                    for (int j = 0; j < cCnt && j < row1.Table.Columns.Count; ++j)
                     {
                         row1[j] = dt.Rows[i][j];
                     }

@@ -1085,7 +1085,7 @@ namespace CymeVio
                     // already inserted stay.
                     row = GManager.GetNewRow();
 
-                    for (int j = 0; j < colCount; j++)
+                    for (int j = 0; j < colCount && j < row.Table.Columns.Count; j++)
                     {
                         row[j] = dt.Rows[i][j];
                     }

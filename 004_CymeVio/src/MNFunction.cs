@@ -1585,7 +1585,7 @@ namespace CymeVio
                 for (int row = 0; row < nRowCount; row++)
                 {
                     contextNewRow = GManager.GetNewRow();
-                    for (int col = 0; col < nColCount; col++)
+                    for (int col = 0; col < nColCount && col < contextNewRow.Table.Columns.Count; col++)
                     {
                         contextNewRow[col] = dt.Rows[row][col];
                     }

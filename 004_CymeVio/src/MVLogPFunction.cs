@@ -1141,7 +1141,7 @@ namespace CymeVio
                 {
                     // 새로운 행을 얻어온다.
                     newDataRow = GManager.GetNewRow();
-                    for (int j = 0; j < colCount; j++)
+                    for (int j = 0; j < colCount && j < newDataRow.Table.Columns.Count; j++)
                     {
                         newDataRow[j] = dt.Rows[i][j];
                     }

@@ -1365,7 +1365,7 @@ namespace CymeVio
                     for (int i = 0; i < nRows; i++)
                     {
                         drNew = GManager.GetNewRow();
-                        for (int j = 0; j < nCols; j++)
+                        for (int j = 0; j < nCols && j < drNew.Table.Columns.Count; j++)
                         {
                             drNew[j] = dt.Rows[i][j];
                         }

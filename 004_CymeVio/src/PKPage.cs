@@ -1026,7 +1026,7 @@ namespace CymeVio
                 for (int i = 0; i < rowCount; i++)
                 {
                     newRow = this.GPManager.GetNewRow();
-                    for (int j = 0; j < colCount; j++)
+                    for (int j = 0; j < colCount && j < newRow.Table.Columns.Count; j++)
                     {
                         newRow[j] = dt.Rows[i][j];
                     }
@@ -1134,7 +1134,7 @@ namespace CymeVio
                 for (int i = 0; i < rowCount; i++)
                 {
                     newRow = this.GKManager.GetNewRow();
-                    for (int j = 0; j < colCount; j++)
+                    for (int j = 0; j < colCount && j < newRow.Table.Columns.Count; j++)
                     {
                         newRow[j] = dt.Rows[i][j];
                     }

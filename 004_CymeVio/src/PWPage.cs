@@ -1849,7 +1849,7 @@ namespace CymeVio
                 for (int iY = 0; iY < nRowCnt; iY++)
                 {
                     dr = _gridPManager.GetNewRow(); // 새로운 row를 받아서
-                    for (int iX = 0; iX < nColCnt; iX++)
+                    for (int iX = 0; iX < nColCnt && iX < dr.Table.Columns.Count; iX++)
                     {
                         dr[iX] = dt.Rows[iY][iX];
                     }
@@ -2000,7 +2000,7 @@ namespace CymeVio
                 for (int iY = 0; iY < nRowCnt; iY++)
                 {
                     dr = _gridWManager.GetNewRow(); // 새로운 row를 받아서
-                    for (int iX = 0; iX < nColCnt; iX++)
+                    for (int iX = 0; iX < nColCnt && iX < dr.Table.Columns.Count; iX++)
                     {
                         dr[iX] = dt.Rows[iY][iX];
                     }

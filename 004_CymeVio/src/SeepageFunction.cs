@@ -777,7 +777,7 @@ namespace CymeVio
                     dr = GManager.GetNewRow();
 
                     // Set value
-                    for (int jj = 0; jj < nColCount; jj++)
+                    for (int jj = 0; jj < nColCount && jj < dr.Table.Columns.Count; jj++)
                     {
                         dr[jj] = dt.Rows[ii][jj];
                     }

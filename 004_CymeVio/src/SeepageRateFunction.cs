@@ -703,7 +703,7 @@ namespace CymeVio
                 {
                     row = GManager.GetNewRow();
 
-                    for (int pasteColIdx = 0; pasteColIdx < pasteCols; pasteColIdx++)
+                    for (int pasteColIdx = 0; pasteColIdx < pasteCols && pasteColIdx < row.Table.Columns.Count; pasteColIdx++)
                     {
                         row[pasteColIdx] = dt.Rows[pasteRowIdx][pasteColIdx];
                     }

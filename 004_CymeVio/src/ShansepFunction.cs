@@ -853,7 +853,7 @@ namespace CymeVio
                 {
                     dr = GManager.GetNewRow();
 
-                    for (int j = 0; j < nCol; j++)
+                    for (int j = 0; j < nCol && j < dr.Table.Columns.Count; j++)
                     {
                         dr[j] = dt.Rows[i][j];
                     }

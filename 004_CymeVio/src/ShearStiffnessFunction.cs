@@ -754,7 +754,7 @@ namespace CymeVio
                 for (int rowCount = 0; rowCount < rowsToPaste; ++rowCount)
                 {
                     newRow = this.GManager.GetNewRow();
-                    for (int colCount = 0; colCount < colsToPaste; ++colCount)
+                    for (int colCount = 0; colCount < colsToPaste && colCount < newRow.Table.Columns.Count; ++colCount)
                     {
                         newRow[colCount] = dt.Rows[rowCount][colCount];
                     }

@@ -1111,7 +1111,7 @@ namespace CymeVio
                 {
                     dataRow = GStiffManager.GetNewRow();
 
-                    for (int col = 0; col < ccolIndex; col++)
+                    for (int col = 0; col < ccolIndex && col < dataRow.Table.Columns.Count; col++)
                     {
                         dataRow[col] = dt.Rows[row][col];
                     }
@@ -1240,7 +1240,7 @@ namespace CymeVio
                 {
                     dataRow = GDampManager.GetNewRow();
 
-                    for (int col = 0; col < ccolIndex; col++)
+                    for (int col = 0; col < ccolIndex && col < dataRow.Table.Columns.Count; col++)
                     {
                         dataRow[col] = dt.Rows[row][col];
                     }

@@ -578,7 +578,7 @@ namespace CymeVio
 				for (int i = 0; i < rowCount; i++)
 				{
 					newRow = GManager.GetNewRow();
-					for (int j = 0; j < colCount; j++)
+					for (int j = 0; j < colCount && j < newRow.Table.Columns.Count; j++)
 					{
 						newRow[j] = dt.Rows[i][j];
 					}

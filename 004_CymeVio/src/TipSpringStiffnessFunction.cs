@@ -1058,7 +1058,7 @@ namespace CymeVio
                 for (int i = 0; i < insertCount; ++i)
                 {
                     drNewRow = GManager.GetNewRow();
-                    for (int j = 0; j < insertColCount; ++j)
+                    for (int j = 0; j < insertColCount && j < drNewRow.Table.Columns.Count; ++j)
                     {
                         drNewRow[j] = dt.Rows[i][j];
                     }
