@@ -87,7 +87,7 @@ namespace GTS2D_dyna
                         // frame border width and vertically by MENU_HIGHT.
                         pForm.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
                             -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                        return pForm.ShowDialog(Caller);
+                        using (pForm) return pForm.ShowDialog(Caller);
                     }
 
                 case "RSLOADSET":
@@ -97,7 +97,7 @@ namespace GTS2D_dyna
                         if (key != null) pForm.SelKey = (uint)key;
                         pForm.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
                             -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                        return pForm.ShowDialog(Caller);
+                        using (pForm) return pForm.ShowDialog(Caller);
                     }
                     
                 case "SEISMICFUNCTION":
@@ -112,7 +112,7 @@ namespace GTS2D_dyna
                             if (key != null) pForm.SelKey = (uint)key;
                             pForm.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
                                 -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                            return pForm.ShowDialog(Caller);
+                            using (pForm) return pForm.ShowDialog(Caller);
                         }
                         else if (curAnalMethodType == (uint)METHOD_TYPE.LIQCA)
                         {                            
@@ -121,7 +121,7 @@ namespace GTS2D_dyna
                             if (key != null) pForm.SelKey = (uint)key;
                             pForm.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
                                 -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                            return pForm.ShowDialog(Caller); 
+                            using (pForm) return pForm.ShowDialog(Caller); 
                         }
                         break;
                     }
@@ -133,7 +133,7 @@ namespace GTS2D_dyna
                         if (key != null) pForm.SelKey = (uint)key;
                         pForm.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
                             -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                        return pForm.ShowDialog(Caller);
+                        using (pForm) return pForm.ShowDialog(Caller);
                     }
 
                 case "THLOADSET":
@@ -143,7 +143,7 @@ namespace GTS2D_dyna
                         if (key != null) pForm.SelKey = (uint)key;
                         pForm.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
                             -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                        return pForm.ShowDialog(Caller);
+                        using (pForm) return pForm.ShowDialog(Caller);
                     }
                 case "GROUNDACCELERATIONLOAD":
 			        {
@@ -158,7 +158,7 @@ namespace GTS2D_dyna
                                 if (key != null) pForm.SelKey = (uint)key;
                                 pForm.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
                                     -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                                return pForm.ShowDialog(Caller);
+                                using (pForm) return pForm.ShowDialog(Caller);
                             }
                             else if (curAnalMethodType == (uint)METHOD_TYPE.LIQCA)
                             {
@@ -167,7 +167,7 @@ namespace GTS2D_dyna
                                 if (key != null) pForm.SelKey = (uint)key;
                                 pForm.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
                                     -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                                return pForm.ShowDialog(Caller);
+                                using (pForm) return pForm.ShowDialog(Caller);
                             }
                             break;
                         }
@@ -178,7 +178,7 @@ namespace GTS2D_dyna
                             if (key != null) pForm.SelKey = (uint)key;
                             pForm.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
                                 -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                            return pForm.ShowDialog(Caller);
+                            using (pForm) return pForm.ShowDialog(Caller);
                         }
                     } 
 

@@ -194,6 +194,7 @@ namespace CymeVio
             {
                 dlg.GetActlStepData(ref this._actl.aStep);
             }
+            dlg.Dispose();
         }
 
         private void OnClickedChkLimitMaxMinusPrs(object sender, EventArgs e)

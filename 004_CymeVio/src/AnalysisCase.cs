@@ -448,6 +448,7 @@ namespace CymeVio
                 k0Analysis dlg = new k0Analysis();
                 dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER, 0, 0);
                 dlg.ShowDialog(this);
+                dlg.Dispose();
                 return;
             }
 
@@ -461,6 +462,7 @@ namespace CymeVio
                 DrainCTC dlg = new DrainCTC();
                 dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER, 0, 0);
                 dlg.ShowDialog(this);
+                dlg.Dispose();
                 return;
             }
 
@@ -474,6 +476,7 @@ namespace CymeVio
                 PreLoading dlg = new PreLoading();
                 dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER, 0, 0);
                 dlg.ShowDialog(this);
+                dlg.Dispose();
                 return;
             }
 
@@ -487,6 +490,7 @@ namespace CymeVio
                 LEMPreloading dlg = new LEMPreloading();
                 dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER, 0, 0);
                 dlg.ShowDialog(this);
+                dlg.Dispose();
                 return;
             }
 

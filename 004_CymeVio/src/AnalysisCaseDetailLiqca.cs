@@ -87,9 +87,10 @@ namespace CymeVio
             dlg.AnalType = (uint)s_types[Math.Max(0, cmbType.SelectedIndex)];
             dlg.ActlBaseData = RecordCopy.Clone(_baseActl);
             dlg.ActlData = RecordCopy.Clone(_liqcaActl);
-            if (dlg.ShowDialog(this) != DialogResult.OK) return;
+            if (dlg.ShowDialog(this) != DialogResult.OK) { dlg.Dispose(); return; }
             _baseActl = dlg.ActlBaseData;
             _liqcaActl = dlg.ActlData;
+            dlg.Dispose();
         }
 
         public override bool Dlg2Data()

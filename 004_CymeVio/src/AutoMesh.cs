@@ -302,6 +302,7 @@ namespace CymeVio {
 				// options.
 				_advOpt = dlg.MeshOpt;
 			}
+			dlg.Dispose();
 		}
 		
 		private void OnClickedBtnSurface(object sender, EventArgs e) {

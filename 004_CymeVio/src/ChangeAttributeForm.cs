@@ -480,6 +480,7 @@ namespace CymeVio
             CymeVio.BoundarySet bndrSet = new CymeVio.BoundarySet();
             bndrSet.SetInitPos(MLib.MFormBaseInitPos.PARENT_RIGHT, 0, 0, false);
             bndrSet.ShowDialog(this);
+            bndrSet.Dispose();
         }
 
         /// <summary>

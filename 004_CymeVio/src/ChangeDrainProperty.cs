@@ -124,6 +124,7 @@ namespace CymeVio
             frm.SetInitPos(MLib.MFormBaseInitPos.CENTER_SCREEN);
             // Modal, so edits in the editor are finished before this dialog takes input again.
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         private void btnDrainProp_Click(object sender, EventArgs e)
@@ -131,6 +132,7 @@ namespace CymeVio
             Model.Attributes.Drain_Property.DrainPropertyForm frm = new Model.Attributes.Drain_Property.DrainPropertyForm();
             frm.SetInitPos(MLib.MFormBaseInitPos.CENTER_SCREEN);
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         private void OnHelpRequested(object sender, HelpEventArgs hlpevent)

@@ -69,6 +69,13 @@ namespace CymeVio
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                _factoredNormalForm.Dispose();
+                _factoredSpreadSheetForm.Dispose();
+                _unfactoredNormalForm.Dispose();
+                _unfactoredSpreadSheetForm.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -859,6 +866,7 @@ namespace CymeVio
             CombinedLoadSetDesignCode designDlg = new CombinedLoadSetDesignCode();
             designDlg.SetInitPos(MFormBaseInitPos.CENTER, 0, 0, false);
             designDlg.ShowDialog(this);
+            designDlg.Dispose();
         }
 
         private void btnDlgType_Click(object sender, EventArgs e)

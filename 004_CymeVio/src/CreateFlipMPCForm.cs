@@ -539,6 +539,7 @@ namespace CymeVio
             MeshSet meshSet = new MeshSet();
             meshSet.SetInitPos(MFormBaseInitPos.CENTER, 0, 0, false);
             meshSet.ShowDialog(this);
+            meshSet.Dispose();
         }
 
         /// <summary>

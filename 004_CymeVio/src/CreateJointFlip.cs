@@ -403,6 +403,7 @@ namespace CymeVio
             MeshSet dlg = new MeshSet();
             dlg.SetInitPos(MFormBaseInitPos.CURSOR, 0, 0, false);
             dlg.ShowDialog(this);
+            dlg.Dispose();
         }
 
         private void OnHelpRequested(object sender, HelpEventArgs hlpevent)

@@ -242,6 +242,7 @@ namespace CymeVio
 			MeshSet meshSetDlg = new MeshSet();
 			meshSetDlg.SetInitPos(MFormBaseInitPos._INIT_POS_BOTTOM_RIGHT, 0, 0, false);
 			meshSetDlg.ShowDialog(this);
+			meshSetDlg.Dispose();
 			return;
 		}
 		#endregion

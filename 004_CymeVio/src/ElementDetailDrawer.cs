@@ -34,6 +34,12 @@ namespace CymeVio
         const int X = 2;
 
         private bool m_bDrawLocalAxis;
+
+        // Made once and reused by every draw.
+        private static readonly Font m_NodeNumFont = new Font("Sans Serif", 10, FontStyle.Regular);
+        private static readonly Font m_NumFont = new Font("Sans Serif", 13, FontStyle.Bold);
+        private static readonly Font m_AxisFont = new Font("Sans Serif", 8, FontStyle.Regular);
+
         public ElementDetailDrawer(DrawBox box)
         {
             m_DrawBox = box;
@@ -205,7 +211,7 @@ namespace CymeVio
                 return;
             }
             m_DrawBox.COLOR = Color.Black;
-            m_DrawBox.FONT = new Font("Sans Serif", 10, FontStyle.Regular);
+            m_DrawBox.FONT = m_NodeNumFont;
             m_DrawBox.DRAW_STRING_ELLIPSE = true;
             if (aNodeK[0] != 0)
             {
@@ -249,7 +255,7 @@ namespace CymeVio
                 return;
             }
             m_DrawBox.COLOR = Color.Black;
-            m_DrawBox.FONT = new Font("Sans Serif", 10, FontStyle.Regular);
+            m_DrawBox.FONT = m_NodeNumFont;
             m_DrawBox.DRAW_STRING_ELLIPSE = true;
             for (int i = 0; i < aNodeK.Count; i++)
             {
@@ -324,7 +330,7 @@ namespace CymeVio
         private void DrawInterfaceNum()
         {
             m_DrawBox.COLOR = Color.Black;
-            m_DrawBox.FONT = new Font("Sans Serif", 13, FontStyle.Bold);
+            m_DrawBox.FONT = m_NumFont;
             m_DrawBox.DRAW_STRING_ELLIPSE = false;
             if (m_IAR.InterfaceType == INTERFACE_TYPE.BETWEEN2D)
             {
@@ -343,7 +349,7 @@ namespace CymeVio
         public void DrawElemNumAtCenter(uint ElemK)
         {
             m_DrawBox.COLOR = Color.Black;
-            m_DrawBox.FONT = new Font("Sans Serif", 13, FontStyle.Bold);
+            m_DrawBox.FONT = m_NumFont;
             m_DrawBox.DRAW_STRING_ELLIPSE = false;
 
             double cenx, ceny;
@@ -380,7 +386,7 @@ namespace CymeVio
         }
         private void DrawLocalAxisString()
         {
-            m_DrawBox.FONT = new Font("Sans Serif", 8, FontStyle.Regular);
+            m_DrawBox.FONT = m_AxisFont;
             // The caller passes these as (strZ, strX), so the callee's strX parameter receives "N"
             // and its strZ parameter receives "S".
             string strX = "S", strZ = "N";

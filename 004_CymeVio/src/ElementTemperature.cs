@@ -185,6 +185,7 @@ namespace CymeVio
                 dlg.CurKey = cmbBaseFunc.GetCurSelKey();
 
             dlg.ShowDialog(this);
+            dlg.Dispose();
         }
         private void btnuntInitialTemperature_Click(object sender, EventArgs e)
         {
@@ -194,12 +195,14 @@ namespace CymeVio
             // that dialog.
             if (dlg.ShowDialog(this) == DialogResult.OK)
                 txtInitialTemperature.SetValue(dlg._initTemperature);
+            dlg.Dispose();
         }
         private void btnLoadSet_Click(object sender, EventArgs e)
         {
             LoadSet dlg = new LoadSet();
             dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER_SCREEN);
             dlg.ShowDialog(this);
+            dlg.Dispose();
         }
         private void selectButtonVariableType_SelectedKeyListChanged(object sender, EventArgs e)
         {

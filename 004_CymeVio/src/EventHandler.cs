@@ -84,14 +84,14 @@ namespace CymeVio
                     // above never reuses them.
                     initParam.Name = tag;
                     initParam.SetInitPos(MFormBaseInitPos.CENTER, 0, 0);
-                    return initParam.ShowDialog(Caller);
+                    using (initParam) return initParam.ShowDialog(Caller);
                 // GTSNX-3978 2022/5/6 amend end 
 
                 case "PROJECTINFORMATION":
                     ProjectInformation prjInfo = new ProjectInformation();
                     prjInfo.Name = tag;
                     prjInfo.SetInitPos(MFormBaseInitPos.CENTER, 0, 0);
-                    return prjInfo.ShowDialog(Caller);
+                    using (prjInfo) return prjInfo.ShowDialog(Caller);
 
                 case "DELETENODE":
                     if (form == null)
@@ -395,7 +395,7 @@ namespace CymeVio
                     MeshSet dgn = new MeshSet();
                     dgn.Name = tag;
                     dgn.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                    return dgn.ShowDialog(Caller);
+                    using (dgn) return dgn.ShowDialog(Caller);
 
                 case "SMARTMESH":
                     if (form == null)
@@ -580,7 +580,7 @@ namespace CymeVio
                     {
                         layerDlg.SelectedKey = (UInt32)key;
                     }
-                    return layerDlg.ShowDialog(Caller);
+                    using (layerDlg) return layerDlg.ShowDialog(Caller);
 
                 case "SURFACE":
                     if (form == null)
@@ -613,19 +613,19 @@ namespace CymeVio
                     UnitSystem dg0 = new UnitSystem();
                     dg0.Name = tag;
                     dg0.SetInitPos(MFormBaseInitPos.CENTER, 0, 0);
-                    return dg0.ShowDialog(Caller);
+                    using (dg0) return dg0.ShowDialog(Caller);
 
                 case "LANGUAGE":
                     LanguageSelect lanSe = new LanguageSelect();
                     lanSe.Name = tag;
                     lanSe.SetInitPos(MFormBaseInitPos.CENTER, 0, 0);
-                    return lanSe.ShowDialog(Caller);
+                    using (lanSe) return lanSe.ShowDialog(Caller);
 
                 case "PREFERENCE":
                     Preference pre = new Preference();
                     pre.Name = tag;
                     pre.SetInitPos(MFormBaseInitPos.CENTER, 0, 0);
-                    return pre.ShowDialog(Caller);
+                    using (pre) return pre.ShowDialog(Caller);
 
                 case "GROUNDMATERIAL":
                     // The ground module chooses by project type: 3CLAY and LIQCA have their own
@@ -642,7 +642,7 @@ namespace CymeVio
                                 ckDlg_Fpd.GMatKey = (UInt32)key;
                             }
                             ckDlg_Fpd.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                            return ckDlg_Fpd.ShowDialog(Caller);    //지반물성치 추가대화상자
+                            using (ckDlg_Fpd) return ckDlg_Fpd.ShowDialog(Caller);    //지반물성치 추가대화상자
                         }
                         else if (type == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_TYP_3LIQCA) //Liquca
                         {
@@ -653,7 +653,7 @@ namespace CymeVio
                                 ckDlg_Lq.GMatKey = (UInt32)key;
                             }
                             ckDlg_Lq.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                            return ckDlg_Lq.ShowDialog(Caller);    //지반물성치 추가대화상자
+                            using (ckDlg_Lq) return ckDlg_Lq.ShowDialog(Caller);    //지반물성치 추가대화상자
                         }
                     }
                     else
@@ -665,7 +665,7 @@ namespace CymeVio
                             ggm.GMatKey = (UInt32)key;
                         }
                         ggm.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                        return ggm.ShowDialog(Caller);
+                        using (ggm) return ggm.ShowDialog(Caller);
                     }
                     break;
 
@@ -673,13 +673,13 @@ namespace CymeVio
                     AssignGmatDlg assgnmatDlg = new AssignGmatDlg();
                     assgnmatDlg.Name = tag;
                     assgnmatDlg.SetInitPos(MFormBaseInitPos.CENTER, 0, 0);
-                    return assgnmatDlg.ShowDialog(Caller);
+                    using (assgnmatDlg) return assgnmatDlg.ShowDialog(Caller);
 
                 case "IMPORTSWX":
                     ImportSWXDlg iswxDlg = new ImportSWXDlg();
                     iswxDlg.Name = tag;
                     iswxDlg.SetInitPos(MFormBaseInitPos.CENTER, 0, 0);
-                    return iswxDlg.ShowDialog(Caller);
+                    using (iswxDlg) return iswxDlg.ShowDialog(Caller);
 
                 case "STRUCTURALPROPERTY":
                     if (module == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_MOD_GRD)
@@ -701,7 +701,7 @@ namespace CymeVio
                             }
 
                             frmSection_Fpd.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                            return frmSection_Fpd.ShowDialog(Caller);   //단면정보 대화상자
+                            using (frmSection_Fpd) return frmSection_Fpd.ShowDialog(Caller);   //단면정보 대화상자
                         // GTSNX-3978 2022.5.4 amend end
                         }
                         else if (type == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_TYP_3LIQCA)    //GTSNX-1805
@@ -718,7 +718,7 @@ namespace CymeVio
                             }
 
                             frmSection_lq.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                            return frmSection_lq.ShowDialog(Caller);   //단면정보 대화상자
+                            using (frmSection_lq) return frmSection_lq.ShowDialog(Caller);   //단면정보 대화상자
                         }
                     }
                     else
@@ -740,6 +740,7 @@ namespace CymeVio
 
                             structForm.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
                             structForm.ShowDialog(Caller);
+                            structForm.Dispose();
                         }
                         else
                         {
@@ -802,7 +803,7 @@ namespace CymeVio
                         drainPropertyFrom1.SelectedKey = (UInt32)key;
                     }
                     drainPropertyFrom1.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                    return drainPropertyFrom1.ShowDialog(Caller);
+                    using (drainPropertyFrom1) return drainPropertyFrom1.ShowDialog(Caller);
 
                 case "LOADSET":
                     // Tunnel projects get their own load-set dialog; all other modules share the
@@ -812,14 +813,14 @@ namespace CymeVio
                         CymeVio.TunnelLoadSet tunnelLoadSetDBg = new CymeVio.TunnelLoadSet();
                         tunnelLoadSetDBg.Name = tag;
                         tunnelLoadSetDBg.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                        return tunnelLoadSetDBg.ShowDialog(Caller);    //하중 그룹 추가 대화상자
+                        using (tunnelLoadSetDBg) return tunnelLoadSetDBg.ShowDialog(Caller);    //하중 그룹 추가 대화상자
                     }
                     else
                     {
                         CymeVio.LoadSet loadSetDgn = new CymeVio.LoadSet();
                         loadSetDgn.Name = tag;
                         loadSetDgn.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                        return loadSetDgn.ShowDialog(Caller);    //하중 그룹 추가 대화상자
+                        using (loadSetDgn) return loadSetDgn.ShowDialog(Caller);    //하중 그룹 추가 대화상자
                     }
 
                 case "NODALLOAD":
@@ -881,7 +882,7 @@ namespace CymeVio
                         {
                             selfWeight.SelKey = (UInt32)key;
                         }
-                        return selfWeight.ShowDialog(Caller);
+                        using (selfWeight) return selfWeight.ShowDialog(Caller);
                     }
                 case "BEAMLOAD":
                     if (form == null)
@@ -990,14 +991,14 @@ namespace CymeVio
                         CombinedLoadSet_CH clsetDBg2 = new CombinedLoadSet_CH();
                         clsetDBg2.Name = tag;
                         clsetDBg2.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                        return clsetDBg2.ShowDialog(Caller);    //조합하중 추가대화상자
+                        using (clsetDBg2) return clsetDBg2.ShowDialog(Caller);    //조합하중 추가대화상자
                     }
                     else
                     {
                         CombinedLoadSet clsetDBg = new CombinedLoadSet();
                         clsetDBg.Name = tag;
                         clsetDBg.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                        return clsetDBg.ShowDialog(Caller);    //조합하중 추가대화상자
+                        using (clsetDBg) return clsetDBg.ShowDialog(Caller);    //조합하중 추가대화상자
                     }
 
                 case "STATICSEISMICLOAD":
@@ -1050,7 +1051,7 @@ namespace CymeVio
                     BoundarySet bndr = new BoundarySet();
                     bndr.Name = tag;
                     bndr.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                    return bndr.ShowDialog(Caller);    //지점조건 추가대화상자
+                    using (bndr) return bndr.ShowDialog(Caller);    //지점조건 추가대화상자
 
                 case "AUTOSUPPORT":
                     if (form == null)
@@ -1279,7 +1280,7 @@ namespace CymeVio
                     PreAnalysis pre1 = new PreAnalysis();
                     pre1.Name = tag;
                     pre1.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                    return pre1.ShowDialog(Caller);
+                    using (pre1) return pre1.ShowDialog(Caller);
 
                 case "SEEPAGEFUNCTION":
                     SeepageFunction g2_2 = new SeepageFunction();
@@ -1289,7 +1290,7 @@ namespace CymeVio
                         g2_2.CurKey = (UInt32)key;
                     }
                     g2_2.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                    return g2_2.ShowDialog(Caller);
+                    using (g2_2) return g2_2.ShowDialog(Caller);
 
                 case "SEEPAGERATEFUNCTION":
                     SeepageRateFunction g2_3 = new SeepageRateFunction();
@@ -1299,14 +1300,14 @@ namespace CymeVio
                         g2_3.CurKey = (UInt32)key;
                     }
                     g2_3.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                    return g2_3.ShowDialog(Caller);
+                    using (g2_3) return g2_3.ShowDialog(Caller);
 
                 case "UNSATURATEDPROPFUNCLIST":
                     {
                         UspfListForm uspfDlg = new UspfListForm();
                         uspfDlg.Name = tag;
                         uspfDlg.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                        return uspfDlg.ShowDialog(Caller);
+                        using (uspfDlg) return uspfDlg.ShowDialog(Caller);
                     }
                 case "UNSATURATEDPROPFUNC":
                     {
@@ -1317,7 +1318,7 @@ namespace CymeVio
                             uspf.CurKey = (UInt32)key;
                         }
                         uspf.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                        return uspf.ShowDialog(Caller);
+                        using (uspf) return uspf.ShowDialog(Caller);
                     }
 
                 case "ANISOTROPYFUNCTION":
@@ -1328,7 +1329,7 @@ namespace CymeVio
                         g2_4.CurKey = (UInt32)key;
                     }
                     g2_4.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                    return g2_4.ShowDialog(Caller);
+                    using (g2_4) return g2_4.ShowDialog(Caller);
 
                 case "NONLINEARFUNCTION":
                     NonLinearFunction g2_5 = new NonLinearFunction();
@@ -1338,7 +1339,7 @@ namespace CymeVio
                         g2_5.CurKey = (UInt32)key;
                     }
                     g2_5.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                    return g2_5.ShowDialog(Caller);
+                    using (g2_5) return g2_5.ShowDialog(Caller);
 
                 case "ELOGPFUNCTION":
                     ELogPFunction g2_6 = new ELogPFunction();
@@ -1348,7 +1349,7 @@ namespace CymeVio
                         g2_6.CurKey = (UInt32)key;
                     }
                     g2_6.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                    return g2_6.ShowDialog(Caller);
+                    using (g2_6) return g2_6.ShowDialog(Caller);
 
                 case "MVLOGPFUNCTION":
                     MVLogPFunction g2_7 = new MVLogPFunction();
@@ -1358,7 +1359,7 @@ namespace CymeVio
                         g2_7.CurKey = (UInt32)key;
                     }
                     g2_7.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                    return g2_7.ShowDialog(Caller);
+                    using (g2_7) return g2_7.ShowDialog(Caller);
 
                 case "CVLOGPFUNCTION":
                     CVLogPFunction g2_8 = new CVLogPFunction();
@@ -1368,7 +1369,7 @@ namespace CymeVio
                         g2_8.CurKey = (UInt32)key;
                     }
                     g2_8.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                    return g2_8.ShowDialog(Caller);
+                    using (g2_8) return g2_8.ShowDialog(Caller);
 
                 case "WATERLEVEL":
                     // 해안, 방조제주변의 굴착(465134)
@@ -1417,7 +1418,7 @@ namespace CymeVio
                     }
 
                     shearStiffFunction.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                    return shearStiffFunction.ShowDialog(Caller);
+                    using (shearStiffFunction) return shearStiffFunction.ShowDialog(Caller);
 
                 case "TIPSPRINGSTIFFNESSFUNCTION":
                     TipSpringStiffnessFunction tipSpringStiffFunction = new TipSpringStiffnessFunction();
@@ -1429,7 +1430,7 @@ namespace CymeVio
                     }
 
                     tipSpringStiffFunction.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                    return tipSpringStiffFunction.ShowDialog(Caller);
+                    using (tipSpringStiffFunction) return tipSpringStiffFunction.ShowDialog(Caller);
                 case "USERDEFINEDLEMFUNCTION":
                     UserDefinedLEMFunction userDefineLEM = new UserDefinedLEMFunction();
                     userDefineLEM.Name = tag;
@@ -1438,7 +1439,7 @@ namespace CymeVio
                         userDefineLEM.CurKey = (UInt32)key;
                     }
                     userDefineLEM.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                    return userDefineLEM.ShowDialog(Caller);
+                    using (userDefineLEM) return userDefineLEM.ShowDialog(Caller);
 
                 case "DRAININGCONDITION":
                     if (form == null)
@@ -1511,7 +1512,7 @@ namespace CymeVio
                                 g25.SelKey = (UInt32)key;
                             }
                             g25.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                            return g25.ShowDialog(Caller);
+                            using (g25) return g25.ShowDialog(Caller);
                         }
                         else if (type == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_TYP_3LIQCA)
                         {
@@ -1522,7 +1523,7 @@ namespace CymeVio
                                 g25.SelKey = (UInt32)key;
                             }
                             g25.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                            return g25.ShowDialog(Caller);
+                            using (g25) return g25.ShowDialog(Caller);
                         }
                     }
                     else
@@ -1549,7 +1550,7 @@ namespace CymeVio
                                 {
                                     defineConstructionStage.SelectedKey = (UInt32)key;
                                 }
-                                return defineConstructionStage.ShowDialog(Caller);
+                                using (defineConstructionStage) return defineConstructionStage.ShowDialog(Caller);
                             }
                         }
 
@@ -1560,7 +1561,7 @@ namespace CymeVio
                         {
                             defineConstructionStageNoFac.SelectedKey = (UInt32)key;
                         }
-                        return defineConstructionStageNoFac.ShowDialog(Caller);
+                        using (defineConstructionStageNoFac) return defineConstructionStageNoFac.ShowDialog(Caller);
                     }
                     break;
 
@@ -1572,13 +1573,13 @@ namespace CymeVio
                         pKnG1.CurKey = (UInt32)key;
                     }
                     pKnG1.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                    return pKnG1.ShowDialog(Caller);    //부분안전계수
+                    using (pKnG1) return pKnG1.ShowDialog(Caller);    //부분안전계수
 
                 case "STAGEMODEL":
                     StageActiveData actvS1 = new StageActiveData(true);
                     actvS1.Name = tag;
                     actvS1.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                    return actvS1.ShowDialog(Caller);    //시공단계별 활성화/비활성화 모델
+                    using (actvS1) return actvS1.ShowDialog(Caller);    //시공단계별 활성화/비활성화 모델
 
                 case "SIMULATIONSTAGE":
                     if (form == null)
@@ -1589,6 +1590,7 @@ namespace CymeVio
                         // Shown modally, but its result is not returned, so the caller always sees
                         // None for this command.
                         actv.ShowDialog(Caller);   //단계별 해석 - cancel을 해도 show 하는 형태
+                        actv.Dispose();
                     }
                     else
                     {
@@ -1628,19 +1630,19 @@ namespace CymeVio
                         cs.CurKey = (UInt32)key;
                     }
                     cs.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                    return cs.ShowDialog(Caller);
+                    using (cs) return cs.ShowDialog(Caller);
 
                 case "ANALYSISCASE":
                     AnalysisCase vacase = new AnalysisCase();
                     vacase.Name = tag;
                     vacase.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                    return vacase.ShowDialog(Caller);
+                    using (vacase) return vacase.ShowDialog(Caller);
 
                 case "RESULTFROMOTHERCASE":
                     ResultFromOtherCase resultFormOtherCase = new ResultFromOtherCase();
                     resultFormOtherCase.Name = tag;
                     resultFormOtherCase.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                    return resultFormOtherCase.ShowDialog(Caller);
+                    using (resultFormOtherCase) return resultFormOtherCase.ShowDialog(Caller);
                 case "ANALYSISCASEDETAIL":
                     if (module == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_MOD_GRD)
                     {
@@ -1653,7 +1655,7 @@ namespace CymeVio
                                 vacase3Dlg_1.SelKey = (UInt32)key;
                             }
                             vacase3Dlg_1.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                            return vacase3Dlg_1.ShowDialog(Caller);
+                            using (vacase3Dlg_1) return vacase3Dlg_1.ShowDialog(Caller);
                         }
                         else if (type == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_TYP_3LIQCA)
                         {
@@ -1664,7 +1666,7 @@ namespace CymeVio
                                 vacase3Dlg_2.SelKey = (UInt32)key;
                             }
                             vacase3Dlg_2.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                            return vacase3Dlg_2.ShowDialog(Caller);
+                            using (vacase3Dlg_2) return vacase3Dlg_2.ShowDialog(Caller);
                         }
                     }
                     else
@@ -1676,7 +1678,7 @@ namespace CymeVio
                             vacase3Dlg.CurKey = (UInt32)key;
                         }
                         vacase3Dlg.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                        return vacase3Dlg.ShowDialog(Caller);
+                        using (vacase3Dlg) return vacase3Dlg.ShowDialog(Caller);
                     }
                     break;
 
@@ -1684,7 +1686,7 @@ namespace CymeVio
                     DisplaySetting gv = new DisplaySetting();
                     gv.Name = tag;
                     gv.SetInitPos(MFormBaseInitPos.CENTER, 0, 0);
-                    return gv.ShowDialog(Caller);
+                    using (gv) return gv.ShowDialog(Caller);
 
                 //2022.12.7 start
                 case "RUNANALYSISREPORT":      //GTSNX-7340
@@ -1768,7 +1770,7 @@ namespace CymeVio
                         flipAnal.SelKey = (UInt32)key;
                     }
                     flipAnal.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                    return flipAnal.ShowDialog(Caller);
+                    using (flipAnal) return flipAnal.ShowDialog(Caller);
 
                 case "RUNANALYSISLIQCA":
                     AnalysisSetLiqca liqcaSet = new AnalysisSetLiqca();
@@ -1778,7 +1780,7 @@ namespace CymeVio
                         liqcaSet.SelKey = (UInt32)key;
                     }
                     liqcaSet.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                    return liqcaSet.ShowDialog(Caller);
+                    using (liqcaSet) return liqcaSet.ShowDialog(Caller);
 
                 case "VIEWPROPERTIES":
                     if (form == null)
@@ -1980,6 +1982,7 @@ namespace CymeVio
                         }
                         earthFunc.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
                         earthFunc.ShowDialog(Caller);
+                        earthFunc.Dispose();
                     }
                     else
                     {
@@ -1998,6 +2001,7 @@ namespace CymeVio
                         }
                         hoekBrownFunction.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
                         hoekBrownFunction.ShowDialog(Caller);
+                        hoekBrownFunction.Dispose();
                     }
                     else
                     {
@@ -2032,6 +2036,7 @@ namespace CymeVio
                         }
                         shansepFunction.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
                         shansepFunction.ShowDialog(Caller);
+                        shansepFunction.Dispose();
                     }
                     else
                     {
@@ -2050,6 +2055,7 @@ namespace CymeVio
                         }
                         seismicJapanLoad.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
                         seismicJapanLoad.ShowDialog(Caller);
+                        seismicJapanLoad.Dispose();
                     }
                     else
                     {
@@ -2066,7 +2072,7 @@ namespace CymeVio
                     SFormBase resultFileImport = module == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_MOD_GRD && type == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_TYP_3LIQCA ? (SFormBase)new ResultFileImportLiqca() : new ResultFileImport();
                     resultFileImport.Name = tag;
                     resultFileImport.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                    return resultFileImport.ShowDialog(Caller);
+                    using (resultFileImport) return resultFileImport.ShowDialog(Caller);
 
                 case "MAXEMBANK":
                     if (form == null)
@@ -2086,13 +2092,13 @@ namespace CymeVio
                     PreferenceAnalOptForm g = new PreferenceAnalOptForm();
                     g.Name = tag;
                     g.SetInitPos(MFormBaseInitPos.CENTER, 0, 0);
-                    return g.ShowDialog(Caller);
+                    using (g) return g.ShowDialog(Caller);
 
                 case "PROPERTYTABLE":
                     SFormBase pt = module == (UInt32)gdbAdapter.D_PGM_MODULE_TYPE._DYNAMIC ? (SFormBase)new EqlnPropTable() : new FPropTable();
                     pt.Name = tag;
                     pt.SetInitPos(MFormBaseInitPos.CENTER, 0, 0);
-                    return pt.ShowDialog(Caller);
+                    using (pt) return pt.ShowDialog(Caller);
 
                 case "REPLACE":
                     if (form == null)
@@ -2116,7 +2122,7 @@ namespace CymeVio
                         sgMat.GMatKey = (UInt32)key;
                     }
                     sgMat.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                    return sgMat.ShowDialog(Caller);
+                    using (sgMat) return sgMat.ShowDialog(Caller);
 
                 case "MODELAREA":
                     if (form == null)
@@ -2170,7 +2176,7 @@ namespace CymeVio
                         analyCase.CurKey = (UInt32)key;
                     }
                     analyCase.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                    return analyCase.ShowDialog(Caller);   //SeepageAnalysisCase
+                    using (analyCase) return analyCase.ShowDialog(Caller);   //SeepageAnalysisCase
 
                 case "ANALBNDR":
                     if (form == null)
@@ -2266,7 +2272,7 @@ namespace CymeVio
                     matStatic.Name = tag;
                     matStatic.SelPage = tag == "STATICRESULTSENSMANAGER" ? 1 : 0;
                     matStatic.SetInitPos(MFormBaseInitPos.CENTER, 0, 0);
-                    return matStatic.ShowDialog(Caller);
+                    using (matStatic) return matStatic.ShowDialog(Caller);
 
                 case "MEASURESET":
                     if (form == null)
@@ -2347,7 +2353,7 @@ namespace CymeVio
                                 vacase3FlipDlg.SelKey = (UInt32)key;
                             }
                             vacase3FlipDlg.SetInitPos(pos, 0, 0);
-                            return vacase3FlipDlg.ShowDialog(Caller);
+                            using (vacase3FlipDlg) return vacase3FlipDlg.ShowDialog(Caller);
                         }
                         else if (type == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_TYP_3LIQCA)
                         {
@@ -2357,7 +2363,7 @@ namespace CymeVio
                                 vacase3DlgLiqca.SelKey = (UInt32)key;
                             }
                             vacase3DlgLiqca.SetInitPos(pos, 0, 0);
-                            return vacase3DlgLiqca.ShowDialog(Caller);
+                            using (vacase3DlgLiqca) return vacase3DlgLiqca.ShowDialog(Caller);
                         }
                     }
                     else
@@ -2368,7 +2374,7 @@ namespace CymeVio
                             vacase3Dlg.CurKey = (UInt32)key;
                         }
                         vacase3Dlg.SetInitPos(pos, 0, 0);
-                        return vacase3Dlg.ShowDialog(Caller);
+                        using (vacase3Dlg) return vacase3Dlg.ShowDialog(Caller);
                     }
                     break;
 
@@ -2383,7 +2389,7 @@ namespace CymeVio
                                 ckDlg_Fpd.GMatKey = (UInt32)key;
                             }
                             ckDlg_Fpd.SetInitPos(pos, 0, 0);
-                            return ckDlg_Fpd.ShowDialog(Caller);    //지반물성치 추가대화상자
+                            using (ckDlg_Fpd) return ckDlg_Fpd.ShowDialog(Caller);    //지반물성치 추가대화상자
                         }
                         else if (type == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_TYP_3LIQCA)
                         {
@@ -2393,7 +2399,7 @@ namespace CymeVio
                                 ckDlg_Lq.GMatKey = (UInt32)key;
                             }
                             ckDlg_Lq.SetInitPos(pos, 0, 0);
-                            return ckDlg_Lq.ShowDialog(Caller);    //지반물성치 추가대화상자
+                            using (ckDlg_Lq) return ckDlg_Lq.ShowDialog(Caller);    //지반물성치 추가대화상자
                         }
                     }
                     else
@@ -2404,7 +2410,7 @@ namespace CymeVio
                             ggm.GMatKey = (UInt32)key;
                         }
                         ggm.SetInitPos(pos, 0, 0);
-                        return ggm.ShowDialog(Caller);
+                        using (ggm) return ggm.ShowDialog(Caller);
                     }
                     break;
 
@@ -2421,7 +2427,7 @@ namespace CymeVio
                                 g25.SelKey = (UInt32)key;
                             }
                             g25.SetInitPos(pos, 0, 0);
-                            return g25.ShowDialog(Caller);
+                            using (g25) return g25.ShowDialog(Caller);
                         }
                         else if (type == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_TYP_3LIQCA)
                         {
@@ -2431,7 +2437,7 @@ namespace CymeVio
                                 g25.SelKey = (UInt32)key;
                             }
                             g25.SetInitPos(pos, 0, 0);
-                            return g25.ShowDialog(Caller);
+                            using (g25) return g25.ShowDialog(Caller);
                         }
                     }
                     else
@@ -2445,7 +2451,7 @@ namespace CymeVio
                             actvS1.CurAnalType = (gdbAdapter.D_STAG_TYPE)initData;
                         }
 
-                        return actvS1.ShowDialog(Caller);    //시공단계별 활성화/비활성화 모델
+                        using (actvS1) return actvS1.ShowDialog(Caller);    //시공단계별 활성화/비활성화 모델
                     }
                     break;
 
@@ -2465,7 +2471,7 @@ namespace CymeVio
                             }
 
                             frmSection_Fpd.SetInitPos(pos, 0, 0);
-                            return frmSection_Fpd.ShowDialog(Caller);   //단면정보 대화상자
+                            using (frmSection_Fpd) return frmSection_Fpd.ShowDialog(Caller);   //단면정보 대화상자
                         }
                         else if (type == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_TYP_3LIQCA)
                         {
@@ -2480,7 +2486,7 @@ namespace CymeVio
                             }
 
                             frmSection_lq.SetInitPos(pos, 0, 0);
-                            return frmSection_lq.ShowDialog(Caller);   //단면정보 대화상자
+                            using (frmSection_lq) return frmSection_lq.ShowDialog(Caller);   //단면정보 대화상자
                         }
                     }
                     else
@@ -2496,7 +2502,7 @@ namespace CymeVio
                         }
 
                         structForm.SetInitPos(pos, 0, 0);
-                        return structForm.ShowDialog(Caller);
+                        using (structForm) return structForm.ShowDialog(Caller);
                     }
                     break;
 
@@ -2507,7 +2513,7 @@ namespace CymeVio
                         sgMat.GMatKey = (UInt32)key;
                     }
                     sgMat.SetInitPos(pos, 0, 0);
-                    return sgMat.ShowDialog(Caller);
+                    using (sgMat) return sgMat.ShowDialog(Caller);
 
                 case "SOLIANALYSISCASE":
                     SoliAnalysisCase analyCase = new SoliAnalysisCase();
@@ -2516,7 +2522,7 @@ namespace CymeVio
                         analyCase.CurKey = (UInt32)key;
                     }
                     analyCase.SetInitPos(pos, 0, 0);
-                    return analyCase.ShowDialog(Caller);   //SeepageAnalysisCase
+                    using (analyCase) return analyCase.ShowDialog(Caller);   //SeepageAnalysisCase
 
                 case "ANALBNDR":
                     // No module check here; the ribbon version opens this form only for the soil
@@ -2527,13 +2533,13 @@ namespace CymeVio
                         ckDlg.SelKey = (UInt32)key;
                     }
                     ckDlg.SetInitPos(pos, 0, 0);
-                    return ckDlg.ShowDialog(Caller);//경계조건 추가대화상자
+                    using (ckDlg) return ckDlg.ShowDialog(Caller);//경계조건 추가대화상자
 
                 case "OVERBURDENLOAD":
                     // Opens without a key, even when one is passed.
                     Surcharge srch = new Surcharge();
                     srch.SetInitPos(pos, 0, 0);
-                    return srch.ShowDialog(Caller);  //경계조건 추가대화상자
+                    using (srch) return srch.ShowDialog(Caller);  //경계조건 추가대화상자
 
                 case "SLFKPROPERTYFORM":
                     SLFKPropertyForm ckDlg3 = new SLFKPropertyForm();
@@ -2544,7 +2550,7 @@ namespace CymeVio
                         ckDlg3.SetCurType((Int32)initData);
                     }
                     ckDlg3.SetInitPos(pos, 0, 0);
-                    return ckDlg3.ShowDialog(Caller);//대책공 물성치 추가대화상자
+                    using (ckDlg3) return ckDlg3.ShowDialog(Caller);//대책공 물성치 추가대화상자
 
                 case "UNSATURATEDPROPFUNC":
                     UnsaturatedPropFunc uspf = new UnsaturatedPropFunc();
@@ -2553,12 +2559,12 @@ namespace CymeVio
                         uspf.CurKey = (UInt32)key;
                     }
                     uspf.SetInitPos(pos, 0, 0);
-                    return uspf.ShowDialog(Caller);
+                    using (uspf) return uspf.ShowDialog(Caller);
 
                 case "UNSATURATEDPROPFUNCDB":
                     UnsaturatedPropFuncDB uspfDB = new UnsaturatedPropFuncDB();
                     uspfDB.SetInitPos(pos, 0, 0);
-                    return uspfDB.ShowDialog(Caller);
+                    using (uspfDB) return uspfDB.ShowDialog(Caller);
 
                 default:
                     break;

@@ -190,6 +190,7 @@ namespace CymeVio
             LoadSet frm = new LoadSet();
             frm.SetInitPos(MLib.MFormBaseInitPos.CENTER, 0, 0, false);
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         private void chkReview_CheckedChanged(object sender, EventArgs e)

@@ -1725,6 +1725,7 @@ namespace CymeVio
                     StrainCompFuncForm dlg = new StrainCompFuncForm();
                     dlg.SetInitPos(MFormBaseInitPos.CENTER);
                     dlg.ShowDialog(this.ParentForm);
+                    dlg.Dispose();
                 }
             }
         }

@@ -485,12 +485,14 @@ namespace CymeVio
                     AnisotropyFunction dlg = new AnisotropyFunction();
                     dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER, 0, 0, false);
                     dlg.ShowDialog(ParentForm);
+                    dlg.Dispose();
                 }
                 else if (rowIndex == (int)TABLE_ROW._R_NONLINEAR)
                 {
                     NonLinearFunction dlg = new NonLinearFunction();
                     dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER, 0, 0, false);
                     dlg.ShowDialog(ParentForm);
+                    dlg.Dispose();
                 }
 
             }

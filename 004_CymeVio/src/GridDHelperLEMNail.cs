@@ -460,6 +460,7 @@ namespace CymeVio
             {
                 ShearForceFunction ff = new ShearForceFunction();
                 ff.ShowDialog();
+                ff.Dispose();
             }
         }
     }

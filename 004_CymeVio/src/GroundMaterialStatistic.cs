@@ -133,6 +133,7 @@ namespace CymeVio
       // The graph opens modally at the right edge, owned by this form's parent form.
       dlg.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, 0, 0, false);
       dlg.ShowDialog(this.ParentForm);
+      dlg.Dispose();
     }
 
     private void tabControlMatStatisticSelChanged(object sender, EventArgs e)

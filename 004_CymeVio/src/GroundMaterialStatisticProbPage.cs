@@ -2366,6 +2366,7 @@ namespace CymeVio
                         else
                             OnInsertRecord(rowIndex);
                     }
+                    dlg.Dispose();
                 }
             }
         }

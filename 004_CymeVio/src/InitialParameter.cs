@@ -510,6 +510,7 @@ namespace CymeVio
             // after it closes.
             dlg.SetInitPos();
             dlg.ShowDialog(this);
+            dlg.Dispose();
         }
         private void btnOK_Click(object sender, EventArgs e)
         {
@@ -527,6 +528,7 @@ namespace CymeVio
             ProjectInformation dlg = new ProjectInformation();
             dlg.SetInitPos();
             dlg.ShowDialog(this);
+            dlg.Dispose();
         }
 
         private void OnHelpRequested(object sender, HelpEventArgs hlpevent)

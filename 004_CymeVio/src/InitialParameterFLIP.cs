@@ -463,6 +463,7 @@ namespace CymeVio
             UnitSystem dlg = new UnitSystem();
             dlg.SetInitPos(MFormBaseInitPos.CENTER_SCREEN, 0, 0, false);
             dlg.ShowDialog(this);
+            dlg.Dispose();
         }
 
         private void btnOK_Click(object sender, EventArgs e)
@@ -481,6 +482,7 @@ namespace CymeVio
             ProjectInformation dlg = new ProjectInformation();
             dlg.SetInitPos(MFormBaseInitPos.CENTER_SCREEN, 0, 0, false);
             dlg.ShowDialog(this);
+            dlg.Dispose();
         }
 
         private void OnHelpRequested(object sender, HelpEventArgs hlpevent)

@@ -620,12 +620,14 @@ namespace CymeVio
             dlg.SetInitPos(MFormBaseInitPos.CENTER, 0, 0, false);
 
             dlg.ShowDialog(this);
+            dlg.Dispose();
         }
         private void btnFunction_Click(object sender, EventArgs e)
         {
             BaseFunction dlg = new BaseFunction();
             dlg.SetInitPos(MFormBaseInitPos.CENTER, 0, 0, false);
             dlg.ShowDialog(this);
+            dlg.Dispose();
         }
 
         private void btnOK_Click(object sender, EventArgs e)

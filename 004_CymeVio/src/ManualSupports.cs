@@ -453,6 +453,7 @@ namespace CymeVio
             BoundarySet bndrSetDlg = new BoundarySet();
             bndrSetDlg.SetInitPos(MFormBaseInitPos.TOPLEFT, 0, 0, false);
             bndrSetDlg.ShowDialog(this);
+            bndrSetDlg.Dispose();
         }
 
         private void cmbType_SelectedIndexChanged(object sender, EventArgs e)

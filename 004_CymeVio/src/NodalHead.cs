@@ -244,6 +244,7 @@ namespace CymeVio
                 dlg.CurKey = cmbSeepageFunc.GetCurSelKey();
             }
             dlg.ShowDialog(this);
+            dlg.Dispose();
         }
         //  btnBndrSet_Click Subform
         private void btnBndrSet_Click(object sender, EventArgs e)
@@ -251,6 +252,7 @@ namespace CymeVio
             BoundarySet dlg = new BoundarySet();
             dlg.SetInitPos(MFormBaseInitPos.CENTER);
             dlg.ShowDialog(this);
+            dlg.Dispose();
         }
         //  cmbSeepageFunc SelectedIndexChanged handler
         private void OnSelectedChangeCmbSpfc(object sender, EventArgs e)

@@ -164,6 +164,7 @@ namespace CymeVio
             LoadSet Dlg = new LoadSet();
             Dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER_SCREEN);
             Dlg.ShowDialog(this);
+            Dlg.Dispose();
         }
 
         private void btnBaseFunc_Click(object sender, EventArgs e)
@@ -176,6 +177,7 @@ namespace CymeVio
                 Dlg.CurKey = cmbBaseFunc.GetCurSelKey();
 
             Dlg.ShowDialog(this);
+            Dlg.Dispose();
         }
 
         private void btnOK_Click(object sender, EventArgs e)

@@ -116,6 +116,7 @@ namespace CymeVio
 			LoadSet dlg = new LoadSet();
 			dlg.SetInitPos( MLib.MFormBaseInitPos.CENTER );
 			dlg.ShowDialog( this );
+			dlg.Dispose();
 		}
 		/// <summary>
 		/// 함수 버튼 click event process
@@ -131,6 +132,7 @@ namespace CymeVio
 			if( 0 < cmbBaseFunc.SelectedIndex )
 				dlg.CurKey = cmbBaseFunc.GetCurSelKey();
 			dlg.ShowDialog( this );
+			dlg.Dispose();
 		}
 		/// <summary>
 		/// 절점온도하중을 미리 보기 처리 한다.

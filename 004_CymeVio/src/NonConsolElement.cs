@@ -308,6 +308,7 @@ namespace CymeVio
             BoundarySet boundarySet = new BoundarySet();
             boundarySet.SetInitPos(MLib.MFormBaseInitPos.CENTER, 0, 0, false);
             boundarySet.ShowDialog(this);
+            boundarySet.Dispose();
         }
 
         #endregion

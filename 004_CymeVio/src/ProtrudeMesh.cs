@@ -439,6 +439,7 @@ namespace CymeVio
             {
                 _advOpt = dlg.MeshOpt;
             }
+            dlg.Dispose();
         }
         /// <summary>
         /// 미리보기 버튼

@@ -377,6 +377,7 @@ namespace CymeVio
             boundarySet.SetInitPos(MLib.MFormBaseInitPos.TOPLEFT, 0, 0, false);
             // This is modal, and the user must return here and pick a set from cmbBndrSet.
             boundarySet.ShowDialog(this);
+            boundarySet.Dispose();
         }
         // 적용
         private void btnApply_Click(object sender, EventArgs e)

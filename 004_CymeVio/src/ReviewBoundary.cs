@@ -333,6 +333,7 @@ namespace CymeVio
             BoundarySet pFrmBndrSet = new BoundarySet();
             pFrmBndrSet.SetInitPos(MLib.MFormBaseInitPos.eLastPos);
             pFrmBndrSet.ShowDialog(this);
+            pFrmBndrSet.Dispose();
         }
 
         #endregion Form Event Proc

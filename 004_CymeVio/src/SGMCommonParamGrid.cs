@@ -434,6 +434,7 @@ namespace CymeVio
                 // by it here.
                 child.SetInitPos(MLib.MFormBaseInitPos.CENTER_SCREEN, -30, 400, false);
                 child.ShowDialog(this);
+                child.Dispose();
             }
         }
     }

@@ -706,12 +706,14 @@ namespace CymeVio
 						ShearStiffnessFunction dlg = new ShearStiffnessFunction();
 						dlg.SetInitPos(MFormBaseInitPos.CENTER_SCREEN, 0, 0, false);
 						dlg.ShowDialog(this);
+						dlg.Dispose();
 					}
 					else
 					{
 						TipSpringStiffnessFunction dlg = new TipSpringStiffnessFunction();
 						dlg.SetInitPos(MFormBaseInitPos.CENTER_SCREEN, 0, 0, false);
 						dlg.ShowDialog(this);
+						dlg.Dispose();
 					}
 				}
 			}

@@ -471,12 +471,14 @@ namespace CymeVio
             LoadSet dlg = new LoadSet();
             dlg.SetInitPos(MLib.MFormBaseInitPos.左下基準, 0, 0, false);
             dlg.ShowDialog(this);
+            dlg.Dispose();
         }
         private void OnClickBtnEarthQ(object sender, EventArgs e)
         {
             EarthQFunctionForm dlg = new EarthQFunctionForm();
             dlg.SetInitPos(MLib.MFormBaseInitPos.左下基準, 0, 0, false);
             dlg.ShowDialog(this);
+            dlg.Dispose();
         }
         private void OnClickedChkSetAnalTime(object sender, EventArgs e)
         {

@@ -60,6 +60,7 @@ namespace CymeVio
             LoadSet loadSet = new LoadSet();
             loadSet.SetInitPos(MFormBaseInitPos.CENTER, 0, 0, false);
             loadSet.ShowDialog(this);
+            loadSet.Dispose();
         }
 
         private void btnOK_Click(object sender, EventArgs e)

@@ -131,6 +131,7 @@ namespace CymeVio
             // Opens the load set editor modally over this dialog.
             loadSet.SetInitPos((MFormBaseInitPos)4, 0, 0, false);
             loadSet.ShowDialog(this);
+            loadSet.Dispose();
         }
 
         private void btnOK_Click(object sender, EventArgs e)

@@ -1267,6 +1267,7 @@ namespace CymeVio
                                     dlg.GetActlSLFK(ref _baseActl1, ref _slfkActlD);
                                     _bSaveActl = true;
                                 }
+                                dlg.Dispose();
                             }
                         }
                     }
@@ -1287,6 +1288,7 @@ namespace CymeVio
                             _slfdActlD = dlg.SLFD;
                             _bSaveActl = true;
                         }
+                        dlg.Dispose();
                     }
                     break;
             }

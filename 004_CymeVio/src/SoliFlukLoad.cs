@@ -211,6 +211,7 @@ namespace CymeVio
             LoadSet pLoadSet = new LoadSet();
             pLoadSet.SetInitPos(MLib.MFormBaseInitPos.CENTER_SCREEN, 0, 0, false);
             pLoadSet.ShowDialog(this);
+            pLoadSet.Dispose();
         }
 
         private void cmbType_SelectedIndexChanged(object sender, EventArgs e)

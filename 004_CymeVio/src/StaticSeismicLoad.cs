@@ -98,6 +98,7 @@ namespace CymeVio
             var fm = new LoadSet();
             fm.SetInitPos(MFormBaseInitPos.CENTER);
             fm.ShowDialog(this);
+            fm.Dispose();
         }
 
         private void btnOK_Click(object sender, EventArgs e)

@@ -919,7 +919,8 @@ namespace CymeVio
             secYAxis.LineType.ForeColor = System.Drawing.Color.FromArgb(182, 182, 183);
             secYAxis.TickColor = System.Drawing.Color.FromArgb(182, 182, 183);
             secYAxis.TitleColor = System.Drawing.SystemColors.ControlText;
-            secYAxis.TitleFont = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            if (_initChart)
+                secYAxis.TitleFont = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 
             secYAxis.Title = _cTitleDamp;
 
@@ -1326,6 +1327,7 @@ namespace CymeVio
                 InitDampGrid();
                 ChartRedraw();
             }
+            dlg.Dispose();
         }
         /// <summary>
         /// Switches only the X scale, reusing the range from the last ChartRedraw. It then
@@ -1382,6 +1384,7 @@ namespace CymeVio
                 InitDampGrid();
                 ChartRedraw();
             }
+            dlg.Dispose();
         }
         #region Import
         /// <summary>

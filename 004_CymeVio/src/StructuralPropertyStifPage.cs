@@ -562,7 +562,10 @@ namespace CymeVio
 			StructuralPropertyStiffnessSelForm formDg = new StructuralPropertyStiffnessSelForm();
 			formDg.SetInitPos(MLib.MFormBaseInitPos.Bottom, -SystemInformation.FrameBorderSize.Width, 23, true);
 			// Cancelling the dialog changes nothing.
-			if (formDg.ShowDialog(this._parentForm) != DialogResult.OK)
+			DialogResult result = formDg.ShowDialog(this._parentForm);
+			uint key = formDg.SelectedKey;
+			formDg.Dispose();
+			if (result != DialogResult.OK)
 				return;
 
 			DBAdapter dbAdapter = DBAdapter.GetDocPoint();
@@ -570,7 +573,6 @@ namespace CymeVio
 				return;
 
 			// 유저 스프링 강성 가져오기
-			uint key = formDg.SelectedKey;
 			T_STFF_CS data = new T_STFF_CS();
 			// If the record cannot be read, the section data is left unchanged.
 			if (dbAdapter.attrAdapter.GetStff(key, data) == false)

@@ -216,6 +216,7 @@ namespace CymeVio
             LoadSet frm = new LoadSet();
             frm.SetInitPos(MFormBaseInitPos.CENTER, 0, 0, false);
             frm.ShowDialog(this);
+            frm.Dispose();
         }
         #endregion
 

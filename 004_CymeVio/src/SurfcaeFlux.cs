@@ -601,6 +601,7 @@ namespace CymeVio
                 frmSeepageFunc.CurKey = cmbSeepageFunc.GetCurSelKey();                
             }
             frmSeepageFunc.ShowDialog(this);
+            frmSeepageFunc.Dispose();
         }
 
         private void btnSrfc_Click(object sender, EventArgs e)
@@ -614,6 +615,7 @@ namespace CymeVio
                 frm.CurKey = cmbSrfc.GetCurSelKey();
             }
             frm.ShowDialog(this);
+            frm.Dispose();
         }
  
         private void btnBndrSet_Click(object sender, EventArgs e)
@@ -622,6 +624,7 @@ namespace CymeVio
             frmSet.SetInitPos(MLib.MFormBaseInitPos.CURSOR, 0, 0, false);
 
             frmSet.ShowDialog(this);
+            frmSet.Dispose();
         }
         /// <summary>
         /// Every change of the selected keys rebuilds the preview, so the preview follows the

@@ -475,6 +475,7 @@ namespace CymeVio
             // re-init before a new set appears here.
             dlgSelect.SetInitPos(MFormBaseInitPos._INIT_POS_BOTTOM_RIGHT, 0, 0, false);
             dlgSelect.ShowDialog(this);
+            dlgSelect.Dispose();
         }
 
         private void chkUseHZ_CheckedChanged(object sender, EventArgs e)

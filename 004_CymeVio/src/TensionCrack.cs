@@ -466,6 +466,7 @@ namespace CymeVio
                 boundary = new BoundarySet();
                 boundary.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, 0, 0, false);
                 boundary.ShowDialog(this);
+                boundary.Dispose();
             }
         }
 

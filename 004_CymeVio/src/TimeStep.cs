@@ -468,15 +468,20 @@ namespace CymeVio
 
 			lblSumNum.Text = nSum.ToString();
 
+			// The label's previous font is disposed once replaced, unless it is the one inherited
+			// from this form.
+			Font oldFont = lblSumNum.Font;
 			if (Math.Abs(nSum - 1) > epsilon)
 			{
 				lblSumNum.Font = new Font(lblSumNum.Font, FontStyle.Bold);
+				if (oldFont != Font) oldFont.Dispose();
 				lblSumNum.ForeColor = Color.Red;
 				btnOK.Enabled = false;
 			}
 			else
 			{
 				lblSumNum.Font = new Font(lblSumNum.Font, FontStyle.Regular);
+				if (oldFont != Font) oldFont.Dispose();
 				lblSumNum.ForeColor = Color.Black;
 				btnOK.Enabled = true;
 			}

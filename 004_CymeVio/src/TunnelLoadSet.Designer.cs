@@ -734,6 +734,7 @@ namespace CymeVio
             dialog.SetType(1);
             dialog.SetInitPos(MFormBaseInitPos.CURSOR);
             dialog.ShowDialog(this);
+            dialog.Dispose();
         }
 
         private void btnCreate_Click(object sender, EventArgs e)
@@ -744,12 +745,14 @@ namespace CymeVio
                 CombinedLoadSet_CH dialog = new CombinedLoadSet_CH();
                 dialog.SetInitPos(MFormBaseInitPos.CURSOR);
                 dialog.ShowDialog(this);
+                dialog.Dispose();
             }
             else
             {
                 CombinedLoadSet dialog = new CombinedLoadSet();
                 dialog.SetInitPos(MFormBaseInitPos.CURSOR);
                 dialog.ShowDialog(this);
+                dialog.Dispose();
             }
         }
 

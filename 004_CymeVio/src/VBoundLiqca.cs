@@ -270,6 +270,7 @@ namespace CymeVio
 			dialog.SetInitPos(MFormBaseInitPos._INIT_POS_BOTTOM_RIGHT, 0, 0, false);
 			// The boundary set dialog is modal, but this combo is not refreshed after it closes.
 			dialog.ShowDialog(this);
+			dialog.Dispose();
 		}
 
 		private void chkBaseVBound_Checked(bool bCheck)

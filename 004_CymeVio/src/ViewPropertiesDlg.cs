@@ -1279,6 +1279,7 @@ namespace CymeVio
 		{
             ViewPropertiesSettingDlg dlg = new ViewPropertiesSettingDlg();
             dlg.ShowDialog();
+            dlg.Dispose();
 		}
 
         private void btnClose_Click(object sender, System.EventArgs e)

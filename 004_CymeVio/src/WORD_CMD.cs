@@ -286,6 +286,7 @@ namespace CymeVio
             }
 
             fmt.bBold = font.Bold; fmt.bItalic = font.Italic; fmt.bUnderline = font.Underline; fmt.nFontSize = (int)font.Size;
+            font.Dispose();
             fmt.bIndention = false; fmt.fIndention = 0.0f;
 
             fmt.bFontColor = true; fmt.fontColor = data.FontColor;

@@ -126,6 +126,7 @@ namespace CymeVio
             BoundarySet frmDlg = new BoundarySet();
             frmDlg.SetInitPos(MLib.MFormBaseInitPos.CENTER, 0, 0, false);
             frmDlg.ShowDialog(this);
+            frmDlg.Dispose();
         }
 
         private void OnHelpRequested(object sender, HelpEventArgs hlpevent)
