@@ -73,25 +73,6 @@ namespace GTS2D.Tests
             Assert.Equal(new[] { 1.0, 3.5 }, d.aData.Select(p => p.dTau));
         }
 
-        [Fact]
-        public void NonLinearFunctionModifiesTheFunctionJustAdded()
-        {
-            Run<CymeVio.NonLinearFunction>("SLOPE", "NONLINEARFUNCTION", dlg =>
-            {
-                TypeTable(dlg, "NL");
-                ListView list = Find<ListView>(dlg, "lstFunction");
-                list.Items[0].Selected = false;
-                list.Items[0].Selected = true; // NL picked from the list
-                Find<TextBox>(dlg, "txtName").Text = "NL2";
-                Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnAdd")));
-                Find<TextBox>(dlg, "txtName").Text = "NL3";
-                Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnModify")));
-            });
-            DBAdapter db = DBAdapter.GetDocPoint();
-            Assert.NotEqual(0u, db.attrAdapter.GetNlfcKey("NL"));
-            Assert.Equal(0u, db.attrAdapter.GetNlfcKey("NL2"));
-            Assert.NotEqual(0u, db.attrAdapter.GetNlfcKey("NL3"));
-        }
 
         [Fact]
         public void NonLinearFunctionListDropsTheDeletedFunctions()
@@ -146,24 +127,29 @@ namespace GTS2D.Tests
         }
 
         [Fact]
-        public void HoekBrownFunctionModifiesTheTableJustAdded()
+        public void NonLinearFunctionModifiesTheFunctionJustAdded() { ModifyRightAfterAdd<CymeVio.NonLinearFunction>("NONLINEARFUNCTION", "NL", (db, n) => db.attrAdapter.GetNlfcKey(n)); }
+
+        [Fact]
+        public void HoekBrownFunctionModifiesTheTableJustAdded() { ModifyRightAfterAdd<CymeVio.HoekBrownFunction>("HOEKBROWNFUNCTION", "HB", (db, n) => db.attrAdapter.GetHbfcKey(n)); }
+
+        // Stores <name>1, picks it, adds <name>2 and presses Modify with the name <name>3: the record just added is the one renamed.
+        private static void ModifyRightAfterAdd<T>(string tag, string name, System.Func<DBAdapter, string, uint> key) where T : Form
         {
-            Run<CymeVio.HoekBrownFunction>("SLOPE", "HOEKBROWNFUNCTION", dlg =>
+            Run<T>("SLOPE", tag, dlg =>
             {
-                TypeTable(dlg, "HB1");
-                var list = Find<ListView>(dlg, "lstFunction");
+                TypeTable(dlg, name + "1");
+                ListView list = Find<ListView>(dlg, "lstFunction");
                 list.SelectedItems.Clear();
                 list.Items[0].Selected = true;
-                Find<TextBox>(dlg, "txtName").Text = "HB2";
+                Find<TextBox>(dlg, "txtName").Text = name + "2";
                 Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnAdd")));
-                // The new table is the selected one, so Modify renames it, not HB1.
-                Find<TextBox>(dlg, "txtName").Text = "HB3";
+                Find<TextBox>(dlg, "txtName").Text = name + "3";
                 Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnModify")));
             });
             DBAdapter db = DBAdapter.GetDocPoint();
-            Assert.NotEqual(0u, db.attrAdapter.GetHbfcKey("HB1"));
-            Assert.Equal(0u, db.attrAdapter.GetHbfcKey("HB2"));
-            Assert.NotEqual(0u, db.attrAdapter.GetHbfcKey("HB3"));
+            Assert.NotEqual(0u, key(db, name + "1"));
+            Assert.Equal(0u, key(db, name + "2"));
+            Assert.NotEqual(0u, key(db, name + "3"));
         }
 
         [Fact]
