@@ -84,28 +84,18 @@ namespace CymeVio
                 // whose Top is at or below the group's old bottom moves down by the same amount,
                 // so grpFStruct goes from 346 to 370.
                 int shift = 24;
-                int originBottom = grpSideVBound.Bottom;
                 // grpSideVBound sits inside grpVBound, so its Bottom is in grpVBound coordinates
-                // (21 + 75 = 96). Its siblings move first, then the parent grows and the
-                // top-level controls below it move.
-                Control parent = grpSideVBound.Parent;
-                foreach (Control ctrl in parent.Controls)
+                // (21 + 75 = 96). Each group from it up to the form grows, and the controls beside
+                // it at or below its old bottom move down.
+                for (Control grown = grpSideVBound; grown != this; grown = grown.Parent)
                 {
-                    if (ctrl == grpSideVBound) continue;
-                    if (ctrl.Top >= originBottom)
-                        ctrl.Top = ctrl.Top + shift;
-                }
-                grpSideVBound.Height += shift;
-                if (parent != this)
-                {
-                    int parentBottom = parent.Bottom;
-                    foreach (Control ctrl in this.Controls)
+                    int originBottom = grown.Bottom;
+                    foreach (Control ctrl in grown.Parent.Controls)
                     {
-                        if (ctrl == parent) continue;
-                        if (ctrl.Top >= parentBottom)
+                        if (ctrl != grown && ctrl.Top >= originBottom)
                             ctrl.Top = ctrl.Top + shift;
                     }
-                    parent.Height += shift;
+                    grown.Height += shift;
                 }
                 this.Height = this.Height + shift;
 
