@@ -193,8 +193,6 @@ namespace CymeVio
                 _ParentForm.Prev.dB = -Math.Abs(_ParentForm.Prev.dB);
             }
 
-            _ParentForm.Prev.SproK = cmbAttr.GetCurSelKey();
-
             _bIsChanging = false;
         }
 
