@@ -311,13 +311,13 @@ namespace CymeVio
 
         private void btnStrengthParam_Click(object sender, EventArgs e)
         {
-            // This default stays in use for a key outside the three cases below.
-            SFormBase strengthParamForm = new StrengthParam_Nexco_None(this);
-            SFormBase defaultForm = strengthParamForm;
+            // A key outside the three cases below gets the same form as _NONE.
+            SFormBase strengthParamForm;
 
             switch(cmbStrength.GetCurSelKey())
             {
                 case (uint) E_STRENGTH_TYPE._NONE:
+                default:
                     strengthParamForm = new StrengthParam_Nexco_None(this);
                     break;
                 case (uint) E_STRENGTH_TYPE._REMAIN:
@@ -330,8 +330,6 @@ namespace CymeVio
                     break;
             }
 
-
-            if (!ReferenceEquals(strengthParamForm, defaultForm)) defaultForm.Dispose();
 
             strengthParamForm.Data2Dlg();
             if (strengthParamForm.ShowDialog() == DialogResult.OK)
