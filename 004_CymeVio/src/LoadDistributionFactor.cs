@@ -228,23 +228,15 @@ namespace CymeVio
                 dSum += damgImpactRatio;
             }
             lblSumNum.Text = dSum.ToString();
-            // The label's previous font is disposed once replaced, unless it is the one inherited
-            // from this form.
-            System.Drawing.Font oldFont = lblSumNum.Font;
             // A total off by more than the tolerance is shown bold and red, and saving is blocked
-            // until it is corrected.
-            if (System.Math.Abs(dSum - 1.0) > dEpsilon)
-            {
-                lblSumNum.Font = new System.Drawing.Font(lblSumNum.Font, System.Drawing.FontStyle.Bold);
-                if (oldFont != Font) oldFont.Dispose();
-                lblSumNum.ForeColor = Color.Red;
-                btnOK.Enabled = false;
-                return;
-            }
-            lblSumNum.Font = new System.Drawing.Font(lblSumNum.Font, System.Drawing.FontStyle.Regular);
+            // until it is corrected. The label's previous font is disposed once replaced, unless it
+            // is the one inherited from this form.
+            bool bOff = System.Math.Abs(dSum - 1.0) > dEpsilon;
+            System.Drawing.Font oldFont = lblSumNum.Font;
+            lblSumNum.Font = new System.Drawing.Font(oldFont, bOff ? System.Drawing.FontStyle.Bold : System.Drawing.FontStyle.Regular);
             if (oldFont != Font) oldFont.Dispose();
-            lblSumNum.ForeColor = Color.Black;
-            btnOK.Enabled = true;
+            lblSumNum.ForeColor = bOff ? Color.Red : Color.Black;
+            btnOK.Enabled = !bOff;
         }
 
         //폼로드

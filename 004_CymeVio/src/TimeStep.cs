@@ -468,23 +468,15 @@ namespace CymeVio
 
 			lblSumNum.Text = nSum.ToString();
 
+			// A total off by more than the tolerance is shown bold and red, and saving is blocked.
 			// The label's previous font is disposed once replaced, unless it is the one inherited
 			// from this form.
+			bool bOff = Math.Abs(nSum - 1) > epsilon;
 			Font oldFont = lblSumNum.Font;
-			if (Math.Abs(nSum - 1) > epsilon)
-			{
-				lblSumNum.Font = new Font(lblSumNum.Font, FontStyle.Bold);
-				if (oldFont != Font) oldFont.Dispose();
-				lblSumNum.ForeColor = Color.Red;
-				btnOK.Enabled = false;
-			}
-			else
-			{
-				lblSumNum.Font = new Font(lblSumNum.Font, FontStyle.Regular);
-				if (oldFont != Font) oldFont.Dispose();
-				lblSumNum.ForeColor = Color.Black;
-				btnOK.Enabled = true;
-			}
+			lblSumNum.Font = new Font(oldFont, bOff ? FontStyle.Bold : FontStyle.Regular);
+			if (oldFont != Font) oldFont.Dispose();
+			lblSumNum.ForeColor = bOff ? Color.Red : Color.Black;
+			btnOK.Enabled = !bOff;
 		}
 
 		private void EmptyDataErrorMessage(string dataName)
