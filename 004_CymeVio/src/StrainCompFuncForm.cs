@@ -919,14 +919,13 @@ namespace CymeVio
             secYAxis.LineType.ForeColor = System.Drawing.Color.FromArgb(182, 182, 183);
             secYAxis.TickColor = System.Drawing.Color.FromArgb(182, 182, 183);
             secYAxis.TitleColor = System.Drawing.SystemColors.ControlText;
-            if (_initChart)
-                secYAxis.TitleFont = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 
             secYAxis.Title = _cTitleDamp;
 
-            // On later redraws the axis already in the collection is reused, not added again.
+            // On later redraws the axis already in the collection, and its title font, are reused.
             if (_initChart)
             {
+                secYAxis.TitleFont = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
                 ChtManager.GetAxes().Add(secYAxis);
             }
 
