@@ -172,9 +172,9 @@ namespace CymeVio
             this.FillCmbMesher();
             this.cmbMesher.SelectedIndex = this._meshOpt._nMesher;
             this.FillCmbType();
-            // Converts the stored type key to a list position. When only two shapes are listed,
-            // index 0 holds key 1.
-            this.cmbType.SelectedIndex = (1 == this.cmbMesher.GetCurSelKey()) ? Math.Max(0, this._meshOpt._nMeshType - 1) : this._meshOpt._nMeshType;
+            // The stored type is a key; when only two shapes are listed, index 0 holds key 1, and a
+            // key not listed keeps FillCmbType's default.
+            this.cmbType.SetCurrentSelByKey((uint)this._meshOpt._nMeshType);
             this._IsChanging = false;
         }
 
