@@ -82,15 +82,16 @@ namespace CymeVio
         /// <summary>Opens the analysis control of the chosen type on copies of the case's control; OK takes them back.</summary>
         private void btnAnalCtrl_Click(object sender, EventArgs e)
         {
-            AnlaysisControlLiqca dlg = new AnlaysisControlLiqca();
-            dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER, 0, 0);
-            dlg.AnalType = (uint)s_types[Math.Max(0, cmbType.SelectedIndex)];
-            dlg.ActlBaseData = RecordCopy.Clone(_baseActl);
-            dlg.ActlData = RecordCopy.Clone(_liqcaActl);
-            if (dlg.ShowDialog(this) != DialogResult.OK) { dlg.Dispose(); return; }
-            _baseActl = dlg.ActlBaseData;
-            _liqcaActl = dlg.ActlData;
-            dlg.Dispose();
+            using (AnlaysisControlLiqca dlg = new AnlaysisControlLiqca())
+            {
+                dlg.SetInitPos(MLib.MFormBaseInitPos.CENTER, 0, 0);
+                dlg.AnalType = (uint)s_types[Math.Max(0, cmbType.SelectedIndex)];
+                dlg.ActlBaseData = RecordCopy.Clone(_baseActl);
+                dlg.ActlData = RecordCopy.Clone(_liqcaActl);
+                if (dlg.ShowDialog(this) != DialogResult.OK) return;
+                _baseActl = dlg.ActlBaseData;
+                _liqcaActl = dlg.ActlData;
+            }
         }
 
         public override bool Dlg2Data()
