@@ -693,11 +693,9 @@ namespace CymeVio
 					this.cmbVariable.SelectedIndex = 1;
 				}
 
-				ListViewItem sItem = this.lstFunction.FindItemWithText(td.strName, false, 0, false);
 				// Selecting the item raises lstFunction_SelectedIndexChanged, which loads its
 				// points and name into the grid and chart.
-				sItem.Selected = true;
-				sItem.EnsureVisible();
+				ListViewRows.SelectByText(this.lstFunction, td.strName);
 			}
 		}
 

@@ -806,12 +806,7 @@ namespace CymeVio
             {
                 // The row is found by displayed name; selecting it raises SelectedIndexChanged,
                 // which looks the key up by that name and reloads the same record.
-                ListViewItem item = this.lstFunction.FindItemWithText(this.SelData.strName, false, 0, false);
-                if (item != null)
-                {
-                    item.Selected = true;
-                    item.EnsureVisible();
-                }
+                ListViewRows.SelectByText(this.lstFunction, this.SelData.strName);
             }
         }
 

@@ -762,15 +762,7 @@ namespace CymeVio
             {
                 this.txtID.Text = SelectedKey.ToString();
 
-                foreach (ListViewItem item in lstAttr.Items)
-                {
-                    if (item.Text == SelectedKey.ToString())
-                    {
-                        item.Selected = true;
-                        item.EnsureVisible();
-                        break;
-                    }
-                }
+                ListViewRows.SelectByText(lstAttr, SelectedKey.ToString());
             }
             else
             {

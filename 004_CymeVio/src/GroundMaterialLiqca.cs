@@ -774,15 +774,7 @@ namespace CymeVio
                 // ListSelectedIndexChanged then re-enters Data2Dlg with that row's key before this
                 // call continues. The nested call finds the row already selected, so it goes no
                 // deeper.
-                foreach (ListViewItem item in this.lstAttr.Items)
-                {
-                    if (item.Text == GMatKey.ToString())
-                    {
-                        item.Selected = true;
-                        item.EnsureVisible();
-                        break;
-                    }
-                }
+                ListViewRows.SelectByText(this.lstAttr, GMatKey.ToString());
             }
             else
             {

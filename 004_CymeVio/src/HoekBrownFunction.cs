@@ -833,12 +833,7 @@ namespace CymeVio
                 T_HBFC_CS data = new T_HBFC_CS();
                 pDBAdapter.attrAdapter.GetHbfc(_curKey, data);
 
-                ListViewItem item = lstFunction.FindItemWithText(data.strName, false, 0, false);
-                if (item != null)
-                {
-                    item.Selected = true;
-                    item.EnsureVisible();
-                }
+                ListViewRows.SelectByText(lstFunction, data.strName);
             }
         }
 

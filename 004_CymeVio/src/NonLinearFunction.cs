@@ -1133,21 +1133,7 @@ namespace CymeVio
 
                 // The list stores names only, so the preset key is turned into a name and the item
                 // is found by its text.
-                ListViewItem pListViewItem = null;
-                foreach (ListViewItem lvi in lstFunction.Items)
-                {
-                    if (lvi.Text == nlfcData.strName)
-                    {
-                        pListViewItem = lvi;
-                        break;
-                    }
-                }
-
-                if (pListViewItem != null)
-                {
-                    pListViewItem.Selected = true;
-                    pListViewItem.EnsureVisible();
-                }
+                ListViewRows.SelectByText(lstFunction, nlfcData.strName);
             }
         }
 

@@ -610,15 +610,7 @@ namespace CymeVio
                 dba.isConnectDB();
                 T_SEFC_CS data = new T_SEFC_CS();
                 dba.bndrAdapter.GetSefc(_curKey, data);
-                foreach (ListViewItem item in lstFunction.Items)
-                {
-                    if (item.Text == data.strName)
-                    {
-                        item.Selected = true;
-                        item.EnsureVisible();
-                        break;
-                    }
-                }
+                ListViewRows.SelectByText(lstFunction, data.strName);
             }
 
         }

@@ -560,15 +560,7 @@ namespace CymeVio
                 gdbAdapter.T_SRFC_CS pData = new gdbAdapter.T_SRFC_CS();
                 pDoc.bndrAdapter.GetSrfc(_curKey, pData);
 
-                foreach (ListViewItem pItem in lstFunction.Items)
-                {
-                    if (pItem.Text == pData.strName)
-                    {
-                        pItem.Selected = true;
-                        pItem.EnsureVisible();
-                        break;
-                    }
-                }
+                ListViewRows.SelectByText(lstFunction, pData.strName);
             }
         }
         private void btnModify_Click(object sender, EventArgs e)

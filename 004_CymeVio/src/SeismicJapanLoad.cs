@@ -369,15 +369,7 @@ namespace CymeVio
                 _Doc.loadAdapter.GetLset(_selKey, _dataLset);
 
                 // Finds the row by its displayed load set name, not by key.
-                foreach (ListViewItem item in lstSeismL.Items)
-                {
-                    if (item.Text == _dataLset.strName)
-                    {
-                        item.Selected = true;
-                        item.EnsureVisible();
-                        break;
-                    }
-                }
+                ListViewRows.SelectByText(lstSeismL, _dataLset.strName);
             }
         }
 

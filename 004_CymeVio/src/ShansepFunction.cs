@@ -696,15 +696,7 @@ namespace CymeVio
                 T_SHFC_CS data = new T_SHFC_CS();
                 adapter.attrAdapter.GetShfc(_curKey, data);
 
-                foreach (ListViewItem item in lstFunction.Items)
-                {
-                    if (item.Text == data.strName)
-                    {
-                        item.Selected = true;
-                        item.EnsureVisible();
-                        break;
-                    }
-                }
+                ListViewRows.SelectByText(lstFunction, data.strName);
 
             }
         }

@@ -559,15 +559,7 @@ namespace CymeVio
                 gdbAdapter.T_PDFC_CS data = new gdbAdapter.T_PDFC_CS();
                 dbAdapter.attrAdapter.GetPdfc(this._curKey, data);
 
-                foreach (ListViewItem item in this.lstFunction.Items)
-                {
-                    if (item.Text == data.strName)
-                    {
-                        item.Selected = true;
-                        item.EnsureVisible();
-                        break;
-                    }
-                }
+                ListViewRows.SelectByText(this.lstFunction, data.strName);
             }
         }
 

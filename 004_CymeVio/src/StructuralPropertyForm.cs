@@ -630,16 +630,7 @@ namespace CymeVio
                 // selected and selecting it again would recurse through lstAttrSelChanged.
                 if (!_IsReLoading)
                 {
-                    foreach (ListViewItem item in lstAttr.Items)
-                    {
-                        if (item.Text == SelectedKey.ToString())
-                        {
-                            item.Selected = true;
-
-                            lstAttr.EnsureVisible(item.Index);
-                            break;
-                        }
-                    }
+                    ListViewRows.SelectByText(lstAttr, SelectedKey.ToString());
                 }
             }            
     
@@ -790,13 +781,7 @@ namespace CymeVio
         /// </summary>
         private bool AskResetKey()
         {
-            foreach (ListViewItem item in lstAttr.Items)
-            {
-                if (item.Text == _beforeKey.ToString())
-                    return false;
-            }
-
-            return true;
+            return ListViewRows.FindByText(lstAttr, _beforeKey.ToString()) == null;
         }
 
         internal string GetCurStandardCombo()

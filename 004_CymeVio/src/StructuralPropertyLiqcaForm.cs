@@ -721,15 +721,7 @@ namespace CymeVio
             {
                 this.txtID.Text = SelectedKey.ToString();
 
-                foreach (ListViewItem lvi in lstAttr.Items)
-                {
-                    if (lvi.Text == SelectedKey.ToString())
-                    {
-                        lvi.Selected = true;
-                        lvi.EnsureVisible();
-                        break;
-                    }
-                }
+                ListViewRows.SelectByText(lstAttr, SelectedKey.ToString());
             }
             else
             {

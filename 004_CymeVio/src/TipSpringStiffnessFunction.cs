@@ -907,15 +907,7 @@ namespace CymeVio
                 dp.isConnectDB();
                 gdbAdapter.T_FDFC_CS funcD = new gdbAdapter.T_FDFC_CS();
                 dp.attrAdapter.GetFdfc(_curKey, funcD);
-                foreach (ListViewItem item in lstFunction.Items)
-                {
-                    if (item.Text == funcD.strName)
-                    {
-                        item.Selected = true;
-                        item.EnsureVisible();
-                        break;
-                    }
-                }
+                ListViewRows.SelectByText(lstFunction, funcD.strName);
             }
         }
 

@@ -619,15 +619,7 @@ namespace CymeVio
 
                 // The list row is found by name, so this relies on the name read from the database
                 // matching a row filled by InitList.
-                foreach (ListViewItem item in lstFunction.Items)
-                {
-                    if (item.Text == _UlfcD.strName)
-                    {
-                        item.Selected = true;
-                        item.EnsureVisible();
-                        break;
-                    }
-                }
+                ListViewRows.SelectByText(lstFunction, _UlfcD.strName);
             }
             // Data2Dlg must come first so that UpdateData reads back the controls it has just
             // filled. Both still run under _InitializingDlg.
