@@ -624,6 +624,16 @@ namespace CymeVio
         }
 
         /// <summary>
+        /// Sets the derived values of a row: RU from FL through SetCalcRu, and bFLB true unless FLB
+        /// and FL differ by less than 1e-10 (FL 1.0 and FLB 1.00000000001 count as equal).
+        /// </summary>
+        private void SetDerivedRuAndFlb(SLFKDGNProperty slfk)
+        {
+            slfk.RU = SetCalcRu(slfk.FL);
+            slfk.bFLB = !(slfk.FLB > slfk.FL - 1.0e-10 && slfk.FLB < slfk.FL + 1.0e-10);
+        }
+
+        /// <summary>
         /// Derives RU from FL. FL zero or negative gives 0, 0 &lt; FL &lt; 1 gives 1, and FL of 1
         /// or more gives FL to the power -7. Example: FL 0.5 gives 1, FL 1 gives 1, and FL 2 gives
         /// 1/128 = 0.0078125, so the value is continuous at 1 and falls fast after it.
@@ -688,20 +698,13 @@ namespace CymeVio
             DBAdapter docData = DBAdapter.GetDocPoint();
             if (!docData.isConnectDB()) { return false; }
 
-            // Tolerance for treating FLB and FL as equal: bFLB is false when they differ by less
-            // than 1e-10. For example, FL 1.0 and FLB 1.00000000001 count as equal.
-            double esp = 1.0e-10;
-
             SLFKDGNProperty SLFK = _data.GetDefault();
 
             if (!GetDataValue(rowIndex, ref SLFK))  { return false; }
 
             // Whatever RU the row holds is replaced; the stored RU always follows FL through
             // SetCalcRu.
-            SLFK.RU = SetCalcRu(SLFK.FL);
-
-            if (SLFK.FLB > SLFK.FL - esp && SLFK.FLB < SLFK.FL + esp) { SLFK.bFLB = false; }
-            else { SLFK.bFLB = true; }
+            SetDerivedRuAndFlb(SLFK);
             
             uint uiID = 0;
             SLFK.ID = (uint)docData.attrAdapter.GetGMatNewKey();
@@ -736,16 +739,11 @@ namespace CymeVio
             DBAdapter docData = DBAdapter.GetDocPoint();
             if (!docData.isConnectDB()) { return false; }
 
-            double esp = 1.0e-10;
-
             SLFKDGNProperty SLFK = _data.GetDefault();
 
             if (!GetDataValue(rowIndex, ref SLFK)) { return false; }
 
-            SLFK.RU = SetCalcRu(SLFK.FL);
-
-            if (SLFK.FLB > SLFK.FL - esp && SLFK.FLB < SLFK.FL + esp) { SLFK.bFLB = false; }
-            else { SLFK.bFLB = true; }
+            SetDerivedRuAndFlb(SLFK);
 
             int i = (int)HEADER.ID;
             object val = GridManager.GetDataValue(rowIndex, i + 1);
@@ -898,8 +896,7 @@ namespace CymeVio
 
                     // A pasted RU is replaced by the value derived from FL, as in the single-row
                     // callbacks.
-                    SLFK.RU = SetCalcRu(SLFK.FL);
-                    SLFK.bFLB = !(SLFK.FLB > SLFK.FL - 1.0e-10 && SLFK.FLB < SLFK.FL + 1.0e-10);
+                    SetDerivedRuAndFlb(SLFK);
 
                     // ALPHA must be one of the two combo values; any other value rejects the whole
                     // paste.
@@ -1048,8 +1045,7 @@ namespace CymeVio
                         }
                     } 
 
-                    temp.RU = SetCalcRu(temp.FL);
-                    temp.bFLB = !(temp.FLB > temp.FL - 1.0e-10 && temp.FLB < temp.FL + 1.0e-10);
+                    SetDerivedRuAndFlb(temp);
 
                     if (temp.ALPHA != 2 && temp.ALPHA != 8) { return false; }
 
