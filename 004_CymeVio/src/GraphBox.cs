@@ -333,7 +333,6 @@ namespace CymeVio
             {
                 int offset = 2;
                 using (System.Drawing.Font font = new System.Drawing.Font("Sans Serif", 10, System.Drawing.FontStyle.Regular))
-                using (System.Drawing.SolidBrush xbrush = new System.Drawing.SolidBrush(System.Drawing.Color.Green), ybrush = new System.Drawing.SolidBrush(System.Drawing.Color.Purple))
                 {
                 // The X label sits just below the right end of the X axis, and the Y label sits 15
                 // px above the top of the Y axis.
@@ -341,8 +340,8 @@ namespace CymeVio
                 System.Drawing.PointF py = new System.Drawing.PointF(_axis.YTOP.X + offset, _axis.YTOP.Y - axislen);
 
                 // A null label is skipped, so one axis can be labelled alone.
-                if (_axis.XCATEGORY != null) _g.DrawString(_axis.XCATEGORY, font, xbrush, px);
-                if (_axis.YCATEGORY != null) _g.DrawString(_axis.YCATEGORY, font, ybrush, py);
+                if (_axis.XCATEGORY != null) _g.DrawString(_axis.XCATEGORY, font, System.Drawing.Brushes.Green, px);
+                if (_axis.YCATEGORY != null) _g.DrawString(_axis.YCATEGORY, font, System.Drawing.Brushes.Purple, py);
                 }
             }
         }
@@ -377,12 +376,11 @@ namespace CymeVio
                 // marks its end, so every point gets one marker.
                 if (_drawpoint)
                 {
-                    using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(System.Drawing.Color.Blue))
-                    {
+                    // The shared system brush is drawn with and never disposed.
+                    System.Drawing.Brush brush = System.Drawing.Brushes.Blue;
                     _g.FillRectangle(brush, new System.Drawing.Rectangle(p1.X - 2, p1.Y - 2, 4, 4));
                     if (i == count - 2)
                         _g.FillRectangle(brush, new System.Drawing.Rectangle(p2.X - 2, p2.Y - 2, 4, 4));
-                    }
                 }
             }
         }
