@@ -328,10 +328,9 @@ namespace CymeVio {
             // The fallback key is the first table key of the matching type, or 0 when none exists.
             // It is only used when the model holds key 0, which is treated as "no table chosen".
             doc.attrAdapter.GetShfcKeyList(ref TableKeys);
-            uint defaultKey = GetDefaultShfcKey(doc, TableKeys, 0);
 
             //TU_SIGMA_TABLE::DropDownList
-            GridManager.SetDataValue(rowIndex, colIndex + 1, (0 == LEMModel.TauSigmaVTableK) ? defaultKey : LEMModel.TauSigmaVTableK);
+            GridManager.SetDataValue(rowIndex, colIndex + 1, (0 == LEMModel.TauSigmaVTableK) ? GetDefaultShfcKey(doc, TableKeys, 0) : LEMModel.TauSigmaVTableK);
             // The table combo and button are usable only with direct input and the table checkbox
             // on.
             GridStyleHelper.SetCellEnableDefaultStyle(ref GridModel, rowIndex, colIndex + 1, (bEnableCtrl == false) ? false : bDirectInput);
