@@ -169,23 +169,13 @@ namespace CymeVio
 			// this returns.
 			_nDesignCode = this.cmbDesignCode.GetCurSelKey();
 			if (_nDesignCode == 2u)
-			{
-				if (!GridGetDataValue_JTG(ref _cmblLBCM, ref _cmblSUSM))
-					return false;
-			}
+				return GridGetDataValue_JTG(ref _cmblLBCM, ref _cmblSUSM);
 			else if (_nDesignCode == 3u)
-			{
-				if (!GridGetDataValue_TB(ref _cmblBSLM))
-					return false;
-			}
+				return GridGetDataValue_TB(ref _cmblBSLM);
 			else if (_nDesignCode == 4u)
-			{
-				if (!GridGetDataValue_SL(ref _cmblOPPM, ref _cmblCHPM, ref _cmblCSPM))
-					return false;
-			}
+				return GridGetDataValue_SL(ref _cmblOPPM, ref _cmblCHPM, ref _cmblCSPM);
 			else
 				return false;
-			return true;
 		}
 
 		bool GridGetDataValue_JTG(ref List<gdbAdapter.T_CMBL_CS> LbcmList, ref List<gdbAdapter.T_CMBL_CS> SusmList)
