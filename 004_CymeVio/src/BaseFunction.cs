@@ -889,8 +889,9 @@ namespace CymeVio
 					}
 				}
 
-				if (rowIndex - 1 + rowCnt > GManager.GetDataTable().Rows.Count ||
-					colIndex - 1 + colCnt > GManager.GetDataTable().Columns.Count)
+				DataTable table = GManager.GetDataTable();
+				if (rowIndex - 1 + rowCnt > table.Rows.Count ||
+					colIndex - 1 + colCnt > table.Columns.Count)
 				{
 					return false;
 				}
@@ -900,7 +901,6 @@ namespace CymeVio
 				// Disable uniqueness constraints
 				this.GManager.LockUniqueContraints();
 
-				DataTable table = GManager.GetDataTable();
 				for (int i1 = 0; i1 < rowCnt; i1++)
 				{
 					for (int i2 = 0; i2 < colCnt; i2++)
