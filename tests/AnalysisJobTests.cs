@@ -545,5 +545,37 @@ namespace GTS2D.Tests
             }
             Assert.Contains("STEP 1 1 - NODES 3 ELEMS 2 MAXDISP 0", File.ReadAllLines(report));
         }
+
+        [Fact]
+        public void ResultFromOtherCaseOptionsShowTheDefaultStartAndStepAfterScheduledMode()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            uint node = DBAdapter.GetDocPoint().meshAdapter.AddNode(0, 0, "M1");
+            string dir = Path.Combine(Path.GetTempPath(), "GTS2D", "dynamic");
+            Directory.CreateDirectory(dir);
+            string model = Path.Combine(dir, "Quake.gtb");
+            File.WriteAllText(model, "");
+            File.WriteAllText(Path.Combine(dir, "Quake_1" + ResultFile.Extension), "CASE 2 Quake\nSTEP 1 1\nNODE " + node + " 0.25 -0.5\n");
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<CymeVio.ResultFromOtherCase>(() => main.ExecuteCommand("RESULTFROMOTHERCASE"), dlg =>
+                {
+                    PickFile(() => Find<Button>(dlg, "btnOpen").PerformClick(), model);
+                    Driver.WhileOpen<CymeVio.ResultFromOtherCaseOptionDlg>(() => Find<Button>(dlg, "btnDynamic").PerformClick(), opt =>
+                    {
+                        Find<RadioButton>(opt, "rdoSchedule").Checked = true;
+                        Find<Button>(opt, "btnOK").PerformClick();
+                    });
+                    // Back to automatic: the start 0.1 and step 0.001, as on a new dialog.
+                    Driver.WhileOpen<CymeVio.ResultFromOtherCaseOptionDlg>(() => Find<Button>(dlg, "btnDynamic").PerformClick(), opt =>
+                    {
+                        Find<RadioButton>(opt, "rdoAuto").Checked = true;
+                        Assert.Equal("0.1", Find<TextBox>(opt, "txtInitial").Text);
+                        Assert.Equal("0.001", Find<TextBox>(opt, "txtIncrement").Text);
+                    });
+                });
+            }
+        }
     }
 }

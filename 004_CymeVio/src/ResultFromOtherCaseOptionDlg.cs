@@ -176,15 +176,15 @@ namespace CymeVio
 
             if (_YieldProgressType == 0)
             {
-                _YieldProgress = 0.1;
+                _YieldProgress = 0.2;
 
                 rdoAuto.Checked = true;
                 rdoSchedule.Checked = false;
             }
             else
             {
-                _Initial = 0.01;
-                _Increment = 0.1;
+                _Initial = 0.1;
+                _Increment = 0.001;
 
                 rdoAuto.Checked = false;
                 rdoSchedule.Checked = true;
