@@ -117,7 +117,7 @@ namespace CymeVio
         {
             switch (_curModel)
             {
-                case D_GMAT_MODEL._SOLI_FLUK: return 15;
+                case D_GMAT_MODEL._SOLI_FLUK: return 16;
             }
             return 0;
         }
