@@ -108,7 +108,9 @@ namespace CymeVio
         #region Language Apply
         void ObserverLanguage.LangUpdate()
         {
+            int nSel = cmbLayr.SelectedIndex;
             ApplyLanguage();
+            cmbLayr.SelectedIndex = nSel;
         }
 
         private void ApplyLanguage()
