@@ -70,8 +70,10 @@ namespace CymeVio
             //Force
             SLFKBearForceGrid forceGrid = new SLFKBearForceGrid(_SdgnD, _ConsD);
             SetControlBelowAndAdd(laForce, forceGrid, _iHeightShortMargin);
-            // laQv hangs off laPPH2, not off forceGrid. laPPH1 and laPPH2 are never moved here, so
-            // they keep their designer positions, and laQv follows that fixed spot.
+            SetControlBelow(forceGrid, laPPH1, _iHeightShortMargin);
+            SetControlBelow(laPPH1, laPPH2, _iHeightShortMargin);
+            // laQv hangs off laPPH2, not off forceGrid. laPPH1 and laPPH2 are placed below
+            // forceGrid first, and laQv follows them.
             SetControlBelow(laPPH2, laQv, _iHeightLongMargin);
 
             //qV
