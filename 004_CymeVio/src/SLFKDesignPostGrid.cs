@@ -347,6 +347,7 @@ namespace CymeVio
 		protected void ClearHeader(string strHeader)
 		{
 			_listStrHeader.Clear();
+			_listUnit.Clear();
 		}
 		/// <summary>
 		/// Names and units are kept in parallel lists; the position in them is the data column.
@@ -625,8 +626,12 @@ namespace CymeVio
 		}
 		public void UpdateTable()
 		{
+			this.GridManager.BeginUpdate();
 			SetHeaderData();
 			UpdateData();
+			// AdjustGrid replaced _iWidth with the fixed width; give it back a width that yields
+			// the same margin as the computed one.
+			_iWidth = _iMarginWidth * 10;
 			AdjustGrid();
 		}
 		protected void UpdateData()
