@@ -148,6 +148,7 @@ namespace CymeVio
 
         public SLFKConsolidationPane(gdbAdapter.T_SDGN_BASE_CS SdgnD, gdbAdapter.T_SDGN_CONS_CS ConsD, bool bShowOut)
         {
+            _bShowOut = bShowOut;
             // All six tabs are built, even the one that may not be added below.
             _HorizTab = new SLFKConsHorizShearTab(SdgnD, ConsD);
             _ActivityTab = new SLFKConsActivityTab(SdgnD, ConsD);
