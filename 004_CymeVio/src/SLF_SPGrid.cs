@@ -150,7 +150,7 @@ namespace CymeVio
         }
         protected override void AddData()
         {
-            double dFPPV = _ConsD.BearingD.dQv_PAV * _ConsD.BearingD.dOut_f;
+            double dFPPV = _ConsD.BearingD.dQv_PPV * _ConsD.BearingD.dOut_f;
 
             for (int row = 0; row < _iRowNum; row++)
             {
