@@ -98,11 +98,6 @@ namespace CymeVio
 					}
 					records.Add(recordBlock);
 
-                    // Reading stops after 1000 records and still returns true. Records past that
-                    // point are never read or checked.
-                    if (records.Count >= 1000)
-                        break;
-
 					recordBlock = new RecordBlock(this);
 				}
 			}
