@@ -541,7 +541,8 @@ namespace CymeVio
 
 
             // Size values start one row below the size-name row. _iSizeS .. _iSizeE-1 maps
-            // directly onto dSize[0..], which is how SetSectInfo writes edits back.
+            // onto dSize[0..], skipping any tip-plate label row, which is how SetSectInfo
+            // writes edits back.
             _iSizeS = nCurSectRow + 1;
             GridModel GMData = GridManager.GetGridModel();
 
@@ -642,7 +643,7 @@ namespace CymeVio
                         GTS2D_adp.GridStyleHelper.SetDataValueInUnitTypeRow(ref GridManager, nCurSectRow++, nCurSectCol, "D1", curInfo.dSize[0], gdbAdapter.D_UNITSYS._LENGTH);
                         GTS2D_adp.GridStyleHelper.SetDataValueInUnitTypeRow(ref GridManager, nCurSectRow++, nCurSectCol, "tw1", curInfo.dSize[1], gdbAdapter.D_UNITSYS._LENGTH);
                         // The tip-plate row is a label only and uses no dSize slot. Because of
-                        // this, the row-to-dSize offset in SetSectInfo is off by one for rows
+                        // this, SetSectInfo shifts the row-to-dSize offset by one for rows
                         // below it.
                         this.GridManager.SetDataValue(nCurSectRow, nCurSectCol, GTS2D_adp.TM._LS("IDS_CMD_TIP_PLATE"));
                         this.GridManager.SetDataValue(nCurSectRow, nCurSectCol + 1, "");
@@ -988,8 +989,23 @@ namespace CymeVio
             if (iRow >= _iSizeS && iRow < _iSizeE)
             {
                 // Edits in size rows go to dSize by offset from the first size row. For example,
-                // with _iSizeS = 2, an edit in row 4 writes dSize[2].
-                propData.dSize[iRow - _iSizeS] = dValue;
+                // with _iSizeS = 2, an edit in row 4 writes dSize[2]. Tip-plate shapes skip
+                // their label row.
+                int iSlot = iRow - _iSizeS;
+                gdbAdapter.D_SHAPE shape = (gdbAdapter.D_SHAPE)_parent.PForm.CurSproData.Sect.nShape;
+                if (iSlot >= 2 && (shape == gdbAdapter.D_SHAPE._T1D_SR ||
+                                   shape == gdbAdapter.D_SHAPE._T1W_SR ||
+                                   shape == gdbAdapter.D_SHAPE.COMPO_SHEET_BH5 ||
+                                   shape == gdbAdapter.D_SHAPE._BH1D_SR ||
+                                   shape == gdbAdapter.D_SHAPE._BH1W_SR ||
+                                   shape == gdbAdapter.D_SHAPE._BX1WD_SR ||
+                                   shape == gdbAdapter.D_SHAPE._BX1WW_SR))
+                {
+                    if (iSlot == 2)
+                        return;
+                    iSlot--;
+                }
+                propData.dSize[iSlot] = dValue;
                 return;
             }
 
