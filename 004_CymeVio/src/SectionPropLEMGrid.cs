@@ -131,7 +131,7 @@ namespace CymeVio
 			// Row count comes from the helper for the type. For example, a helper count of 10
 			// gives 11 rows including the hidden header.
 			param.m_nRowCount = param.m_nRowHeaderCount + nRowCount;
-			param.m_nColumnCount = param.m_nColHeaderCount + 2;
+			param.m_nColumnCount = param.m_nColHeaderCount + 3;
 			int row = param.m_nRowHeaderCount;
 			int rHght = 20;
 			for( int h = row; h < param.m_nRowCount; h++ )
