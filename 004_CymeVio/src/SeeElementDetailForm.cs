@@ -148,9 +148,13 @@ namespace CymeVio
 
             uint[] selKeyArray = m_SelectCtrl.GetCurSelectKeyArray(m_SelType);
 
-            // Zero or several selected keys of the current type leave the drawing empty, but
-            // m_bClear and the stored element keep their old values.
-            if (selKeyArray.Length != 1) return;
+            // Zero or several selected keys of the current type leave the drawing empty, and
+            // m_bClear keeps later repaints from drawing the stored element again.
+            if (selKeyArray.Length != 1)
+            {
+                m_bClear = true;
+                return;
+            }
 
             m_nSelKey = selKeyArray[0];
 
@@ -172,6 +176,7 @@ namespace CymeVio
             // Only Draw echoes from the Mesh room rebuild the drawing, so a mesh redraw elsewhere
             // also refreshes this view.
             if (echoType != EchoType.Draw) return;
+            if (m_bClear) return;
 
             UpdateDrawingInfo();
             DrawElementDetail();
