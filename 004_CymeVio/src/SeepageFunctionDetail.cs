@@ -195,13 +195,12 @@ namespace CymeVio
 
             for (int i = top; i < bottom + 1; i++)
             {
-                // A row whose "Key" cell is DBNull stops the whole delete at once, without
-                // touching the lists and without redrawing. Rows checked before it are left as
-                // they are.
-                object key = GManager.GetDataValue(i, "Key");
-                if (key == (System.DBNull.Value))
+                // A row that is not in the time and value lists refuses the whole delete at once,
+                // without touching the lists and without redrawing. Rows checked before it are left
+                // as they are.
+                if (i - 1 >= SefcD.aTime.Count)
                 {
-                    return true;
+                    return false;
                 }
                 rows.Add(i);
             }
