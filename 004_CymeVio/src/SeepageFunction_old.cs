@@ -81,27 +81,29 @@ namespace CymeVio
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            SeepageFunctionDetail dlg = new SeepageFunctionDetail();
-            dlg.StartPosition = FormStartPosition.Manual;
-            // Detail dialog opens beside the right edge of this form.
-            dlg.Location = new Point(this.Location.X + this.Size.Width, this.Location.Y);
-
-            T_SEFC_CS pFunc = new T_SEFC_CS();
-            dlg.SefcD = pFunc;
-            if (dlg.ShowDialog(this) == DialogResult.OK)
+            using (SeepageFunctionDetail dlg = new SeepageFunctionDetail())
             {
-                // Connection is checked only after the user confirms, since the detail dialog does
-                // not touch the database.
-                DBAdapter dA = DBAdapter.GetDocPoint();
-                if (!dA.isConnectDB())
-                {
-                    return;
-                }
+                dlg.StartPosition = FormStartPosition.Manual;
+                // Detail dialog opens beside the right edge of this form.
+                dlg.Location = new Point(this.Location.X + this.Size.Width, this.Location.Y);
 
-                pFunc = dlg.SefcD;
-                if (dA.bndrAdapter.AddSefc(pFunc))
+                T_SEFC_CS pFunc = new T_SEFC_CS();
+                dlg.SefcD = pFunc;
+                if (dlg.ShowDialog(this) == DialogResult.OK)
                 {
-                    InitList();
+                    // Connection is checked only after the user confirms, since the detail dialog does
+                    // not touch the database.
+                    DBAdapter dA = DBAdapter.GetDocPoint();
+                    if (!dA.isConnectDB())
+                    {
+                        return;
+                    }
+
+                    pFunc = dlg.SefcD;
+                    if (dA.bndrAdapter.AddSefc(pFunc))
+                    {
+                        InitList();
+                    }
                 }
             }
         }
@@ -131,24 +133,26 @@ namespace CymeVio
                 return;
             }
 
-            SeepageFunctionDetail dlg = new SeepageFunctionDetail();
-            dlg.StartPosition = FormStartPosition.Manual;
-            dlg.Location = new Point(this.Location.X + this.Size.Width, this.Location.Y);
-
-            dlg.SefcD = pFunc;
-            if (dlg.ShowDialog(this) == DialogResult.OK)
+            using (SeepageFunctionDetail dlg = new SeepageFunctionDetail())
             {
-                if (!dA.isConnectDB())
-                {
-                    return;
-                }
+                dlg.StartPosition = FormStartPosition.Manual;
+                dlg.Location = new Point(this.Location.X + this.Size.Width, this.Location.Y);
 
-                pFunc = dlg.SefcD;                
-                // Saved under the original key so the record is replaced rather than duplicated.
-                if (dA.bndrAdapter.ModifySefc(nKey, pFunc))
+                dlg.SefcD = pFunc;
+                if (dlg.ShowDialog(this) == DialogResult.OK)
                 {
-                    
-                    InitList();
+                    if (!dA.isConnectDB())
+                    {
+                        return;
+                    }
+
+                    pFunc = dlg.SefcD;                
+                    // Saved under the original key so the record is replaced rather than duplicated.
+                    if (dA.bndrAdapter.ModifySefc(nKey, pFunc))
+                    {
+                        
+                        InitList();
+                    }
                 }
             }
         }
@@ -185,8 +189,8 @@ namespace CymeVio
         }
 
         /// <summary>
-        /// Opens the last selected row in the detail dialog, like Modify, but the confirmed result
-        /// is passed to AddSefc, not ModifySefc.
+        /// Opens the last selected row in the detail dialog, like Modify, and the confirmed result
+        /// is passed to ModifySefc under the original key.
         /// </summary>
         private void lstFunction_MouseDoubleClick(object sender, MouseEventArgs e)
         {
@@ -212,24 +216,26 @@ namespace CymeVio
                 return;
             }
 
-            SeepageFunctionDetail dlg = new SeepageFunctionDetail();
-            dlg.StartPosition = FormStartPosition.Manual;
-            dlg.Location = new Point(this.Location.X + this.Size.Width, this.Location.Y);
-
-            dlg.SefcD = pFunc;
-
-            if (dlg.ShowDialog(this) == DialogResult.OK)
+            using (SeepageFunctionDetail dlg = new SeepageFunctionDetail())
             {
-                if (!dA.isConnectDB())
-                {
-                    return;
-                }
+                dlg.StartPosition = FormStartPosition.Manual;
+                dlg.Location = new Point(this.Location.X + this.Size.Width, this.Location.Y);
 
-                pFunc = dlg.SefcD;
-                if (dA.bndrAdapter.AddSefc(pFunc))
+                dlg.SefcD = pFunc;
+
+                if (dlg.ShowDialog(this) == DialogResult.OK)
                 {
-                    
-                    InitList();
+                    if (!dA.isConnectDB())
+                    {
+                        return;
+                    }
+
+                    pFunc = dlg.SefcD;
+                    if (dA.bndrAdapter.ModifySefc(nKey, pFunc))
+                    {
+                        
+                        InitList();
+                    }
                 }
             }
         }
