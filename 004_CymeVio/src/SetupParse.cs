@@ -132,7 +132,7 @@ namespace CymeVio
                     String[] arr4 = s_element.Split(arr3, System.StringSplitOptions.RemoveEmptyEntries);
                     String s = arr4[0];
                     String[] arr5 = { "]" };
-                    String[] arr6 = s.Split(arr5, System.StringSplitOptions.RemoveEmptyEntries);
+                    String[] arr6 = s.Split(arr5, System.StringSplitOptions.None);
                     String[] arr10 = { " " };
                     // Tokens are split on spaces, so values cannot contain spaces, and FAMILY uses
                     // * in their place.
