@@ -577,5 +577,32 @@ namespace GTS2D.Tests
                 });
             }
         }
+
+        [Fact]
+        public void SimulationStageShowsTheMeshSetsAgainWhenClosedOnALayerStage()
+        {
+            Assert.True(Program.OpenProject("CONSOLIDATION"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint a = PileMesh(db, "A"), b = PileMesh(db, "B"), layr = 0;
+            Assert.True(db.geomAdapter.AddLayr("L1", true, 0, 0, ref layr));
+            // S1 works on layers, S2 on mesh sets and activates A only.
+            Assert.True(db.stagAdapter.AddStag(new T_STAG_D_CS { strName = "S1", nType = (uint)D_STAG._MODEL }));
+            Assert.True(db.stagAdapter.AddStag(new T_STAG_D_CS { strName = "S2" }));
+            var s2 = new T_STGM_D_CS(); s2.aActiveMeshD.Add(new T_STGM_MESH_CS { MeshK = a });
+            Assert.True(db.stagAdapter.ReplaceStgm(db.stagAdapter.GetStagKey("S2"), s2));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<CymeVio.SimulateConstructionStage>(() => main.ExecuteCommand("SIMULATIONSTAGE"), dlg =>
+                {
+                    Find<ComboBox>(dlg, "cmbStage").SelectedIndex = 1;
+                    Assert.False(db.mainAdapter.IsVisibleMesh(b));
+                    Find<ComboBox>(dlg, "cmbStage").SelectedIndex = 0;
+                });
+            }
+            Assert.True(db.mainAdapter.IsVisibleMesh(a));
+            Assert.True(db.mainAdapter.IsVisibleMesh(b));
+            Assert.True(db.mainAdapter.IsVisibleLayr(layr));
+        }
     }
 }

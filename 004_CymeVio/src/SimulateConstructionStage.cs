@@ -394,8 +394,8 @@ namespace CymeVio {
             DBAdapter adp = DBAdapter.GetDocPoint ();
             if (!adp.isConnectDB ()) return;
 
-            // Restoring picks layer or mesh mode from the stage selected in the combo box, not
-            // from the last stage the timer showed.
+            // Both layer and mesh visibility are restored, whatever stage the combo box or the
+            // timer last showed.
             uint curStagK = cmbStage.GetCurSelKey ();
             T_STAG_D_CS stagC = new T_STAG_D_CS ();
             if (!adp.stagAdapter.GetStag (curStagK, stagC)) stagC.Initialize ();
@@ -405,8 +405,8 @@ namespace CymeVio {
                 stagC.nType == (int)D_STAG._ELASTIC;
 
             //원래 상태로 되돌린다.
-            if (bLayr) { foreach (uint key in _dicOriginLayr.Keys) adp.mainAdapter.SetVisibleLayr (key, _dicOriginLayr[key], false); }
-            else { foreach (uint key in _dicOriginMesh.Keys) adp.mainAdapter.SetVisibleMesh (key, _dicOriginMesh[key], false); }
+            foreach (uint key in _dicOriginLayr.Keys) adp.mainAdapter.SetVisibleLayr (key, _dicOriginLayr[key], false);
+            foreach (uint key in _dicOriginMesh.Keys) adp.mainAdapter.SetVisibleMesh (key, _dicOriginMesh[key], false);
 
             // The visibility calls pass false for redraw, so without bRedraw the restored state is
             // not flushed here; the radio handler relies on a following UpdateCurStageCheckInfo to
@@ -554,6 +554,7 @@ namespace CymeVio {
         private void rdoTotalSimulate_CheckedChanged (object sender, System.EventArgs e) {
             // The combo box is usable only in per-stage mode; full simulation steps through all
             // stages by itself.
+            if (rdoSelectStage.Checked) { SimulateStop (); btnStop.Enabled = false; }
             cmbStage.Enabled = rdoSelectStage.Checked;
 
             btnStart.Enabled = trbRunningTime.Enabled = lblRunningTime.Enabled = lblTime.Enabled =
