@@ -1218,10 +1218,10 @@ namespace CymeVio
             if (docPoint.stagAdapter.Convert2ActlTypeByAcasType((int)nAnalysisType, ref nActlType, ref nActlSubType1, ref nActlSubType2))
             {
                 // A control object is reset to defaults only when its type differs, so edits for
-                // the same type survive a combo change. The second check compares _baseActl1's
-                // type, not _baseActl2's.
+                // the same type survive a combo change. Each check compares the object's own
+                // type.
                 if (_baseActl1 != null && _baseActl1.nActlType != nActlType) _baseActl1.GetDefault(nActlType);
-                if (_baseActl2 != null && _baseActl1.nActlType != nActlSubType1) _baseActl2.GetDefault(nActlSubType1);
+                if (_baseActl2 != null && _baseActl2.nActlType != nActlSubType1) _baseActl2.GetDefault(nActlSubType1);
             }
 
             if (_slfkActlD != null) _slfkActlD.Initialize();
@@ -1243,7 +1243,7 @@ namespace CymeVio
             }
 
             if (_baseActl1 != null && _baseActl1.nActlType != nActlType) _baseActl1.GetDefault(nActlType);
-            if (_baseActl2 != null && _baseActl1.nActlType != nActlSubType1) _baseActl2.GetDefault(nActlSubType1);
+            if (_baseActl2 != null && _baseActl2.nActlType != nActlSubType1) _baseActl2.GetDefault(nActlSubType1);
             switch ((D_ACTL_TYPE)nActlType)
             {
                 case D_ACTL_TYPE.ACTL_SLFK:
