@@ -604,5 +604,32 @@ namespace GTS2D.Tests
             Assert.True(db.mainAdapter.IsVisibleMesh(b));
             Assert.True(db.mainAdapter.IsVisibleLayr(layr));
         }
+
+        [Fact]
+        public void StageModelShowsTheLayersAgainWhenClosedOnAMeshStageAfterALayerStage()
+        {
+            Assert.True(Program.OpenProject("CONSOLIDATION"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint mesh = PileMesh(db), layr = 0;
+            Assert.True(db.geomAdapter.AddLayr("L1", true, 0, 0, ref layr));
+            // S1 is a solid design stage (on layers) activating none, S2 a stage on mesh sets.
+            Assert.True(db.stagAdapter.AddStag(new T_STAG_D_CS { strName = "S1", nType = (uint)D_STAG_PURPOSE._SOLID_DESIGN }));
+            Assert.True(db.stagAdapter.AddStag(new T_STAG_D_CS { strName = "S2" }));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<CymeVio.StageActiveData>(() => main.ExecuteCommand("STAGEMODEL"), dlg =>
+                {
+                    Find<CheckBox>(dlg, "chkSimulation").Checked = true;
+                    ComboBox stage = Find<ComboBox>(dlg, "cmbStage");
+                    stage.SelectedIndex = 1;
+                    stage.SelectedIndex = 0;
+                    Assert.False(db.mainAdapter.IsVisibleLayr(layr));
+                    stage.SelectedIndex = 1;
+                });
+            }
+            Assert.True(db.mainAdapter.IsVisibleLayr(layr));
+            Assert.True(db.mainAdapter.IsVisibleMesh(mesh));
+        }
     }
 }

@@ -1197,15 +1197,15 @@ namespace CymeVio
         }
 
         /// <summary>
-        /// This writes back the visibility captured in InitCtrl and the original label info. Only
-        /// layers or only meshes are restored, depending on the selected stage's purpose.
+        /// This writes back the visibility captured in InitCtrl and the original label info. Both
+        /// layers and meshes are restored.
         /// </summary>
         public void RestoreCheckInfo()
         {
             List<uint> onKeys; List<uint> offKeys;
 
-            // layer or mesh
-            if (IsLayr(ref _stagD))
+            // layer and mesh
+            if (_dicOriginLayr.Count > 0)
             {
                 // Keys are split by their original state so that each group goes through one
                 // SetVisible call.
@@ -1226,7 +1226,7 @@ namespace CymeVio
                 _DB.mainAdapter.SetVisibleLayr(onKeys, true, false);
                 _DB.mainAdapter.SetVisibleLayr(offKeys, false, false);
             }
-            else
+            if (_dicOriginMesh.Count > 0)
             {
                 onKeys = new List<uint>();
                 offKeys = new List<uint>();
@@ -1327,6 +1327,7 @@ namespace CymeVio
 
             // GetDefaultNode's last argument selects the image: 0 for layer or mesh nodes, 1 for
             // boundary sets, 2 for load sets.
+            this.trvData.LeftImageList.Images.Clear();
             this.trvData.LeftImageList.Images.Add(layrOrMeshBmp);
             this.trvData.LeftImageList.Images.Add(Properties.Resources.Support_16);
             this.trvData.LeftImageList.Images.Add(Properties.Resources.NodalLoad_16);
@@ -1337,6 +1338,7 @@ namespace CymeVio
                 this.trvActivated.LeftImageList = new ImageList();
             }
 
+            this.trvActivated.LeftImageList.Images.Clear();
             this.trvActivated.LeftImageList.Images.Add(layrOrMeshBmp);
             this.trvActivated.LeftImageList.Images.Add(Properties.Resources.Support_16);
             this.trvActivated.LeftImageList.Images.Add(Properties.Resources.NodalLoad_16);
@@ -1347,6 +1349,7 @@ namespace CymeVio
                 this.trvDeactivated.LeftImageList = new ImageList();
             }
 
+            this.trvDeactivated.LeftImageList.Images.Clear();
             this.trvDeactivated.LeftImageList.Images.Add(layrOrMeshBmp);
             this.trvDeactivated.LeftImageList.Images.Add(Properties.Resources.Support_16);
             this.trvDeactivated.LeftImageList.Images.Add(Properties.Resources.NodalLoad_16);
@@ -2449,7 +2452,7 @@ namespace CymeVio
 
         private void Data_DragOver(object sender, DragEventArgs e)
         {
-            if (_aTreeNode == null)
+            if (_aTreeNode == null || _aTreeNode.Length < 1)
             {
                 return;
             }
@@ -2605,7 +2608,7 @@ namespace CymeVio
 
         private void Active_DragOver(object sender, DragEventArgs e)
         {
-            if (_aTreeNode == null)
+            if (_aTreeNode == null || _aTreeNode.Length < 1)
             {
                 return;
             }
@@ -2746,7 +2749,7 @@ namespace CymeVio
 
         private void Deactive_DragOver(object sender, DragEventArgs e)
         {
-            if (_aTreeNode == null)
+            if (_aTreeNode == null || _aTreeNode.Length < 1)
             {
                 return;
             }
@@ -2857,7 +2860,7 @@ namespace CymeVio
         /// </summary>
         private void Dialog_DragOver(object sender, DragEventArgs e)
         {
-            if (_aTreeNode == null)
+            if (_aTreeNode == null || _aTreeNode.Length < 1)
             {
                 return;
             }
