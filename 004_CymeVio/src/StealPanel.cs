@@ -413,8 +413,8 @@ namespace CymeVio
         }
         public void notifyUpdate(int lHint, int nDBID, int nCMD, bool bDirectDrawLabel)
         {
-            // Before the buffered update goes through, the current panel values are pushed into
-            // the design data.
+            // After a buffered update the current panel values are pulled into the design data,
+            // as CompactPanel does; no notice comes before an update.
             if (lHint == D_UPDATE._BUFFER_AFTER)
             {
                 Dlg2Data();
