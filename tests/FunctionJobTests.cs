@@ -627,5 +627,34 @@ namespace GTS2D.Tests
             uint[] keys;
             Assert.Equal(0, DBAdapter.GetDocPoint().attrAdapter.GetEpfcKeyList(out keys));
         }
+        [Fact]
+        public void StrainCompatibleFunctionTakesAConstantDampingAndAnInterpolatedCurveFromTheDatabase()
+        {
+            Assert.True(Program.OpenProject("DYNAMIC"));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "STRAINCOMPFUNCTION");
+                Find<TextBox>(dlg, "txtName").Text = "SC2";
+                Driver.WhileOpen<CymeVio.StrainCompFuncDBForm>(() => Find<Button>(dlg, "btnDatabase").PerformClick(), db =>
+                {
+                    Find<ComboBox>(db, "cmbReduction").SelectedIndex = 14; // interpolated by plasticity index
+                    Find<Control>(db, "edtReductionPI").Text = "8";
+                    Find<ComboBox>(db, "cmbDamping").SelectedIndex = 5; // one damping ratio at every strain
+                    Find<Control>(db, "edtDampingDR").Text = "0.05";
+                    Find<Button>(db, "btnOK").PerformClick();
+                    Assert.Equal(DialogResult.OK, db.DialogResult);
+                });
+                Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnAdd")));
+                dlg.Close();
+            }
+            DBAdapter dba = DBAdapter.GetDocPoint();
+            var d = new T_STCO_CS();
+            Assert.True(dba.attrAdapter.GetStco(dba.attrAdapter.GetStcoKey("SC2"), d));
+            Assert.Equal(new[] { 0.05, 0.05 }, d.aDamp);
+            // PI 8 lies 8/15 of the way from the PI 0 curve (0.916 at 0.002 % strain) to the PI 15 one (0.965).
+            Assert.Equal(0.916 + 0.049 * 8 / 15, d.aStiff[4], 6);
+        }
+
     }
 }

@@ -384,16 +384,16 @@ namespace CymeVio
                     else if (y15[i] > y0[i])
                     {
                         // The increasing and decreasing branches give the same result as lower +
-                        // (upper - lower) / 16 × (pi - 0). They differ only in the sign carried in
-                        // rate. Worked example at index 4 with PI 8: (0.965 - 0.916) / 16 =
-                        // 0.0030625, × 8 = 0.0245, giving 0.9405.
-                        rate = (y15[i] - y0[i]) / 16;
+                        // (upper - lower) / 15 × (pi - 0). They differ only in the sign carried in
+                        // rate. Worked example at index 4 with PI 8: (0.965 - 0.916) / 15 =
+                        // 0.0032667, × 8 = 0.0261333, giving 0.9421.
+                        rate = (y15[i] - y0[i]) / 15;
                         cur_x = y0[i] + rate * (pi - 0);
                         temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                     else
                     {
-                        rate = (y0[i] - y15[i]) / 16;
+                        rate = (y0[i] - y15[i]) / 15;
                         cur_x = y0[i] - rate * (pi - 0);
                         temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
@@ -418,16 +418,16 @@ namespace CymeVio
                     }
                     else if (y30[i] > y15[i])
                     {
-                        // The divisor is 16 for the 15 to 30 band, 21 for 30 to 50, 51 for 50 to
-                        // 100 and 101 for 100 to 200, while the offset is pi minus the band's
+                        // The divisor is 15 for the 15 to 30 band, 20 for 30 to 50, 50 for 50 to
+                        // 100 and 100 for 100 to 200, while the offset is pi minus the band's
                         // lower row. Changing one band's divisor changes only that band.
-                        rate = (y30[i] - y15[i]) / 16;
+                        rate = (y30[i] - y15[i]) / 15;
                         cur_x = y15[i] + rate * (pi - 15);
                         temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                     else
                     {
-                        rate = (y15[i] - y30[i]) / 16;
+                        rate = (y15[i] - y30[i]) / 15;
                         cur_x = y15[i] - rate * (pi - 15);
                         temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
@@ -452,15 +452,15 @@ namespace CymeVio
                     }
                     else if (y50[i] > y30[i])
                     {
-                        // Worked example at index 8 with PI 40: (0.781 - 0.664) / 21 = 0.005571, ×
-                        // 10 = 0.0557, giving 0.7197.
-                        rate = (y50[i] - y30[i]) / 21;
+                        // Worked example at index 8 with PI 40: (0.781 - 0.664) / 20 = 0.00585, ×
+                        // 10 = 0.0585, giving 0.7225.
+                        rate = (y50[i] - y30[i]) / 20;
                         cur_x = y30[i] + rate * (pi - 30);
                         temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                     else
                     {
-                        rate = (y30[i] - y50[i]) / 21;
+                        rate = (y30[i] - y50[i]) / 20;
                         cur_x = y30[i] - rate * (pi - 30);
                         temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
@@ -485,13 +485,13 @@ namespace CymeVio
                     }
                     else if (y100[i] > y50[i])
                     {
-                        rate = (y100[i] - y50[i]) / 51;
+                        rate = (y100[i] - y50[i]) / 50;
                         cur_x = y50[i] + rate * (pi - 50);
                         temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                     else
                     {
-                        rate = (y50[i] - y100[i]) / 51;
+                        rate = (y50[i] - y100[i]) / 50;
                         cur_x = y50[i] - rate * (pi - 50);
                         temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
@@ -516,13 +516,13 @@ namespace CymeVio
                     }
                     else if (y200[i] > y100[i])
                     {
-                        rate = (y200[i] - y100[i]) / 101;
+                        rate = (y200[i] - y100[i]) / 100;
                         cur_x = y100[i] + rate * (pi - 100);
                         temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                     else
                     {
-                        rate = (y100[i] - y200[i]) / 101;
+                        rate = (y100[i] - y200[i]) / 100;
                         cur_x = y100[i] - rate * (pi - 100);
                         temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
@@ -640,9 +640,9 @@ namespace CymeVio
             for (int i = 0; i < xval.Length; ++i)
             {
                 _shear2.Add(xval[i] * 0.01);
-                // Unlike the table curves, this value is multiplied by 100 rather than by 0.01. An
-                // entry of 0.05 is stored as 5.
-                _damp.Add(value * 100);
+                // Unlike the table curves, this value is already a ratio and is stored unscaled. An
+                // entry of 0.05 is stored as 0.05.
+                _damp.Add(value);
             }
             return true;
         }
@@ -770,15 +770,15 @@ namespace CymeVio
                     }
                     else if (y15[i] > y0[i])
                     {
-                        // Worked example at index 0 with PI 8: (1.163 - 1.097) / 16 = 0.004125, ×
-                        // 8 = 0.033, giving 1.130 %. This is stored as 0.0113.
-                        rate = (y15[i] - y0[i]) / 16;
+                        // Worked example at index 0 with PI 8: (1.163 - 1.097) / 15 = 0.0044, ×
+                        // 8 = 0.0352, giving 1.1278 %. This is stored as 0.011278.
+                        rate = (y15[i] - y0[i]) / 15;
                         cur_x = y0[i] + rate * (pi - 0);
                         temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                     else
                     {
-                        rate = (y0[i] - y15[i]) / 16;
+                        rate = (y0[i] - y15[i]) / 15;
                         cur_x = y0[i] - rate * (pi - 0);
                         temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
@@ -803,13 +803,13 @@ namespace CymeVio
                     }
                     else if (y30[i] > y15[i])
                     {
-                        rate = (y30[i] - y15[i]) / 16;
+                        rate = (y30[i] - y15[i]) / 15;
                         cur_x = y15[i] + rate * (pi - 15);
                         temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                     else
                     {
-                        rate = (y15[i] - y30[i]) / 16;
+                        rate = (y15[i] - y30[i]) / 15;
                         cur_x = y15[i] - rate * (pi - 15);
                         temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
@@ -834,13 +834,13 @@ namespace CymeVio
                     }
                     else if (y50[i] > y30[i])
                     {
-                        rate = (y50[i] - y30[i]) / 21;
+                        rate = (y50[i] - y30[i]) / 20;
                         cur_x = y30[i] + rate * (pi - 30);
                         temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                     else
                     {
-                        rate = (y30[i] - y50[i]) / 21;
+                        rate = (y30[i] - y50[i]) / 20;
                         cur_x = y30[i] - rate * (pi - 30);
                         temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
@@ -865,13 +865,13 @@ namespace CymeVio
                     }
                     else if (y100[i] > y50[i])
                     {
-                        rate = (y100[i] - y50[i]) / 51;
+                        rate = (y100[i] - y50[i]) / 50;
                         cur_x = y50[i] + rate * (pi - 50);
                         temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                     else
                     {
-                        rate = (y50[i] - y100[i]) / 51;
+                        rate = (y50[i] - y100[i]) / 50;
                         cur_x = y50[i] - rate * (pi - 50);
                         temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
@@ -896,13 +896,13 @@ namespace CymeVio
                     }
                     else if (y200[i] > y100[i])
                     {
-                        rate = (y200[i] - y100[i]) / 101;
+                        rate = (y200[i] - y100[i]) / 100;
                         cur_x = y100[i] + rate * (pi - 100);
                         temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                     else
                     {
-                        rate = (y100[i] - y200[i]) / 101;
+                        rate = (y100[i] - y200[i]) / 100;
                         cur_x = y100[i] - rate * (pi - 100);
                         temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
