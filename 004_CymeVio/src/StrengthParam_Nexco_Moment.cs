@@ -76,7 +76,8 @@ namespace CymeVio
 			docPoint.isConnectDB();
 
 			// Returns the number of friction-cohesion materials and fills _aGmatK with their keys;
-			// that count sizes the grid and bounds the read loop in Dlg2Data.
+			// that count sizes the grid, and SetTableData narrows it to the rows it fills for the
+			// read loop in Dlg2Data.
 			_nRow = docPoint.attrAdapter.GetGmatMohrCoulombKeyList(out _aGmatK);
 			InitializeTable();
 		}
@@ -88,14 +89,13 @@ namespace CymeVio
 
 		/// <summary>
 		/// Reads every data row back into _dataL and stores the list in ACTL.aSnewGmat. It stops at
-		/// the first empty or unparsable cell and returns false. At that point _dataL holds only
-		/// the rows accepted so far, and aSnewGmat is left unassigned.
+		/// the first empty or unparsable cell and returns false. At that point _dataL is left as
+		/// it was, and aSnewGmat is left unassigned.
 		/// </summary>
 		public override bool Dlg2Data()
 		{
-			// Clearing first means a failed read leaves the shared list partly rebuilt rather than
-			// as it was.
-			_dataL.Clear();
+			// Rows are collected apart first, so a failed read leaves the shared list as it was.
+			List<T_SNEW_GMAT_CS> readL = new List<T_SNEW_GMAT_CS>();
 
 
 			object objValue = null;
@@ -225,12 +225,14 @@ namespace CymeVio
 					return false;
 				}
 
-				_dataL.Add(data);
+				readL.Add(data);
 
 			}
 
 			// Reached only when every row parsed, so the settings never get a list that failed
 			// part way.
+			_dataL.Clear();
+			_dataL.AddRange(readL);
 			_parent.ACTL.aSnewGmat = _dataL;
 
 			return true;
@@ -439,6 +441,7 @@ namespace CymeVio
 
 					nRow++;
 			}
+			_nRow = nRow - ROWSTART;
 		}
 
 		#endregion
