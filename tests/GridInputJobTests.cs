@@ -496,5 +496,22 @@ namespace GTS2D.Tests
             DBAdapter.GetDocPoint().mainAdapter.GetDisplayOption(o);
             Assert.Equal(1u, o.SproDisplay.nSproTransparent);
         }
+
+        [Fact]
+        public void LiqcaStructuralPropertyKeepsAnEmptiedRayleighCoefficient()
+        {
+            Run<StructuralPropertyLiqcaForm>("LIQCA", "STRUCTURALPROPERTY", dlg =>
+            {
+                Find<TextBox>(dlg, "txtName").Text = "Beam";
+                var grid = All<StructuralPropertyLiqcaGrid>(dlg).Single();
+                Press(grid, 3, 1, Keys.Space); // Rayleigh
+                TypeCell(grid, 5, 2, "0.2");   // α1
+                TypeCell(grid, 4, 2, "");      // α0 emptied
+                Find<Button>(dlg, "btnAdd").PerformClick();
+            });
+            var b = new T_SPRO_LIQCA_BEAM_CS();
+            Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetSproLiqcaBeam(1, b));
+            Assert.Equal(0.2, b.dAlpha1, 6);
+        }
     }
 }

@@ -632,13 +632,13 @@ namespace CymeVio {
 			// Check cells store "1" for checked. Any other string reads as false, and DBNull keeps
 			// the previous flag.
 			if (objTmp != DBNull.Value) _beamD.bRayLeigh = (((string)objTmp == "1") ? true : false);
-			// The damping coefficients are read only while Rayleigh damping is on. They are cast
-			// without a DBNull check, so an empty cell here throws InvalidCastException.
+			// The damping coefficients are read only while Rayleigh damping is on. An empty cell
+			// keeps the previous value.
 			if (_beamD.bRayLeigh) {
 				objTmp = GridManager.GetDataValue(4, nFirstCol + 1);
-                _beamD.dAlpha0 = (double)objTmp;
+                if (objTmp != DBNull.Value) _beamD.dAlpha0 = (double)objTmp;
 				objTmp = GridManager.GetDataValue(5, nFirstCol + 1);
-                _beamD.dAlpha1 = (double)objTmp;
+                if (objTmp != DBNull.Value) _beamD.dAlpha1 = (double)objTmp;
 			}
 
 			objTmp = GridManager.GetDataValue(6, nFirstCol);
@@ -722,9 +722,9 @@ namespace CymeVio {
 					MessageBox.Show(TM._LS("오류: a2 입력치가 제한치를 벗어납니다!", "IDS_SWX_LIQCA_ERROR_A2"), DBAdapter.GetProductName());
 					return null;
 				}
-				// With model 1, a1(-) and a2(-) must not be negative. dA2_ is checked here before
-				// row 21 is read below, so the test uses the value already held in _beamD rather
-				// than the grid entry.
+				objTmp = GridManager.GetDataValue(21, nFirstCol + 1);
+                if (objTmp != DBNull.Value) _beamD.dA2_ = (double)objTmp;
+				// With model 1, a1(-) and a2(-) must not be negative.
 				if (_beamD.nModel == 1) {
 					if (_beamD.dA1_ < 0) {
 						MessageBox.Show(TM._LS("오류: a1 입력치가 제한치를 벗어납니다!", "IDS_SWX_LIQCA_ERROR_A1"), DBAdapter.GetProductName());
@@ -735,8 +735,6 @@ namespace CymeVio {
 						return null;
 					}
 				}
-				objTmp = GridManager.GetDataValue(21, nFirstCol + 1);
-                if (objTmp != DBNull.Value) _beamD.dA2_ = (double)objTmp;
 				objTmp = GridManager.GetDataValue(23, nFirstCol + 1);
                 if (objTmp != DBNull.Value) _beamD.dA3 = (double)objTmp;
 				// a3 and the unloading index must be strictly positive, while a1 and a2 only need
