@@ -320,6 +320,8 @@ namespace CymeVio
                         // also selects the concrete toggle.
                         _IsConcreteChanging = true;
                         UpdateUIByMaterial();
+                        UpdateUIByRdoConcrete();
+                        UpdateUIByRdoSteel();
                         materialPropGrid1.SetTableData(_parentForm.CurSproData,
                                                        _parentForm.CurEqlnData);
                         _IsConcreteChanging = false;
@@ -328,6 +330,8 @@ namespace CymeVio
                     {
                         _IsSteelChanging = true;
                         UpdateUIByMaterial();
+                        UpdateUIByRdoConcrete();
+                        UpdateUIByRdoSteel();
                         materialPropGrid1.SetTableData(_parentForm.CurSproData,
                                                        _parentForm.CurEqlnData);
                         _IsSteelChanging = false;
