@@ -109,6 +109,9 @@ namespace CymeVio
        
         ~StructuralPropertyMembPage()
         {
+            if (_ctrlSize2 == null)
+                return;
+
             _ctrlCorrosion.Clear();
             _ctrlConc.Clear();
             _ctrlSteel.Clear();
@@ -1174,7 +1177,7 @@ namespace CymeVio
         {
             if (cmbConcGrade.SelectedItem == null)                                              //콘크리트 등급 미선택시
                 if (cmbMatlType.GetCurSelKey() != (uint)D_SMAT.TRAFFIC_SECTION_MATERIAL
-                 || cmbMatlType.GetCurSelKey() != (uint)D_SMAT.USER_DEFINE)
+                 && cmbMatlType.GetCurSelKey() != (uint)D_SMAT.USER_DEFINE)
                     return;
 
             DBAdapter dbAdapter = DBAdapter.GetDocPoint();
@@ -1194,7 +1197,7 @@ namespace CymeVio
                  // first of "Type A", "Type B", "Type C" found in it, checked in that order. For
                  // example, "X Type B 500" gives "Type B". Sizes containing none of them fall back
                  // to the selected concrete grade.
-                 string size1 = cmbSize1.SelectedItem.ToString();
+                 string size1 = cmbSize1.SelectedItem != null ? cmbSize1.SelectedItem.ToString() : string.Empty;
 
                  if (size1.Contains("Type A"))
                  {
@@ -1210,7 +1213,7 @@ namespace CymeVio
                  }
                  else
                  {
-                     item = cmbConcGrade.SelectedItem.ToString();
+                     item = cmbConcGrade.SelectedItem != null ? cmbConcGrade.SelectedItem.ToString() : string.Empty;
                  }
              }
              else if (cmbMatlType.GetCurSelKey() == (uint)D_SMAT.USER_DEFINE)
@@ -1647,11 +1650,17 @@ namespace CymeVio
 
                         DBAdapter dBAdapter = DBAdapter.GetDocPoint();
                         if (!dBAdapter.isConnectDB())
+                        {
+                            _IsSize1Changing = false;
                             return;
+                        }
 
                         uint moduleType = 0, projType = 0;
                         if (!dBAdapter.mainAdapter.GetCurProjModule(ref moduleType, ref projType))
+                        {
+                            _IsSize1Changing = false;
                             return;
+                        }
 
                         // In the foundation module the concrete data is refreshed as well, because
                         // UpdateMatlProp1Data can take its item from the Size1 name.
