@@ -395,6 +395,12 @@ namespace CymeVio
                 return;
             }
 
+            if (txtName.Text.Trim() == "")
+            {
+                MessageBox.Show(TM._LS("IDS_ERROR_NONAME"), DBAdapter.GetProductName());
+                return;
+            }
+
             uint key = 0;
             // The list allows only one selected row, so index 0 is the definition being changed.
             ListViewItem lstItem = lstAttr.SelectedItems[0];// 항상 SelectedItem이 1개라 [0]을불러온다
