@@ -203,5 +203,18 @@ namespace GTS2D.Tests
             Assert.Equal(2, drains);
             Assert.Equal(1, targets);   // both sides of the one element
         }
+
+        [Fact]
+        public void StructuralPropertyOpensTheStiffnessChoiceOfAModelWithoutStiffness()
+        {
+            Run<CymeVio.StructuralPropertyForm>("TUNNEL", "STRUCTURALPROPERTY", dlg =>
+            {
+                Assert.True(Find<MComboBoxStrNData>(dlg, "cmbShape").SetCurrentSelByKey((uint)D_SHAPE._USER));
+                var stiffness = Find<Button>(dlg, "btnStiffness");
+                Assert.True(stiffness.Enabled);
+                Driver.WhileOpen<CymeVio.StructuralPropertyStiffnessSelForm>(stiffness.PerformClick, sel =>
+                    Assert.Equal(0, Find<ComboBox>(sel, "cmbStiffness").Items.Count));
+            });
+        }
     }
 }

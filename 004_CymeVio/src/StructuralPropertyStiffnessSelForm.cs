@@ -65,7 +65,8 @@ namespace CymeVio
       if (_selkey == 0)
       {
         // Zero means nothing was chosen before; with an empty model list, index 0 is out of range.
-        this.cmbStiffness.SelectedIndex = 0;
+        if (aKey.Count > 0)
+          this.cmbStiffness.SelectedIndex = 0;
       }
       else
       {
