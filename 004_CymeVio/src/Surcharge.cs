@@ -228,8 +228,9 @@ namespace CymeVio
         private void rdoSame_CheckedChanged(object sender, EventArgs e)
         {
             // Both radio buttons share this logic because each CheckedChanged fires on either
-            // switch. The type goes into _Sold first, since Data2Dlg rebuilds the controls from
-            // _Sold.
+            // switch. The dialog's values and the type go into _Sold first, since Data2Dlg
+            // rebuilds the controls from _Sold.
+            Dlg2Data();
             if (rdoSame.Checked)
                 _Sold.iLoadType = 0;
             else
@@ -240,6 +241,7 @@ namespace CymeVio
 
         private void rdoLinear_CheckedChanged(object sender, EventArgs e)
         {
+            Dlg2Data();
             if (rdoSame.Checked)
                 _Sold.iLoadType = 0;
             else
