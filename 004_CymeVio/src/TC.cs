@@ -69,8 +69,8 @@ namespace CymeVio
                     _instance._strTable = new Hashtable();
                     _instance._strTableEn = new Hashtable();
 
-                    // The first load reads from DynaGen_Resources, while ChangeLanguage reads from
-                    // Resources; both folders need the same StringResources files.
+                    // The first load and ChangeLanguage both read the StringResources files from
+                    // DynaGen_Resources.
                     string strResPath = fi.ToString() + "\\DynaGen_Resources\\";
                     _instance._resManagerEn = System.Resources.ResourceManager.CreateFileBasedResourceManager("StringResources.en-US", strResPath, null);
                     string culture = WordControl.mCulture;
@@ -134,7 +134,7 @@ namespace CymeVio
         {
             DirectoryInfo fi = new DirectoryInfo(System.Windows.Forms.Application.StartupPath);
 
-            string strResPath = fi.ToString() + "\\Resources\\";
+            string strResPath = fi.ToString() + "\\DynaGen_Resources\\";
 
             _currentLanguage = culture;
 
