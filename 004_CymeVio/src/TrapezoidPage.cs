@@ -219,20 +219,20 @@ namespace CymeVio
 
                 if (intcr > 0)
                 {
-                    model.CurrentCellInfo.CellView.CurrentCell.Move(Syncfusion.Windows.Forms.Grid.GridDirectionType.Right, intcr, false);
+                    model.CurrentCellInfo.CellView.CurrentCell.Move(Syncfusion.Windows.Forms.Grid.GridDirectionType.Left, intcr, false);
                 }
                 else if (intcr < 0)
                 {
-                    model.CurrentCellInfo.CellView.CurrentCell.Move(Syncfusion.Windows.Forms.Grid.GridDirectionType.Left, -intcr, false);
+                    model.CurrentCellInfo.CellView.CurrentCell.Move(Syncfusion.Windows.Forms.Grid.GridDirectionType.Right, -intcr, false);
                 }
             }
         }
 
         private void OnCellEditingComplete(int rowIndex, int colIndex)
         {
-            // Only rows 2 and 3 are checked here. The X cells of rows 1 and 4 are disabled in
-            // InitializeTable, and any edit in rows 1 or 4 returns without checks or UpdateData.
-            if( (rowIndex != (int)TABLE_ROW._ROW_2 && rowIndex != (int)TABLE_ROW._ROW_3) )
+            // Relative distances are checked only in rows 2 and 3. The X cells of rows 1 and 4 are
+            // disabled in InitializeTable, so an X edit in rows 1 or 4 returns without checks.
+            if( colIndex == (int)TABLE_COL._COL_XVALUE && (rowIndex != (int)TABLE_ROW._ROW_2 && rowIndex != (int)TABLE_ROW._ROW_3) )
             {
                 return;
             }
