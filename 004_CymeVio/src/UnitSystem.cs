@@ -396,10 +396,14 @@ namespace CymeVio
 
             bool isPost = adapter.mainAdapter.IsPostMode();
 
-            // Module 16 in result mode disables every time button without checking one from the
-            // stored index, so the Designer default (sec) stays checked and btnOK saves sec.
+            // Module 16 in result mode checks the time button matching the stored index and then
+            // disables every time button, so btnOK saves the stored unit.
             if (16u == index_Module && isPost)
             {
+                rdoTimeSec.Checked = (gdbAdapter.D_UNITSYS_TIME._INDEX_SEC == _unitIndex.nBase_Time) ? true : false;
+                rdoTimeMin.Checked = (gdbAdapter.D_UNITSYS_TIME._INDEX_MIN == _unitIndex.nBase_Time) ? true : false;
+                rdoTimeHour.Checked = (gdbAdapter.D_UNITSYS_TIME._INDEX_HOUR == _unitIndex.nBase_Time) ? true : false;
+                rdoTimeDay.Checked = (gdbAdapter.D_UNITSYS_TIME._INDEX_DAY == _unitIndex.nBase_Time) ? true : false;
                 rdoTimeSec.Enabled = false;
                 rdoTimeMin.Enabled = false;
                 rdoTimeHour.Enabled = false;
