@@ -227,7 +227,7 @@ namespace CymeVio
                 _aRdoForce[unit.nBase_Force].Checked = true;
             if ( grpLengthUnit.Enabled )
                 _aRdoLength[unit.nBase_Length].Checked = true;
-            if (grpTimeUnit.Enabled)
+            if (grpTimeUnit.Enabled && _aRdoTime[unit.nBase_Time] != null)
                 _aRdoTime[unit.nBase_Time].Checked = true;
         }
 
