@@ -656,5 +656,28 @@ namespace GTS2D.Tests
             Assert.Equal(0.916 + 0.049 * 8 / 15, d.aStiff[4], 6);
         }
 
+        [Fact]
+        public void UnsaturatedFunctionOfAPressureTypeOpensWithTheStoredLogAxis()
+        {
+            Run<CymeVio.UspfListForm>("SEEPAGE", "UNSATURATEDPROPFUNCLIST", list =>
+            {
+                Driver.WhileOpen<CymeVio.UnsaturatedPropFunc>(() => Find<Button>(list, "btnAdd").PerformClick(), dlg =>
+                {
+                    Find<ComboBox>(dlg, "cmbFuncName").Text = "Sand";
+                    Find<ComboBox>(dlg, "cmbFuncType").SelectedIndex = 1;
+                    Find<CheckBox>(dlg, "chkGrpOptPX").Checked = true;
+                    Find<Button>(dlg, "btnOk").PerformClick();
+                    Assert.Equal(DialogResult.OK, dlg.DialogResult);
+                });
+                Find<ListView>(list, "lstItem").Items[0].Selected = true;
+                Driver.WhileOpen<CymeVio.UnsaturatedPropFunc>(() => Find<Button>(list, "btnModify").PerformClick(), dlg =>
+                {
+                    Assert.True(Find<CheckBox>(dlg, "chkGrpOptPX").Checked);
+                    var chart = Find<MAF.UI.Forms.Chart.MIDASChartComponent>(dlg, "chtPK");
+                    Assert.Equal(Syncfusion.Windows.Forms.Chart.ChartValueType.Logarithmic, chart.PrimaryXAxis.ValueType);
+                });
+            });
+        }
+
     }
 }

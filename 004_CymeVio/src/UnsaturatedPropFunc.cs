@@ -169,8 +169,8 @@ namespace CymeVio
 			grpScaleFactor.Enabled	= false;
 			funcPanel.Controls.Clear();
 			funcPanel.Controls.Add(_pkPage);
-			// The PK page always starts with a linear X axis, whatever chkGrpOptPX shows.
-			_pkPage._bXLog			= false;
+			// The PK page X axis follows chkGrpOptPX.
+			_pkPage._bXLog			= chkGrpOptPX.Checked;
 			_pkPage._bYLog			= chkGrpOptPY.Checked;
 		}
 
@@ -606,8 +606,9 @@ namespace CymeVio
             }
             catch (Exception ex)
             {
-                // Save errors are only written to the console; the user sees no message.
+                // Save errors are written to the console and shown to the user.
                 Console.WriteLine("엑셀 파일 저장 중 오류 발생: " + ex.Message);
+                System.Windows.Forms.MessageBox.Show("Excel File Save Fail!\n" + ex.Message);
             }
             finally
             {
