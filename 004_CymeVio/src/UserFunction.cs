@@ -95,8 +95,8 @@ namespace CymeVio
             dc = dataTable.Columns.Add("Y");
             dc.DataType = typeof(Double);
             
-            // Row i mirrors _aData[i]; the edit callbacks rely on grid row index equalling list
-            // index.
+            // Row i mirrors _aData[i]; the edit callbacks take grid row i + 1 (row 0 is the
+            // header) for list index i.
             for (int i = 0; i < _aData.Count; ++i)
             {
                 dataTable.Rows.Add(dataTable.NewRow());
@@ -139,19 +139,18 @@ namespace CymeVio
         private bool OnDeleteRecord(int top, int bottom)
         {
             List<int> aIndex = new List<int>();
-            // The range is inclusive. If any row in it has an empty Key, the method returns before
-            // removing anything.
+            // The range is inclusive. If any row in it is not yet in _aData, the method refuses the
+            // delete before removing anything.
             for (int i = top; i < bottom + 1; ++i)
             {
-                object v = GManager.GetDataValue(i, "Key");
-                if (DBNull.Value.Equals(v)) return true;
+                if (i - 1 >= _aData.Count) return false;
                 aIndex.Add(i);
             }
             // Removes from the highest index down so earlier removals don't shift later ones;
-            // deleting rows 2..4 removes 4, then 3, then 2.
+            // deleting rows 2..4 removes entries 3, then 2, then 1.
             for (int i = aIndex.Count - 1; i > -1; --i)
             {
-                _aData.RemoveAt(aIndex[i]);
+                _aData.RemoveAt(aIndex[i] - 1);
             }
             return true;
         }
@@ -159,19 +158,12 @@ namespace CymeVio
         {
             FuncData st = new FuncData();
 
-            object v = GManager.GetDataValue(rowIndex, "Key");
-            if (DBNull.Value.Equals(v))
-            {
-                this.EmptyDataErrorMessage("Key");
-                return false;
-            }
-            // The key is only checked for presence and format; the entry replaced is chosen by
+            // The row must already be in _aData; the entry replaced is chosen by
             // rowIndex.
-            uint key;
-            if (!UInt32.TryParse(v.ToString(), out key))
+            if (rowIndex < 1 || rowIndex > _aData.Count)
                 return false;
 
-            v = GManager.GetDataValue(rowIndex, "X");
+            object v = GManager.GetDataValue(rowIndex, "X");
             if (DBNull.Value.Equals(v))
             {
                 this.EmptyDataErrorMessage("X");
@@ -190,7 +182,7 @@ namespace CymeVio
                 return false;
 
             // Replaces the whole entry, so X and Y must both be valid for any change to stick.
-            _aData[rowIndex] = st;
+            _aData[rowIndex - 1] = st;
             return true;
         }
         private void EmptyDataErrorMessage(string dataName)
