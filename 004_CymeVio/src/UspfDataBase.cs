@@ -444,9 +444,9 @@ namespace CymeVio
             if (maxRowCount - minRowIndex != _aDBData.Count) { return; }
             for (int i = minRowIndex, j = 0; i < maxRowCount; i++, j++)
             {
-                // The number column shows i + 1, which counts from the first data row index rather
-                // than from zero.
-                GridManager.SetDataValue(i, 0, i + 1);
+                // The number column shows j + 1, which counts the soils from one, matching the row
+                // header titles.
+                GridManager.SetDataValue(i, 0, j + 1);
                 GridManager.SetDataValue(i, 1, _aDBData[j]._strKind);
                 GridManager.SetDataValue(i, 2, _aDBData[j]._dblValue1);
                 GridManager.SetDataValue(i, 3, _aDBData[j]._dblValue2);
