@@ -92,15 +92,15 @@ namespace CymeVio
             UInt32 nModule = 0;
             UInt32 nAnalysisID = 0;
             if( theProjManager.mainAdapter.GetCurProjModule( ref nModule , ref nAnalysisID ) == false )
-            { return ; }
+            { this._IsInit = false; return ; }
 
             // The Drainage option is available only when the project module equals 8.
             this.rdoDpra.Enabled = ( nModule == 8 );
 
-            // The remembered modes for both kinds start at layer mode, which overrides the field
-            // initialisers.
-            this._CheckGmaaElemMode = false; // 레이어 모드 기본
-            this._CheckSpraElemMode = false;
+            // The remembered modes for both kinds start at element mode, matching the checked
+            // element option.
+            this._CheckGmaaElemMode = true;
+            this._CheckSpraElemMode = true;
 
             chkChangedPropShow.Checked = false;
             // With the box unchecked, the analysis and stage combos start disabled.
@@ -1187,7 +1187,15 @@ namespace CymeVio
         protected override void OnHandleDestroyed(EventArgs e)
         {            
             DBAdapter theProjManager = DBAdapter.GetDocPoint();
-            if( theProjManager.isConnectDB() == false ){ return ; }
+            if( theProjManager.isConnectDB() == false )
+            {
+                NotifyCtrl.disconnect( this );
+                Room theRoomOut = RoomManager.INSTANCE.RequestRoom( RoomType.Command );
+                if( theRoomOut != null ) { theRoomOut.Echo( this , EchoType.PER_EXIT ); }
+                this.CheckOut( ref theRoomOut );
+                base.OnHandleDestroyed(e);
+                return ;
+            }
 
             // Clears labels and highlights with a redraw before the display modes are restored, so
             // no dialog-specific markings remain after it closes.
