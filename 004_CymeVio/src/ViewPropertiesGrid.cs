@@ -376,8 +376,11 @@ namespace CymeVio
             // RowCount is inclusive here, so the last index visited is RowCount.
             for (int irow = 2; irow <= gm.RowCount; irow++)
             {
+                if (!(gm[irow, 2].CellValue is uint))
+                    continue;
+
                 // This direct cast needs the ID cell to hold a boxed uint, as the Make*Table
-                // methods write it. Any other stored type throws an InvalidCastException.
+                // methods write it. Rows holding any other value, such as the blank row, are skipped.
                 uint id = (uint)gm[irow, 2].CellValue;
 
                 T_GMAT_BASE_CS Gmat = new T_GMAT_BASE_CS();
@@ -403,6 +406,9 @@ namespace CymeVio
 
             for (int irow = 2; irow <= gm.RowCount; irow++)
             {
+                if (!(gm[irow, 2].CellValue is uint))
+                    continue;
+
                 uint id = (uint)gm[irow, 2].CellValue;
 
                 T_SPRO_D_CS Spro = new T_SPRO_D_CS();
@@ -428,6 +434,9 @@ namespace CymeVio
 
             for (int irow = 2; irow <= gm.RowCount; irow++)
             {
+                if (!(gm[irow, 2].CellValue is uint))
+                    continue;
+
                 uint id = (uint)gm[irow, 2].CellValue;
 
                 T_DPRO_CS Dpro = new T_DPRO_CS();
@@ -457,6 +466,9 @@ namespace CymeVio
 
             for (int irow = 2; irow <= gm.RowCount; irow++)
             {
+                if (!(gm[irow, 2].CellValue is uint))
+                    continue;
+
                 key = (uint)gm[irow, 2].CellValue;
 
                 IsCheck = adapter.mainAdapter.GetGmatIDOnOff(key);
@@ -483,6 +495,9 @@ namespace CymeVio
 
             for (int irow = 2; irow <= gm.RowCount; irow++)
             {
+                if (!(gm[irow, 2].CellValue is uint))
+                    continue;
+
                 key = (uint)gm[irow, 2].CellValue;
 
                 IsCheck = adapter.mainAdapter.GetSproIDOnOff(key);
@@ -509,6 +524,9 @@ namespace CymeVio
 
             for (int irow = 2; irow <= gm.RowCount; irow++)
             {
+                if (!(gm[irow, 2].CellValue is uint))
+                    continue;
+
                 key = (uint)gm[irow, 2].CellValue;
 
                 IsCheck = adapter.mainAdapter.GetDproIDOnOff(key);
