@@ -57,9 +57,9 @@ namespace CymeVio
 
         public override bool Dlg2Data()
         {
-            // The spin box range is 1 to 500 with no decimals, so the parse fits a uint; a failed
-            // parse leaves the stored size unwritten.
-            if (!UInt32.TryParse(this.nudIDtextSize.Value.ToString(), out m_nTextSize))
+            // The spin box range is 1 to 500 and the value is rounded to the whole number shown,
+            // so the parse fits a uint; a failed parse leaves the stored size unwritten.
+            if (!UInt32.TryParse(Math.Round(this.nudIDtextSize.Value, MidpointRounding.AwayFromZero).ToString(), out m_nTextSize))
                 return false;
             return true;
         }
