@@ -107,7 +107,7 @@ namespace CymeVio
                 // If ".gdb" is not found, fName keeps the previous file's name and that name is
                 // added again. For example "a.gdb" followed by a name without the suffix yields
                 // "a" twice.
-                k = fn.Name.IndexOf(".gdb");
+                k = fn.Name.IndexOf(".gdb", StringComparison.OrdinalIgnoreCase);
                 if (k >= 0)
                     fName = fn.Name.Substring(0, k);
                 gdbList.Add(fName);
@@ -118,9 +118,10 @@ namespace CymeVio
 		// DB 파일로부터 값 가져오기
         public void InitializeDBData(string dbFileName)
         {
-            // Cleared before any early return, so a failed load leaves an empty table in memory
-            // while the grid keeps its old rows.
+            // Cleared and the grid emptied before any early return, so a failed load leaves an
+            // empty table in memory and an empty grid.
             _aDBData.Clear();
+            Initialize();
 
             try
             {
@@ -201,7 +202,7 @@ namespace CymeVio
                 // The reader is only closed on success. An exception after it opens leaves the
                 // file handle to the finalizer.
                 sr.Close();
-                // The grid is rebuilt only after the whole file has been read.
+                // The grid is filled with rows only after the whole file has been read.
                 Initialize();
             }
             catch (System.IO.FileNotFoundException e)
@@ -635,19 +636,19 @@ namespace CymeVio
             {
                 wr.Write(md._strKind);
                 wr.Write(", ");
-                // Numbers are written with the current culture and read back with the invariant
-                // culture. Under a comma decimal separator, saved rows then fail to parse.
-                wr.Write(md._dblValue1);
+                // Numbers are written with the invariant culture, matching how InitializeDBData
+                // reads them back.
+                wr.Write(md._dblValue1.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 wr.Write(", ");
-                wr.Write(md._dblValue2);
+                wr.Write(md._dblValue2.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 wr.Write(", ");
-                wr.Write(md._dblValue3);
+                wr.Write(md._dblValue3.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 wr.Write(", ");
-                wr.Write(md._dblValue4);
+                wr.Write(md._dblValue4.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 wr.Write(", ");
-                wr.Write(md._dblValue5);
+                wr.Write(md._dblValue5.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 wr.Write(", ");
-                wr.Write(md._dblValue6);
+                wr.Write(md._dblValue6.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 wr.Write("\r\n");
             }
 
