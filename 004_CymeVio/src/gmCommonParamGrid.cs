@@ -129,6 +129,9 @@ namespace CymeVio
             uint projectType = 0, moduleType = 0;
             if (!_DBAdapter.mainAdapter.GetCurProjModule(ref projectType, ref moduleType))
             {
+                GridManager.CELLCanged = new GridEditManager._DCellChanged(OnComGridCellChanged);
+                GridManager.CELLMoved = new GridEditManager._DCellMoved(OnCellMoved);
+                GridManager.CELLEditingComplete = new GridEditManager._DCellEditingComplete(OnEditingComplete);
                 return;
             }
             if (projectType == (uint)EN_APPLICATION_ID.APP_GTS_2D_MESH)
