@@ -965,7 +965,8 @@ namespace CymeVio
         /// Reads the EL_MDL grid back into data. The offsets are relative to the first data row and
         /// skip header and blank rows, for example +16 is grid row 17, the Rayleigh checkbox. The
         /// main value cells are checked first, so an empty or non-double one returns false before
-        /// data is changed. The α and drain cells are still cast straight to double.
+        /// data is changed. An empty α cell keeps its previous value; the drain cells are still
+        /// cast straight to double.
         /// </summary>
         internal bool SaveDataELMDL(ref T_GMAT_MODEL_LELMDL_CS data)
         {
@@ -1013,9 +1014,9 @@ namespace CymeVio
             if (data.bRayLeigh)
             {
                 value = GridManager.GetDataValue(nRow + 17, nCol);
-                data.dAlpha0 = (double)value;
+                if (value != DBNull.Value) data.dAlpha0 = (double)value;
                 value = GridManager.GetDataValue(nRow + 18, nCol);
-                data.dAlpha1 = (double)value;
+                if (value != DBNull.Value) data.dAlpha1 = (double)value;
             }
 
             value = GridManager.GetDataValue(nRow + 19, nCol - 1);
@@ -1084,9 +1085,9 @@ namespace CymeVio
             if (data.bRayLeigh)
             {
                 value = GridManager.GetDataValue(nRow + 21, nCol);
-                data.dAlpha0 = (double)value;
+                if (value != DBNull.Value) data.dAlpha0 = (double)value;
                 value = GridManager.GetDataValue(nRow + 22, nCol);
-                data.dAlpha1 = (double)value;
+                if (value != DBNull.Value) data.dAlpha1 = (double)value;
             }
             value = GridManager.GetDataValue(nRow + 23, nCol - 1);
             data.bMacro = ((string)value) == "1";
@@ -1154,9 +1155,9 @@ namespace CymeVio
             if (data.bRayleigh)
             {
                 value = GridManager.GetDataValue(nRow + 21, nCol);
-                data.dAlpha0 = (double)value;
+                if (value != DBNull.Value) data.dAlpha0 = (double)value;
                 value = GridManager.GetDataValue(nRow + 22, nCol);
-                data.dAlpha1 = (double)value;
+                if (value != DBNull.Value) data.dAlpha1 = (double)value;
             }
             value = GridManager.GetDataValue(nRow + 23, nCol - 1);
             data.bMacro = ((string)value) == "1";
@@ -1249,9 +1250,9 @@ namespace CymeVio
             if (data.bRayLeigh)
             {
                 value = GridManager.GetDataValue(nRow + 25, nCol);
-                data.dAlpha0 = (double)value;
+                if (value != DBNull.Value) data.dAlpha0 = (double)value;
                 value = GridManager.GetDataValue(nRow + 26, nCol);
-                data.dAlpha1 = (double)value;
+                if (value != DBNull.Value) data.dAlpha1 = (double)value;
             }
 
             value = GridManager.GetDataValue(nRow + 27, nCol - 1);
@@ -1314,9 +1315,9 @@ namespace CymeVio
             if (data.bRayLeigh)
             {
                 value = GridManager.GetDataValue(nRow + 19, nCol);
-                data.dAlpha0 = (double)value;
+                if (value != DBNull.Value) data.dAlpha0 = (double)value;
                 value = GridManager.GetDataValue(nRow + 20, nCol);
-                data.dAlpha1 = (double)value;
+                if (value != DBNull.Value) data.dAlpha1 = (double)value;
             }
             value = GridManager.GetDataValue(nRow + 21, nCol - 1);
             if (value != DBNull.Value)
