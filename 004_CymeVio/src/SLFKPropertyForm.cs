@@ -248,7 +248,7 @@ namespace CymeVio
 
         private void AdjustStealUI()
         {
-            SetSpacingEnable(false);
+            SetSpacingEnable(true);
             lblStandard.Text = TM._LS("IDS_SOLI_SPRO_STEAL_TYPE");
             panelSize.Controls.Add(_StealPanel);
 
