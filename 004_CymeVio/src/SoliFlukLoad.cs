@@ -229,6 +229,9 @@ namespace CymeVio
             if (disposing)
             {
                 if (components != null) components.Dispose();
+                if (_LoadCompactPanel != null) _LoadCompactPanel.Dispose();
+                if (_LoadConsolidationPanel != null) _LoadConsolidationPanel.Dispose();
+                if (_LoadStealPanel != null) _LoadStealPanel.Dispose();
             }
 
             base.Dispose(disposing);
