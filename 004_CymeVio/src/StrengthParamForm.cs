@@ -220,6 +220,7 @@ namespace CymeVio
                     GridManager.SetDataValue(row, i + 2, Get(d, baseD, _cols[i]));
                 row++;
             }
+            _nRow = row - ROWSTART;
         }
 
         /// <summary>Reads every row back; an empty or unreadable cell stops it with false.</summary>
