@@ -513,5 +513,18 @@ namespace GTS2D.Tests
             Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetSproLiqcaBeam(1, b));
             Assert.Equal(0.2, b.dAlpha1, 6);
         }
+
+        [Fact]
+        public void SoilFlukMaterialGridShowsTheAlphaRowWhoseButtonOpensItsGuide()
+        {
+            Run<SGroundMaterial>("SOILDESIGN", "SOLIFLUKMATERIAL", dlg =>
+            {
+                var grid = All<SGMCommonParamGrid>(dlg).Single();
+                Assert.Equal(TM._LS("IDS_SOLI_GMAT_ALPHA"), grid.Model[16, 1].Text);
+                System.Drawing.Rectangle cell = grid.RangeInfoToRectangle(Syncfusion.Windows.Forms.Grid.GridRangeInfo.Cell(16, 3)); // its "..." button
+                var click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+                Driver.WhileOpen<AlphaGuideForm>(() => typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { click }), guide => { });
+            });
+        }
     }
 }
