@@ -150,5 +150,35 @@ namespace GTS2D.Tests
             Assert.Equal(2, Regex.Matches(chapter2, TM._LS("IDS_POST_CN1D_TOTAL_SETTLE") + "</td><td>0.0000</td>").Count);
             Assert.Contains("<td>Default</td><td>Soft clay</td><td></td><td>12.000</td><td>25.000</td><td>12.000</td><td>25.000</td><td>12.000</td><td>25.000</td>", chapter2);
         }
+
+        [Fact]
+        public void SoilDesignRunShowsTheOutOfPlaneShearTabOnlyForAConsolidationNotLaidOutAsAGrid()
+        {
+            Assert.True(Program.OpenProject("SOILDESIGN"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Assert.True(db.attrAdapter.AddGmatSoliFluk(1, new T_GMAT_BASE_CS { strName = "Sand", nModel = (uint)D_GMAT_MODEL._SLFK }, new T_GMAT_MODEL_SOLIFLUK_CS()));
+            // consolidation countermeasures of the grid layout (nType 0) and of another (1), a case each
+            foreach (uint k in new uint[] { 1, 2 })
+            {
+                Assert.True(db.attrAdapter.AddSproSlfdCons(k, new T_SPRO_D_CS { strName = "P" + k, nElemType = (uint)D_CMD.SPRO_SLFD_CONS }, new T_SPRO_SLFD_CONS_CS { nType = k - 1 }));
+                Assert.True(db.attrAdapter.AddPrev(k, new T_PREV_CS { strPrevSet = "P" + k, iPrevType = 1, SproK = k }));
+                var cons = new T_ACAS_CS { strName = k == 1 ? "Grid" : "Wall", nAnalysisType = (int)D_ANAL_TYPE._SLFD_CLSD };
+                cons.aActivePrevK.Add(k);
+                Assert.True(db.stagAdapter.AddAcas(cons));
+            }
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                main.ExecuteCommand("RUNSOLIDESIGN");
+                Form dlg = MFormBase.FindFormByName("RUNSOLIDESIGN");
+                try { AnalysisJobTests.PressRun(dlg); }
+                finally { dlg.Close(); }
+                Application.DoEvents();
+
+                string outOfPlane = TM._LS("IDS_SOIL_RESULT_TABLE_POUT_SHEER");
+                Assert.DoesNotContain(outOfPlane, All<TabControl>(Pane(main, "Grid")).Single().TabPages.Cast<TabPage>().Select(p => p.Text));
+                Assert.Contains(outOfPlane, All<TabControl>(Pane(main, "Wall")).Single().TabPages.Cast<TabPage>().Select(p => p.Text));
+            }
+        }
     }
 }
