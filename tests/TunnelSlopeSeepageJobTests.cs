@@ -190,5 +190,45 @@ namespace GTS2D.Tests
             string[] input = File.ReadAllLines(Path.Combine(folder, "DALBETEC_" + acas.Single() + ".txt"));
             Assert.Contains(input, l => l.Contains("strName=\"Staged SSR\"") && l.Contains(" nNumLoadStep=7 "));
         }
+
+        // ANALYSISCASEDETAIL (SLOPE): the NEXCO moment strength parameters of a Newmark case, once typed, stay when
+        // the form is later closed with OK on an emptied cell.
+        [Fact]
+        public void NewmarkNexcoMomentParametersStayWhenTheFormIsClosedOnAnEmptyCell()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            AnalysisJobTests.PileMesh(db);
+            Assert.True(db.attrAdapter.AddGmatMohrC(new System.Collections.Generic.List<T_GMAT_BASE_CS> { new T_GMAT_BASE_CS { strName = "Clay", nModel = (uint)D_GMAT_MODEL._MOHRC, dCohesion = 12, dFrictionAngle = 25 } },
+                new System.Collections.Generic.List<T_GMAT_MODEL_MOHRC_CS> { new T_GMAT_MODEL_MOHRC_CS() }));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<CymeVio.AnalysisCaseDetail>(() => main.ExecuteCommand("ANALYSISCASEDETAIL"), dlg =>
+                {
+                    Find<TextBox>(dlg, "txtName").Text = "Sliding";
+                    ComboBox methods = Find<ComboBox>(dlg, "cmbAnalCase");
+                    methods.SelectedIndex = methods.FindStringExact(CStagAdapter.GetAcasType((int)D_ANAL_TYPE._SNEW));
+                    Find<Button>(dlg, "btnAllMesh").PerformClick();
+                    Driver.WhileOpen<CymeVio.AnalysisControl>(() => Find<Button>(dlg, "btnAnalCtrl").PerformClick(), ctl =>
+                    {
+                        Find<CheckBox>(ctl, "chkNEXCO").Checked = true;
+                        Assert.True(Find<MLib.MComboBoxStrNData>(ctl, "cmbStrength").SetCurrentSelByKey(2)); // moment
+                        Button param = Find<Button>(ctl, "btnStrengthParam");
+                        foreach (string v in new[] { "7", "", null })
+                            Driver.WhileOpen<CymeVio.StrengthParam_Nexco_Moment>(param.PerformClick, form =>
+                            {
+                                var grid = All<MAF.UI.Forms.Grid.MIDASGridEditComponent>(form).Single();
+                                if (v == null) Assert.Equal(7, System.Convert.ToDouble(grid.Model[3, 10].CellValue), 6); // V
+                                else
+                                {
+                                    TypeCell(grid, 3, v == "" ? 2 : 10, v); // V, then the first residual cohesion emptied
+                                    ButtonByText(form, "IDS_OK").PerformClick();
+                                }
+                            });
+                    });
+                });
+            }
+        }
     }
 }
