@@ -216,5 +216,32 @@ namespace GTS2D.Tests
                     Assert.Equal(0, Find<ComboBox>(sel, "cmbStiffness").Items.Count));
             });
         }
+
+        [Fact]
+        public void MeasureSetSteelPropertyStoresTheSpacingTypedInItsSpacingBox()
+        {
+            Assert.True(Program.OpenProject("SOILDESIGN"));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form prev = Open<CymeVio.PreventionDesign>(main, "MEASURESET");
+                try
+                {
+                    All<ComboBox>(prev).First(c => c.Items.Count == 3).SelectedIndex = 2;   // steel
+                    Driver.WhileOpen<CymeVio.SLFKPropertyForm>(() => Find<Button>(prev, "btnSpro").PerformClick(), dlg =>
+                    {
+                        Find<Control>(dlg, "txtName").Text = "Sheet";
+                        Control spacing = Find<Control>(dlg, "txtSpacing");
+                        Assert.True(spacing.Enabled);
+                        spacing.Text = "1.5";
+                        Find<Button>(dlg, "btnAdd").PerformClick();
+                    });
+                }
+                finally { prev.Close(); }
+            }
+            var s = new T_SPRO_SLFD_STEAL_CS();
+            Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetSproSlfdSteel(1, s));
+            Assert.Equal(1.5, s.dInterval, 6);
+        }
     }
 }
