@@ -62,6 +62,15 @@ namespace GTS2D.Tests
                 var loads = All<SLFKLoadGrid>(Pane(main, "Steel")).Single();
                 Assert.Equal(new[] { TM._LS("IDS_SOLI_LIQD"), TM._LS("IDS_SOLI_LIQD_NONE") }, new[] { loads.Model[2, 2].Text, loads.Model[3, 2].Text });
                 Assert.Equal(3, loads.Model.RowCount);
+
+                // a change of units keeps the tables' size
+                int width = loads.Width;
+                Driver.WhileOpen<UnitSystem>(() => main.ExecuteCommand("UNITSYSTEM"), u =>
+                {
+                    Find<RadioButton>(u, "rdoLengthCm").Checked = true;
+                    Find<Button>(u, "btnOK").PerformClick();
+                });
+                Assert.Equal(width, loads.Width);
             }
         }
 
