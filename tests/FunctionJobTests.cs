@@ -679,5 +679,15 @@ namespace GTS2D.Tests
             });
         }
 
+        [Fact]
+        public void SeepageFunctionChartShowsTheTopOfAllNegativeValues()
+        {
+            Run<CymeVio.SeepageFunction>("SEEPAGE", "SEEPAGEFUNCTION", dlg =>
+            {
+                TypeRows(All<MIDASGridPreComponent>(dlg).Single(), new[] { 0.0, -5.0 }, new[] { 2.0, -1.0 });
+                var chart = Find<MAF.UI.Forms.Chart.MIDASChartComponent>(dlg, "chtFunc");
+                Assert.True(chart.PrimaryYAxis.Range.Max >= -1.0);
+            });
+        }
     }
 }

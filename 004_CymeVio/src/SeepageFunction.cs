@@ -383,11 +383,11 @@ namespace CymeVio
             if (!_chtManager.SetSeriesData(_series)) return false;
 
             _chtMinMaxInfoX.Min = minX;
-            // Each maximum is raised by a tenth of itself: times 0 to 10 and values -5 to 20 give
+            // Each maximum is raised by a tenth of its size: times 0 to 10 and values -5 to 20 give
             // an X range of 0 to 11 and a Y range of -5 to 22.
-            _chtMinMaxInfoX.Max = maxX + maxX / 10;
+            _chtMinMaxInfoX.Max = maxX + Math.Abs(maxX) / 10;
             _chtMinMaxInfoY.Min = minY;
-            _chtMinMaxInfoY.Max = maxY + maxY / 10;
+            _chtMinMaxInfoY.Max = maxY + Math.Abs(maxY) / 10;
 
             // The tick interval is a tenth of the largest of |max|, |min| and the span: for X 0 to
             // 10 that is 10 / 10 = 1; for Y -5 to 20 it is max(20, 5, 25) / 10 = 2.5.
