@@ -355,12 +355,12 @@ namespace CymeVio
             _chtManager.SetChartAxisTitleName(this.sbXColumnTitle, this.sbValueTitle);
             if (!_chtManager.SetSeriesData(this._series)) return false;
 
-            // Each axis maximum gets an extra tenth of itself. For example, angles 0 to 90 give an
+            // Each axis maximum gets an extra tenth of its size. For example, angles 0 to 90 give an
             // X range of 0 to 99, and values -2 to 5 give a Y range of -2 to 5.5.
             _chtMinMaxInfoX.Min = xmin;
-            _chtMinMaxInfoX.Max = (xmax + xmax / 10);
+            _chtMinMaxInfoX.Max = (xmax + Math.Abs(xmax) / 10);
             _chtMinMaxInfoY.Min = ymin;
-            _chtMinMaxInfoY.Max = ymax + ymax / 10;
+            _chtMinMaxInfoY.Max = ymax + Math.Abs(ymax) / 10;
 
             // The tick interval is a tenth of the larger of the biggest absolute bound and the
             // span. Angles 0 to 90 give max(90, 90) / 10 = 9. Values -2 to 5 give max(5, 7) / 10 =
