@@ -223,10 +223,8 @@ namespace CymeVio
 
         private bool OnModifyRecord(int rowIndex, object DBKeyPrevious)
         {
-            object key = GManager.GetDataValue(rowIndex, "Key");
-            if (key == (System.DBNull.Value))
+            if (rowIndex - 1 >= SefcD.aTime.Count)
             {
-                EmptyDataErrorMessage("Key");
                 return false;
             }
 
