@@ -111,5 +111,39 @@ namespace GTS2D.Tests
             Assert.Contains("<tr><td>Fill</td><td>1</td><td>1</td><td>0.030</td><td>30.000</td><td>0.070</td></tr>", text);
             Assert.Contains("<tr><td>Load</td><td>1</td><td>2</td><td>0.100</td><td>100.000</td><td>0.000</td></tr>", text);
         }
+
+        [Fact]
+        public void ConsolidationReportWritesItsTextInThePreferredFontAndGivesTheUnitsBack()
+        {
+            string report = ResultJobTests.ClayGround("Fill", "Load");
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint stlp = 0;
+            Assert.True(db.bndrAdapter.AddStlp(new T_STLP_CS { X = 2 }, ref stlp));
+            var before = new D_UNIT_INDEX(true);
+            Assert.True(db.mainAdapter.GetUnitIndexCurrent(ref before));
+            string font;
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Surface(main, "0,-3", "4,-3", "4,0", "0,0");
+                // OK stores the report font the preference shows (the default font).
+                Driver.WhileOpen<Preference>(() => main.ExecuteCommand("PREFERENCE"), dlg => Find<Button>(dlg, "btnOK").PerformClick());
+                // A stored preference that writes the report in N and mm.
+                var p = new T_PREFERENCE_CS();
+                db.mainAdapter.GetPreference(p);
+                font = p.Report.Text.strFontName;
+                p.Report.nOutputUnit = 1;
+                db.mainAdapter.SetPreference(p, true);
+                main.ExecuteCommand("RUNANALYSISREPORT");
+                Form run = MFormBase.FindFormByName("RUNANALYSISREPORT");
+                try { AnalysisJobTests.PressRun(run); }
+                finally { run.Close(); }
+            }
+            Assert.Contains("font-family:'" + font + "'", File.ReadAllText(report));
+            var after = new D_UNIT_INDEX(true);
+            Assert.True(db.mainAdapter.GetUnitIndexCurrent(ref after));
+            Assert.Equal(before.nBase_Force, after.nBase_Force);
+            Assert.Equal(before.nBase_Length, after.nBase_Length);
+        }
     }
 }

@@ -16,7 +16,7 @@ namespace CymeVio
         public string _path =string.Empty;
 
         #region Word Format
-        gdbAdapter.T_PREFER_REPORT_CS _rptFmt = new gdbAdapter.T_PREFER_REPORT_CS();
+        protected gdbAdapter.T_PREFER_REPORT_CS _rptFmt = new gdbAdapter.T_PREFER_REPORT_CS();
         #endregion // Word Format
 
         #region Unit Converter
@@ -176,7 +176,6 @@ namespace CymeVio
         private TableInfo _tb = new TableInfo();
 
         #region Word Format
-        gdbAdapter.T_PREFER_REPORT_CS _rptFmt = new gdbAdapter.T_PREFER_REPORT_CS();
         public List<TXT_FMT> _lstFmt = new List<TXT_FMT>();
         WordControl.ITEM_TAG[] _paramContent = new WordControl.ITEM_TAG[1] ;
         #endregion // Word Format
@@ -512,6 +511,7 @@ namespace CymeVio
                 WordControl.DocumentSave(strRptPath);
                 WordControl.CloseControl(0);
             }
+            base.SaveClose();
             return;
         }
         public void InsertPageNumber()
