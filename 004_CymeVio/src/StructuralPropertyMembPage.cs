@@ -1219,7 +1219,7 @@ namespace CymeVio
              else if (cmbMatlType.GetCurSelKey() == (uint)D_SMAT.USER_DEFINE)
              {
                  // User-defined material is looked up by the Size1 name rather than by a grade.
-                 item = cmbSize1.SelectedItem.ToString();
+                 item = cmbSize1.SelectedItem != null ? cmbSize1.SelectedItem.ToString() : string.Empty;
              }
              else
              {
