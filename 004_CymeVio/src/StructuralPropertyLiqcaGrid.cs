@@ -787,9 +787,9 @@ namespace CymeVio {
 			if (objTmp != DBNull.Value) _jointD.bRayLeigh = (((string)objTmp == "1") ? true : false);
 			if (_jointD.bRayLeigh) {
                 objTmp = GridManager.GetDataValue(nFirstRow + 9, nFirstCol + 1);
-                _jointD.dAlpha0 = (double)objTmp;
+                if (objTmp != DBNull.Value) _jointD.dAlpha0 = (double)objTmp;
                 objTmp = GridManager.GetDataValue(nFirstRow + 10, nFirstCol + 1);
-                _jointD.dAlpha1 = (double)objTmp;
+                if (objTmp != DBNull.Value) _jointD.dAlpha1 = (double)objTmp;
 			}
 
 			return _jointD;
@@ -848,9 +848,9 @@ namespace CymeVio {
 			if (objTmp != DBNull.Value) _jointNSprD.bRayLeigh = (((string)objTmp == "1") ? true : false);
 			if (_jointNSprD.bRayLeigh) {
 				objTmp = GridManager.GetDataValue(nFirstRow++, nFirstCol + 1);
-                _jointNSprD.dAlpha0 = (double)objTmp;
+                if (objTmp != DBNull.Value) _jointNSprD.dAlpha0 = (double)objTmp;
                 objTmp = GridManager.GetDataValue(nFirstRow++, nFirstCol + 1);
-                _jointNSprD.dAlpha1 = (double)objTmp;
+                if (objTmp != DBNull.Value) _jointNSprD.dAlpha1 = (double)objTmp;
 			}
 			return _jointNSprD;
 		}
