@@ -243,5 +243,28 @@ namespace GTS2D.Tests
             Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetSproSlfdSteel(1, s));
             Assert.Equal(1.5, s.dInterval, 6);
         }
+
+        [Fact]
+        public void StructuralPropertyShowsTheStoredStandardOfTheRowPickedFromAnotherType()
+        {
+            Run<CymeVio.StructuralPropertyForm>("TUNNEL", "STRUCTURALPROPERTY", dlg =>
+            {
+                var type = Find<MComboBoxStrNData>(dlg, "cmbType");
+                var std = Find<ComboBox>(dlg, "cmbStandard");
+                var list = Find<ListView>(dlg, "lstAttr");
+                Assert.True(type.SetCurrentSelByKey((uint)D_SPRO_TYPE._GGRD));
+                Find<TextBox>(dlg, "txtName").Text = "Grid";
+                Find<Button>(dlg, "btnAdd").PerformClick();
+                Assert.True(type.SetCurrentSelByKey((uint)D_SPRO_TYPE._BEAM));
+                std.SelectedItem = "KS";
+                Find<TextBox>(dlg, "txtName").Text = "Beam";
+                Find<Button>(dlg, "btnAdd").PerformClick();
+                list.Items[0].Selected = true;
+                Assert.Equal(TM._LS("IDS_NONE"), std.Text);
+                list.Items[0].Selected = false;
+                list.Items[1].Selected = true;
+                Assert.Equal("KS", std.Text);
+            });
+        }
     }
 }

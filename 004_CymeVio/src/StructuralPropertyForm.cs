@@ -685,6 +685,7 @@ namespace CymeVio
                 txtSpacing.SetValue(CurSproData.Sect.dSpacing);
 
                 cmbType.SetCurrentSelByKey(CurSproData.nElemType);
+                UpdateStandardByType();
                 D_SPRO_TYPE curType = (D_SPRO_TYPE)cmbType.GetCurSelKey();
                 if (curType == D_SPRO_TYPE._BRACE)
                     cmbStandard.Items.Remove(TM._LS("IDS_NONE"));
