@@ -266,5 +266,20 @@ namespace GTS2D.Tests
                 Assert.Equal("KS", std.Text);
             });
         }
+
+        [Fact]
+        public void StructuralPropertyHidesTheReinforcementGridWhenAnotherTypeIsPickedAndShowsItsUnitColumn()
+        {
+            Run<CymeVio.StructuralPropertyForm>("SLOPE", "STRUCTURALPROPERTY", dlg =>
+            {
+                var type = Find<MComboBoxStrNData>(dlg, "cmbType");
+                var page = All<CymeVio.Model.Attributes.Structural_Property.StructuralPropertyLEMGridPage>(dlg).Single();
+                Assert.True(type.SetCurrentSelByKey((uint)D_SPRO_TYPE._NAIL_LEM));
+                Assert.True(page.Visible);
+                Assert.Equal(3, All<CymeVio.SectionPropLEMGrid>(dlg).Single().Model.ColCount);
+                Assert.True(type.SetCurrentSelByKey((uint)D_SPRO_TYPE._INTF));
+                Assert.False(page.Visible);
+            });
+        }
     }
 }

@@ -931,6 +931,7 @@ namespace CymeVio
                         _rigdPage.Hide();
                         _intfPage.Hide();
                         _geoGridPage.Hide();
+                        _lemGridPage.Hide();
                         if (!tabStiffness.Controls.Contains(tabPagePile))
                             tabStiffness.Controls.Add(tabPagePile);
                         if (tabStiffness.SelectedTab != tabPagePile)
@@ -952,6 +953,7 @@ namespace CymeVio
                         _rigdPage.Hide();
                         _intfPage.Hide();
                         _geoGridPage.Hide();
+                        _lemGridPage.Hide();
                         tabStiffness.Controls.Remove(tabPagePile);
                         break;
                     }
@@ -975,6 +977,7 @@ namespace CymeVio
                         _intfPage.UpdateData(ref _curIntfData, false);
 
                         _geoGridPage.Hide();
+                        _lemGridPage.Hide();
                         tabStiffness.Controls.Remove(tabPagePile);
                         break;
                     }
@@ -1005,6 +1008,7 @@ namespace CymeVio
                         _rigdPage.Hide();
                         _intfPage.Hide();
                         _geoGridPage.Hide();
+                        _lemGridPage.Hide();
                         tabStiffness.Controls.Remove(tabPagePile);
                         break;
                     }
@@ -1023,6 +1027,7 @@ namespace CymeVio
                         _rigdPage.Show();
                         _intfPage.Hide();
                         _geoGridPage.Hide();
+                        _lemGridPage.Hide();
                         tabStiffness.Controls.Remove(tabPagePile);
                         break;
                     }
