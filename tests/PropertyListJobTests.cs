@@ -281,5 +281,20 @@ namespace GTS2D.Tests
                 Assert.False(page.Visible);
             });
         }
+
+        [Fact]
+        public void TunnelStructuralPropertyKeepsTheSpacingHiddenAfterANarrowType()
+        {
+            Run<CymeVio.StructuralPropertyForm>("TUNNEL", "STRUCTURALPROPERTY", dlg =>
+            {
+                var type = Find<MComboBoxStrNData>(dlg, "cmbType");
+                var spacing = Find<Control>(dlg, "txtSpacing");
+                Assert.False(spacing.Visible);
+                Assert.True(type.SetCurrentSelByKey((uint)D_SPRO_TYPE._GGRD));
+                Assert.True(type.SetCurrentSelByKey((uint)D_SPRO_TYPE._BEAM));
+                Assert.False(spacing.Visible);
+                Assert.True(Find<Control>(dlg, "cmbStandard").Visible);
+            });
+        }
     }
 }

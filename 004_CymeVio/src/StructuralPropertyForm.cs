@@ -1067,9 +1067,14 @@ namespace CymeVio
 
                 lblStandard.Show();
                 cmbStandard.Show();
-                lblSpacing.Show();
-                txtSpacing.Show();
-                untSpacing.Show();
+                uint nProjID = 0, nModule = 0;
+                DBAdapter.GetDocPoint().mainAdapter.GetCurProjModule(ref nProjID, ref nModule);
+                if (nProjID != (uint)D_PROJ_MODULE_INDEX._GwangFaucet)
+                {
+                    lblSpacing.Show();
+                    txtSpacing.Show();
+                    untSpacing.Show();
+                }
                 tabStiffness.Show();
 
                 location = btnAdd.Location;
