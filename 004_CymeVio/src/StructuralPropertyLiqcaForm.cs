@@ -524,7 +524,7 @@ namespace CymeVio
             // after layout resumes.
             this.CommonGrid.Size = new System.Drawing.Size(362, 450);
             this.CommonGrid.TabIndex = 0;
-            this.CommonGrid.ResumeLayout(false);
+            this.grpCommonParam.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -622,7 +622,7 @@ namespace CymeVio
             new Syncfusion.Windows.Forms.Grid.GridRowHeight(0, 21)});
             this.SectionGrid.Size = new System.Drawing.Size(291, 291);
             this.SectionGrid.TabIndex = 0;
-            this.SectionGrid.ResumeLayout(false);
+            this.grpSection.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
 
