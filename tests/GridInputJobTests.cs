@@ -526,5 +526,21 @@ namespace GTS2D.Tests
                 Driver.WhileOpen<AlphaGuideForm>(() => typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { click }), guide => { });
             });
         }
+
+        [Fact]
+        public void LiqcaStructuralPropertyResetPutsTheTypedBeamModulusBack()
+        {
+            Run<StructuralPropertyLiqcaForm>("LIQCA", "STRUCTURALPROPERTY", dlg =>
+            {
+                var grid = All<StructuralPropertyLiqcaGrid>(dlg).Single();
+                TypeCell(grid, 1, 2, "25000000"); // E
+                Find<Button>(dlg, "btnClear").PerformClick();
+                Find<TextBox>(dlg, "txtName").Text = "Beam";
+                Find<Button>(dlg, "btnAdd").PerformClick();
+            });
+            var b = new T_SPRO_LIQCA_BEAM_CS();
+            Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetSproLiqcaBeam(1, b));
+            Assert.NotEqual(25000000, b.dE);
+        }
     }
 }

@@ -1256,11 +1256,11 @@ namespace CymeVio
         private void btnClear_Click(object sender, EventArgs e)
         {
             // 모델 종류는 그대로 유지한채 초기화.
+            SelectedType = 0;
             cmbType_SelectedIndexChanged(sender, e);
 
-            // The direct call above rebuilds the parameter grid only when the combo's type differs
-            // from SelectedType; otherwise it returns at once. The name is then cleared and
-            // focused.
+            // SelectedType is cleared first, so the direct call above rebuilds the parameter grid
+            // for the current type. The name is then cleared and focused.
             this.txtName.Text = String.Empty;
             this.txtName.Focus();
 
