@@ -114,9 +114,9 @@ namespace CymeVio
             gridParam.m_aColWidthInfo.Add(new GridColWidth(0, (int)(0)));
 
             // With one header row and _maxRow = 20, the grid has 21 rows (0..20). The same
-            // arithmetic gives 3 columns: header, item and value.
+            // arithmetic gives 4 columns: header, item, value and symbol.
             gridParam.m_nRowCount = gridParam.m_nRowHeaderCount + _maxRow;
-            gridParam.m_nColumnCount = gridParam.m_nColHeaderCount + 2;
+            gridParam.m_nColumnCount = gridParam.m_nColHeaderCount + 3;
 
             int nRowHeaderCount = gridParam.m_nRowHeaderCount;
             int nColHeaderCount = gridParam.m_nColHeaderCount;

@@ -70,7 +70,7 @@ namespace CymeVio
 			// Six data rows: thickness, the material heading, elasticity, Poisson ratio, unit
 			// weight and thermal coefficient. SetTableData and SaveData walk them in this order.
 			param.m_nRowCount = param.m_nRowHeaderCount + 6;
-			param.m_nColumnCount = param.m_nColHeaderCount + 2;
+			param.m_nColumnCount = param.m_nColHeaderCount + 3;
 			int cols = param.m_nColHeaderCount;
 			param.m_aColWidthInfo.Add( new Syncfusion.Windows.Forms.Grid.GridColWidth( cols, 135 ) );
 			param.m_aColWidthInfo.Add( new Syncfusion.Windows.Forms.Grid.GridColWidth( cols + 1, 120 ) );

@@ -102,9 +102,9 @@ namespace CymeVio
             grdParam.m_aRowHeightInfo.Add(new GridRowHeight(0, 0));
             grdParam.m_aColWidthInfo.Add(new GridColWidth(0, 0));
             // One header row plus 12 data rows gives rows 0-12. The columns are header, label or
-            // check, value and button, so 1 + 2 gives the last column index 3.
+            // check, value and button, so 1 + 3 gives the last column index 3.
             grdParam.m_nRowCount = grdParam.m_nRowHeaderCount + 12;
-            grdParam.m_nColumnCount = grdParam.m_nColHeaderCount + 2;
+            grdParam.m_nColumnCount = grdParam.m_nColHeaderCount + 3;
             //RowHeight
             int nRow = grdParam.m_nRowHeaderCount;
             int nCol = grdParam.m_nColHeaderCount;
