@@ -467,9 +467,9 @@ namespace CymeVio
             int j = 0;
             for (int i = start; i < end; i++)
             {
-                // Column 0 gets i + 1, so the number shown depends on where the first data row
-                // starts.
-                GridManager.SetDataValue(i, 0, i + 1);
+                // Column 0 gets j + 1, which counts the soils from one, matching the row
+                // header titles.
+                GridManager.SetDataValue(i, 0, j + 1);
                 GridManager.SetDataValue(i, 1, _aDBData[j]._strKind);
                 GridManager.SetDataValue(i, 2, _aDBData[j]._dblValue1);
                 GridManager.SetDataValue(i, 3, _aDBData[j]._dblValue2);
