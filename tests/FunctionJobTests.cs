@@ -443,6 +443,7 @@ namespace GTS2D.Tests
                     var grid = All<CymeVio.UspfDBGrid>(dlg).Single();
                     rows = grid.GridManager.GetRowCount() - grid.GridManager.GetDataRowFirstIndex();
                     Assert.True(rows > 0);
+                    Assert.Equal("1", grid.GridManager.GetCellText(grid.GridManager.GetDataRowFirstIndex(), 0)); // the first soil is number 1
                     Assert.True(PressExpectingMessage(ButtonByText(dlg, "IDS_APPLY"))); // nothing checked
                     ButtonByText(dlg, "IDS_SELECT_ALL").PerformClick();
                     Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_APPLY")));

@@ -134,5 +134,40 @@ namespace GTS2D.Tests
                 Assert.Contains(input, l => l.Contains("strName=\"Soil" + (m + 1) + "\"") && l.Contains(" dElasticity=" + values[m][0] + " ")
                     && l.Contains(" dPoissonRatio=" + values[m][1] + " ") && l.Contains(" dWeightDensity=" + values[m][2] + " ") && l.Contains(" dSaturatedWDensity=" + values[m][3] + " "));
         }
+        [Fact]
+        public void GroundMaterialDatabaseSavedUnderACommaDecimalCultureReadsBackEveryRow()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "GTS2D", "gmat-db-" + System.Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(dir);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "Soils.gdb"), "**Unit, kN, m\nSand,30000,18,19,0.3,0,35\nClay,10000,17,18,0.35,20,0\n");
+            db.mainAdapter.SetDBPath(dir);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                using (var main = new MainWindow())
+                {
+                    main.Show();
+                    Driver.WhileOpen<GroundMaterial>(() => main.ExecuteCommand("GROUNDMATERIAL"), dlg =>
+                        Driver.WhileOpen<GroundMaterialDB>(() => ButtonByText(dlg, "IDS_CMD_GROUNDMATERIAL_DATABASE").PerformClick(), dbDlg =>
+                        {
+                            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                            Find<Button>(dbDlg, "btnSave").PerformClick();
+                            Find<Button>(dbDlg, "btnInitialize").PerformClick(); // reads the saved library back
+                            var grid = All<GroundMaterialDBGrid>(dbDlg).Single().GridManager;
+                            Assert.Equal(2, grid.GetRowCount() - grid.GetDataRowFirstIndex());
+                            Assert.Equal(0.35, (double)grid.GetDataValue(2, 5), 9);
+                            dbDlg.Close();
+                        }));
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                db.mainAdapter.SetDBPath(null);
+                System.IO.Directory.Delete(dir, true);
+            }
+        }
     }
 }

@@ -226,6 +226,8 @@ namespace GTS2D.Tests
                     Driver.WhileOpen<CymeVio.GroundMaterialDB>(() => ButtonByText(dlg, "IDS_CMD_GROUNDMATERIAL_DATABASE").PerformClick(), dbDlg =>
                     {
                         Assert.Equal("Soils", Find<ComboBox>(dbDlg, "cmbDBList").Text);
+                        var rowTitles = All<CymeVio.GroundMaterialDBGrid>(dbDlg).Single().GridManager;
+                        Assert.Equal(new[] { "1", "2" }, new[] { rowTitles.GetCellText(1, 0), rowTitles.GetCellText(2, 0) });
                         Assert.Equal(CAttrAdapter.GetGmatType((int)D_GMAT_MODEL._MOHRC), Find<Control>(dbDlg, "cmbModelType").Text);
                         Find<Button>(dbDlg, "btnSelectAll").PerformClick();
                         Find<Button>(dbDlg, "btnAssign").PerformClick();

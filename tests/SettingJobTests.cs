@@ -500,5 +500,34 @@ namespace GTS2D.Tests
             uint[] keys;
             Assert.Equal(0, db.attrAdapter.GetStffKeyList(out keys));
         }
+
+        [Fact]
+        public void UnitSystemInFoundationPostModeKeepsTheStoredTimeUnit()
+        {
+            Assert.True(Program.OpenProject("FOUNDATION"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<CymeVio.UnitSystem>(() => main.ExecuteCommand("UNITSYSTEM"), dlg =>
+                {
+                    Find<RadioButton>(dlg, "rdoTimeDay").Checked = true;
+                    Find<Button>(dlg, "btnOK").PerformClick();
+                });
+                db.mainAdapter.PostMode = true;
+                try
+                {
+                    Driver.WhileOpen<CymeVio.UnitSystem>(() => main.ExecuteCommand("UNITSYSTEM"), dlg =>
+                    {
+                        Assert.True(Find<RadioButton>(dlg, "rdoTimeDay").Checked);
+                        Find<Button>(dlg, "btnOK").PerformClick();
+                    });
+                }
+                finally { db.mainAdapter.PostMode = false; }
+            }
+            var u = new D_UNIT_INDEX();
+            Assert.True(db.mainAdapter.GetUnitIndexCurrent(ref u));
+            Assert.Equal(D_UNITSYS_TIME._INDEX_DAY, u.nBase_Time);
+        }
     }
 }
