@@ -529,5 +529,27 @@ namespace GTS2D.Tests
             Assert.True(db.mainAdapter.GetUnitIndexCurrent(ref u));
             Assert.Equal(D_UNITSYS_TIME._INDEX_DAY, u.nBase_Time);
         }
+        [Fact]
+        public void ViewPropertiesSettingStoresATypedFractionalSizeAsTheWholeNumberShown()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            decimal before = db.mainAdapter.ReadPropTextSize();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "VIEWPROPERTIES");
+                try
+                {
+                    Driver.WhileOpen<ViewPropertiesSettingDlg>(() => Find<Button>(dlg, "btnViewPropSetting").PerformClick(), set =>
+                    {
+                        Find<NumericUpDown>(set, "nudIDtextSize").Text = "14.6";
+                        Find<Button>(set, "btnOK").PerformClick();
+                    });
+                    Assert.Equal(15m, db.mainAdapter.ReadPropTextSize());
+                }
+                finally { dlg.Close(); db.mainAdapter.WritePropTextSize((uint)before); }
+            }
+        }
     }
 }
