@@ -250,6 +250,10 @@ namespace GTS2D.Tests
                     Assert.Equal("Sand", gm[2, 3].CellValue);
                     Assert.Equal("2", Convert.ToString(gm[2, 2].CellValue));
                     Assert.NotEqual("Unused", Convert.ToString(gm[3, 3].CellValue));
+                    // Element mode, shown on opening, is kept through a switch to structural properties and back.
+                    Find<RadioButton>(dlg, "rdoSpra").PerformClick();
+                    Find<RadioButton>(dlg, "rdoGmaa").PerformClick();
+                    Assert.True(Find<RadioButton>(dlg, "rdoElem").Checked);
                 }
                 finally { dlg.Close(); }
             }
