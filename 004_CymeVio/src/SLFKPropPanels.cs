@@ -237,7 +237,7 @@ namespace CymeVio
             param.m_aRowHeightInfo.Add(new GridRowHeight(0, 0));
             param.m_aColWidthInfo.Add(new GridColWidth(0, 0));
             param.m_nRowCount = param.m_nRowHeaderCount + 3;
-            param.m_nColumnCount = param.m_nColHeaderCount + 2;
+            param.m_nColumnCount = param.m_nColHeaderCount + 3;
             for (int r = 1; r < param.m_nRowCount; r++) param.m_aRowHeightInfo.Add(new GridRowHeight(r, 20));
             param.m_aColWidthInfo.Add(new GridColWidth(1, 123));
             param.m_aColWidthInfo.Add(new GridColWidth(2, 106));
