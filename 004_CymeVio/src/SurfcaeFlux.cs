@@ -451,9 +451,13 @@ namespace CymeVio
             }
             gdbAdapter.T_SFFL_CS Item = new gdbAdapter.T_SFFL_CS();
             Item.nObjectType = this.groupSelectObject.SelectedIndex;
-            // double.Parse uses the current culture and throws on empty or non-numeric text;
-            // nothing above checks the text first.
-            Item.dValue = double.Parse(this.txtValue.Text);
+            double dValue;
+            if (!double.TryParse(this.txtValue.Text, out dValue))
+            {
+                MessageBox.Show(GTS2D_adp.TM._LS("IDS_ERR_INVALID_VALUE"), GTS2D_adp.DBAdapter.GetProductName());
+                return false;
+            }
+            Item.dValue = dValue;
             Item.SefcK = cmbSeepageFunc.GetCurFuncKey();
             
             Item.dSrValue = txtSrValue.Value;
@@ -505,7 +509,13 @@ namespace CymeVio
             }
             gdbAdapter.T_SFFL_CS Item = new gdbAdapter.T_SFFL_CS();
             Item.nObjectType = this.groupSelectObject.SelectedIndex;
-            Item.dValue = double.Parse(this.txtValue.Text);
+            double dValue;
+            if (!double.TryParse(this.txtValue.Text, out dValue))
+            {
+                MessageBox.Show(GTS2D_adp.TM._LS("IDS_ERR_INVALID_VALUE"), GTS2D_adp.DBAdapter.GetProductName());
+                return false;
+            }
+            Item.dValue = dValue;
             Item.SefcK = cmbSeepageFunc.GetCurFuncKey();
 
             Item.dSrValue = txtSrValue.Value;
