@@ -249,8 +249,7 @@ namespace CymeVio
         /// </summary>
         private void rdoBase_CheckedChanged(object sender, EventArgs e)
         {
-            _Sbnd.dLeftOffset = txtBase.GetValue();
-            _Sbnd.dRightOffset = txtPeek.GetValue();
+            Dlg2Data();
             if (rdoInfinite.Checked)
             {
                 _Sbnd.bInfinite = true;
@@ -267,8 +266,7 @@ namespace CymeVio
 
         private void rdoInfinite_CheckedChanged(object sender, EventArgs e)
         {
-            _Sbnd.dLeftOffset = txtBase.GetValue();
-            _Sbnd.dRightOffset = txtPeek.GetValue();
+            Dlg2Data();
             if (rdoInfinite.Checked)
             {
                 _Sbnd.bInfinite = true;
@@ -286,8 +284,7 @@ namespace CymeVio
         /// </summary>
         private void rdoPeek_CheckedChanged(object sender, EventArgs e)
         {
-            _Sbnd.dLeftOffset = txtBase.GetValue();
-            _Sbnd.dRightOffset = txtPeek.GetValue();
+            Dlg2Data();
             if (rdoIsFilled.Checked)
             {
                 _Sbnd.bIsFilled = true;
@@ -302,8 +299,7 @@ namespace CymeVio
 
         private void rdoIsFilled_CheckedChanged(object sender, EventArgs e)
         {
-            _Sbnd.dLeftOffset = txtBase.GetValue();
-            _Sbnd.dRightOffset = txtPeek.GetValue();
+            Dlg2Data();
             if (rdoIsFilled.Checked)
             {
                 _Sbnd.bIsFilled = true;
