@@ -690,5 +690,24 @@ namespace GTS2D.Tests
                 Assert.True(chart.PrimaryYAxis.Range.Max >= -1.0);
             });
         }
+
+        [Fact]
+        public void UserDefinedLemFunctionChecksAndDrawsTheEndValuesOfATrapezoid()
+        {
+            Run<CymeVio.UserDefinedLEMFunction>("SLOPE", "USERDEFINEDLEMFUNCTION", dlg =>
+            {
+                Find<TextBox>(dlg, "txtName").Text = "T1";
+                Find<ComboBox>(dlg, "cmbFuncType").SelectedIndex = 2; // trapezoid
+                var grid = All<MIDASGridEditComponent>(dlg).Single();
+                TypeCell(grid, 1, 2, "0.4");
+                Assert.Equal(0.4, All<MAF.UI.Forms.Chart.MIDASChartComponent>(dlg).Single().Series[0].Points[0].YValues[0], 6);
+                Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnAdd")));
+                TypeCell(grid, 4, 2, "1.5");
+                Assert.True(ExpectingMessage(() => grid.CurrentCell.MoveTo(3, 2)));
+            });
+            var d = new T_ULFC_CS();
+            Assert.True(DBAdapter.GetDocPoint().stagAdapter.GetUlfc(DBAdapter.GetDocPoint().stagAdapter.GetUlfcKey("T1"), d));
+            Assert.Equal(new[] { 0.4, 1.0, 1.0, 0.0 }, d.aYValue);
+        }
     }
 }

@@ -282,5 +282,34 @@ namespace GTS2D.Tests
                 Assert.Null(MFormBase.FindFormByName("OVERBURDENLOAD"));
             }
         }
+
+        [Fact]
+        public void OverburdenLoadKeepsTypedPressureAndPickedCurvesWhenSwitchedToLinear()
+        {
+            Assert.True(Program.OpenProject("SOILFLUK"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint[] borders;
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                borders = BorderCurves(main, db);
+                Form dlg = Open(main, "OVERBURDENLOAD");
+                Find<Control>(dlg, "cmbLoadSet").Text = "Fill";
+                Find<Control>(dlg, "txtP1").Text = "15";
+                Find<SelectButton>(dlg, "btnSelectP1").Checked = true;
+                main.CommandLine.Execute(db.meshAdapter.GetSbdlCurvK(borders[0]).ToString());
+                Find<SelectButton>(dlg, "btnSelectP2").Checked = true;
+                main.CommandLine.Execute(db.meshAdapter.GetSbdlCurvK(borders[1]).ToString());
+                Find<RadioButton>(dlg, "rdoLinear").Checked = true;
+                Find<Control>(dlg, "txtP2").Text = "30";
+                Accept(Find<Button>(dlg, "btnOK"));
+            }
+            var d = new gdbAdapter.T_SOLD_CS();
+            Assert.True(db.loadAdapter.GetSold(1, d));
+            Assert.Equal(1, d.iLoadType);
+            Assert.Equal(15, d.dP1, 6);
+            Assert.Equal(30, d.dP2, 6);
+            Assert.Equal(new[] { borders[0], borders[1] }, new[] { d.P1SbdlK, d.P2SbdlK });
+        }
     }
 }
