@@ -334,5 +334,28 @@ namespace GTS2D.Tests
             Assert.Contains("dGravity=9.81 ", input[at + 1]);
             Assert.Contains("bReaction=True", input[at + 1]);
         }
+
+        [Fact]
+        public void SurfaceFluxInSeepageRefusesAValueThatIsNoNumber()
+        {
+            Assert.True(Program.OpenProject("SEEPAGE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            TwoQuads(db);
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                uint top = Line(main, "0,1", "2,1").Single();
+                var dlg = Open<SurfcaeFlux>(main, "SURFACEFLUX");
+                Find<Control>(dlg, "cmbBndrSet").Text = "Rain";
+                Find<Control>(dlg, "txtValue").Text = "abc";
+                PickType(dlg, 0);
+                Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
+                main.CommandLine.Execute(top.ToString());
+                Assert.True(PressExpectingMessage(Find<Button>(dlg, "btnOK")));
+                Assert.True(dlg.Visible);
+                dlg.Close();
+            }
+            Assert.Empty(Items(db.bndrAdapter, "SFFL"));
+        }
     }
 }
