@@ -840,5 +840,37 @@ namespace GTS2D.Tests
             Assert.Equal(new[] { 1.0 }, xs("Inner"));
             Assert.Equal(new[] { 2.0 }, xs("Between"));
         }
+
+        [Fact]
+        public void AnalysisBoundaryInSoilFlukKeepsANewlyPickedBaseLineWhenTheBaseTypeIsSwitched()
+        {
+            Assert.True(Program.OpenProject("SOILFLUK"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint bset = 0;
+            Assert.True(db.bndrAdapter.AddBset("Sides", "", 0, ref bset));
+            uint[] borders;
+            var keys = new List<uint>();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                borders = BorderCurves(main, db);
+                Assert.True(db.bndrAdapter.AddSbnd(new T_SBND_CS { LeftSbdlK = borders[0], RightSbdlK = borders[1] }, "Sides"));
+                db.bndrAdapter.GetKeyByBsetSbnd(bset, keys);
+                main.ExecuteCommand("ANALBNDR " + keys.Single());
+                Form dlg = MFormBase.FindFormByName("ANALBNDR");
+                try
+                {
+                    Find<SelectButton>(dlg, "btnSelectBase").Checked = true;
+                    main.CommandLine.Execute(db.meshAdapter.GetSbdlCurvK(borders[1]).ToString());
+                    Find<RadioButton>(dlg, "rdoInfinite").Checked = true;
+                    Find<Button>(dlg, "btnApply").PerformClick();
+                }
+                finally { dlg.Close(); }
+            }
+            var d = new T_SBND_CS();
+            Assert.True(db.bndrAdapter.GetSbnd(keys.Single(), d));
+            Assert.True(d.bInfinite);
+            Assert.Equal(borders[1], d.LeftSbdlK);
+        }
     }
 }
