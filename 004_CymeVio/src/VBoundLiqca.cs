@@ -176,9 +176,16 @@ namespace CymeVio
 			// density fields are still read and parsed in both cases, even while they are
 			// disabled.
 			_VbudOpt.nInputType = (uint)(this.radioInput1.Checked ? 0 : 1);
-			_VbudOpt.dDensity = Convert.ToDouble(this.edtMDens.Text);
-			_VbudOpt.dVelP = Convert.ToDouble(this.edtVp.Text);
-			_VbudOpt.dVelS = Convert.ToDouble(this.edtVs.Text);
+			double dDensity, dVelP, dVelS;
+			if (!double.TryParse(this.edtMDens.Text, out dDensity) || !double.TryParse(this.edtVp.Text, out dVelP) ||
+				!double.TryParse(this.edtVs.Text, out dVelS))
+			{
+				MessageBox.Show(TM._LS("IDS_ERR_INVALID_VALUE"), DBAdapter.GetProductName());
+				return false;
+			}
+			_VbudOpt.dDensity = dDensity;
+			_VbudOpt.dVelP = dVelP;
+			_VbudOpt.dVelS = dVelS;
 			// Only this call receives the boundary set name. The preview call below does not take
 			// one.
 			return db.bndrAdapter.AddVbud(key_list, _VbudOpt, cmbBndrSet.Text);
@@ -244,9 +251,16 @@ namespace CymeVio
             _VbudOpt.nObjectType = (uint) this.cmbType.SelectedIndex;
 			_VbudOpt.nBType = (uint)(this.radioButton1.Checked ? 0 : 1);
 			_VbudOpt.nInputType = (uint)(this.radioInput1.Checked ? 0 : 1);
-			_VbudOpt.dDensity = Convert.ToDouble(this.edtMDens.Text);
-			_VbudOpt.dVelP = Convert.ToDouble(this.edtVp.Text);
-			_VbudOpt.dVelS = Convert.ToDouble(this.edtVs.Text);
+			double dDensity, dVelP, dVelS;
+			if (!double.TryParse(this.edtMDens.Text, out dDensity) || !double.TryParse(this.edtVp.Text, out dVelP) ||
+				!double.TryParse(this.edtVs.Text, out dVelS))
+			{
+				MessageBox.Show(TM._LS("IDS_ERR_INVALID_VALUE"), DBAdapter.GetProductName());
+				return false;
+			}
+			_VbudOpt.dDensity = dDensity;
+			_VbudOpt.dVelP = dVelP;
+			_VbudOpt.dVelS = dVelS;
 			// This builds the same option block as Dlg2Data but sends it only to the preview, with
 			// no boundary set.
 			return db.bndrAdapter.AddPreviewVbud(_VbudOpt, key_list);
