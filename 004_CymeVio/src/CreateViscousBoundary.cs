@@ -150,10 +150,17 @@ namespace CymeVio
             _VBoundOpt.bUseKKf = chkSideVBound.Enabled && chkSideVBound.Checked && chkUseKKf.Checked;
             _VBoundOpt.bBase = chkBaseVBound.Enabled && chkBaseVBound.Checked;
             _VBoundOpt.strBaseName = cmbBaseVBoundMeshSet.Text;
-            _VBoundOpt.dVp = Convert.ToDouble(edtVp.Text);
-            _VBoundOpt.dVs = Convert.ToDouble(edtVs.Text);
-            _VBoundOpt.dMDens = Convert.ToDouble(edtMDens.Text);
-            _VBoundOpt.dWidth = Convert.ToDouble(edtWidth.Text);
+            double dVp, dVs, dMDens, dWidth;
+            if (!double.TryParse(edtVp.Text, out dVp) || !double.TryParse(edtVs.Text, out dVs) ||
+                !double.TryParse(edtMDens.Text, out dMDens) || !double.TryParse(edtWidth.Text, out dWidth))
+            {
+                MessageBox.Show(TM._LS("IDS_CMD_INVALID_DATA"), DBAdapter.GetProductName());
+                return false;
+            }
+            _VBoundOpt.dVp = dVp;
+            _VBoundOpt.dVs = dVs;
+            _VBoundOpt.dMDens = dMDens;
+            _VBoundOpt.dWidth = dWidth;
             _VBoundOpt.strFluidName = cmbFStructMeshSet.Text;
 
             //DB Add
