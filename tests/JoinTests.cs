@@ -303,5 +303,28 @@ namespace GTS2D.Tests
             uint[] keys, models;
             Assert.Equal(0, db.attrAdapter.GetGmatKeyList(out keys, out models));
         }
+
+        [Fact]
+        public void ViscousBoundaryInLiqcaRefusesAVelocityThatIsNoNumber()
+        {
+            Assert.True(Program.OpenProject("LIQCA"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint[] elems = Piles(db);
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open<CymeVio.VBoundLiqca>(main, "VISCOUSBOUNDARYELEMENT");
+                Find<Control>(dlg, "cmbBndrSet").Text = "Viscous";
+                Find<ComboBox>(dlg, "cmbType").SelectedIndex = 1;
+                Find<RadioButton>(dlg, "radioInput1").Checked = true;
+                Find<Control>(dlg, "edtVs").Text = "abc";
+                Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
+                main.CommandLine.Execute(string.Join(" ", elems));
+                Assert.True(PressExpectingMessage(Find<Button>(dlg, "btnApply")));
+                dlg.Close();
+            }
+            uint[] sets;
+            Assert.Equal(0, db.bndrAdapter.GetBsetKeyList(out sets));
+        }
     }
 }
