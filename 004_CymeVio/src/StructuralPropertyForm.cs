@@ -1621,7 +1621,13 @@ namespace CymeVio
             CurSproData.strName = txtName.Text;
             // SelectedItem is read without a null check here, unlike in the modify handler.
             CurSproData.strStandard = cmbStandard.SelectedItem.ToString();
-            CurSproData.Sect.dSpacing = System.Convert.ToDouble(txtSpacing.Text);
+            double dSpacing;
+            if (!double.TryParse(txtSpacing.Text, out dSpacing))
+            {
+                MessageBox.Show(TM._LS("IDS_ERR_INVALID_VALUE"), DBAdapter.GetProductName());
+                return;
+            }
+            CurSproData.Sect.dSpacing = dSpacing;
             CurSproData.Matl.Prop1.strDBName = _membPage.GetConcreteData();
             CurSproData.Matl.Prop2.strDBName = _membPage.GetSteelData();
 
@@ -1699,7 +1705,13 @@ namespace CymeVio
             CurSproData.strName = txtName.Text;
             if(cmbStandard.SelectedItem != null)
                 CurSproData.strStandard = cmbStandard.SelectedItem.ToString();
-            CurSproData.Sect.dSpacing = System.Convert.ToDouble(txtSpacing.Text);
+            double dSpacing;
+            if (!double.TryParse(txtSpacing.Text, out dSpacing))
+            {
+                MessageBox.Show(TM._LS("IDS_ERR_INVALID_VALUE"), DBAdapter.GetProductName());
+                return;
+            }
+            CurSproData.Sect.dSpacing = dSpacing;
             CurSproData.Matl.Prop1.strDBName = _membPage.GetConcreteData();
             CurSproData.Matl.Prop2.strDBName = _membPage.GetSteelData();
 
