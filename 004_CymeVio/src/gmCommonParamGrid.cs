@@ -127,13 +127,9 @@ namespace CymeVio
             GTS2D_adp.DBAdapter _DBAdapter = GTS2D_adp.DBAdapter.GetDocPoint();
             _DBAdapter.isConnectDB();
             uint projectType = 0, moduleType = 0;
-            if (!_DBAdapter.mainAdapter.GetCurProjModule(ref projectType, ref moduleType))
-            {
-                GridManager.CELLCanged = new GridEditManager._DCellChanged(OnComGridCellChanged);
-                GridManager.CELLMoved = new GridEditManager._DCellMoved(OnCellMoved);
-                GridManager.CELLEditingComplete = new GridEditManager._DCellEditingComplete(OnEditingComplete);
-                return;
-            }
+            // Without a project module projectType stays 0, so no module rule below applies, and the
+            // handlers are attached all the same.
+            _DBAdapter.mainAdapter.GetCurProjModule(ref projectType, ref moduleType);
             if (projectType == (uint)EN_APPLICATION_ID.APP_GTS_2D_MESH)
             {
                 // In a GTS 2D mesh project, the PLAN rules replace the enable state that
