@@ -198,8 +198,8 @@ namespace CymeVio
         private void UpdateDrawingInfo()
         {
             m_ElementDetailDrawer.ClearBox(Color.White);
-            // From here on DrawElementDetail draws the registered element; only DeselectAll and
-            // the reset button set m_bClear back.
+            // From here on DrawElementDetail draws the registered element, until DeselectAll, the
+            // reset button or a selection of no single element sets m_bClear back.
             m_bClear = false;
 
             switch (m_SelType)
