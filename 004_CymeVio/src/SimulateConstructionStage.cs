@@ -394,17 +394,9 @@ namespace CymeVio {
             DBAdapter adp = DBAdapter.GetDocPoint ();
             if (!adp.isConnectDB ()) return;
 
+            //원래 상태로 되돌린다.
             // Both layer and mesh visibility are restored, whatever stage the combo box or the
             // timer last showed.
-            uint curStagK = cmbStage.GetCurSelKey ();
-            T_STAG_D_CS stagC = new T_STAG_D_CS ();
-            if (!adp.stagAdapter.GetStag (curStagK, stagC)) stagC.Initialize ();
-
-            bool bLayr = stagC.nType == (int)D_STAG._MODEL ||
-                stagC.nType == (int)D_STAG._CHCK ||
-                stagC.nType == (int)D_STAG._ELASTIC;
-
-            //원래 상태로 되돌린다.
             foreach (uint key in _dicOriginLayr.Keys) adp.mainAdapter.SetVisibleLayr (key, _dicOriginLayr[key], false);
             foreach (uint key in _dicOriginMesh.Keys) adp.mainAdapter.SetVisibleMesh (key, _dicOriginMesh[key], false);
 
