@@ -333,16 +333,15 @@ namespace CymeVio
 			//화면 재갱신 필수
 			this.GridManager.Refresh();
 
-			// Margins are a tenth of the computed size, taken before the width is replaced: 5
-			// columns give 500 wide, margin 50, control width 2050.
+			// Margins are a tenth of the computed size: 5 columns give 500 wide, margin 50, control
+			// width 2050.
 			_iMarginWidth = (_iWidth / 10);
 			_iMarginHeight = (_iHeight / 10);
 
 			//테이블의 크기가 이전 값보다 다르게 출력되면 10의 자리로 임의로 설정
-			_iWidth = 2000;
-
 			// The width is fixed whatever the column count; only the margin follows the columns.
-			this.Size = new Size(_iWidth + _iMarginWidth, _iHeight + _iMarginHeight);
+			// _iWidth keeps the computed width, so a later UpdateTable gives the same margin.
+			this.Size = new Size(2000 + _iMarginWidth, _iHeight + _iMarginHeight);
 		}
 		protected void ClearHeader(string strHeader)
 		{
@@ -629,9 +628,6 @@ namespace CymeVio
 			this.GridManager.BeginUpdate();
 			SetHeaderData();
 			UpdateData();
-			// AdjustGrid replaced _iWidth with the fixed width; give it back a width that yields
-			// the same margin as the computed one.
-			_iWidth = _iMarginWidth * 10;
 			AdjustGrid();
 		}
 		protected void UpdateData()
