@@ -189,55 +189,11 @@ namespace CymeVio
         }
 
         /// <summary>
-        /// Opens the last selected row in the detail dialog, like Modify, and the confirmed result
-        /// is passed to ModifySefc under the original key.
+        /// Does what Modify does: the last selected row is edited and saved under its key.
         /// </summary>
         private void lstFunction_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            DBAdapter dA = DBAdapter.GetDocPoint();
-            if (!dA.isConnectDB())
-            {
-                return;
-            }
-
-            if (this.lstFunction.SelectedItems.Count < 1)
-            {
-                MessageBox.Show(TM._LS("IDS_CMD_ERR_SELECT_ITEM"), DBAdapter.GetProductName());
-                return;
-            }
-
-            int nIdx = this.lstFunction.SelectedItems.Count - 1;
-
-            ListViewItem item = this.lstFunction.SelectedItems[nIdx];
-            uint nKey = uint.Parse(item.SubItems[2].Text);
-            T_SEFC_CS pFunc = new T_SEFC_CS();
-            if (!dA.bndrAdapter.GetSefc(nKey, pFunc))
-            {
-                return;
-            }
-
-            using (SeepageFunctionDetail dlg = new SeepageFunctionDetail())
-            {
-                dlg.StartPosition = FormStartPosition.Manual;
-                dlg.Location = new Point(this.Location.X + this.Size.Width, this.Location.Y);
-
-                dlg.SefcD = pFunc;
-
-                if (dlg.ShowDialog(this) == DialogResult.OK)
-                {
-                    if (!dA.isConnectDB())
-                    {
-                        return;
-                    }
-
-                    pFunc = dlg.SefcD;
-                    if (dA.bndrAdapter.ModifySefc(nKey, pFunc))
-                    {
-                        
-                        InitList();
-                    }
-                }
-            }
+            btnModify_Click(sender, e);
         }
     }
 }
