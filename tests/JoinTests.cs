@@ -78,13 +78,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                Form dlg = Open<CymeVio.VBoundLiqca>(main, "VISCOUSBOUNDARYELEMENT");
-                Find<Control>(dlg, "cmbBndrSet").Text = "Viscous";
-                Find<ComboBox>(dlg, "cmbType").SelectedIndex = 1;
-                Find<RadioButton>(dlg, "radioInput1").Checked = true;
-                Find<Control>(dlg, "edtVs").Text = "250";
-                Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
-                main.CommandLine.Execute(string.Join(" ", elems));
+                Form dlg = ViscousBoundaryOn(main, elems, "250");
                 Find<Button>(dlg, "btnApply").PerformClick();
                 dlg.Close();
             }
@@ -313,18 +307,25 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                Form dlg = Open<CymeVio.VBoundLiqca>(main, "VISCOUSBOUNDARYELEMENT");
-                Find<Control>(dlg, "cmbBndrSet").Text = "Viscous";
-                Find<ComboBox>(dlg, "cmbType").SelectedIndex = 1;
-                Find<RadioButton>(dlg, "radioInput1").Checked = true;
-                Find<Control>(dlg, "edtVs").Text = "abc";
-                Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
-                main.CommandLine.Execute(string.Join(" ", elems));
+                Form dlg = ViscousBoundaryOn(main, elems, "abc");
                 Assert.True(PressExpectingMessage(Find<Button>(dlg, "btnApply")));
                 dlg.Close();
             }
             uint[] sets;
             Assert.Equal(0, db.bndrAdapter.GetBsetKeyList(out sets));
+        }
+
+        /// <summary>VISCOUSBOUNDARYELEMENT in set Viscous, direct input with the typed Vs, the elements picked.</summary>
+        static Form ViscousBoundaryOn(MainWindow main, uint[] elems, string vs)
+        {
+            Form dlg = Open<CymeVio.VBoundLiqca>(main, "VISCOUSBOUNDARYELEMENT");
+            Find<Control>(dlg, "cmbBndrSet").Text = "Viscous";
+            Find<ComboBox>(dlg, "cmbType").SelectedIndex = 1;
+            Find<RadioButton>(dlg, "radioInput1").Checked = true;
+            Find<Control>(dlg, "edtVs").Text = vs;
+            Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
+            main.CommandLine.Execute(string.Join(" ", elems));
+            return dlg;
         }
     }
 }

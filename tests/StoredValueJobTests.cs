@@ -88,13 +88,7 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                uint top = Line(main, "0,1", "2,1").Single();
-                var dlg = Open<SurfcaeFlux>(main, "SURFACEFLUX");
-                Find<Control>(dlg, "cmbBndrSet").Text = "Rain";
-                Find<Control>(dlg, "txtValue").Text = "0.5";
-                PickType(dlg, 0);
-                Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
-                main.CommandLine.Execute(top.ToString());
+                var dlg = SurfaceFluxOnTheTopLine(main, "0.5");
                 Accept(Find<Button>(dlg, "btnOK"));
                 dlg = Open<SurfcaeFlux>(main, "SURFACEFLUX");
                 var sets = Find<ComboBox>(dlg, "cmbBndrSet");
@@ -344,18 +338,25 @@ namespace GTS2D.Tests
             using (var main = new MainWindow())
             {
                 main.Show();
-                uint top = Line(main, "0,1", "2,1").Single();
-                var dlg = Open<SurfcaeFlux>(main, "SURFACEFLUX");
-                Find<Control>(dlg, "cmbBndrSet").Text = "Rain";
-                Find<Control>(dlg, "txtValue").Text = "abc";
-                PickType(dlg, 0);
-                Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
-                main.CommandLine.Execute(top.ToString());
+                var dlg = SurfaceFluxOnTheTopLine(main, "abc");
                 Assert.True(PressExpectingMessage(Find<Button>(dlg, "btnOK")));
                 Assert.True(dlg.Visible);
                 dlg.Close();
             }
             Assert.Empty(Items(db.bndrAdapter, "SFFL"));
+        }
+
+        /// <summary>SURFACEFLUX in set Rain with the typed value, the line along z = 1 picked.</summary>
+        static SurfcaeFlux SurfaceFluxOnTheTopLine(MainWindow main, string value)
+        {
+            uint top = Line(main, "0,1", "2,1").Single();
+            var dlg = Open<SurfcaeFlux>(main, "SURFACEFLUX");
+            Find<Control>(dlg, "cmbBndrSet").Text = "Rain";
+            Find<Control>(dlg, "txtValue").Text = value;
+            PickType(dlg, 0);
+            Find<SelectButton>(dlg, "btnSelectObjects").Checked = true;
+            main.CommandLine.Execute(top.ToString());
+            return dlg;
         }
     }
 }
