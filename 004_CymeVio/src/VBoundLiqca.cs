@@ -176,16 +176,8 @@ namespace CymeVio
 			// density fields are still read and parsed in both cases, even while they are
 			// disabled.
 			_VbudOpt.nInputType = (uint)(this.radioInput1.Checked ? 0 : 1);
-			double dDensity, dVelP, dVelS;
-			if (!double.TryParse(this.edtMDens.Text, out dDensity) || !double.TryParse(this.edtVp.Text, out dVelP) ||
-				!double.TryParse(this.edtVs.Text, out dVelS))
-			{
-				MessageBox.Show(TM._LS("IDS_ERR_INVALID_VALUE"), DBAdapter.GetProductName());
+			if (!ReadDensityAndVelocities())
 				return false;
-			}
-			_VbudOpt.dDensity = dDensity;
-			_VbudOpt.dVelP = dVelP;
-			_VbudOpt.dVelS = dVelS;
 			// Only this call receives the boundary set name. The preview call below does not take
 			// one.
 			return db.bndrAdapter.AddVbud(key_list, _VbudOpt, cmbBndrSet.Text);
@@ -200,6 +192,25 @@ namespace CymeVio
         #endregion
 		
         #region Function
+
+		/// <summary>
+		/// Puts the density and the two velocities into _VbudOpt; text that is no number is refused
+		/// with a message and false.
+		/// </summary>
+		private bool ReadDensityAndVelocities()
+		{
+			double dDensity, dVelP, dVelS;
+			if (!double.TryParse(this.edtMDens.Text, out dDensity) || !double.TryParse(this.edtVp.Text, out dVelP) ||
+				!double.TryParse(this.edtVs.Text, out dVelS))
+			{
+				MessageBox.Show(TM._LS("IDS_ERR_INVALID_VALUE"), DBAdapter.GetProductName());
+				return false;
+			}
+			_VbudOpt.dDensity = dDensity;
+			_VbudOpt.dVelP = dVelP;
+			_VbudOpt.dVelS = dVelS;
+			return true;
+		}
 
 		private string GetNewMeshName()
 		{
@@ -251,16 +262,8 @@ namespace CymeVio
             _VbudOpt.nObjectType = (uint) this.cmbType.SelectedIndex;
 			_VbudOpt.nBType = (uint)(this.radioButton1.Checked ? 0 : 1);
 			_VbudOpt.nInputType = (uint)(this.radioInput1.Checked ? 0 : 1);
-			double dDensity, dVelP, dVelS;
-			if (!double.TryParse(this.edtMDens.Text, out dDensity) || !double.TryParse(this.edtVp.Text, out dVelP) ||
-				!double.TryParse(this.edtVs.Text, out dVelS))
-			{
-				MessageBox.Show(TM._LS("IDS_ERR_INVALID_VALUE"), DBAdapter.GetProductName());
+			if (!ReadDensityAndVelocities())
 				return false;
-			}
-			_VbudOpt.dDensity = dDensity;
-			_VbudOpt.dVelP = dVelP;
-			_VbudOpt.dVelS = dVelS;
 			// This builds the same option block as Dlg2Data but sends it only to the preview, with
 			// no boundary set.
 			return db.bndrAdapter.AddPreviewVbud(_VbudOpt, key_list);
