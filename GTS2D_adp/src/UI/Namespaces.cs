@@ -1,0 +1,3 @@
+// Namespaces that PointGrid.cs and MPointGrid.cs name in `using` lines but take no type from.
+namespace CymeVio { }
+namespace BCGSoft.ControlBars { }
