@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 namespace gdbAdapter
 {
-    // Records of the model that only the dialogs written beside the first-commit ones need.
+    // Records of the model's prescribed displacements and of the consolidation module's strength zones.
 
     /// <summary>Prescribed (forced) displacement of a node: which directions are fixed to which value.</summary>
     public partial class T_PDIS_CS
