@@ -1,4 +1,4 @@
-// Stand-in for MAF: namespaces the first-commit files name in `using` lines but take no type from.
+// Stand-in for MAF: namespaces the program's files name in `using` lines but take no type from.
 // A namespace of another assembly is seen only when it holds a type, hence one internal marker each.
 namespace MAF { internal static class NamespaceMarker { } }
 namespace MAF.UI { internal static class NamespaceMarker { } }
