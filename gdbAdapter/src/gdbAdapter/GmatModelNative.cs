@@ -195,7 +195,7 @@ namespace gdbAdapter
 	/// Resets a native material model record to its initial state (all bytes zero) before
 	/// Convert2DB fills it, so nothing of an earlier record survives.
 	/// </summary>
-	public static unsafe class Module1
+	public static unsafe class NativeRecord
 	{
 		static void Clear(byte* p, int size)
 		{
@@ -203,12 +203,12 @@ namespace gdbAdapter
 			for (int i = 0; i < size; i++) p[i] = 0;
 		}
 
-		public static void hbl(T_GMAT_MODEL_CSLCL* p) { Clear((byte*)p, sizeof(T_GMAT_MODEL_CSLCL)); }
-		public static void hbi(T_GMAT_MODEL_CSLEK* p) { Clear((byte*)p, sizeof(T_GMAT_MODEL_CSLEK)); }
-		public static void hez(T_GMAT_MODEL_CSLSN* p) { Clear((byte*)p, sizeof(T_GMAT_MODEL_CSLSN)); }
-		public static void gyy(T_GMAT_MODEL_D_MIN* p) { Clear((byte*)p, sizeof(T_GMAT_MODEL_D_MIN)); }
-		public static void hfg(T_GMAT_MODEL_MODMH* p) { Clear((byte*)p, sizeof(T_GMAT_MODEL_MODMH)); }
-		public static void hlt(T_GMAT_MODEL_PYPRM* p) { Clear((byte*)p, sizeof(T_GMAT_MODEL_PYPRM)); }
-		public static void hcf(T_GMAT_MODEL_RMASS* p) { Clear((byte*)p, sizeof(T_GMAT_MODEL_RMASS)); }
+		public static void Clear(T_GMAT_MODEL_CSLCL* p) { Clear((byte*)p, sizeof(T_GMAT_MODEL_CSLCL)); }
+		public static void Clear(T_GMAT_MODEL_CSLEK* p) { Clear((byte*)p, sizeof(T_GMAT_MODEL_CSLEK)); }
+		public static void Clear(T_GMAT_MODEL_CSLSN* p) { Clear((byte*)p, sizeof(T_GMAT_MODEL_CSLSN)); }
+		public static void Clear(T_GMAT_MODEL_D_MIN* p) { Clear((byte*)p, sizeof(T_GMAT_MODEL_D_MIN)); }
+		public static void Clear(T_GMAT_MODEL_MODMH* p) { Clear((byte*)p, sizeof(T_GMAT_MODEL_MODMH)); }
+		public static void Clear(T_GMAT_MODEL_PYPRM* p) { Clear((byte*)p, sizeof(T_GMAT_MODEL_PYPRM)); }
+		public static void Clear(T_GMAT_MODEL_RMASS* p) { Clear((byte*)p, sizeof(T_GMAT_MODEL_RMASS)); }
 	}
 }

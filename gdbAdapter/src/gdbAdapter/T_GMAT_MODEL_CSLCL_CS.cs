@@ -45,7 +45,7 @@ namespace gdbAdapter
 
 			// Resets the native record first, then typed access is used for the first two members
 			// and raw offsets for the rest.
-			Module1.hbl(pData);	// DB조작용 메모리 초기화
+			NativeRecord.Clear(pData);	// DB조작용 메모리 초기화
 
 			pData->dSPTNValue		= dSPTNValue;			// SPT-N value
 			pData->nCalcMethod	    = (int)nCalcMethod;

@@ -26,7 +26,7 @@ namespace gdbAdapter
 
 			// Resets the native record before copying so that any other member it holds is not
 			// left stale.
-			Module1.hbi(pData);	// DB조작용 메모리 초기화
+			NativeRecord.Clear(pData);	// DB조작용 메모리 초기화
 
 			pData->dSPTNValue		= dSPTNValue;			// SPT-N value
 		}// void Convert2DB(T_GMAT_MODEL_CSLEK *pData)

@@ -26,7 +26,7 @@ namespace gdbAdapter
 			if (pData == null) return;
 
 			// Resets the native record first so members not assigned below do not keep stale data.
-			Module1.hez(pData);	// DB조작용 메모리 초기화
+			NativeRecord.Clear(pData);	// DB조작용 메모리 초기화
 
 			pData->dSPTNValue		= dSPTNValue;			// SPT-N value
 			// The uint is stored as an int; values above int.MaxValue wrap to negative and come

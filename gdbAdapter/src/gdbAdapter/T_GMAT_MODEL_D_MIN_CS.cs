@@ -41,7 +41,7 @@ namespace gdbAdapter
 			if (pData == null) return;
 
 			// Resets the native record first so members not assigned below do not keep stale data.
-			Module1.gyy(pData);	// DB조작용 메모리 초기화
+			NativeRecord.Clear(pData);	// DB조작용 메모리 초기화
 
 			pData->dIncElasticity		= dIncElasticity;		// Incremental elasticity
 			pData->dRefHeight			= dRefHeight;			// Reference height

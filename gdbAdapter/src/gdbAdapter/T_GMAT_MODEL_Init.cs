@@ -1,7 +1,7 @@
 namespace gdbAdapter
 {
 	// Other halves of the ground material model records: Initialize() gives the initial state
-	// (the same state Module1 gives a native record: every value zero, every flag off).
+	// (the same state NativeRecord.Clear gives a native record: every value zero, every flag off).
 	public partial class T_GMAT_MODEL_CSLCL_CS
 	{
 		public void Initialize()

@@ -47,7 +47,7 @@ namespace gdbAdapter
 
 			// Resets the native record first so members not assigned below do not carry data from
 			// an earlier use.
-			Module1.hfg(pData);	// DB조작용 메모리 초기화
+			NativeRecord.Clear(pData);	// DB조작용 메모리 초기화
 
 			pData->dElasticityCoeff_Loading		= dElasticityCoeff_Loading;		// Elasticity coefficient - Loading 
 			pData->dElasticityCoeff_UnReLoading	= dElasticityCoeff_UnReLoading;	// Elasticity coefficient - UnRe-Loading 

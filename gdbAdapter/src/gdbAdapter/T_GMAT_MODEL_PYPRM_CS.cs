@@ -30,7 +30,7 @@ namespace gdbAdapter
 
 			// Resets the native record first so anything not assigned below does not keep stale
 			// data.
-			Module1.hlt(pData);	// DB조작용 메모리 초기화
+			NativeRecord.Clear(pData);	// DB조작용 메모리 초기화
 
 			pData->dShearStrength				= dShearStrength;
 			pData->dStrainAt50					= dStrainAt50;

@@ -55,7 +55,7 @@ namespace gdbAdapter
 
 			// The native record is reset before copying so that any member not assigned below
 			// holds the reset value, not leftover data.
-			Module1.hcf(pData);	// DB조작용 메모리 초기화
+			NativeRecord.Clear(pData);	// DB조작용 메모리 초기화
 
 			pData->dElasticity		= dElasticity;		// 탄성 계수
 			pData->dPoissonRatio	= dPoissonRatio;	// 포아송비
