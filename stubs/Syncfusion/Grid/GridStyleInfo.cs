@@ -48,8 +48,8 @@ namespace Syncfusion.Windows.Forms.Grid
         public bool Italic { get => Get("Italic", false); set => Set("Italic", value); }
         public bool Underline { get => Get("Underline", false); set => Set("Underline", value); }
         public bool Strikeout { get => Get("Strikeout", false); set => Set("Strikeout", value); }
-        public float Size { get => Get("Size", Control0.DefaultFont.Size); set => Set("Size", value); }
-        public string Facename { get => Get("Facename", Control0.DefaultFont.Name); set => Set("Facename", value); }
+        public float Size { get => Get("Size", System.Windows.Forms.Control.DefaultFont.Size); set => Set("Size", value); }
+        public string Facename { get => Get("Facename", System.Windows.Forms.Control.DefaultFont.Name); set => Set("Facename", value); }
         public FontStyle FontStyle
         {
             get => (Bold ? FontStyle.Bold : 0) | (Italic ? FontStyle.Italic : 0) | (Underline ? FontStyle.Underline : 0) | (Strikeout ? FontStyle.Strikeout : 0);
@@ -60,13 +60,11 @@ namespace Syncfusion.Windows.Forms.Grid
             get
             {
                 try { return new Font(Facename, Size > 0 ? Size : 8.25f, FontStyle); }
-                catch (ArgumentException) { return new Font(Control0.DefaultFont, FontStyle); }
+                catch (ArgumentException) { return new Font(System.Windows.Forms.Control.DefaultFont, FontStyle); }
             }
         }
         public static implicit operator GridFontInfo(Font f) => new GridFontInfo(f);
     }
-
-    internal static class Control0 { internal static Font DefaultFont => System.Windows.Forms.Control.DefaultFont; }
 
     [Serializable]
     public class GridBordersInfo : GridStyleSubInfo
