@@ -193,7 +193,7 @@ namespace GTS2D_dyna
                             -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
                         pUserControl.Show(Caller);
                     }
-                    else ((Form)mw).Activate();
+                    else mw.Activate();
                     break;
 
                 case "BOUNDARYELEMENT":
@@ -205,7 +205,7 @@ namespace GTS2D_dyna
                             -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
                         pUserControl.Show(Caller);
                     }
-                    else ((Form)mw).Activate();
+                    else mw.Activate();
                     break;
                 case "BOUNDARYELEMENT2DLN":
                     if (mw == null)
@@ -216,7 +216,7 @@ namespace GTS2D_dyna
                             -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
                         pUserControl.Show(Caller);
                     }
-                    else ((Form)mw).Activate();
+                    else mw.Activate();
                     break;
 
                 case "THRESULTFUNCTION":
@@ -230,7 +230,7 @@ namespace GTS2D_dyna
                             pUserControl.SelKey = (uint)key;
                         pUserControl.Show(Caller);
                     }
-                    else ((Form)mw).Activate();
+                    else mw.Activate();
                     break;
 
                 case "THRESULTGRAPH":
@@ -241,7 +241,7 @@ namespace GTS2D_dyna
                         pApp.mainAdapter.TimeHistoryGraphDlg();
                         return DialogResult.OK;
                     }
-                    else ((Form)mw).Activate();
+                    else mw.Activate();
                     break;
 
                 case "NODEOUTSET":
@@ -255,7 +255,7 @@ namespace GTS2D_dyna
                                         -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
                         pUserControl.Show(Caller);
                     }
-                    else ((Form)mw).Activate();
+                    else mw.Activate();
                     break;
 
                 case "ELEMENTOUTSET":
@@ -269,7 +269,7 @@ namespace GTS2D_dyna
                                         -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
                         pUserControl.Show(Caller);
                     }
-                    else ((Form)mw).Activate();
+                    else mw.Activate();
                     break;
             }
             // Unknown tags, and every modeless case, end here with None.
