@@ -19,11 +19,11 @@ namespace GTS2D_tb
             this.Columns = new PreColumnSchema[]
             {
                 new PreColumnSchema(STR_KEY, typeof(UInt32), false, true, false, null),
-                new PreColumnSchema(STR_LOAD_SET, typeof(UInt32), false, false, false, (object)0, CTCtrlLoadSet.CreateInstance),
-                new PreColumnSchema(STR_ELEMENT, typeof(UInt32), false, false, false, (object)0),
-                new PreColumnSchema(STR_LOAD_TYPE, typeof(Int32), false, false, false, (Int32)0, CTCtrlLbldLoadType.CreateInstance),
-                new PreColumnSchema(STR_LOADING_TYPE, typeof(Int32), false, false, false, (Int32)0, CTCtrlLbldLoadingType.CreateInstance),
-                new PreColumnSchema(STR_DIRECTION, typeof(Int32), false, false, false, (Int32)0, CTCtrlLbldDirection.CreateInstance),
+                new PreColumnSchema(STR_LOAD_SET, typeof(UInt32), false, false, false, 0, CTCtrlLoadSet.CreateInstance),
+                new PreColumnSchema(STR_ELEMENT, typeof(UInt32), false, false, false, 0),
+                new PreColumnSchema(STR_LOAD_TYPE, typeof(Int32), false, false, false, 0, CTCtrlLbldLoadType.CreateInstance),
+                new PreColumnSchema(STR_LOADING_TYPE, typeof(Int32), false, false, false, 0, CTCtrlLbldLoadingType.CreateInstance),
+                new PreColumnSchema(STR_DIRECTION, typeof(Int32), false, false, false, 0, CTCtrlLbldDirection.CreateInstance),
                 new PreColumnSchema(STR_PROJECTION, typeof(Boolean), false, false, false, false, CTCtrlCheckBox.CreateInstance),
                 new PreColumnSchema(STR_X1, typeof(Double), false, false, false, 0.0),
                 new PreColumnSchema(STR_X2, typeof(Double), false, false, false, 0.0),

@@ -22,8 +22,8 @@ namespace GTS2D_tb
             this.Columns = new PreColumnSchema[]
             {
                 new PreColumnSchema(STR_KEY, typeof(UInt32), false, true, false, null),
-                new PreColumnSchema(STR_BOUNDARY_SET, typeof(UInt32), false, false, false, (object)0, new DelCreateCTCtrl(CTCtrlBndrSet.CreateInstance)),
-                new PreColumnSchema(STR_NODE, typeof(UInt32), false, false, false, (object)0),
+                new PreColumnSchema(STR_BOUNDARY_SET, typeof(UInt32), false, false, false, 0, new DelCreateCTCtrl(CTCtrlBndrSet.CreateInstance)),
+                new PreColumnSchema(STR_NODE, typeof(UInt32), false, false, false, 0),
             };
             // The first column, Key, is the primary key, not shown to the user as editable.
             this.PrimaryKeyColumn = this.Columns[0];
@@ -50,9 +50,9 @@ namespace GTS2D_tb
             this.Columns = new PreColumnSchema[]
             {
                 new PreColumnSchema(STR_KEY, typeof(UInt32), false, true, false, null),
-                new PreColumnSchema(STR_BOUNDARY_SET, typeof(UInt32), false, false, false, (object)0, new DelCreateCTCtrl(CTCtrlBndrSet.CreateInstance)),
-                new PreColumnSchema(STR_OBJECT_TYPE, typeof(Int32), true, false, false, (Int32)CTCtrlNodeCurvObjectType.V_CURV, new DelCreateCTCtrl(CTCtrlNodeCurvObjectType.CreateInstance) ),                
-                new PreColumnSchema(STR_ID, typeof(UInt32), false, false, false, (object)0),
+                new PreColumnSchema(STR_BOUNDARY_SET, typeof(UInt32), false, false, false, 0, new DelCreateCTCtrl(CTCtrlBndrSet.CreateInstance)),
+                new PreColumnSchema(STR_OBJECT_TYPE, typeof(Int32), true, false, false, CTCtrlNodeCurvObjectType.V_CURV, new DelCreateCTCtrl(CTCtrlNodeCurvObjectType.CreateInstance) ),                
+                new PreColumnSchema(STR_ID, typeof(UInt32), false, false, false, 0),
             };
             this.PrimaryKeyColumn = this.Columns[0];
             // Rows cannot be added from the grid, so geometry boundaries are only reviewed here.
