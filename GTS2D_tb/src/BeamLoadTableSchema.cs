@@ -180,8 +180,7 @@ namespace GTS2D_tb
             GTS2D_adp.DBAdapter db = GTS2D_adp.DBAdapter.GetDocPoint();
             if (!db.isConnectDB()) return false;
 
-            bool bResult = db.loadAdapter.AddLbld(aData, ref aKey);
-            return bResult;
+            return db.loadAdapter.AddLbld(aData, ref aKey);
         }
         /// <summary>
         /// PreKey is not used; the record is always modified under Key.
@@ -193,8 +192,7 @@ namespace GTS2D_tb
             gdbAdapter.T_LBLD_CS data = DBData as gdbAdapter.T_LBLD_CS;
             if (data == null) return false;
 
-            bool bResult = db.loadAdapter.ModifyLbld(Key, data);
-            return bResult;
+            return db.loadAdapter.ModifyLbld(Key, data);
         }
         /// <summary>
         /// Unlike the batch add, array lengths are not compared here; the key and data arrays go to
@@ -212,22 +210,19 @@ namespace GTS2D_tb
             GTS2D_adp.DBAdapter db = GTS2D_adp.DBAdapter.GetDocPoint();
             if (!db.isConnectDB()) return false;
 
-            bool bResult = db.loadAdapter.ModifyLbld(aKey, aData);
-            return bResult;
+            return db.loadAdapter.ModifyLbld(aKey, aData);
         }
         public override bool DelDBDataFromDB(uint Key)
         {
             GTS2D_adp.DBAdapter db = GTS2D_adp.DBAdapter.GetDocPoint();
             if (!db.isConnectDB()) return false;
-            bool bResult = db.loadAdapter.DelLbld(Key);
-            return bResult;
+            return db.loadAdapter.DelLbld(Key);
         }
         public override bool DelDBDataFromDB(uint[] aKey)
         {
             GTS2D_adp.DBAdapter db = GTS2D_adp.DBAdapter.GetDocPoint();
             if (!db.isConnectDB()) return false;
-            bool bResult = db.loadAdapter.DelLbld(aKey);
-            return bResult;
+            return db.loadAdapter.DelLbld(aKey);
         }
     }
 
@@ -308,9 +303,8 @@ namespace GTS2D_tb
                 return;
             
             base.OnPrepareViewStyleInfo(e);
-            int RowHeaderCount = this.GridManager.GetRowHeaderCount() ;
             // Header rows keep the base styling; the rules below apply only to data rows.
-            if (e.RowIndex >= RowHeaderCount)
+            if (e.RowIndex >= this.GridManager.GetRowHeaderCount())
             {
                 // In the eccentric analysis module, load type, loading type, direction and
                 // projection are locked; only the positions, values and keys stay editable.
