@@ -119,12 +119,12 @@ namespace GTS2D_tb
             uint[] aElemK = db.SelectControl.GetCurSelectKeyArray(GTS2D_adp.SelectType.ELEMENT);
             List<uint> keyList = new List<uint>(); 
             // An empty selection yields a list holding one empty array, not an empty list.
-            foreach (uint item in aElemK)
+            foreach (uint elemK in aElemK)
             {
-                uint[] _keyList;
-                db.loadAdapter.GetLbldKeyListOnElem(item, out _keyList);
+                uint[] elemKeyList;
+                db.loadAdapter.GetLbldKeyListOnElem(elemK, out elemKeyList);
                 // Keys are appended per element in selection order; no duplicates are removed.
-                keyList.AddRange(_keyList);
+                keyList.AddRange(elemKeyList);
             }
             List<uint[]> resultList = new List<uint[]>(1);
             resultList.Add(keyList.ToArray());
