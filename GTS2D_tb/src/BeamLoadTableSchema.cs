@@ -393,7 +393,7 @@ namespace GTS2D_tb
         public static readonly int V_FORCE = 0;
         public static readonly int V_MOMENT = 1;
         public static readonly String D_FORCE = "Force";
-        public static readonly String D_OMENT = "Moment";
+        public static readonly String D_MOMENT = "Moment";
        
 
         public static CTCtrlLbldLoadType CreateInstance(Syncfusion.Windows.Forms.Grid.GridStyleInfo style)
@@ -421,7 +421,7 @@ namespace GTS2D_tb
         {
             System.Data.DataTable dt = this.GetEmptyDataTable(typeof(Int32), typeof(String));
             dt.Rows.Add(V_FORCE, D_FORCE);
-            dt.Rows.Add(V_MOMENT, D_OMENT);            
+            dt.Rows.Add(V_MOMENT, D_MOMENT);            
             return dt;
         }
     }
