@@ -102,7 +102,7 @@ namespace gdbAdapter
         _SLFD_STEL,
         _LIQC_STC_SEEP,
         _LIQC_DYN_SEEP,
-        // Members used by the callers, numbered after the existing ones.
+        // Names the callers use, numbered after the members above.
         _LEMP = _SLEM,   // the limit-fill-height (MAXEMBANK) dialog's name of the limit-equilibrium case it studies
         // The LIQCA analysis-set dialog's names of the LIQCA case types.
         _SEEP_TRANSIENT_RESPONSE_ANALYSIS = _LIQC_DYN_SEEP,
@@ -154,7 +154,7 @@ namespace gdbAdapter
         /// </summary>
         _DYNA = 1,
         _LINK,
-        // Members used by the callers, numbered after the existing ones.
+        // Names the callers use, numbered after the members above.
         ASET_CONNECTION = 3,
         ASET_LIQUEFACTION = 4,
     };
@@ -213,7 +213,7 @@ namespace gdbAdapter
     {
         _DRIVEN = 1,
         _DRILLED,
-        // Members used by the callers, numbered after the existing ones.
+        // Names the callers use, numbered after the members above.
         BORING = 3,
         DRIVING = 4,
     };
@@ -279,8 +279,8 @@ namespace gdbAdapter
         /// count.
         /// </summary>
         _NUM,
-        // Members used by the callers, numbered after the existing ones; a caller's other spelling of an
-        // existing model (the dialogs' names for the models GetGmatTypeListByModule hands out) takes its value.
+        // Names the callers use, numbered after the members above; a caller's other spelling of a
+        // model above (the dialogs' names for the models GetGmatTypeListByModule hands out) takes its value.
         _CS_TREND_SEEPAGE = 46,
         _CSLEL = 47,
         _CTGLASS = _FLIP_CTGLASS,
@@ -533,7 +533,7 @@ namespace gdbAdapter
         _DRAW = 20,
         _SLFD = 22,
         _SLFK = 21,
-        // Members used by the callers, numbered after the existing ones.
+        // Names the callers use, numbered after the members above.
         OPTN_ID_OPTN_GEN_LIC_MOD = 23,
     };
 
@@ -558,7 +558,7 @@ namespace gdbAdapter
         _SLFD = 0x00000800,
         // The 2D mesh (soil flow analysis) module under the name the soil analysis-case dialog uses.
         _MPG_MGT2D = _SLFK,
-        // Members used by the callers, numbered after the existing ones.
+        // Names the callers use, numbered after the members above.
         BELO = 0x00002000,
         DGN_GSA_STATIC = 0x00004000,
         FIAN = 0x00008000,
@@ -616,7 +616,7 @@ namespace gdbAdapter
         /// _PF is implicitly 22. _USER is fixed at 100, leaving room below it.
         /// </summary>
         _USER = 100,
-        // Members used by the callers, numbered after the existing ones.
+        // Names the callers use, numbered after the members above.
         _BH1 = 101,
         _BH1D_SR = 102,
         _BH1W_SR = 103,
@@ -730,7 +730,7 @@ namespace gdbAdapter
         _XZ = 101,
         _XU,
         _DXU,
-        // Members used by the callers, numbered after the existing ones.
+        // Names the callers use, numbered after the members above.
         _TRUSS_PLATE = 104,
         _TRUSS_PLATE_PLANE = 105,
         _TRUSS_PLATE_PLANE_W = 106,
@@ -763,7 +763,7 @@ namespace gdbAdapter
         /// _PF is implicitly 9, and _USER matches D_SHAPE._USER at 100.
         /// </summary>
         _USER = 100,
-        // Members used by the callers, numbered after the existing ones.
+        // Names the callers use, numbered after the members above.
         COMPOSITE = 101,
         CONCRETE = 102,
         CONCRETE_ONLY = 103,
@@ -874,8 +874,8 @@ namespace gdbAdapter
         _SAP = 35,
         _SLFK,
         _NUM = 42,
-        // Members used by the callers, numbered after the existing ones; a caller's other spelling of an
-        // existing type (the dialogs' names for the types GetSproTypeListByModule hands out) takes its value.
+        // Names the callers use, numbered after the members above; a caller's other spelling of a
+        // type above (the dialogs' names for the types GetSproTypeListByModule hands out) takes its value.
         __PREVENTION_DW1_PROPERTY__ = 43,
         _ANCHLEM = _ANCH_LEM,
         _ANCHOR = _ANCH,
@@ -1029,7 +1029,7 @@ namespace gdbAdapter
         _SNEW,
         _FLIP,
         _LIQC,
-        // Members used by the callers, numbered after the existing ones.
+        // Names the callers use, numbered after the members above.
         _ALLOW_LOAD = 11,
         _ALLOW_LOAD_TEST = 12,
         _CASE_HISTORY = 13,
