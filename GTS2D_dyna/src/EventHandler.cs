@@ -187,11 +187,11 @@ namespace GTS2D_dyna
 			    case "DYNAMICNODALLOAD":
                     if (mw == null)
                     {                         
-                        DynamicNodalLoadForm pUserControl = new DynamicNodalLoadForm();
-                        pUserControl.Name = tag;
-                        pUserControl.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
+                        DynamicNodalLoadForm pForm = new DynamicNodalLoadForm();
+                        pForm.Name = tag;
+                        pForm.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
                             -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                        pUserControl.Show(Caller);
+                        pForm.Show(Caller);
                     }
                     else mw.Activate();
                     break;
@@ -199,22 +199,22 @@ namespace GTS2D_dyna
                 case "BOUNDARYELEMENT":
                     if (mw == null)
                     {
-                        AutoBoundaryElemForm pUserControl = new AutoBoundaryElemForm();
-                        pUserControl.Name = tag;
-                        pUserControl.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
+                        AutoBoundaryElemForm pForm = new AutoBoundaryElemForm();
+                        pForm.Name = tag;
+                        pForm.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
                             -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                        pUserControl.Show(Caller);
+                        pForm.Show(Caller);
                     }
                     else mw.Activate();
                     break;
                 case "BOUNDARYELEMENT2DLN":
                     if (mw == null)
                     {
-                        AutoBoundaryElem2DLNForm pUserControl = new AutoBoundaryElem2DLNForm();
-                        pUserControl.Name = tag;
-                        pUserControl.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
+                        AutoBoundaryElem2DLNForm pForm = new AutoBoundaryElem2DLNForm();
+                        pForm.Name = tag;
+                        pForm.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
                             -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                        pUserControl.Show(Caller);
+                        pForm.Show(Caller);
                     }
                     else mw.Activate();
                     break;
@@ -222,13 +222,13 @@ namespace GTS2D_dyna
                 case "THRESULTFUNCTION":
                     if (mw == null)
                     {
-                        THResultFuncForm pUserControl = new THResultFuncForm();
-                        pUserControl.Name = tag;
-                        pUserControl.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
+                        THResultFuncForm pForm = new THResultFuncForm();
+                        pForm.Name = tag;
+                        pForm.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
                             -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
                         if (key != null)
-                            pUserControl.SelKey = (uint)key;
-                        pUserControl.Show(Caller);
+                            pForm.SelKey = (uint)key;
+                        pForm.Show(Caller);
                     }
                     else mw.Activate();
                     break;
@@ -247,13 +247,13 @@ namespace GTS2D_dyna
                 case "NODEOUTSET":
                     if (mw == null)
                     {
-                        NodeOutSetForm pUserControl = new NodeOutSetForm();
-                        pUserControl.Name = tag;
+                        NodeOutSetForm pForm = new NodeOutSetForm();
+                        pForm.Name = tag;
                         if (key != null)
-                            pUserControl.SelKey = (uint)key;
-                        pUserControl.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
+                            pForm.SelKey = (uint)key;
+                        pForm.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
                                         -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                        pUserControl.Show(Caller);
+                        pForm.Show(Caller);
                     }
                     else mw.Activate();
                     break;
@@ -261,13 +261,13 @@ namespace GTS2D_dyna
                 case "ELEMENTOUTSET":
                     if (mw == null)
                     {
-                        ElemOutsetForm pUserControl = new ElemOutsetForm();
-                        pUserControl.Name = tag;
+                        ElemOutsetForm pForm = new ElemOutsetForm();
+                        pForm.Name = tag;
                         if (key != null)
-                            pUserControl.SelKey = (uint)key;
-                        pUserControl.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
+                            pForm.SelKey = (uint)key;
+                        pForm.SetInitPos(MFormBaseInitPos.PARENT_RIGHT,
                                         -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                        pUserControl.Show(Caller);
+                        pForm.Show(Caller);
                     }
                     else mw.Activate();
                     break;
