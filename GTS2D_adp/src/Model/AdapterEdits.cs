@@ -5,7 +5,8 @@ using gdbAdapter;
 
 namespace GTS2D_adp
 {
-    // Adapter methods that only the dialogs written beside the first-commit ones call.
+    // Edits of model records: deleting nodes, giving elements a ground material, reversing curves,
+    // water levels, calculation positions, strength zones and prescribed displacements.
 
     public partial class MeshAdapter
     {
