@@ -15,7 +15,7 @@ namespace GTS2D_adp
         internal abstract void ResetProject();
     }
 
-    // Shells of the adapters: their methods live in partial files of their owners
+    // Shells of the adapters: their methods live in the adapters' other partial files
     // (MainAdapter, GeomAdapter: src/DB; AttrAdapter: src/Attr; the others: src/Model).
 
     public partial class MainAdapter : AdapterBase { internal override void ResetProject() { OnResetProject(); } partial void OnResetProject(); }
@@ -35,8 +35,7 @@ namespace GTS2D_adp
         internal override void ResetProject() { OnResetProject(); }
         partial void OnResetProject();
 
-        // NOTE for the owner of MeshAdapter (src/Model): the mesh-set table and GetMeshKeyList are
-        // written here because CommandManager needs them first; use this table, don't declare another.
+        // The mesh-set table and GetMeshKeyList (CommandManager reads them); the rest of MeshAdapter is in src/Model.
         /// <summary>Mesh sets (T_MESH_CS), announced with D_CMD.MESH_ADD/MFD/MFS/DEL.</summary>
         internal readonly KeyedTable<T_MESH_CS> MeshTable =
             new KeyedTable<T_MESH_CS>(D_CMD.MESH_ADD, D_CMD.MESH_MFD, D_CMD.MESH_MFS, D_CMD.MESH_DEL);

@@ -1,8 +1,7 @@
 namespace GTS2D_adp
 {
-    // Written in src/DB because DBAdapter and SelectCtrl need them first; the shared-UI owner may
-    // move this file to src/UI. Spellings that name the same thing share a value; spellings that
-    // appear together in one switch must keep distinct values.
+    // Spellings that name the same thing share a value; spellings that appear together in one
+    // switch keep distinct values.
 
     /// <summary>Nation (design codes, language and encoding) of this copy; see DBAdapter.GetNationCode.</summary>
     public enum EN_NATION_CODE
