@@ -7,7 +7,7 @@ namespace GTS2D_adp
     // Ground materials: the base record and its model record are kept under one key.
     public partial class AttrAdapter
     {
-        readonly KeyedTable<T_GMAT_BASE_CS> _gmat = new KeyedTable<T_GMAT_BASE_CS>((int)D_CMD.GMAT_ADD, (int)D_CMD.GMAT_MFD, (int)D_CMD.GMAT_MFS, (int)D_CMD.GMAT_DEL);
+        readonly KeyedTable<T_GMAT_BASE_CS> _gmat = new KeyedTable<T_GMAT_BASE_CS>(D_CMD.GMAT_ADD, D_CMD.GMAT_MFD, D_CMD.GMAT_MFS, D_CMD.GMAT_DEL);
         readonly KeyedTable<object> _gmatModel = new KeyedTable<object>();
 
         // The model record is stored first, so a dialog told of the new key finds both records.
@@ -93,13 +93,13 @@ namespace GTS2D_adp
         {
             keys = _gmat.Keys();
             models = new uint[keys.Length];
-            for (int i = 0; i < keys.Length; i++) models[i] = (uint)_gmat.Peek(keys[i]).nModel;
+            for (int i = 0; i < keys.Length; i++) models[i] = _gmat.Peek(keys[i]).nModel;
             return keys.Length;
         }
 
         public int GetGmatMohrCoulombKeyList(out uint[] keys)
         {
-            keys = _gmat.KeysWhere(g => (uint)g.nModel == (uint)D_GMAT_MODEL._MOHRC);
+            keys = _gmat.KeysWhere(g => g.nModel == (uint)D_GMAT_MODEL._MOHRC);
             return keys.Length;
         }
 
@@ -193,8 +193,8 @@ namespace GTS2D_adp
         public bool ModifyGmatLiqcaRepSdmdl(uint oldKey, uint newKey, T_GMAT_BASE_CS b, T_GMAT_MODEL_REP_LSDMDL_CS m) { return ModifyGmatM(oldKey, newKey, b, m); }
 
         // Probabilistic (Gmap) and sensitivity (Gmas) parameter records of the materials.
-        readonly KeyedTable<T_GMAP_CS> _gmap = new KeyedTable<T_GMAP_CS>(0, 0, 0, (int)D_CMD.GMAP_DEL);
-        readonly KeyedTable<T_GMAS_CS> _gmas = new KeyedTable<T_GMAS_CS>(0, 0, 0, (int)D_CMD.GMAS_DEL);
+        readonly KeyedTable<T_GMAP_CS> _gmap = new KeyedTable<T_GMAP_CS>(0, 0, 0, D_CMD.GMAP_DEL);
+        readonly KeyedTable<T_GMAS_CS> _gmas = new KeyedTable<T_GMAS_CS>(0, 0, 0, D_CMD.GMAS_DEL);
 
         public bool AddGmap(uint key, T_GMAP_CS d) { return _gmap.Add(key, d); }
         public bool GetGmap(uint key, T_GMAP_CS d) { return _gmap.Get(key, d); }

@@ -71,7 +71,7 @@ namespace GTS2D_adp
         {
             keys = _spro.Keys();
             types = new uint[keys.Length];
-            for (int i = 0; i < keys.Length; i++) types[i] = (uint)_spro.Peek(keys[i]).nElemType;
+            for (int i = 0; i < keys.Length; i++) types[i] = _spro.Peek(keys[i]).nElemType;
             return keys.Length;
         }
 
