@@ -601,14 +601,14 @@ namespace GTS2D_adp
         {
             uint m = 0, t = 0;
             DB.mainAdapter.GetCurProjModule(ref m, ref t);
-            return t == 3 ? T_ELEM_CS._D_ELEM_TYPE_1D_LIQC_JOINT : t == (uint)D_SUBPMDL_NDYN._FLIP ? T_ELEM_CS._D_ELEM_TYPE_1D_FLIP_JOINT : T_ELEM_CS._D_ELEM_TYPE_1D_UNDEF;
+            return t == (uint)D_SUBPMDL_NDYN._LIQC ? T_ELEM_CS._D_ELEM_TYPE_1D_LIQC_JOINT : t == (uint)D_SUBPMDL_NDYN._FLIP ? T_ELEM_CS._D_ELEM_TYPE_1D_FLIP_JOINT : T_ELEM_CS._D_ELEM_TYPE_1D_UNDEF;
         }
 
         int MpcType()
         {
             uint m = 0, t = 0;
             DB.mainAdapter.GetCurProjModule(ref m, ref t);
-            return t == 3 ? T_ELEM_CS._D_ELEM_TYPE_1D_LIQC_MPC : T_ELEM_CS._D_ELEM_TYPE_1D_FLIP_MPC;
+            return t == (uint)D_SUBPMDL_NDYN._LIQC ? T_ELEM_CS._D_ELEM_TYPE_1D_LIQC_MPC : T_ELEM_CS._D_ELEM_TYPE_1D_FLIP_MPC;
         }
 
         public bool Add0DElem(List<uint> nodes, uint sproK, string meshName, List<uint> created)

@@ -164,7 +164,7 @@ namespace GTS2D_adp
                 case D_PGM_MODULE_TYPE._SLOPE: l = new[] { D_STAG_TYPE._CONS, D_STAG_TYPE._SSGF, D_STAG_TYPE._TGRF, D_STAG_TYPE._SSRM, D_STAG_TYPE._SSAM, D_STAG_TYPE._SLEM, D_STAG_TYPE._SNEW }; break;
                 case D_PGM_MODULE_TYPE._SEEPAGE: l = new[] { D_STAG_TYPE._SSGF, D_STAG_TYPE._TGRF }; break;
                 case D_PGM_MODULE_TYPE._CONSOLIDATION: l = new[] { D_STAG_TYPE._CONS, D_STAG_TYPE._CSOL, D_STAG_TYPE._CN1D }; break;
-                case D_PGM_MODULE_TYPE._NDYNA: l = new[] { t == 3 ? D_STAG_TYPE._LIQC : D_STAG_TYPE._FLIP }; break;
+                case D_PGM_MODULE_TYPE._NDYNA: l = new[] { t == (uint)D_SUBPMDL_NDYN._LIQC ? D_STAG_TYPE._LIQC : D_STAG_TYPE._FLIP }; break;
                 default: l = new[] { D_STAG_TYPE._CONS }; break;
             }
             types = l.Select(x => (uint)x).ToArray();
@@ -368,7 +368,7 @@ namespace GTS2D_adp
                 case D_PGM_MODULE_TYPE._PILE: l = new[] { D_ANAL_TYPE._PLPY, D_ANAL_TYPE._PLLN, D_ANAL_TYPE._NONL }; break;
                 case D_PGM_MODULE_TYPE._DYNAMIC: l = new[] { D_ANAL_TYPE._EIGV, D_ANAL_TYPE._DNRS, D_ANAL_TYPE._DNTH, D_ANAL_TYPE._EQLN, D_ANAL_TYPE._NONL }; break;
                 case D_PGM_MODULE_TYPE._NDYNA:
-                    l = t == 3 ? new[] { D_ANAL_TYPE._LIQC_STC, D_ANAL_TYPE._LIQC_DYN, D_ANAL_TYPE._LIQC_STC_SEEP, D_ANAL_TYPE._LIQC_DYN_SEEP }
+                    l = t == (uint)D_SUBPMDL_NDYN._LIQC ? new[] { D_ANAL_TYPE._LIQC_STC, D_ANAL_TYPE._LIQC_DYN, D_ANAL_TYPE._LIQC_STC_SEEP, D_ANAL_TYPE._LIQC_DYN_SEEP }
                                : new[] { D_ANAL_TYPE._FLIP_STC, D_ANAL_TYPE._FLIP_DYN, D_ANAL_TYPE._FLIP_STG };
                     break;
                 case D_PGM_MODULE_TYPE._SLFK: l = new[] { D_ANAL_TYPE._SLFK }; break;
