@@ -149,8 +149,8 @@ namespace GTS2D_adp
             foreach (double[] l in r.DesignLayers)
             {
                 b.aLayr.Add(new T_SDGN_LAYR_CS { GmatK = (uint)l[0] });
-                if (r.DesignType == 0) b.aCompRatio.Add(new T_SDGN_COMPRATIO_CS { dDepth = l[1] });
-                else if (r.DesignType == 1)
+                if (r.DesignType == (int)D_SDGN_TYPE._COMP) b.aCompRatio.Add(new T_SDGN_COMPRATIO_CS { dDepth = l[1] });
+                else if (r.DesignType == (int)D_SDGN_TYPE._CONS)
                 {
                     b.aWaterPress.Add(new T_SDGN_WATERPRESS_CS { dDepth = l[1] });
                     b.aHorizShear.Add(new T_SDGN_SHEAR_CS { dDepth = l[1] });
@@ -161,8 +161,8 @@ namespace GTS2D_adp
             }
             s.SdgnBaseTable.Set(acasK, b);
             s.SdgnCompTable.Delete(acasK); s.SdgnConsTable.Delete(acasK); s.SdgnStelTable.Delete(acasK);
-            if (r.DesignType == 0) s.SdgnCompTable.Add(acasK, new T_SDGN_COMP_CS());
-            else if (r.DesignType == 1) s.SdgnConsTable.Add(acasK, new T_SDGN_CONS_CS());
+            if (r.DesignType == (int)D_SDGN_TYPE._COMP) s.SdgnCompTable.Add(acasK, new T_SDGN_COMP_CS());
+            else if (r.DesignType == (int)D_SDGN_TYPE._CONS) s.SdgnConsTable.Add(acasK, new T_SDGN_CONS_CS());
             else s.SdgnStelTable.Add(acasK, new T_SDGN_STEL_CS());
         }
 
