@@ -108,7 +108,6 @@ namespace GTS2D_adp
             SectForm form = FormOf(nShape);
             double d0 = Dim(prop, 0), d1 = Dim(prop, 1), d2 = Dim(prop, 2), d3 = Dim(prop, 3), d4 = Dim(prop, 4), d5 = Dim(prop, 5);
             List<Rc> rs = new List<Rc>();
-            double j, ef;
             switch (form)
             {
                 case SectForm.Round:
@@ -163,8 +162,7 @@ namespace GTS2D_adp
                         rs.Add(new Rc(wx, tf2, tw, hw));
                         rs.Add(new Rc(ch ? 0 : (bmax - B1) / 2, H - tf1, B1, tf1));
                         RectProps(rs, prop);
-                        j = RectJ(B1, tf1) + RectJ(B2, tf2) + RectJ(tw, hw);
-                        prop.dIx = j; prop.dEf = Math.Min(1.0, tw * H / prop.dArea);
+                        prop.dIx = RectJ(B1, tf1) + RectJ(B2, tf2) + RectJ(tw, hw); prop.dEf = Math.Min(1.0, tw * H / prop.dArea);
                         break;
                     }
                 case SectForm.TSect:
@@ -196,10 +194,9 @@ namespace GTS2D_adp
                 default:
                     return false;
             }
-            ef = prop.dEf;
             prop.dRy = Math.Sqrt(prop.dIy / prop.dArea);
             prop.dRz = Math.Sqrt(prop.dIz / prop.dArea);
-            return prop.dArea > 0 && ef > 0;
+            return prop.dArea > 0 && prop.dEf > 0;
         }
 
         static void SetSheetProps(T_SPRO_SECT_PROP_CS p, CatSect s)

@@ -242,7 +242,7 @@ namespace GTS2D_adp
                 {
                     double z = m.NodeTable.Peek(n).z;
                     uint pair = r.OrderBy(k => Math.Abs(m.NodeTable.Peek(k).z - z)).First();
-                    uint key = T("RPBD").Add(new SetItem { SetK = bk, TargetK = n, AttrK = pair, Data = new RpbdData { bFreeGround = bFreeGround, dWidth = dWidth } });
+                    T("RPBD").Add(new SetItem { SetK = bk, TargetK = n, AttrK = pair, Data = new RpbdData { bFreeGround = bFreeGround, dWidth = dWidth } });
                 }
             }
             finally { DB.EndUpdate(); }

@@ -105,8 +105,7 @@ namespace GTS2D_adp
                     p.AcasK = a == null ? 0 : acasK;
                     uint key = ResultTable.Add(p);
                     T_POSIF_CS o = new T_POSIF_CS(); o.nAcasK = p.AcasK;
-                    uint ok2 = _posif.Add(key, o) ? key : 0;
-                    T_P1DCS_CS c = new T_P1DCS_CS(); c.POsifK = ok2;
+                    T_P1DCS_CS c = new T_P1DCS_CS(); c.POsifK = _posif.Add(key, o) ? key : 0;
                     _p1dcs.Add(key, c);
                     // A result without stages keeps one post stage of no name (stage key 0): its steps are the unstaged result.
                     List<string> stags = r.Steps.Select(x => x.StagName).Where(x => x.Length > 0).Distinct().ToList();

@@ -383,8 +383,7 @@ namespace GTS2D_adp
             }
 
             //Show error message.
-            PreGridMsg msg = PreGridMsg.GetInstance();
-            msg.DisplayErrorMessage(errorInfo, this.GridManager);
+            PreGridMsg.GetInstance().DisplayErrorMessage(errorInfo, this.GridManager);
         }
 
         /// <summary>
