@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using BCGSoft.ControlBars;
 using MAF.UI.Forms.Grid;
-using MAF.UI.Forms.Grid;
 using System.Data;
 using Syncfusion.Windows.Forms.Grid;
 using CymeVio;
