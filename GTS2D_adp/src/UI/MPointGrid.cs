@@ -278,15 +278,15 @@ namespace GTS2D_adp
 
             GridManager.SetGridRangeStyles(aGS);
 
-            List<GridColWidth> ax = new List<GridColWidth>();
-            ax.Add(new GridColWidth(0, 35));
-            ax.Add(new GridColWidth(1, 122));
-            ax.Add(new GridColWidth(2, 122));
-            GridManager.SetColWidthInfo(ax);
+            List<GridColWidth> widths = new List<GridColWidth>();
+            widths.Add(new GridColWidth(0, 35));
+            widths.Add(new GridColWidth(1, 122));
+            widths.Add(new GridColWidth(2, 122));
+            GridManager.SetColWidthInfo(widths);
 
-            List<GridRowHeight> ax1 = new List<GridRowHeight>();
-            ax1.Add(new GridRowHeight(0, 30));
-            GridManager.SetRowHeightInfo(ax1);
+            List<GridRowHeight> heights = new List<GridRowHeight>();
+            heights.Add(new GridRowHeight(0, 30));
+            GridManager.SetRowHeightInfo(heights);
         }
 
         /// <summary>
@@ -366,15 +366,15 @@ namespace GTS2D_adp
 
             DataColumn col;
 
-            string NUnit = gdbAdapter.cAdapter.GetUnitSystem(D_UNITSYS._LENGTH);
+            string lengthUnit = gdbAdapter.cAdapter.GetUnitSystem(D_UNITSYS._LENGTH);
             string sCaption;
-            sCaption = string.Format("X({0})", NUnit);
+            sCaption = string.Format("X({0})", lengthUnit);
             col = dt.Columns.Add(sCaption);
             col.DataType = typeof(double);
             col.AllowDBNull = false;
             col.DefaultValue = 0.0;
 
-            sCaption = string.Format("Z({0})", NUnit);
+            sCaption = string.Format("Z({0})", lengthUnit);
             col = dt.Columns.Add(sCaption);
             col.DataType = typeof(double);
             col.AllowDBNull = false;
