@@ -114,11 +114,11 @@ namespace GTS2D_adp
             return ok;
         }
 
-        static KeyValuePair<uint, List<T_CMBL_CS>> G(uint c, List<T_CMBL_CS> l) { return new KeyValuePair<uint, List<T_CMBL_CS>>(c, l); }
+        static KeyValuePair<uint, List<T_CMBL_CS>> Group(uint c, List<T_CMBL_CS> l) { return new KeyValuePair<uint, List<T_CMBL_CS>>(c, l); }
 
-        public bool MakeCombinedLset(uint code, List<T_CMBL_CS> factored, List<T_CMBL_CS> service, bool bReplace) { return MakeCombined(bReplace, G(CASE_1, factored), G(CASE_2, service)); }
-        public bool MakeCombinedLset_JTG(List<T_CMBL_CS> capacity, List<T_CMBL_CS> service, bool bReplace) { return MakeCombined(bReplace, G(CASE_1, capacity), G(CASE_2, service)); }
-        public bool MakeCombinedLset_TB(List<T_CMBL_CS> basic, bool bReplace) { return MakeCombined(bReplace, G(CASE_1, basic)); }
-        public bool MakeCombinedLset_SL(List<T_CMBL_CS> operation, List<T_CMBL_CS> check, List<T_CMBL_CS> construction, bool bReplace) { return MakeCombined(bReplace, G(CASE_1, operation), G(CASE_2, check), G(CASE_3, construction)); }
+        public bool MakeCombinedLset(uint code, List<T_CMBL_CS> factored, List<T_CMBL_CS> service, bool bReplace) { return MakeCombined(bReplace, Group(CASE_1, factored), Group(CASE_2, service)); }
+        public bool MakeCombinedLset_JTG(List<T_CMBL_CS> capacity, List<T_CMBL_CS> service, bool bReplace) { return MakeCombined(bReplace, Group(CASE_1, capacity), Group(CASE_2, service)); }
+        public bool MakeCombinedLset_TB(List<T_CMBL_CS> basic, bool bReplace) { return MakeCombined(bReplace, Group(CASE_1, basic)); }
+        public bool MakeCombinedLset_SL(List<T_CMBL_CS> operation, List<T_CMBL_CS> check, List<T_CMBL_CS> construction, bool bReplace) { return MakeCombined(bReplace, Group(CASE_1, operation), Group(CASE_2, check), Group(CASE_3, construction)); }
     }
 }
