@@ -15,7 +15,6 @@ using MLib;
 using Syncfusion.Windows.Forms.Chart;
 
 using gdbAdapter;
-using gdbAdapter;
 using BCGSoft.Controls.Shared;
 
 namespace CymeVio

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using gdbAdapter;
-using gdbAdapter;
 using GTS2D_adp;
 using MLib;
 

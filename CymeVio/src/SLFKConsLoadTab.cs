@@ -8,8 +8,6 @@ using Syncfusion.Windows.Forms.Grid;
 using gdbAdapter;
 using GTS2D_adp;
 using MLib;
-using MLib;
-using MLib;
 using MAF.UI.Forms;
 
 namespace CymeVio

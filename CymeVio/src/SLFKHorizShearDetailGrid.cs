@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using GTS2D_adp;
-using GTS2D_adp;
 using MLib;
 using gdbAdapter;
 using Syncfusion.Windows.Forms.Grid;

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using GTS2D_adp;
-using GTS2D_adp;
 using gdbAdapter;
 
 namespace CymeVio
