@@ -537,7 +537,7 @@ namespace CymeVio
             {
                 // Help runs only when the main form is a FormMainBase; otherwise the request is
                 // ignored.
-                FormMainBase form = dba.CtrlManager.FormMain as FormMainBase;
+                FormMainBase form = dba.CtrlManager.FormMain;
                 if (form != null)
                 {
                     form.ExecuteOnlineHelp(sender, hlpevent);

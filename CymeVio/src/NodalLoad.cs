@@ -93,7 +93,7 @@ namespace CymeVio
 
         public override bool Dlg2Data()
         {
-            DBAdapter docDB = DBAdapter.GetDocPoint() as DBAdapter;
+            DBAdapter docDB = DBAdapter.GetDocPoint();
 
             //Doc이 Open 되어있는지 확인한다.
             if (!docDB.isConnectDB())
@@ -245,7 +245,7 @@ namespace CymeVio
 
         private void OnHelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            DBAdapter docDB = DBAdapter.GetDocPoint() as DBAdapter;
+            DBAdapter docDB = DBAdapter.GetDocPoint();
             // Help is shown only while a document is connected, and only through the main form
             // when one exists.
             if (docDB.isConnectDB())

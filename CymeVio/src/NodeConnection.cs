@@ -311,11 +311,11 @@ namespace CymeVio
             DBAdapter dba = DBAdapter.GetDocPoint();
 
             uint[] akMesh;
-            int iCount = (dba.meshAdapter as MeshAdapter).GetMeshKeyList(out akMesh);
+            int iCount = dba.meshAdapter.GetMeshKeyList(out akMesh);
             for (int iMesh = 0; iMesh < iCount; iMesh++)
             {
                 gdbAdapter.T_MESH_CS tMesh = new gdbAdapter.T_MESH_CS();
-                (dba.meshAdapter as MeshAdapter).GetMesh(akMesh[iMesh], tMesh);
+                dba.meshAdapter.GetMesh(akMesh[iMesh], tMesh);
 
                 cmbMeshSet.Items.Add(tMesh.strName);
             }
@@ -396,7 +396,7 @@ namespace CymeVio
                 tElemCon.strMset = cmbMeshSet.Text;
             }
            
-            if ((dba.meshAdapter as MeshAdapter).ExecuteSplitNode(tElemCon))
+            if (dba.meshAdapter.ExecuteSplitNode(tElemCon))
             {
                 Reset(true);
                 return true;
@@ -745,7 +745,7 @@ namespace CymeVio
             DBAdapter dba = DBAdapter.GetDocPoint();
             if (dba.isConnectDB() == true)
             {
-                FormMainBase fmb = dba.CtrlManager.FormMain as FormMainBase;
+                FormMainBase fmb = dba.CtrlManager.FormMain;
 
                 if (null != fmb)
                 {

@@ -10,7 +10,7 @@ namespace CymeVio
         {
             _summaryTab = new SLFKCompSummaryTab(SdgnD, CompD);
             // The tab is typed as a design-post tab so the base pane can hold it.
-            AddNewTab(TM._LS("IDS_SOLI_PREVENTION_TYPE_COMPACT"), (SLFKDesignPostTab)_summaryTab);
+            AddNewTab(TM._LS("IDS_SOLI_PREVENTION_TYPE_COMPACT"), _summaryTab);
         }
     }
 }

@@ -430,7 +430,7 @@ namespace CymeVio
 
             // Help is handed to the main window; if it is not a FormMainBase the request is
             // ignored.
-            FormMainBase form = m_DB.CtrlManager.FormMain as FormMainBase;
+            FormMainBase form = m_DB.CtrlManager.FormMain;
 
             if (form != null) form.ExecuteOnlineHelp(sender, hlpevent);
         }
