@@ -108,10 +108,10 @@ namespace CymeVio
             gridParam.m_nColHeaderCount = 1;
 
             // Entire Row height Setting
-            gridParam.m_aRowHeightInfo.Add(new GridRowHeight(0, (int)(0)));
+            gridParam.m_aRowHeightInfo.Add(new GridRowHeight(0, 0));
 
             // Entire Column width for gridding
-            gridParam.m_aColWidthInfo.Add(new GridColWidth(0, (int)(0)));
+            gridParam.m_aColWidthInfo.Add(new GridColWidth(0, 0));
 
             // With one header row and _maxRow = 20, the grid has 21 rows (0..20). The same
             // arithmetic gives 4 columns: header, item, value and symbol.

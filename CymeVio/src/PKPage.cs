@@ -703,13 +703,13 @@ namespace CymeVio
             secYAxis.ForeColor = Color.Black;
 
             secYAxis.GridLineType.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
-            secYAxis.GridLineType.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(182)))), ((int)(((byte)(182)))), ((int)(((byte)(183)))));
+            secYAxis.GridLineType.ForeColor = System.Drawing.Color.FromArgb(182, 182, 183);
             secYAxis.GridLineType.Width = 0.5F;
-            secYAxis.LineType.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(182)))), ((int)(((byte)(182)))), ((int)(((byte)(183)))));
-            secYAxis.TickColor = System.Drawing.Color.FromArgb(((int)(((byte)(182)))), ((int)(((byte)(182)))), ((int)(((byte)(183)))));
+            secYAxis.LineType.ForeColor = System.Drawing.Color.FromArgb(182, 182, 183);
+            secYAxis.TickColor = System.Drawing.Color.FromArgb(182, 182, 183);
             secYAxis.TitleColor = System.Drawing.SystemColors.ControlText;
             if (_initChart)
-                secYAxis.TitleFont = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+                secYAxis.TitleFont = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             secYAxis.Title = _strK;
 
             // The axis is added only on the first full redraw, so later redraws do not add

@@ -370,16 +370,16 @@ namespace CymeVio
 
             cmbPFuncType.BeginUpdate();
             cmbPFuncType.ResetItem();
-            cmbPFuncType.AddItem((uint)0, Req._LS("IDS_CMD_UNSATFUNC_GARDNER"));
-            cmbPFuncType.AddItem((uint)1, Req._LS("IDS_CMD_UNSATFUNC_FRONTAL"));
-            cmbPFuncType.AddItem((uint)3, Req._LS("IDS_CMD_UNSATFUNC_VAN_GENUCHTEN"));
-            cmbPFuncType.AddItem((uint)2, Req._LS("IDS_USER_DEFINE"));
+            cmbPFuncType.AddItem(0, Req._LS("IDS_CMD_UNSATFUNC_GARDNER"));
+            cmbPFuncType.AddItem(1, Req._LS("IDS_CMD_UNSATFUNC_FRONTAL"));
+            cmbPFuncType.AddItem(3, Req._LS("IDS_CMD_UNSATFUNC_VAN_GENUCHTEN"));
+            cmbPFuncType.AddItem(2, Req._LS("IDS_USER_DEFINE"));
             cmbPFuncType.EndUpdate();
 
             cmbWFuncType.BeginUpdate();
             cmbWFuncType.ResetItem();
-            cmbWFuncType.AddItem((uint)0, Req._LS("IDS_CMD_UNSATFUNC_VAN_GENUCHTEN"));
-            cmbWFuncType.AddItem((uint)1, Req._LS("IDS_USER_DEFINE"));
+            cmbWFuncType.AddItem(0, Req._LS("IDS_CMD_UNSATFUNC_VAN_GENUCHTEN"));
+            cmbWFuncType.AddItem(1, Req._LS("IDS_USER_DEFINE"));
             cmbWFuncType.EndUpdate();
 
             isDataChanging = false;

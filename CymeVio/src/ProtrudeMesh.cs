@@ -537,7 +537,7 @@ namespace CymeVio
             {
                 // In this branch the guide key is passed as 0 and the flag as false, and the
                 // selection lists may be empty.
-                dbAdp.meshAdapter.ProtrudeMesh_SweepPreview(keyList_Objects, curSideList, (uint)0, opt, nMeshTarget, dScale,!bNoMsg);
+                dbAdp.meshAdapter.ProtrudeMesh_SweepPreview(keyList_Objects, curSideList, 0, opt, nMeshTarget, dScale,!bNoMsg);
             }
         }
         /// <summary>

@@ -152,7 +152,7 @@ namespace CymeVio
                     for (int i = 0; i < _fields.Count; i++)
                     {
                         object v = _fields[i].GetValue(o);
-                        r[i] = v is bool ? ((bool)v ? 1 : 0) : (_fields[i].FieldType.IsEnum ? (object)Convert.ToInt32(v) : v);
+                        r[i] = v is bool ? ((bool)v ? 1 : 0) : (_fields[i].FieldType.IsEnum ? Convert.ToInt32(v) : v);
                     }
                     dt.Rows.Add(r);
                 }

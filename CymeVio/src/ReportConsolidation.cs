@@ -1945,7 +1945,7 @@ namespace CymeVio
                 // Expresses degree of consolidation as a percentage of the final settlement.
                 // Example: 0.3 of 1.2 gives 25. A final settlement of almost zero gives 0 instead
                 // of dividing by zero.
-                dCompaction     = System.Math.Abs(dTotalSettle) < 1E-10 ? 0 : (double)data.dSettle / (double)dTotalSettle * 100;
+                dCompaction     = System.Math.Abs(dTotalSettle) < 1E-10 ? 0 : data.dSettle / dTotalSettle * 100;
             }
         }
 

@@ -207,7 +207,7 @@ namespace CymeVio {
             {
                 foreach (T_CN1D_STAG_LCOMPAC_CS row in _lstCompac)
                 {
-                    loadSeries.xValues.Add((double)row.time);
+                    loadSeries.xValues.Add(row.time);
                     loadSeries.yValues.Add(row.dDeltaP);
 
                     if (dMaxP > row.dDeltaP) { dMaxP = row.dDeltaP; }
@@ -220,7 +220,7 @@ namespace CymeVio {
             {
                 foreach (T_CN1D_STAG_LSETTLE_CS row in _lstSettle)
                 {
-                    loadSeries.xValues.Add((double)row.time);
+                    loadSeries.xValues.Add(row.time);
                     loadSeries.yValues.Add(row.dDeltaP);
 
                     if (dMaxP > row.dDeltaP) { dMaxP = row.dDeltaP; }
@@ -308,9 +308,9 @@ namespace CymeVio {
                 dataLine.line.Color = Color.Red;  //釭 儀鼻
                 dataLine.line.Style = BaseData.LType.DashDot;  //釭 蝶顫橾
                 dataLine.line.Width = 1; //釭 偃цp
-                dataLine.xValues.Add((double)data.time); //虜п偉 躋檜攪
+                dataLine.xValues.Add(data.time); //虜п偉 躋檜攪
                 dataLine.yValues.Add(0.0); //虜п偉 躋檜攪
-                dataLine.xValues.Add((double)data.time); //虜п偉 躋檜攪
+                dataLine.xValues.Add(data.time); //虜п偉 躋檜攪
                 dataLine.yValues.Add(data.dDeltaP); //虜п偉 躋檜攪
 
                 //陛鼻隆虜 蹺陛
@@ -325,9 +325,9 @@ namespace CymeVio {
                 dataLine2.line.Color = Color.Red;  //釭 儀鼻
                 dataLine2.line.Style = BaseData.LType.DashDot;  //釭 蝶顫橾
                 dataLine2.line.Width = 1; //釭 偃ф
-                dataLine2.xValues.Add((double)data.time); //虜п偉 躋檜攪
+                dataLine2.xValues.Add(data.time); //虜п偉 躋檜攪
                 dataLine2.yValues.Add(0.0); //虜п偉 躋檜攪
-                dataLine2.xValues.Add((double)data.time); //虜п偉 躋檜攪
+                dataLine2.xValues.Add(data.time); //虜п偉 躋檜攪
                 dataLine2.yValues.Add(data.dCompac); //虜п偉 躋檜攪
 
                 //陛鼻隆虜 蹺陛
@@ -473,9 +473,9 @@ namespace CymeVio {
                 dataLine.line.Color = Color.Red;  //釭 儀鼻
                 dataLine.line.Style = BaseData.LType.DashDot;  //釭 蝶顫橾
                 dataLine.line.Width = 1; //釭 偃цp
-                dataLine.xValues.Add((double)data.time); //虜п偉 躋檜攪
+                dataLine.xValues.Add(data.time); //虜п偉 躋檜攪
                 dataLine.yValues.Add(0.0); //虜п偉 躋檜攪
-                dataLine.xValues.Add((double)data.time); //虜п偉 躋檜攪
+                dataLine.xValues.Add(data.time); //虜п偉 躋檜攪
                 dataLine.yValues.Add(data.dDeltaP); //虜п偉 躋檜攪
 
                 //陛鼻隆虜 蹺陛
@@ -490,9 +490,9 @@ namespace CymeVio {
                 dataLine2.line.Color = Color.Red;  //釭 儀鼻
                 dataLine2.line.Style = BaseData.LType.DashDot;  //釭 蝶顫橾
                 dataLine2.line.Width = 1; //釭 偃ф
-                dataLine2.xValues.Add((double)data.time); //虜п偉 躋檜攪
+                dataLine2.xValues.Add(data.time); //虜п偉 躋檜攪
                 dataLine2.yValues.Add(0.0); //虜п偉 躋檜攪
-                dataLine2.xValues.Add((double)data.time); //虜п偉 躋檜攪
+                dataLine2.xValues.Add(data.time); //虜п偉 躋檜攪
                 dataLine2.yValues.Add(data.dSettle); //虜п偉 躋檜攪
 
                 //陛鼻隆虜 蹺陛

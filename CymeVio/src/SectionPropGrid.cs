@@ -775,37 +775,37 @@ namespace CymeVio
                             // depends on the D_SHAPE numbering order.
                             uint maxShape = (int)gdbAdapter.D_SHAPE._COMPO_CONC;
 
-                            m_idx[(int)iSect.iArea] = (int)nCurSectRow;
+                            m_idx[(int)iSect.iArea] = nCurSectRow;
                             string strAreaName = (int)_curShapeType > maxShape ? GTS2D_adp.TM._LS("IDS_CMD_SECT_AREA"): GTS2D_adp.TM._LS("IDS_SWX_COMM_AREA");
                             GTS2D_adp.GridStyleHelper.SetDataValueInUnitTypeRow(ref GridManager, nCurSectRow++, nCurSectCol, strAreaName, curInfo.dArea, gdbAdapter.D_UNITSYS._AREA);
 
                             bool bUseAreaTipCondition = (_curSproType == gdbAdapter.D_SPRO_TYPE._PLATE_PSCBEAM) && (_curShapeType != gdbAdapter.D_SHAPE._PRECAST_RC1);
                             if (bUseAreaTipCondition)
                             {
-                                m_idx[(int)iSect.iAreaTip] = (int)nCurSectRow;
+                                m_idx[(int)iSect.iAreaTip] = nCurSectRow;
                                 GTS2D_adp.GridStyleHelper.SetDataValueInUnitTypeRow(ref GridManager, nCurSectRow++, nCurSectCol, GTS2D_adp.TM._LS("IDS_CMD_TIP_AREA"), curInfo.dAreaTip, gdbAdapter.D_UNITSYS._AREA);
                             }
 
 
-                            m_idx[(int)iSect.iIx] = (int)nCurSectRow;
+                            m_idx[(int)iSect.iIx] = nCurSectRow;
                             GTS2D_adp.GridStyleHelper.SetDataValueInUnitTypeRow(ref GridManager, nCurSectRow++, nCurSectCol, "Ix", curInfo.dIx, gdbAdapter.D_UNITSYS._STIF);
 
-                            m_idx[(int)iSect.iIy] = (int)nCurSectRow;
+                            m_idx[(int)iSect.iIy] = nCurSectRow;
                             GTS2D_adp.GridStyleHelper.SetDataValueInUnitTypeRow(ref GridManager, nCurSectRow++, nCurSectCol, "Iy", curInfo.dIy, gdbAdapter.D_UNITSYS._STIF);
 
-                            m_idx[(int)iSect.iIz] = (int)nCurSectRow;
+                            m_idx[(int)iSect.iIz] = nCurSectRow;
                             GTS2D_adp.GridStyleHelper.SetDataValueInUnitTypeRow(ref GridManager, nCurSectRow++, nCurSectCol, "Iz", curInfo.dIz, gdbAdapter.D_UNITSYS._STIF);
 
-                            m_idx[(int)iSect.iZy] = (int)nCurSectRow;
+                            m_idx[(int)iSect.iZy] = nCurSectRow;
                             GTS2D_adp.GridStyleHelper.SetDataValueInUnitTypeRow(ref GridManager, nCurSectRow++, nCurSectCol, "Zy", curInfo.dZy, gdbAdapter.D_UNITSYS._VOLUME);
 
-                            m_idx[(int)iSect.iZz] = (int)nCurSectRow;
+                            m_idx[(int)iSect.iZz] = nCurSectRow;
                             GTS2D_adp.GridStyleHelper.SetDataValueInUnitTypeRow(ref GridManager, nCurSectRow++, nCurSectCol, "Zz", curInfo.dZz, gdbAdapter.D_UNITSYS._VOLUME);
 
-                            m_idx[(int)iSect.iRy] = (int)nCurSectRow;
+                            m_idx[(int)iSect.iRy] = nCurSectRow;
                             GTS2D_adp.GridStyleHelper.SetDataValueInUnitTypeRow(ref GridManager, nCurSectRow++, nCurSectCol, "Ry", curInfo.dRy, gdbAdapter.D_UNITSYS._LENGTH);
 
-                            m_idx[(int)iSect.iRz] = (int)nCurSectRow;
+                            m_idx[(int)iSect.iRz] = nCurSectRow;
                             GTS2D_adp.GridStyleHelper.SetDataValueInUnitTypeRow(ref GridManager, nCurSectRow++, nCurSectCol, "Rz", curInfo.dRz, gdbAdapter.D_UNITSYS._LENGTH);
 
 

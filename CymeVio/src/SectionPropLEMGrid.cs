@@ -260,7 +260,7 @@ namespace CymeVio
 			// the loop, however many commands match.
 			for( int i = 0; i < db.UpdateCommand.Count; i++ )
 			{
-				int nCommand = (int)db.UpdateCommand[ i ];
+				int nCommand = db.UpdateCommand[ i ];
 
 				if (nCommand == gdbAdapter.D_CMD.SFFC_ADD ||
 					nCommand == gdbAdapter.D_CMD.SFFC_MFD ||

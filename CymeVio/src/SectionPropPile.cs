@@ -395,7 +395,7 @@ namespace CymeVio
 
 			#region Table1
             //1
-            GridStyleHelper.SetDataValueInNonTypeRow(ref GridManager, nRow++, nCol, TM._LS("IDS_CMD_SPRO_SHEAR_STRENTH_METHOD"), (uint)data.nTZType);
+            GridStyleHelper.SetDataValueInNonTypeRow(ref GridManager, nRow++, nCol, TM._LS("IDS_CMD_SPRO_SHEAR_STRENTH_METHOD"), data.nTZType);
             // With method 0 (coefficient), the coefficient and ultimate force cells are shown
             // white, and grey otherwise.
             bReadonlyAndDisable = data.nTZType == 0;
@@ -429,7 +429,7 @@ namespace CymeVio
             //8			
             GridManager.SetDataValue(nRow++, nCol, ((data.bPileTip) ? "1" : "0"));
             //9
-            GridStyleHelper.SetDataValueInNonTypeRow(ref GridManager, nRow, nCol, TM._LS("IDS_CMD_SPRO_TIP_BEARING_METHOD"), (uint)data.nTipStiff);
+            GridStyleHelper.SetDataValueInNonTypeRow(ref GridManager, nRow, nCol, TM._LS("IDS_CMD_SPRO_TIP_BEARING_METHOD"), data.nTipStiff);
             // The tip method combo follows only the tip spring check, whatever method is chosen.
             model[nRow, nCol + 1].Enabled = data.bPileTip;
             model[nRow++, nCol + 1].BackColor = data.bPileTip ? Color.White : SystemColors.Control;

@@ -104,7 +104,7 @@ namespace CymeVio
             }
             this.txtX.SetValue(this._data.dFX);
             this.txtZ.SetValue(this._data.dFZ);
-            this.cmbLoadSet.SetCurrentSelByKey((uint) this._data.LsetK);
+            this.cmbLoadSet.SetCurrentSelByKey(this._data.LsetK);
         }
 
         /// <summary>
