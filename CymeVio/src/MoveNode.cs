@@ -440,8 +440,7 @@ namespace CymeVio
             ViewCtrl viewCtrl = ViewCtrl.Instance;
             viewCtrl.GetPoints -= new ViewCtrl.DelegateGetPoints(viewCtrl_GetPoints);
 
-            var cmdMan = dbAdapter.CtrlManager;
-            FormMainBase frmMain = cmdMan.FormMain;
+            FormMainBase frmMain = dbAdapter.CtrlManager.FormMain;
             frmMain.CancelCadMode();
         }
 

@@ -1198,8 +1198,7 @@ namespace CymeVio
                 dHead = _dSmallZero;
             dFinHead = (dHeadTerm - dHead) / 100;
 
-            double[] chartRange = { dHead, dHeadTerm, dFinHead };
-            return chartRange;
+            return new double[] { dHead, dHeadTerm, dFinHead };
         }
 
         /// <summary>

@@ -210,11 +210,9 @@ namespace CymeVio
 
 		private void InitGridManager()
 		{
-			var changeToCommonType = this.GridManager;
-
-			changeToCommonType.BeginUpdate();
-			changeToCommonType.ClearGrid();
-			changeToCommonType.ResizeColsBehavior(Syncfusion.Windows.Forms.Grid.GridResizeCellsBehavior.None);
+			this.GridManager.BeginUpdate();
+			this.GridManager.ClearGrid();
+			this.GridManager.ResizeColsBehavior(Syncfusion.Windows.Forms.Grid.GridResizeCellsBehavior.None);
 
 			// Only the header lists are reset; subclasses refill them on every InitTable.
 			_listStrHeader.Clear();
@@ -412,9 +410,7 @@ namespace CymeVio
 			DBAdapter doc = DBAdapter.GetDocPoint();
 
 			int nResultUnitType = _listUnit[iCol];
-			bool nResult = SetCellData(iRow, iCol, data);
-
-			return nResult;
+			return SetCellData(iRow, iCol, data);
 		}
 		/// <summary>
 		/// 구조 해석이 필요없는 경우 / string인 경우에만 튜브에서 수행

@@ -144,8 +144,7 @@ namespace CymeVio
 
         internal SLFKDGNProperty GetDefault()
         {
-            SLFKDGNProperty ret = new SLFKDGNProperty();
-            return ret;
+            return new SLFKDGNProperty();
         }
 
         /// <summary>

@@ -295,9 +295,7 @@ namespace CymeVio
                     keys.Add(nkey);
                 }
             }
-            bool success = dbAdapter.attrAdapter.DelPdfc(keys.ToArray());
-
-            return success;
+            return dbAdapter.attrAdapter.DelPdfc(keys.ToArray());
         }
 
         /// <summary>
@@ -476,9 +474,7 @@ namespace CymeVio
             uint tempkey = dbAdapter.attrAdapter.GetPdfcKey(selectedItem.Text);
             // _curKey comes from the last selection that loaded the grid (or from InsertItem after
             // an add), so the grid and name being saved belong to that record.
-            bool success = dbAdapter.attrAdapter.ModifyPdfc(this._curKey, this.FuntD);
-
-            return success;
+            return dbAdapter.attrAdapter.ModifyPdfc(this._curKey, this.FuntD);
         }
 
         public gdbAdapter.T_PDFC_CS FuntD
