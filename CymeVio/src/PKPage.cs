@@ -504,21 +504,21 @@ namespace CymeVio
         /// </summary>
         private void GetChartTitle(ref string strTemp1, ref string strTemp2)
         {
-            bool tempKr = false;
+            bool isKorean = false;
             GTS2D_adp.EN_NATION_CODE nationCode = GTS2D_adp.DBAdapter.GetNationCode();
             if (nationCode == GTS2D_adp.EN_NATION_CODE.KR_KO ||
                 nationCode == GTS2D_adp.EN_NATION_CODE.KR_EN)
-                tempKr = true;
+                isKorean = true;
 
             if (_Type == 1)
             {
-                strTemp1 = tempKr ? "T - P" : _strT + "-" + _strP;
-                strTemp2 = tempKr ? "T - K" : _strT + "-" + _strK;
+                strTemp1 = isKorean ? "T - P" : _strT + "-" + _strP;
+                strTemp2 = isKorean ? "T - K" : _strT + "-" + _strK;
             }
             else if (_Type == 2)
             {
-                strTemp1 = tempKr ? "Sr - P" : _strSr + "-" + _strP;
-                strTemp2 = tempKr ? "Sr - K" : _strSr + "-" + _strK;
+                strTemp1 = isKorean ? "Sr - P" : _strSr + "-" + _strP;
+                strTemp2 = isKorean ? "Sr - K" : _strSr + "-" + _strK;
             }
         }
 

@@ -30,8 +30,8 @@ namespace CymeVio
     private void SLFKConsActivityTab_Load(object sender, EventArgs e)
     {
       SetFristControl(laFS);
-      SLFKActivityFSGrid gridSummary = new SLFKActivityFSGrid(_SdgnD, _ConsD);
-      SetControlBelowAndAdd(laFS, gridSummary, _iHeightShortMargin);
+      SLFKActivityFSGrid gridFS = new SLFKActivityFSGrid(_SdgnD, _ConsD);
+      SetControlBelowAndAdd(laFS, gridFS, _iHeightShortMargin);
     }
 
     #region 컴포넌트 디자이너에서 생성한 코드

@@ -156,8 +156,8 @@ namespace CymeVio
                // Heading first, so the length grid can be placed below it.
                SetFristControl(laFS);
 
-               SLFKLengthGrid soilResultStress = new SLFKLengthGrid(_SdgnD, _StelD);
-               SetControlBelowAndAdd(laFS, soilResultStress, _iHeightShortMargin);
+               SLFKLengthGrid soilResultLength = new SLFKLengthGrid(_SdgnD, _StelD);
+               SetControlBelowAndAdd(laFS, soilResultLength, _iHeightShortMargin);
           
         }
     }

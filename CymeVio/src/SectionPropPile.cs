@@ -357,14 +357,14 @@ namespace CymeVio
                 grdParam.m_aGridRangeStyles.Add(styles[nStyle++]);
 
                 //Covered Cell table1
-                GridRangeInfo ki = GridRangeInfo.Cells(1, 2, 1, 3);
-                grdParam.m_aCoveredRangeInfo.Add(ki);
+                GridRangeInfo coveredRange1 = GridRangeInfo.Cells(1, 2, 1, 3);
+                grdParam.m_aCoveredRangeInfo.Add(coveredRange1);
                 //Covered Cell table2
-                GridRangeInfo kii = GridRangeInfo.Cells(8, 1, 8, 3);
-                grdParam.m_aCoveredRangeInfo.Add(kii);
+                GridRangeInfo coveredRange2 = GridRangeInfo.Cells(8, 1, 8, 3);
+                grdParam.m_aCoveredRangeInfo.Add(coveredRange2);
 
-                GridRangeInfo kiii = GridRangeInfo.Cells(9, 2, 9, 3);
-                grdParam.m_aCoveredRangeInfo.Add(kiii);  
+                GridRangeInfo coveredRange3 = GridRangeInfo.Cells(9, 2, 9, 3);
+                grdParam.m_aCoveredRangeInfo.Add(coveredRange3);  
                 #endregion
 
                 // Styles must be imported before SetTableData, because SetTableData reads each

@@ -117,153 +117,153 @@ namespace CymeVio
                     break;
             }
 
-            String[] arr1 = { sTag_Start };
+            String[] startSeparator = { sTag_Start };
             // The start tag has no closing bracket so attributes can follow it. The attribute text
             // ends at the first ].
-            String[] arr2 = sXmlContents.Split(arr1, System.StringSplitOptions.RemoveEmptyEntries);
-            foreach (String s_element in arr2)
+            String[] pieces = sXmlContents.Split(startSeparator, System.StringSplitOptions.RemoveEmptyEntries);
+            foreach (String s_element in pieces)
             {
                 // Only pieces holding the stop tag count as blocks, and text before the first
                 // start tag normally lacks it. With several blocks of one kind, later ones
                 // overwrite keys set by earlier ones.
                 if (s_element.Contains(sTag_Stop))
                 {
-                    String[] arr3 = { sTag_Stop };
-                    String[] arr4 = s_element.Split(arr3, System.StringSplitOptions.RemoveEmptyEntries);
-                    String s = arr4[0];
-                    String[] arr5 = { "]" };
-                    String[] arr6 = s.Split(arr5, System.StringSplitOptions.None);
-                    String[] arr10 = { " " };
+                    String[] stopSeparator = { sTag_Stop };
+                    String[] blockParts = s_element.Split(stopSeparator, System.StringSplitOptions.RemoveEmptyEntries);
+                    String s = blockParts[0];
+                    String[] bracketSeparator = { "]" };
+                    String[] attrParts = s.Split(bracketSeparator, System.StringSplitOptions.None);
+                    String[] spaceSeparator = { " " };
                     // Tokens are split on spaces, so values cannot contain spaces, and FAMILY uses
                     // * in their place.
-                    String[] arr10_1 = arr6[0].Split(arr10, System.StringSplitOptions.RemoveEmptyEntries);
+                    String[] tokens = attrParts[0].Split(spaceSeparator, System.StringSplitOptions.RemoveEmptyEntries);
 
                     //property parse
-                    if (arr6[0].ToUpper().Contains("APPLYALL="))
+                    if (attrParts[0].ToUpper().Contains("APPLYALL="))
                     {
-                        for (int ii = 0; ii < arr10_1.Length; ii++)
+                        for (int ii = 0; ii < tokens.Length; ii++)
                         {
-                            if (arr10_1[ii].ToUpper().Contains("APPLYALL="))
+                            if (tokens[ii].ToUpper().Contains("APPLYALL="))
                             {
                                 // Only the text TRUE, in any case, gives true, and any other value
                                 // gives false. For REPEAT this overrides its true default.
-                                bSetupApplyAll = (arr10_1[ii].ToUpper().Substring("APPLYALL=".Length).Equals("TRUE")) ? true : false;
+                                bSetupApplyAll = (tokens[ii].ToUpper().Substring("APPLYALL=".Length).Equals("TRUE")) ? true : false;
                             }
                         }
                     }
-                    if (arr6[0].ToUpper().Contains("STYLE="))
+                    if (attrParts[0].ToUpper().Contains("STYLE="))
                     {
-                        for (int ii = 0; ii < arr10_1.Length; ii++)
+                        for (int ii = 0; ii < tokens.Length; ii++)
                         {
-                            if (arr10_1[ii].ToUpper().Contains("STYLE="))
+                            if (tokens[ii].ToUpper().Contains("STYLE="))
                             {
                                 // The value is taken from after the key, so the token must start
                                 // with it. A non-numeric value makes Int32.Parse throw
                                 // FormatException out of the constructor, and the same holds for
                                 // SIZE, UNDERLINE, COLOR and SHAPE.
-                                iTblStyle = Int32.Parse(arr10_1[ii].ToUpper().Substring("STYLE=".Length));
+                                iTblStyle = Int32.Parse(tokens[ii].ToUpper().Substring("STYLE=".Length));
                             }
                         }
                     }
-                    if (arr6[0].ToUpper().Contains("FAMILY="))
+                    if (attrParts[0].ToUpper().Contains("FAMILY="))
                     {
-                        for (int ii = 0; ii < arr10_1.Length; ii++)
+                        for (int ii = 0; ii < tokens.Length; ii++)
                         {
-                            if (arr10_1[ii].ToUpper().Contains("FAMILY="))
+                            if (tokens[ii].ToUpper().Contains("FAMILY="))
                             {
                                 // Uppercased before storing, so font names come out in capitals.
-                                setupData.sFontName = arr10_1[ii].ToUpper().Substring("FAMILY=".Length);
+                                setupData.sFontName = tokens[ii].ToUpper().Substring("FAMILY=".Length);
                                 setupData.sFontName = setupData.sFontName.Replace("*", " ");
                             }
                         }
                     }
-                    if (arr6[0].ToUpper().Contains("SIZE="))
+                    if (attrParts[0].ToUpper().Contains("SIZE="))
                     {
-                        for (int ii = 0; ii < arr10_1.Length; ii++)
+                        for (int ii = 0; ii < tokens.Length; ii++)
                         {
-                            if (arr10_1[ii].ToUpper().Contains("SIZE="))
+                            if (tokens[ii].ToUpper().Contains("SIZE="))
                             {
-                                setupData.iSize = Int32.Parse(arr10_1[ii].ToUpper().Substring("SIZE=".Length));
+                                setupData.iSize = Int32.Parse(tokens[ii].ToUpper().Substring("SIZE=".Length));
                             }
                         }
                     }
-                    if (arr6[0].ToUpper().Contains("BOLD="))
+                    if (attrParts[0].ToUpper().Contains("BOLD="))
                     {
-                        for (int ii = 0; ii < arr10_1.Length; ii++)
+                        for (int ii = 0; ii < tokens.Length; ii++)
                         {
-                            if (arr10_1[ii].ToUpper().Contains("BOLD="))
+                            if (tokens[ii].ToUpper().Contains("BOLD="))
                             {
-                                setupData.bBold = (arr10_1[ii].ToUpper().Substring("BOLD=".Length).Equals("TRUE")) ? true : false;
+                                setupData.bBold = (tokens[ii].ToUpper().Substring("BOLD=".Length).Equals("TRUE")) ? true : false;
                             }
                         }
                     }
-                    if (arr6[0].ToUpper().Contains("ITALIC="))
+                    if (attrParts[0].ToUpper().Contains("ITALIC="))
                     {
-                        for (int ii = 0; ii < arr10_1.Length; ii++)
+                        for (int ii = 0; ii < tokens.Length; ii++)
                         {
-                            if (arr10_1[ii].ToUpper().Contains("ITALIC="))
+                            if (tokens[ii].ToUpper().Contains("ITALIC="))
                             {
-                                setupData.bItalic = (arr10_1[ii].ToUpper().Substring("ITALIC=".Length).Equals("TRUE")) ? true : false;
+                                setupData.bItalic = (tokens[ii].ToUpper().Substring("ITALIC=".Length).Equals("TRUE")) ? true : false;
                             }
                         }
                     }
-                    if (arr6[0].ToUpper().Contains("UNDERLINE="))
+                    if (attrParts[0].ToUpper().Contains("UNDERLINE="))
                     {
-                        for (int ii = 0; ii < arr10_1.Length; ii++)
+                        for (int ii = 0; ii < tokens.Length; ii++)
                         {
-                            if (arr10_1[ii].ToUpper().Contains("UNDERLINE="))
+                            if (tokens[ii].ToUpper().Contains("UNDERLINE="))
                             {
-                                setupData.iUnderline = Int32.Parse(arr10_1[ii].ToUpper().Substring("UNDERLINE=".Length));
+                                setupData.iUnderline = Int32.Parse(tokens[ii].ToUpper().Substring("UNDERLINE=".Length));
                             }
                         }
                     }
-                    if (arr6[0].ToUpper().Contains("COLOR="))
+                    if (attrParts[0].ToUpper().Contains("COLOR="))
                     {
-                        for (int ii = 0; ii < arr10_1.Length; ii++)
+                        for (int ii = 0; ii < tokens.Length; ii++)
                         {
-                            if (arr10_1[ii].ToUpper().Contains("COLOR="))
+                            if (tokens[ii].ToUpper().Contains("COLOR="))
                             {
-                                setupData.iColor = Int32.Parse(arr10_1[ii].ToUpper().Substring("COLOR=".Length));
+                                setupData.iColor = Int32.Parse(tokens[ii].ToUpper().Substring("COLOR=".Length));
                             }
                         }
                     }
-                    if (arr6[0].ToUpper().Contains("ALIGN="))
+                    if (attrParts[0].ToUpper().Contains("ALIGN="))
                     {
-                        for (int ii = 0; ii < arr10_1.Length; ii++)
+                        for (int ii = 0; ii < tokens.Length; ii++)
                         {
-                            if (arr10_1[ii].ToUpper().Contains("ALIGN="))
+                            if (tokens[ii].ToUpper().Contains("ALIGN="))
                             {
-                                setupData.sAlign = arr10_1[ii].ToUpper().Substring("ALIGN=".Length);
+                                setupData.sAlign = tokens[ii].ToUpper().Substring("ALIGN=".Length);
                             }
                         }
                     }
-                    if (arr6[0].ToUpper().Contains("POS="))
+                    if (attrParts[0].ToUpper().Contains("POS="))
                     {
-                        for (int ii = 0; ii < arr10_1.Length; ii++)
+                        for (int ii = 0; ii < tokens.Length; ii++)
                         {
-                            if (arr10_1[ii].ToUpper().Contains("POS="))
+                            if (tokens[ii].ToUpper().Contains("POS="))
                             {
-                                setupData.sPos = arr10_1[ii].ToUpper().Substring("POS=".Length);
+                                setupData.sPos = tokens[ii].ToUpper().Substring("POS=".Length);
                             }
                         }
                     }
-                    if (arr6[0].ToUpper().Contains("SHAPE="))
+                    if (attrParts[0].ToUpper().Contains("SHAPE="))
                     {
-                        for (int ii = 0; ii < arr10_1.Length; ii++)
+                        for (int ii = 0; ii < tokens.Length; ii++)
                         {
-                            if (arr10_1[ii].ToUpper().Contains("SHAPE="))
+                            if (tokens[ii].ToUpper().Contains("SHAPE="))
                             {
-                                setupData.iShapeColor = Int32.Parse(arr10_1[ii].ToUpper().Substring("SHAPE=".Length));
+                                setupData.iShapeColor = Int32.Parse(tokens[ii].ToUpper().Substring("SHAPE=".Length));
                             }
                         }
                     }
-                    if (arr6[0].ToUpper().Contains("REPEAT="))
+                    if (attrParts[0].ToUpper().Contains("REPEAT="))
                     {
-                        for (int ii = 0; ii < arr10_1.Length; ii++)
+                        for (int ii = 0; ii < tokens.Length; ii++)
                         {
-                            if (arr10_1[ii].ToUpper().Contains("REPEAT="))
+                            if (tokens[ii].ToUpper().Contains("REPEAT="))
                             {
-                                setupData.bRepeat = (arr10_1[ii].ToUpper().Substring("REPEAT=".Length).Equals("TRUE")) ? true : false;
+                                setupData.bRepeat = (tokens[ii].ToUpper().Substring("REPEAT=".Length).Equals("TRUE")) ? true : false;
                             }
                         }
                     }
