@@ -16,7 +16,7 @@ namespace CymeVio
 	public class MatlGuideGrid : MIDASGridEditComponent
 	{
         /// <summary>
-        /// Used only by GetGridSize for the height.
+        /// Number of data rows, used by InitGird for the row count and by GetGridSize for the height.
         /// </summary>
         const int ROW_COUNT = 7;
 
@@ -118,7 +118,7 @@ namespace CymeVio
             GridManager.ClearGrid();
 
             // 행, 열 Count
-            int iGridRowCount = 7;
+            int iGridRowCount = ROW_COUNT;
             int iGridColCount = 4;
 
             // Grid Param 셋팅
