@@ -185,7 +185,7 @@ namespace CymeVio {
                 bVisable = adp.mainAdapter.GetLabelInfo (D_LABELINFO._LAYR,
                                                         layrK,
                                                         (uint)D_CMD.LAYR_CMD,
-                                                        (uint)D_LABELKIND._IMG);
+                                                        D_LABELKIND._IMG);
                 _dicOriginLayr.Add (layrK, bVisable);
             }
 
@@ -194,7 +194,7 @@ namespace CymeVio {
                 bVisable = adp.mainAdapter.GetLabelInfo (D_LABELINFO._MESH,
                                                         meshK,
                                                         (uint)D_CMD.MESH_CMD,
-                                                        (uint)D_LABELKIND._IMG);
+                                                        D_LABELKIND._IMG);
 
                 _dicOriginMesh.Add (meshK, bVisable);
             }

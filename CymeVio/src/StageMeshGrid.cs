@@ -512,7 +512,7 @@ namespace CymeVio
             int nextSign = 0;
             // "-" makes the cell inherit the colour of the cell on its left. Later cells take that
             // colour until the next cell whose value would flip it again.
-            if ((String)activeText == "-")
+            if (activeText == "-")
             {
                 cellStyle = GridManager.GetCellStyleInfo(rowIndex, colIndex - 1);
                 System.Drawing.Color preColor = cellStyle.BackColor;
@@ -540,7 +540,7 @@ namespace CymeVio
                     base.OriginCellColor = cellStyle.BackColor = preColor;
                 }
             }
-            else if ((String)activeText == "O")
+            else if (activeText == "O")
             {
                 curSign = 2;
                 nextSign = 1;
@@ -576,7 +576,7 @@ namespace CymeVio
                     base.OriginCellColor = cellStyle.BackColor = System.Drawing.Color.PowderBlue;
                 }
             }
-            else if ((String)activeText == "X")
+            else if (activeText == "X")
             {
                 curSign = 1;
                 nextSign = 2;

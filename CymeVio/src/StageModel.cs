@@ -478,7 +478,7 @@ namespace CymeVio
             _DB.geomAdapter.GetLayrKeyList(out lstKey);
             foreach (uint key in lstKey)
             {
-                bOn = _DB.mainAdapter.GetLabelInfo(D_LABELINFO._LAYR, key, (uint)D_CMD.LAYR_CMD, (uint)D_LABELKIND._IMG);
+                bOn = _DB.mainAdapter.GetLabelInfo(D_LABELINFO._LAYR, key, (uint)D_CMD.LAYR_CMD, D_LABELKIND._IMG);
                 _dicOriginLayr.Add(key, bOn);
             }
 
@@ -486,7 +486,7 @@ namespace CymeVio
             _DB.meshAdapter.GetMeshKeyList(out lstKey);
             foreach (uint key in lstKey)
             {
-                bOn = _DB.mainAdapter.GetLabelInfo(D_LABELINFO._MESH, key, (uint)D_CMD.MESH_CMD, (uint)D_LABELKIND._IMG);
+                bOn = _DB.mainAdapter.GetLabelInfo(D_LABELINFO._MESH, key, (uint)D_CMD.MESH_CMD, D_LABELKIND._IMG);
                 _dicOriginMesh.Add(key, bOn);
             }
         }

@@ -174,13 +174,13 @@ namespace CymeVio
         {
             // Attached when the handle is created and detached when it is destroyed. A recreated
             // handle therefore re-attaches, and each attach is paired with a detach.
-            GTS2D_adp.TM.INSTANCE.LangAttach((ObserverLanguage)this);
+            GTS2D_adp.TM.INSTANCE.LangAttach(this);
             base.OnHandleCreated(e);
         }
 
         protected override void OnHandleDestroyed(EventArgs e)
         {
-            GTS2D_adp.TM.INSTANCE.LangDetach((ObserverLanguage)this);
+            GTS2D_adp.TM.INSTANCE.LangDetach(this);
             base.OnHandleDestroyed(e);
         }
 

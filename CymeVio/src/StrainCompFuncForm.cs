@@ -595,12 +595,12 @@ namespace CymeVio
             DataColumn col;
             col = tb.Columns.Add(_gTitleShear1);
             col.DataType = typeof(double);
-            col.DefaultValue = (double)0.0;
+            col.DefaultValue = 0.0;
             col.AllowDBNull = false;
             col.Unique = true;
             col = tb.Columns.Add(_gTitleStiff);
             col.DataType = typeof(double);
-            col.DefaultValue = (double)0.0;
+            col.DefaultValue = 0.0;
             col.AllowDBNull = false;
 
             GStiffManager.SetDataTable(tb);
@@ -609,12 +609,12 @@ namespace CymeVio
 
             col = tb.Columns.Add(_gTitleShear2);
             col.DataType = typeof(double);
-            col.DefaultValue = (double)0.0;
+            col.DefaultValue = 0.0;
             col.AllowDBNull = false;
             col.Unique = true;
             col = tb.Columns.Add(_gTitleDamp);
             col.DataType = typeof(double);
-            col.DefaultValue = (double)0.0;
+            col.DefaultValue = 0.0;
             col.AllowDBNull = false;
 
             GDampManager.SetDataTable(tb);

@@ -111,7 +111,7 @@ namespace CymeVio
         {
             // Only the notice sent after the change buffer is filled is handled; every other hint
             // is ignored.
-            if (lHint != (int)gdbAdapter.D_UPDATE._BUFFER_AFTER) return;
+            if (lHint != gdbAdapter.D_UPDATE._BUFFER_AFTER) return;
 
             DBAdapter docPoint = DBAdapter.GetDocPoint();
             if (!docPoint.isConnectDB()) return;

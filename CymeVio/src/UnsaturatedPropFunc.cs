@@ -494,7 +494,7 @@ namespace CymeVio
 			DBAdapter	dba = DBAdapter.GetDocPoint();
             if (dba.isConnectDB())
             {
-                FormMainBase form = dba.CtrlManager.FormMain as FormMainBase;
+                FormMainBase form = dba.CtrlManager.FormMain;
                 if (form != null) form.ExecuteOnlineHelp(sender, hlpevent);
             }
 		}

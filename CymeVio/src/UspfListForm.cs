@@ -216,7 +216,7 @@ namespace CymeVio
         private void ExecuteUnsaturatedPropFuncDlg(uint selKey)
         {
             // A key of 0 opens the dialog for a new function, as btnAdd does.
-            CommandHandler.OnPrivateCommand(this, "UNSATURATEDPROPFUNC", MLib.MFormBaseInitPos.None, (object)selKey, null);
+            CommandHandler.OnPrivateCommand(this, "UNSATURATEDPROPFUNC", MLib.MFormBaseInitPos.None, selKey, null);
         }
 
         /// <summary>
@@ -326,7 +326,7 @@ namespace CymeVio
 
         private void btnDatabase_Click(object sender, EventArgs e)
         {
-            CommandHandler.OnPrivateCommand(this, "UNSATURATEDPROPFUNCDB", MLib.MFormBaseInitPos.None, (object)0, null);
+            CommandHandler.OnPrivateCommand(this, "UNSATURATEDPROPFUNCDB", MLib.MFormBaseInitPos.None, 0, null);
         }
 
         private void btnClose_Click(object sender, EventArgs e)

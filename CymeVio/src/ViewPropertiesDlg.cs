@@ -1067,10 +1067,10 @@ namespace CymeVio
             if( theProjManager.NCurrentBufferSize < 1 ) { return ; }
             
             int startIndex = theProjManager.NCurrentBufferSize;
-			int recentCommandIndex = (int) startIndex;
-			int bufferCommandCount = (int) theProjManager.UpdateCommand.Count;
-			int recentKeyIndex = (int) startIndex;
-			int bufferKeyCount = (int) theProjManager.UpdateKey.Count;
+			int recentCommandIndex = startIndex;
+			int bufferCommandCount = theProjManager.UpdateCommand.Count;
+			int recentKeyIndex = startIndex;
+			int bufferKeyCount = theProjManager.UpdateKey.Count;
 
             int nBufferLength = theProjManager.UpdateKey.Count;
             int nBufferCommandLength = theProjManager.UpdateCommand.Count;

@@ -94,8 +94,8 @@ namespace CymeVio
             aTypeTable.Columns.Add(new DataColumn("display", typeof(System.String)));
             // The stored value 0 means drained and 1 means undrained. EnableDrained and
             // SetTableData test for 1.
-            aTypeTable.Rows.Add(new object[] { (int)0, TM._LS("IDS_CMD_GMAT_DRAIN") });
-            aTypeTable.Rows.Add(new object[] { (int)1, TM._LS("IDS_CMD_GMAT_UNDRAIN") });            
+            aTypeTable.Rows.Add(new object[] { 0, TM._LS("IDS_CMD_GMAT_DRAIN") });
+            aTypeTable.Rows.Add(new object[] { 1, TM._LS("IDS_CMD_GMAT_UNDRAIN") });            
 
             // Row 9 is the drain condition. It is an int combo and overrides the double type of
             // the value column.
