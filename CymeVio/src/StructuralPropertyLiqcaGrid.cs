@@ -541,7 +541,7 @@ namespace CymeVio {
 			GridManager.SetDataValue(nFirstRow++, 1, (_jointD.bRayLeigh == true ? "1" : "0"));
 			// Hides the two damping rows that follow the check row when damping is off. These rows
 			// are hidden before their values are written.
-			Check_Rayleigh((nFirstRow - 1), Convert.ToBoolean(_jointD.bRayLeigh));
+			Check_Rayleigh((nFirstRow - 1), _jointD.bRayLeigh);
 			SL.SetDataValueInNonTypeRow(ref GridManager, nFirstRow++, 1, TM._LS("Reyleigh 감쇠 α0", "IDS_SWX_LIQCA_SPRO_A0"), _jointD.dAlpha0);
 			SL.SetDataValueInNonTypeRow(ref GridManager, nFirstRow++, 1, TM._LS("Reyleigh 감쇠 α1", "IDS_SWX_LIQCA_SPRO_A1"), _jointD.dAlpha1);
 		}
@@ -567,7 +567,7 @@ namespace CymeVio {
 			SL.SetDataValueInNonTypeRow(ref GridManager, nFirstRow++, 1, strTemp, _jointNSprD.dInitVertJ);
 			SL.SetDataValueInNonTypeRow(ref GridManager, nFirstRow++, 1, TM._LS("외부 입력한 초기 응력/상대 변위의 처리", "IDS_LIQCA_SPRO_STRESS_DISP"), _jointNSprD.nStrDisp);
 			GridManager.SetDataValue(nFirstRow++, 1, (_jointNSprD.bRayLeigh == true ? "1" : "0"));
-			Check_Rayleigh((nFirstRow - 1), Convert.ToBoolean(_jointNSprD.bRayLeigh));
+			Check_Rayleigh((nFirstRow - 1), _jointNSprD.bRayLeigh);
 			SL.SetDataValueInNonTypeRow(ref GridManager, nFirstRow++, 1, TM._LS("Reyleigh 감쇠 α0", "IDS_SWX_LIQCA_SPRO_A0"), _jointNSprD.dAlpha0);
 			SL.SetDataValueInNonTypeRow(ref GridManager, nFirstRow++, 1, TM._LS("Reyleigh 감쇠 α1", "IDS_SWX_LIQCA_SPRO_A1"), _jointNSprD.dAlpha1);
 		}
