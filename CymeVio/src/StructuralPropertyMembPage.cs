@@ -782,18 +782,14 @@ namespace CymeVio
         {
             // Falls back to the first item when nothing is selected, so the list must not be
             // empty.
-            string grade = cmbConcGrade.SelectedItem != null ? cmbConcGrade.SelectedItem.ToString() : cmbConcGrade.Items[0].ToString();
-
-            return grade;
+            return cmbConcGrade.SelectedItem != null ? cmbConcGrade.SelectedItem.ToString() : cmbConcGrade.Items[0].ToString();
         }
 
         internal string GetSteelData()
         {
             // Falls back to the first item when nothing is selected, so the list must not be
             // empty.
-            string grade = cmbSteelGrade.SelectedItem != null ? cmbSteelGrade.SelectedItem.ToString() : cmbSteelGrade.Items[0].ToString();
-
-            return grade;
+            return cmbSteelGrade.SelectedItem != null ? cmbSteelGrade.SelectedItem.ToString() : cmbSteelGrade.Items[0].ToString();
         }
 
         /// <summary>

@@ -432,8 +432,7 @@ namespace CymeVio
         }
         private string GetColHeaderTitle(int rowIndex)
         {
-            string s = string.Format("{0}", rowIndex);
-            return s;
+            return string.Format("{0}", rowIndex);
         }
         private void SetTableData()
         {

@@ -413,8 +413,7 @@ namespace CymeVio
         public double GetFrictionAngle()
         {
             // Row 7, column 2 is the friction-angle value cell.
-            double value = (double)GridManager.GetDataValue(7, 2);
-            return value;
+            return (double)GridManager.GetDataValue(7, 2);
         }
 
         public void EnableCohesion(bool IsEnable)
