@@ -662,9 +662,9 @@ namespace CymeVio
             MTreeStageItemType curType = (MTreeStageItemType)0;
             MTreeNode tNode;
 
-            foreach (TreeNodeAdv treedNode in curNodes)
+            foreach (TreeNodeAdv treeNode in curNodes)
             {
-                tNode = (MTreeNode)treedNode;
+                tNode = (MTreeNode)treeNode;
                 curType = (MTreeStageItemType)tNode.NEnumType;
                 curKey = tNode.NKey;
                 switch (curType)
@@ -1097,9 +1097,9 @@ namespace CymeVio
             MTreeStageItemType curType = (MTreeStageItemType)0;
             MTreeNode tNode;
 
-            foreach (TreeNodeAdv treedNode in curNodes)
+            foreach (TreeNodeAdv treeNode in curNodes)
             {
-                tNode = (MTreeNode)treedNode;
+                tNode = (MTreeNode)treeNode;
                 curType = (MTreeStageItemType)tNode.NEnumType;
                 curKey = tNode.NKey;
                 switch (curType)
@@ -2361,9 +2361,9 @@ namespace CymeVio
             uint curKey = 0;
             MTreeStageItemType curType = (MTreeStageItemType)0;
             MTreeNode tNode;
-            foreach (TreeNodeAdv treedNode in _aTreeNode)
+            foreach (TreeNodeAdv treeNode in _aTreeNode)
             {
-                tNode = (MTreeNode)treedNode;
+                tNode = (MTreeNode)treeNode;
                 curType = (MTreeStageItemType)tNode.NEnumType;
                 curKey = tNode.NKey;
                 switch (curType)
@@ -2534,9 +2534,9 @@ namespace CymeVio
             uint curKey = 0;
             MTreeStageItemType curType = (MTreeStageItemType)0;
             MTreeNode tNode;
-            foreach (TreeNodeAdv treedNode in _aTreeNode)
+            foreach (TreeNodeAdv treeNode in _aTreeNode)
             {
-                tNode = (MTreeNode)treedNode;
+                tNode = (MTreeNode)treeNode;
                 curType = (MTreeStageItemType)tNode.NEnumType;
                 curKey = tNode.NKey;
                 switch (curType)
@@ -2680,9 +2680,9 @@ namespace CymeVio
             uint curKey = 0;
             MTreeStageItemType curType = (MTreeStageItemType)0;
             MTreeNode tNode;
-            foreach (TreeNodeAdv treedNode in _aTreeNode)
+            foreach (TreeNodeAdv treeNode in _aTreeNode)
             {
-                tNode = (MTreeNode)treedNode;
+                tNode = (MTreeNode)treeNode;
                 curType = (MTreeStageItemType)tNode.NEnumType;
                 curKey = tNode.NKey;
                 switch (curType)
@@ -2792,9 +2792,9 @@ namespace CymeVio
             uint curKey = 0;
             MTreeStageItemType curType = (MTreeStageItemType)0;
             MTreeNode tNode;
-            foreach (TreeNodeAdv treedNode in _aTreeNode)
+            foreach (TreeNodeAdv treeNode in _aTreeNode)
             {
-                tNode = (MTreeNode)treedNode;
+                tNode = (MTreeNode)treeNode;
                 curType = (MTreeStageItemType)tNode.NEnumType;
                 curKey = tNode.NKey;
                 switch (curType)

@@ -351,7 +351,7 @@ namespace CymeVio
             double[] y100 = new double[] { 1.000, 1.000, 1.000, 1.000, 1.000, 0.999, 0.982, 0.951, 0.893, 0.818, 0.713, 0.527, 0.365, 0.217, 0.109, 0.054 };
             double[] y200 = new double[] { 1.000, 1.000, 1.000, 1.000, 1.000, 1.000, 0.992, 0.984, 0.945, 0.898, 0.818, 0.648, 0.461, 0.285, 0.142, 0.071 };
 
-            List<double> temyval = new List<double>();
+            List<double> yValues = new List<double>();
             double cur_x; double rate;
 
             // The allowed range is 0 to 200 inclusive, which matches the hint label on the form. A
@@ -367,7 +367,7 @@ namespace CymeVio
                 for (int i = 0; i < xval.Length; i++)
                 {
                     cur_x = y0[i];
-                    temyval.Add(cur_x);// 현재의 지반의 소성지수의 값 저장
+                    yValues.Add(cur_x);// 현재의 지반의 소성지수의 값 저장
                 }
             }
             else if (pi < 15)   // 소성지수에 따른 값 ( 0이상 ~ 15미만)
@@ -379,7 +379,7 @@ namespace CymeVio
                     if (Math.Abs(y15[i] - y0[i]) < 1.0e-15)
                     {
                         cur_x = y15[i];
-                        temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
+                        yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                     else if (y15[i] > y0[i])
                     {
@@ -389,13 +389,13 @@ namespace CymeVio
                         // 0.0032667, × 8 = 0.0261333, giving 0.9421.
                         rate = (y15[i] - y0[i]) / 15;
                         cur_x = y0[i] + rate * (pi - 0);
-                        temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
+                        yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                     else
                     {
                         rate = (y0[i] - y15[i]) / 15;
                         cur_x = y0[i] - rate * (pi - 0);
-                        temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
+                        yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                 }
             }
@@ -404,7 +404,7 @@ namespace CymeVio
                 for (int i = 0; i < xval.Length; i++)
                 {
                     cur_x = y15[i];
-                    temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장
+                    yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장
                 }
             }
             else if (pi < 30)	// 소성지수에 따른 값 ( 15이상 ~ 30미만)
@@ -414,7 +414,7 @@ namespace CymeVio
                     if (Math.Abs(y30[i] - y15[i]) < 1.0e-15)
                     {
                         cur_x = y30[i];
-                        temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
+                        yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                     else if (y30[i] > y15[i])
                     {
@@ -423,13 +423,13 @@ namespace CymeVio
                         // lower row. Changing one band's divisor changes only that band.
                         rate = (y30[i] - y15[i]) / 15;
                         cur_x = y15[i] + rate * (pi - 15);
-                        temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
+                        yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                     else
                     {
                         rate = (y15[i] - y30[i]) / 15;
                         cur_x = y15[i] - rate * (pi - 15);
-                        temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
+                        yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                 }
             }
@@ -438,7 +438,7 @@ namespace CymeVio
                 for (int i = 0; i < xval.Length; i++)
                 {
                     cur_x = y30[i];
-                    temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장
+                    yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장
                 }
             }
             else if (pi < 50)	// 소성지수에 따른 값 ( 30이상 ~ 50미만)
@@ -448,7 +448,7 @@ namespace CymeVio
                     if (Math.Abs(y50[i] - y30[i]) < 1.0e-15)
                     {
                         cur_x = y50[i];
-                        temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
+                        yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                     else if (y50[i] > y30[i])
                     {
@@ -456,13 +456,13 @@ namespace CymeVio
                         // 10 = 0.0585, giving 0.7225.
                         rate = (y50[i] - y30[i]) / 20;
                         cur_x = y30[i] + rate * (pi - 30);
-                        temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
+                        yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                     else
                     {
                         rate = (y30[i] - y50[i]) / 20;
                         cur_x = y30[i] - rate * (pi - 30);
-                        temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
+                        yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                 }
             }
@@ -471,7 +471,7 @@ namespace CymeVio
                 for (int i = 0; i < xval.Length; i++)
                 {
                     cur_x = y50[i];
-                    temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장
+                    yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장
                 }
             }
             else if (pi < 100)	// 소성지수에 따른 값 ( 50이상~100미만)
@@ -481,19 +481,19 @@ namespace CymeVio
                     if (Math.Abs(y100[i] - y50[i]) < 1.0e-15)
                     {
                         cur_x = y100[i];
-                        temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
+                        yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                     else if (y100[i] > y50[i])
                     {
                         rate = (y100[i] - y50[i]) / 50;
                         cur_x = y50[i] + rate * (pi - 50);
-                        temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
+                        yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                     else
                     {
                         rate = (y50[i] - y100[i]) / 50;
                         cur_x = y50[i] - rate * (pi - 50);
-                        temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
+                        yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                 }
             }
@@ -502,7 +502,7 @@ namespace CymeVio
                 for (int i = 0; i < xval.Length; i++)
                 {
                     cur_x = y100[i];
-                    temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장
+                    yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장
                 }
             }
             else if (pi < 200)	// 소성지수에 따른 값 ( 100 이상 ~ 200 미만 )
@@ -512,19 +512,19 @@ namespace CymeVio
                     if (Math.Abs(y200[i] - y100[i]) < 1.0e-15)
                     {
                         cur_x = y200[i];
-                        temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
+                        yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                     else if (y200[i] > y100[i])
                     {
                         rate = (y200[i] - y100[i]) / 100;
                         cur_x = y100[i] + rate * (pi - 100);
-                        temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
+                        yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                     else
                     {
                         rate = (y100[i] - y200[i]) / 100;
                         cur_x = y100[i] - rate * (pi - 100);
-                        temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
+                        yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                 }
             }
@@ -533,7 +533,7 @@ namespace CymeVio
                 for (int i = 0; i < xval.Length; i++)
                 {
                     cur_x = y200[i];
-                    temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장
+                    yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장
                 }
             }
 
@@ -541,7 +541,7 @@ namespace CymeVio
             {
                 // Strain is scaled from percent as in the fixed curves. The interpolated stiffness
                 // ratio is stored unscaled.
-                _shear1.Add(xval[i] * 0.01); _stiff.Add(temyval[i]);
+                _shear1.Add(xval[i] * 0.01); _stiff.Add(yValues[i]);
             }
             return true;
         }
@@ -740,7 +740,7 @@ namespace CymeVio
             double[] y100 = new double[] { 0.897, 0.914, 1.007, 1.135, 1.412, 1.744, 2.076, 2.492, 3.239, 4.028, 5.066, 7.35, 9.676, 12.21, 15.03, 16.86 };
             double[] y200 = new double[] { 0.831, 0.831, 0.914, 0.997, 1.163, 1.329, 1.62, 1.869, 2.492, 3.032, 3.904, 5.855, 8.015, 10.51, 13.21, 15.12 };
 
-            List<double> temyval = new List<double>();
+            List<double> yValues = new List<double>();
             double cur_x; double rate;
 
             // Same 0 to 200 check and the same band logic as the reduction interpolation. It reads
@@ -756,7 +756,7 @@ namespace CymeVio
                 for (int i = 0; i < xval.Length; i++)
                 {
                     cur_x = y0[i];
-                    temyval.Add(cur_x);// 현재의 지반의 소성지수의 값 저장
+                    yValues.Add(cur_x);// 현재의 지반의 소성지수의 값 저장
                 }
             }
             else if (pi < 15)   // 소성지수에 따른 값 ( 0이상 ~ 15미만)
@@ -766,7 +766,7 @@ namespace CymeVio
                     if (Math.Abs(y15[i] - y0[i]) < 1.0e-15)
                     {
                         cur_x = y15[i];
-                        temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
+                        yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                     else if (y15[i] > y0[i])
                     {
@@ -774,13 +774,13 @@ namespace CymeVio
                         // 8 = 0.0352, giving 1.1278 %. This is stored as 0.011278.
                         rate = (y15[i] - y0[i]) / 15;
                         cur_x = y0[i] + rate * (pi - 0);
-                        temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
+                        yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                     else
                     {
                         rate = (y0[i] - y15[i]) / 15;
                         cur_x = y0[i] - rate * (pi - 0);
-                        temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
+                        yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                 }
             }
@@ -789,7 +789,7 @@ namespace CymeVio
                 for (int i = 0; i < xval.Length; i++)
                 {
                     cur_x = y15[i];
-                    temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장
+                    yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장
                 }
             }
             else if (pi < 30)	// 소성지수에 따른 값 ( 15이상 ~ 30미만)
@@ -799,19 +799,19 @@ namespace CymeVio
                     if (Math.Abs(y30[i] - y15[i]) < 1.0e-15)
                     {
                         cur_x = y30[i];
-                        temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
+                        yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                     else if (y30[i] > y15[i])
                     {
                         rate = (y30[i] - y15[i]) / 15;
                         cur_x = y15[i] + rate * (pi - 15);
-                        temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
+                        yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                     else
                     {
                         rate = (y15[i] - y30[i]) / 15;
                         cur_x = y15[i] - rate * (pi - 15);
-                        temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
+                        yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                 }
             }
@@ -820,7 +820,7 @@ namespace CymeVio
                 for (int i = 0; i < xval.Length; i++)
                 {
                     cur_x = y30[i];
-                    temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장
+                    yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장
                 }
             }
             else if (pi < 50)	// 소성지수에 따른 값 ( 30이상 ~ 50미만)
@@ -830,19 +830,19 @@ namespace CymeVio
                     if (Math.Abs(y50[i] - y30[i]) < 1.0e-15)
                     {
                         cur_x = y50[i];
-                        temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
+                        yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                     else if (y50[i] > y30[i])
                     {
                         rate = (y50[i] - y30[i]) / 20;
                         cur_x = y30[i] + rate * (pi - 30);
-                        temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
+                        yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                     else
                     {
                         rate = (y30[i] - y50[i]) / 20;
                         cur_x = y30[i] - rate * (pi - 30);
-                        temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
+                        yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                 }
             }
@@ -851,7 +851,7 @@ namespace CymeVio
                 for (int i = 0; i < xval.Length; i++)
                 {
                     cur_x = y50[i];
-                    temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장
+                    yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장
                 }
             }
             else if (pi < 100)	// 소성지수에 따른 값 ( 50이상~100미만)
@@ -861,19 +861,19 @@ namespace CymeVio
                     if (Math.Abs(y100[i] - y50[i]) < 1.0e-15)
                     {
                         cur_x = y100[i];
-                        temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
+                        yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                     else if (y100[i] > y50[i])
                     {
                         rate = (y100[i] - y50[i]) / 50;
                         cur_x = y50[i] + rate * (pi - 50);
-                        temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
+                        yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                     else
                     {
                         rate = (y50[i] - y100[i]) / 50;
                         cur_x = y50[i] - rate * (pi - 50);
-                        temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
+                        yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                 }
             }
@@ -882,7 +882,7 @@ namespace CymeVio
                 for (int i = 0; i < xval.Length; i++)
                 {
                     cur_x = y100[i];
-                    temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장
+                    yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장
                 }
             }
             else if (pi < 200)	// 소성지수에 따른 값 ( 100 이상 ~ 200 미만 )
@@ -892,19 +892,19 @@ namespace CymeVio
                     if (Math.Abs(y200[i] - y100[i]) < 1.0e-15)
                     {
                         cur_x = y200[i];
-                        temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
+                        yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                     else if (y200[i] > y100[i])
                     {
                         rate = (y200[i] - y100[i]) / 100;
                         cur_x = y100[i] + rate * (pi - 100);
-                        temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
+                        yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                     else
                     {
                         rate = (y100[i] - y200[i]) / 100;
                         cur_x = y100[i] - rate * (pi - 100);
-                        temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
+                        yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장.
                     }
                 }
             }
@@ -913,7 +913,7 @@ namespace CymeVio
                 for (int i = 0; i < xval.Length; i++)
                 {
                     cur_x = y200[i];
-                    temyval.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장
+                    yValues.Add(cur_x);	// 현재의 지반의 소성지수의 값 저장
                 }
             }
 
@@ -922,7 +922,7 @@ namespace CymeVio
                 _shear2.Add(xval[i] * 0.01);
                 // The interpolated damping is still in percent at this point and is scaled to a
                 // ratio here.
-                _damp.Add(temyval[i] * 0.01);
+                _damp.Add(yValues[i] * 0.01);
             }
             return true;
         }

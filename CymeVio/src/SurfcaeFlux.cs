@@ -469,11 +469,11 @@ namespace CymeVio
             if (Item.nObjectType == 0)
             {
                 // 면유량 작용대상에 편집 속성 대상이 포함되면 편집대상만 추출
-                List<uint> macthedKeyList = new List<uint>();
+                List<uint> matchedKeyList = new List<uint>();
                 // The picked curves give the element sides along them: their elements go into
-                // macthedKeyList and their sides into edgeList.
-                docPoint.meshAdapter.GetOuterElemSides(null, keyList, macthedKeyList, edgeList);
-                keyList = macthedKeyList;
+                // matchedKeyList and their sides into edgeList.
+                docPoint.meshAdapter.GetOuterElemSides(null, keyList, matchedKeyList, edgeList);
+                keyList = matchedKeyList;
             }
             Item.bQ0 = chkQ0.Checked;
             // The return value of AddSffl decides whether OK and Apply clear the preview and the
@@ -525,10 +525,10 @@ namespace CymeVio
             if (Item.nObjectType == 0)
             {
                 // 면유량 작용대상에 편집 속성 대상이 포함되면 편집대상만 추출
-                List<uint> macthedKeyList = new List<uint>();
+                List<uint> matchedKeyList = new List<uint>();
                 Dictionary<uint, GTS2D_adp.EdgeSide> edgeDic = this.groupSelectObject.GetSelectedEdgeDictionary();
-                GTS2D_adp.EdgeSide.GetMatchedKeySideArray(keyList, edgeDic, macthedKeyList, edgeList);
-                keyList = macthedKeyList;
+                GTS2D_adp.EdgeSide.GetMatchedKeySideArray(keyList, edgeDic, matchedKeyList, edgeList);
+                keyList = matchedKeyList;
             }
 
             return docPoint.bndrAdapter.AddPreviewSffl(keyList, edgeList, Item, this.cmbBndrSet.Text);

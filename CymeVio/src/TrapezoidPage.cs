@@ -204,26 +204,26 @@ namespace CymeVio
                 Syncfusion.Windows.Forms.Grid.GridModel model = _gridManager.GetGridModel();
 
                 // Undo the move by its offset in reverse. For example, leaving row 2 for row 3
-                // gives inter = 1, so the cursor moves Up by 1.
-                int inter = rowIndex - _beforeRowIndex;
-                int intcr = colIndex - _beforeColIndex;
+                // gives rowDelta = 1, so the cursor moves Up by 1.
+                int rowDelta = rowIndex - _beforeRowIndex;
+                int colDelta = colIndex - _beforeColIndex;
 
-                if (inter > 0)
+                if (rowDelta > 0)
                 {
-                    model.CurrentCellInfo.CellView.CurrentCell.Move(Syncfusion.Windows.Forms.Grid.GridDirectionType.Up, inter, false);
+                    model.CurrentCellInfo.CellView.CurrentCell.Move(Syncfusion.Windows.Forms.Grid.GridDirectionType.Up, rowDelta, false);
                 }
-                else if (inter < 0)
+                else if (rowDelta < 0)
                 {
-                    model.CurrentCellInfo.CellView.CurrentCell.Move(Syncfusion.Windows.Forms.Grid.GridDirectionType.Down, -inter, false);
+                    model.CurrentCellInfo.CellView.CurrentCell.Move(Syncfusion.Windows.Forms.Grid.GridDirectionType.Down, -rowDelta, false);
                 }
 
-                if (intcr > 0)
+                if (colDelta > 0)
                 {
-                    model.CurrentCellInfo.CellView.CurrentCell.Move(Syncfusion.Windows.Forms.Grid.GridDirectionType.Left, intcr, false);
+                    model.CurrentCellInfo.CellView.CurrentCell.Move(Syncfusion.Windows.Forms.Grid.GridDirectionType.Left, colDelta, false);
                 }
-                else if (intcr < 0)
+                else if (colDelta < 0)
                 {
-                    model.CurrentCellInfo.CellView.CurrentCell.Move(Syncfusion.Windows.Forms.Grid.GridDirectionType.Right, -intcr, false);
+                    model.CurrentCellInfo.CellView.CurrentCell.Move(Syncfusion.Windows.Forms.Grid.GridDirectionType.Right, -colDelta, false);
                 }
             }
         }

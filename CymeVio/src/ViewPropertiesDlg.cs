@@ -190,8 +190,8 @@ namespace CymeVio
             if( theProjManager.isConnectDB() == false ){ return ; }
 
             UInt32[] keys       = null;
-            UInt32[] typyKeys   = null;
-            theProjManager.attrAdapter.GetSproKeyList( out keys , out typyKeys );
+            UInt32[] typeKeys   = null;
+            theProjManager.attrAdapter.GetSproKeyList( out keys , out typeKeys );
 
             int nSpraCurveCount , nSpraElemCount;
             foreach( UInt32 key in keys )
@@ -690,8 +690,8 @@ namespace CymeVio
             if( theProjManager.isConnectDB() == false ){ return ; }
 
             UInt32[] keys       = null;
-            UInt32[] typyKeys   = null;
-            theProjManager.attrAdapter.GetSproKeyList( out keys , out typyKeys );
+            UInt32[] typeKeys   = null;
+            theProjManager.attrAdapter.GetSproKeyList( out keys , out typeKeys );
 
             List<UInt32> gmatKeys = new List<UInt32>();
             List<UInt32> sproKeys = new List<UInt32>();
@@ -828,8 +828,8 @@ namespace CymeVio
             else        { GetAccumulateAActiveMeshSetKWithSpro( nStagK , ref aInStagMeshKs , ref aInStagChKeys ); }
 
             UInt32[] keys       = null;
-            UInt32[] typyKeys   = null;
-            theProjManager.attrAdapter.GetSproKeyList( out keys , out typyKeys );
+            UInt32[] typeKeys   = null;
+            theProjManager.attrAdapter.GetSproKeyList( out keys , out typeKeys );
 
             List<UInt32> sproKeyList = new List<UInt32>();
     

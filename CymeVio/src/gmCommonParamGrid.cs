@@ -73,20 +73,20 @@ namespace CymeVio
 
             //--Set Grid Style
             #region :: Grid Style ::
-            GridRangeStyle[] gsyle = new GridRangeStyle[5];
-            GridStyleHelper.MakeStaticCellType_CommonFont(out gsyle[0], GridRangeInfo.Cols(nStartColIndex, nStartColIndex), "");
-            gsyle[0].StyleInfo.BackColor = SystemColors.Control;
-            gsheet.m_aGridRangeStyles.Add(gsyle[0]);
+            GridRangeStyle[] gstyle = new GridRangeStyle[5];
+            GridStyleHelper.MakeStaticCellType_CommonFont(out gstyle[0], GridRangeInfo.Cols(nStartColIndex, nStartColIndex), "");
+            gstyle[0].StyleInfo.BackColor = SystemColors.Control;
+            gsheet.m_aGridRangeStyles.Add(gstyle[0]);
 
             // The value column is typed double, and SaveData relies on that when it casts to
             // double.
-            GridStyleHelper.MakeTextBoxCellType_Right(out gsyle[1], GridRangeInfo.Cols(nStartColIndex + 1, nStartColIndex + 1), typeof(System.Double));
-            gsyle[1].StyleInfo.BackColor = Color.White;
-            gsheet.m_aGridRangeStyles.Add(gsyle[1]);
+            GridStyleHelper.MakeTextBoxCellType_Right(out gstyle[1], GridRangeInfo.Cols(nStartColIndex + 1, nStartColIndex + 1), typeof(System.Double));
+            gstyle[1].StyleInfo.BackColor = Color.White;
+            gsheet.m_aGridRangeStyles.Add(gstyle[1]);
 
-            GridStyleHelper.MakeStaticCellType_RegularFont(out gsyle[2], GridRangeInfo.Cols(nStartColIndex + 2, nStartColIndex + 2), "");
-            gsyle[2].StyleInfo.BackColor = SystemColors.Control;
-            gsheet.m_aGridRangeStyles.Add(gsyle[2]);
+            GridStyleHelper.MakeStaticCellType_RegularFont(out gstyle[2], GridRangeInfo.Cols(nStartColIndex + 2, nStartColIndex + 2), "");
+            gstyle[2].StyleInfo.BackColor = SystemColors.Control;
+            gsheet.m_aGridRangeStyles.Add(gstyle[2]);
 
             //--Create a data table containing drain conditions
             DataTable aTypeTable = new DataTable(TM._LS("IDS_SWX_COMM_BOUNDARY_DRAIN_CONDITION"));
@@ -99,16 +99,16 @@ namespace CymeVio
 
             // Row 9 is the drain condition. It is an int combo and overrides the double type of
             // the value column.
-            GridStyleHelper.MakeComboCellType_Exclusive(out gsyle[3], GridRangeInfo.Cell(9, 2),typeof(System.Int32));
-            gsyle[3].StyleInfo.DataSource = aTypeTable;
-            gsheet.m_aGridRangeStyles.Add(gsyle[3]);
+            GridStyleHelper.MakeComboCellType_Exclusive(out gstyle[3], GridRangeInfo.Cell(9, 2),typeof(System.Int32));
+            gstyle[3].StyleInfo.DataSource = aTypeTable;
+            gsheet.m_aGridRangeStyles.Add(gstyle[3]);
 
-            gsyle[4] = new GridRangeStyle();
-            gsyle[4].Range = GridRangeInfo.Cell(10, 2);
+            gstyle[4] = new GridRangeStyle();
+            gstyle[4].Range = GridRangeInfo.Cell(10, 2);
             // Skempton B in row 10 is editable only when the material is not drained.
-            gsyle[4].StyleInfo.Enabled = gBase.nDrainage != 0;
-            gsyle[4].StyleInfo.BackColor = gsyle[4].StyleInfo.Enabled ? Color.White : SystemColors.Control;
-            gsheet.m_aGridRangeStyles.Add(gsyle[4]);
+            gstyle[4].StyleInfo.Enabled = gBase.nDrainage != 0;
+            gstyle[4].StyleInfo.BackColor = gstyle[4].StyleInfo.Enabled ? Color.White : SystemColors.Control;
+            gsheet.m_aGridRangeStyles.Add(gstyle[4]);
 
             #endregion
 
