@@ -1056,8 +1056,8 @@ namespace CymeVio
         {
             Object compData;
             Double compValue = 0;
-            int crowIndex = dt.Rows.Count;
-            int ccolIndex = dt.Columns.Count;
+            int pastedRowCount = dt.Rows.Count;
+            int pastedColCount = dt.Columns.Count;
 
             // Pasting into the new-record row must start at the strain column, so each pasted row
             // supplies the strain first.
@@ -1069,7 +1069,7 @@ namespace CymeVio
                 }
 
                 #region check valid
-                for (int i = 0; i < crowIndex; i++)
+                for (int i = 0; i < pastedRowCount; i++)
                 {
                     compData = dt.Rows[i][0];
                     if (Convert.IsDBNull(compData))
@@ -1089,7 +1089,7 @@ namespace CymeVio
 
                     // A one-column block carries strain only. The stiffness of the new rows then
                     // comes from the column default, 0.0.
-                    if (2 == ccolIndex)
+                    if (2 == pastedColCount)
                     {
                         compData = dt.Rows[i][1];
                         if (!Double.TryParse(compData.ToString(), out compValue))
@@ -1107,11 +1107,11 @@ namespace CymeVio
                 // afterwards.
                 GStiffManager.LockUniqueContraints();     // if there are unique constraints
 
-                for (int row = 0; row < crowIndex; row++)
+                for (int row = 0; row < pastedRowCount; row++)
                 {
                     dataRow = GStiffManager.GetNewRow();
 
-                    for (int col = 0; col < ccolIndex && col < dataRow.Table.Columns.Count; col++)
+                    for (int col = 0; col < pastedColCount && col < dataRow.Table.Columns.Count; col++)
                     {
                         dataRow[col] = dt.Rows[row][col];
                     }
@@ -1131,9 +1131,9 @@ namespace CymeVio
                 // Each cell is validated by the grid column it lands in. colIndex + col equal to 1
                 // is strain and must be non-null. 2 is stiffness. Cells beyond column 2 are not
                 // checked.
-                for (int row = 0; row < crowIndex; row++)
+                for (int row = 0; row < pastedRowCount; row++)
                 {
-                    for (int col = 0; col < ccolIndex; col++)
+                    for (int col = 0; col < pastedColCount; col++)
                     {
                         compData = dt.Rows[row][col];
                         if ((colIndex + col) == 1)
@@ -1162,9 +1162,9 @@ namespace CymeVio
                 GStiffManager.LockUniqueContraints();     // if there are unique constraints
 
                 DataTable tb = GStiffManager.GetDataTable();
-                for (int row = 0; row < crowIndex && rowIndex - 1 + row < tb.Rows.Count; row++)
+                for (int row = 0; row < pastedRowCount && rowIndex - 1 + row < tb.Rows.Count; row++)
                 {
-                    for (int col = 0; col < ccolIndex && colIndex - 1 + col < tb.Columns.Count; col++)
+                    for (int col = 0; col < pastedColCount && colIndex - 1 + col < tb.Columns.Count; col++)
                     {
                         // Converts grid positions to table indices by subtracting 1. A 2×1 block
                         // pasted at grid (3, 2) writes table rows 2 and 3, column 1. Cells past
@@ -1193,8 +1193,8 @@ namespace CymeVio
         {
             Object compData;
             Double compValue = 0;
-            int crowIndex = dt.Rows.Count;
-            int ccolIndex = dt.Columns.Count;
+            int pastedRowCount = dt.Rows.Count;
+            int pastedColCount = dt.Columns.Count;
 
             if (GDampManager.IsAddNew())
             {
@@ -1204,7 +1204,7 @@ namespace CymeVio
                 }
 
                 #region check valid
-                for (int i = 0; i < crowIndex; i++)
+                for (int i = 0; i < pastedRowCount; i++)
                 {
                     compData = dt.Rows[i][0];
                     if (Convert.IsDBNull(compData))
@@ -1220,7 +1220,7 @@ namespace CymeVio
                         return false;
                     }
 
-                    if (2 == ccolIndex)
+                    if (2 == pastedColCount)
                     {
                         compData = dt.Rows[i][1];
                         if (!Double.TryParse(compData.ToString(), out compValue))
@@ -1236,11 +1236,11 @@ namespace CymeVio
                 GDampManager.BeginUpdate();
                 GDampManager.LockUniqueContraints();     // if there are unique constraints
 
-                for (int row = 0; row < crowIndex; row++)
+                for (int row = 0; row < pastedRowCount; row++)
                 {
                     dataRow = GDampManager.GetNewRow();
 
-                    for (int col = 0; col < ccolIndex && col < dataRow.Table.Columns.Count; col++)
+                    for (int col = 0; col < pastedColCount && col < dataRow.Table.Columns.Count; col++)
                     {
                         dataRow[col] = dt.Rows[row][col];
                     }
@@ -1257,9 +1257,9 @@ namespace CymeVio
             else
             {
                 #region check valid
-                for (int row = 0; row < crowIndex; row++)
+                for (int row = 0; row < pastedRowCount; row++)
                 {
-                    for (int col = 0; col < ccolIndex; col++)
+                    for (int col = 0; col < pastedColCount; col++)
                     {
                         compData = dt.Rows[row][col];
                         if ((colIndex + col) == 1)
@@ -1288,9 +1288,9 @@ namespace CymeVio
                 GDampManager.LockUniqueContraints();     // if there are unique constraints
 
                 DataTable tb = GDampManager.GetDataTable();
-                for (int row = 0; row < crowIndex && rowIndex - 1 + row < tb.Rows.Count; row++)
+                for (int row = 0; row < pastedRowCount && rowIndex - 1 + row < tb.Rows.Count; row++)
                 {
-                    for (int col = 0; col < ccolIndex && colIndex - 1 + col < tb.Columns.Count; col++)
+                    for (int col = 0; col < pastedColCount && colIndex - 1 + col < tb.Columns.Count; col++)
                     {
                         tb.Rows[rowIndex - 1 + row][colIndex - 1 + col] = dt.Rows[row][col];
                     }
