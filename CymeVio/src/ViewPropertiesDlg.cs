@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using GTS2D_adp;
 using gdbAdapter;
 using BCGSoft.ControlBars;
-using BCGSoft.ControlBars;
 using System.Linq;
 
 namespace CymeVio
