@@ -157,13 +157,6 @@ namespace CymeVio
         /// </summary>
         public void SetCell(int iRow, int iCol, ref WordReport.TXT_FMT fmt)
         {
-            int nCnt = _lstCell.Count;
-            int nRow = iRow;
-
-            nCnt = _lstCell.Count();
-            int col = iCol;
-            int nCol = _lstCell[0].GetLength(0);
-
             //Align
             if (fmt.strAlign == "left")
             {
@@ -443,7 +436,6 @@ namespace CymeVio
             //사용자가 이름을 정의한 Title여부 체크
             if (_lstMergeTitle.Count == 0)
             {
-                int nTotRow = _stHeader.nRow;
                 int nIdx = 0;
 
                 foreach (DataColumn col in dt.Columns)
@@ -468,9 +460,6 @@ namespace CymeVio
                     }
                 }
             }
-
-            int cnt = lstTitle.Count;
-            int cnt2 = lstCell.Count;
 
             return lstTitle.Count;
         }

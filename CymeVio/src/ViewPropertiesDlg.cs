@@ -1065,15 +1065,6 @@ namespace CymeVio
             DBAdapter theProjManager = DBAdapter.GetDocPoint();
             if( theProjManager.NCurrentBufferSize < 1 ) { return ; }
             
-            int startIndex = theProjManager.NCurrentBufferSize;
-			int recentCommandIndex = startIndex;
-			int bufferCommandCount = theProjManager.UpdateCommand.Count;
-			int recentKeyIndex = startIndex;
-			int bufferKeyCount = theProjManager.UpdateKey.Count;
-
-            int nBufferLength = theProjManager.UpdateKey.Count;
-            int nBufferCommandLength = theProjManager.UpdateCommand.Count;
-
             int Command;
             Boolean IsUpdateView = false;
             Boolean IsAnalStageKey = false;
