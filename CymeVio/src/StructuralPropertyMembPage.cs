@@ -83,7 +83,7 @@ namespace CymeVio
                 return;
 
             //파운데이션 모듈이면	
-            _IsFdnModule = (moduleType == 16);
+            _IsFdnModule = (moduleType == (uint)D_PGM_MODULE_TYPE._PILE);
             // In the foundation module the Size2 controls are hidden. That frees the slot the
             // corrosion controls share, since both sit at the same position in grpSection. Other
             // modules hide the pile, corrosion and casing controls instead.
@@ -1660,7 +1660,7 @@ namespace CymeVio
 
                         // In the foundation module the concrete data is refreshed as well, because
                         // UpdateMatlProp1Data can take its item from the Size1 name.
-                        if (moduleType == 16)
+                        if (moduleType == (uint)D_PGM_MODULE_TYPE._PILE)
                         {
                             UpdateConcreteData();
                             UpdateMatlProp1Data();

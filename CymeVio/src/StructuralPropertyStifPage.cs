@@ -316,18 +316,19 @@ namespace CymeVio
 			}
 		} //////////////////////////////////////////////////////////////////////
 		/// <summary>
-		/// Enables the stiffness button only for module types 1, 2, 4 and 8 (element types 1, 8, 9)
-		/// or 32 (also 17), with shape 100 and a DB name equal to the localized "user" text. Any
+		/// Enables the stiffness button only in the tunnel, slope, seepage and consolidation modules
+		/// (module types 1, 2, 4 and 8; element types 1, 8, 9) or the dynamic module (32; also
+		/// element type 17), with shape 100 and a DB name equal to the localized "user" text. Any
 		/// other combination leaves it disabled.
 		/// </summary>
 		private void UpdateStiffnessUI(uint nElemType, uint nShape, string strDBName)
 		{
 			btnStiffness.Enabled = false;
 
-			if (_ModuleType == 1 ||
-				_ModuleType == 2 ||
-				_ModuleType == 8 ||
-				_ModuleType == 4)
+			if (_ModuleType == (uint)D_PGM_MODULE_TYPE._TUNNEL ||
+				_ModuleType == (uint)D_PGM_MODULE_TYPE._SLOPE ||
+				_ModuleType == (uint)D_PGM_MODULE_TYPE._CONSOLIDATION ||
+				_ModuleType == (uint)D_PGM_MODULE_TYPE._SEEPAGE)
 			{
 				// The comparison is against the translated string, so strDBName must hold text in
 				// the current language.
@@ -346,7 +347,7 @@ namespace CymeVio
 				}
 
 			}
-			else if (_ModuleType == 32)
+			else if (_ModuleType == (uint)D_PGM_MODULE_TYPE._DYNAMIC)
 			{
 				if (nShape == 100 &&
 					strDBName == TM._LS("IDS_SWX_COMM_USER"))

@@ -93,8 +93,8 @@ namespace CymeVio
             if( theProjManager.mainAdapter.GetCurProjModule( ref nModule , ref nAnalysisID ) == false )
             { this._IsInit = false; return ; }
 
-            // The Drainage option is available only when the project module equals 8.
-            this.rdoDpra.Enabled = ( nModule == 8 );
+            // The Drainage option is available only in the consolidation module.
+            this.rdoDpra.Enabled = ( nModule == (uint)D_PGM_MODULE_TYPE._CONSOLIDATION );
 
             // The remembered modes for both kinds start at element mode, matching the checked
             // element option.
