@@ -396,9 +396,9 @@ namespace CymeVio
 
             bool isPost = adapter.mainAdapter.IsPostMode();
 
-            // Module 16 in result mode checks the time button matching the stored index and then
-            // disables every time button, so btnOK saves the stored unit.
-            if (16u == index_Module && isPost)
+            // The foundation module (16) in result mode checks the time button matching the stored
+            // index and then disables every time button, so btnOK saves the stored unit.
+            if ((uint)gdbAdapter.D_PGM_MODULE_TYPE._PILE == index_Module && isPost)
             {
                 rdoTimeSec.Checked = (gdbAdapter.D_UNITSYS_TIME._INDEX_SEC == _unitIndex.nBase_Time) ? true : false;
                 rdoTimeMin.Checked = (gdbAdapter.D_UNITSYS_TIME._INDEX_MIN == _unitIndex.nBase_Time) ? true : false;

@@ -191,9 +191,9 @@ namespace CymeVio
 
             bool bPostMode = pDoc.mainAdapter.IsPostMode();
             grpTimeUnit.Tag = true;
-            // In post mode for project module 16 the whole time group is locked and left
+            // In post mode for the foundation module (16) the whole time group is locked and left
             // uninitialised.
-            if (uiProjModule == 16u)
+            if (uiProjModule == (uint)gdbAdapter.D_PGM_MODULE_TYPE._PILE)
             {
                 if (bPostMode)
                 {
