@@ -85,9 +85,9 @@ namespace CymeVio
             DBAdapter docPoint = DBAdapter.GetDocPoint();
             if (docPoint.isConnectDB() == false)
                 return false;
-            uint argnReport_ID = 0;
-            uint argul_Module_ID = 0;
-            if (docPoint.mainAdapter.GetCurProjModule(ref argnReport_ID, ref argul_Module_ID) == false)
+            uint module = 0;
+            uint subModule = 0;
+            if (docPoint.mainAdapter.GetCurProjModule(ref module, ref subModule) == false)
                 return false;
 
             // For example, strFilePath "Out" with strName "Beam" gives "Out_Beam.docx".
@@ -215,9 +215,9 @@ namespace CymeVio
             DBAdapter docPoint = DBAdapter.GetDocPoint();
             if (docPoint.isConnectDB() == false)
                 return false;
-            uint argnReport_ID = 0;
-            uint argul_Module_ID = 0;
-            if (docPoint.mainAdapter.GetCurProjModule(ref argnReport_ID, ref argul_Module_ID) == false)
+            uint module = 0;
+            uint subModule = 0;
+            if (docPoint.mainAdapter.GetCurProjModule(ref module, ref subModule) == false)
                 return false;
 
             _strRptPath = string.Format("{0}_{1}.docx", strFilePath, strName);
