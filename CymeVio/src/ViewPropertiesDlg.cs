@@ -979,9 +979,9 @@ namespace CymeVio
             T_ACAS_CS acas = new T_ACAS_CS();
             if( theProjManager.stagAdapter.GetAcas( nCurAnalCaseKey , acas ) )
             {
-                // Stages are listed only for analysis type 1. For any other type the combo stays
-                // empty and disabled.
-                if( acas.nAnalysisType == 1 )
+                // Stages are listed only for a construction-stage analysis (type 1). For any other
+                // type the combo stays empty and disabled.
+                if( acas.nAnalysisType == (int)D_ANAL_TYPE._STAG )
                 {
                     UInt32[] keys;
                     theProjManager.stagAdapter.GetStagKeyList( out keys );
@@ -1031,7 +1031,7 @@ namespace CymeVio
                 UInt32 nAnalK = cmbAnal.GetCurSelKey();
                 T_ACAS_CS acas = new T_ACAS_CS();
                 theProjManager.stagAdapter.GetAcas( nAnalK , acas );
-                IsStagDraw = ( acas.nAnalysisType == 1 );
+                IsStagDraw = ( acas.nAnalysisType == (int)D_ANAL_TYPE._STAG );
                 if( IsStagDraw )
                 {
                     if( rdoGmaa.Checked ) { this.PrintGmaaInStage( IsIDOn ); }
