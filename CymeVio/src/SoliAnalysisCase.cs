@@ -547,10 +547,10 @@ namespace CymeVio
             }
 
             _baseActl1.nActlType = nActlType;
-            // For control type 22 exactly one boundary set must be active, and it must resolve to
-            // at least one SBND. With exactly one SBND, the active prevention sets must also fit
-            // that SBND.
-            if (nActlType == 22)
+            // For the SLFK control type (22) exactly one boundary set must be active, and it must
+            // resolve to at least one SBND. With exactly one SBND, the active prevention sets must
+            // also fit that SBND.
+            if (nActlType == (uint)D_ACTL_TYPE._SLFK)
             {
                 if (AcasData.aActiveBsetK.Count < 1)
                 {
