@@ -95,21 +95,21 @@ namespace CymeVio
             // this method once.
             cmbType.SelectedIndex = _Slod.nType;
         
-            if (_Slod.nType == 0)
+            if (_Slod.nType == (int)gdbAdapter.D_SLOD_TYPE._SLAD)
             {
                 _LoadCompactPanel.Slod = _Slod;
                 _LoadCompactPanel.Data2Dlg();
                 panelParam.Controls.Clear();
                 panelParam.Controls.Add(_LoadCompactPanel);
             }
-            else if (_Slod.nType == 1)
+            else if (_Slod.nType == (int)gdbAdapter.D_SLOD_TYPE._SLCS)
             {
                 _LoadConsolidationPanel.Slod = _Slod;
                 _LoadConsolidationPanel.Data2Dlg();
                 panelParam.Controls.Clear();
                 panelParam.Controls.Add(_LoadConsolidationPanel);
             }
-            else if (_Slod.nType == 2)
+            else if (_Slod.nType == (int)gdbAdapter.D_SLOD_TYPE._SLPW)
             {
                 _LoadStealPanel.Slod = _Slod;
                 _LoadStealPanel.Data2Dlg();
@@ -122,19 +122,19 @@ namespace CymeVio
         {
             _Slod.nType = cmbType.SelectedIndex;
 
-            if (_Slod.nType == 0)
+            if (_Slod.nType == (int)gdbAdapter.D_SLOD_TYPE._SLAD)
             {
                 _LoadCompactPanel.Dlg2Data();
                 // The panel may hold the record object given to it in Data2Dlg. Taking it back
                 // here makes the active panel's record the one that is saved.
                 _Slod = _LoadCompactPanel.Slod;
             }
-            else if (_Slod.nType == 1)
+            else if (_Slod.nType == (int)gdbAdapter.D_SLOD_TYPE._SLCS)
             {
                 _LoadConsolidationPanel.Dlg2Data();
                 _Slod = _LoadConsolidationPanel.Slod;
             }
-            else if (_Slod.nType == 2)
+            else if (_Slod.nType == (int)gdbAdapter.D_SLOD_TYPE._SLPW)
             {
                 _LoadStealPanel.Dlg2Data();
                 _Slod = _LoadStealPanel.Slod;
