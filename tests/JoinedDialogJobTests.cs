@@ -11,7 +11,7 @@ using static GTS2D.Tests.Ui;
 
 namespace GTS2D.Tests
 {
-    /// <summary>First-commit dialogs that the start joins: LIQCA analysis control, countermeasure sets, material statistics.</summary>
+    /// <summary>Dialogs that the start joins: LIQCA analysis control, countermeasure sets, material statistics.</summary>
     public class JoinedDialogJobTests
     {
         [Fact]
