@@ -331,7 +331,7 @@ namespace GTS2D.Tests
                 Surface(main, "0,0", "4,2", "0,2");
                 Form dlg = Open(main, "CHANGEDRAINPROPERTY1D");
                 Find<Control>(dlg, "cmbBndrSet").Text = "Drains";
-                Assert.Equal(4u, (uint)Find<ComboAttr>(dlg, "cmbAttr").GetCurSelKey());
+                Assert.Equal(4u, Find<ComboAttr>(dlg, "cmbAttr").GetCurSelKey());
                 Find<SelectButton>(dlg, "btnSelectSurface").Checked = true;
                 main.CommandLine.Execute("1 2");
                 Accept(Find<Button>(dlg, "btnOK"));
