@@ -212,7 +212,7 @@ namespace CymeVio
                     CENTER = new System.Drawing.Point((int)(_realwidth * 0.5), (int)(_realheight * 0.5));
                     break;
                 case CENTER_TYPE.CB:
-                    CENTER = new System.Drawing.Point((int)(_realwidth * 0.5), (int)(_pos.Y + _height));
+                    CENTER = new System.Drawing.Point((int)(_realwidth * 0.5), _pos.Y + _height);
                     break;
                 case CENTER_TYPE.LT:
                     CENTER = _pos;
@@ -221,16 +221,16 @@ namespace CymeVio
                     CENTER = new System.Drawing.Point(_pos.X, (int)(_realheight * 0.5));
                     break;
                 case CENTER_TYPE.LB:
-                    CENTER = new System.Drawing.Point(_pos.X, (int)(_pos.Y + _height));
+                    CENTER = new System.Drawing.Point(_pos.X, _pos.Y + _height);
                     break;
                 case CENTER_TYPE.RT:
-                    CENTER = new System.Drawing.Point((int)(_pos.X + _width), (int)(_pos.Y));
+                    CENTER = new System.Drawing.Point(_pos.X + _width, _pos.Y);
                     break;
                 case CENTER_TYPE.RC:
-                    CENTER = new System.Drawing.Point((int)(_pos.X + _width), (int)(_realheight * 0.5));
+                    CENTER = new System.Drawing.Point(_pos.X + _width, (int)(_realheight * 0.5));
                     break;
                 case CENTER_TYPE.RB:
-                    CENTER = new System.Drawing.Point((int)(_pos.X + _width), (int)(_pos.Y + _height));
+                    CENTER = new System.Drawing.Point(_pos.X + _width, _pos.Y + _height);
                     break;
             }
         }
