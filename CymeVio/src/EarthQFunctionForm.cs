@@ -623,13 +623,13 @@ namespace CymeVio
 
             column = table.Columns.Add(orgGridTitle[0]);    //IDS_DYNA_THFUNCTION_TIME_SEC 	시간(sec)
             column.DataType = System.Type.GetType("System.Double");
-            column.DefaultValue = (double)(0.0);
+            column.DefaultValue = 0.0;
             column.AllowDBNull = false;
             column.Unique = true;
 
             column = table.Columns.Add(orgGridTitle[1]);
             column.DataType = System.Type.GetType("System.Double");
-            column.DefaultValue = (double)(0.0);
+            column.DefaultValue = 0.0;
             column.AllowDBNull = false;
 
             GManager.SetDataTable(table);
@@ -753,13 +753,13 @@ namespace CymeVio
 
             column = ChangeDT.Columns.Add(orgGridTitle[0]);
             column.DataType = System.Type.GetType("System.Double");
-            column.DefaultValue = (double)(0.0);
+            column.DefaultValue = 0.0;
             column.AllowDBNull = false;
             column.Unique = true;
             
             column = ChangeDT.Columns.Add(orgGridTitle[1]);
             column.DataType = System.Type.GetType("System.Double");
-            column.DefaultValue = (double)(0.0);
+            column.DefaultValue = 0.0;
             column.AllowDBNull = false;
             
             //===========================================
