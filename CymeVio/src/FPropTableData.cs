@@ -1205,14 +1205,14 @@ namespace CymeVio
             mspring.bAdjJoint = (data.joints == 0) ? true : false;
             // The cast to uint wraps a negative column value to a large unsigned number instead of
             // failing.
-            mspring.nRefDisp = (uint)data.IUST;
-            mspring.nDamping = (int)data.IRYL;
+            mspring.nRefDisp = data.IUST;
+            mspring.nDamping = data.IRYL;
             mspring.dA = data.alpae;
             mspring.dB = data.betae;
             // Inverted flag, matching the read side: IGKSW 0 means bInitShear true, and any
             // nonzero value stores false.
             mspring.bInitShear = (data.IGKSW == 0) ? true : false;
-            mspring.nTmpMethod = (int)data.ITMP3;
+            mspring.nTmpMethod = data.ITMP3;
             mspring.nIterationCalc = data.ITEMRD;
             mspring.dTolerance = data.STOL;
             mspring.dSus = data.SUS;
@@ -1273,12 +1273,12 @@ namespace CymeVio
                 mspring.nGauss = lst[i].L;
                 mspring.nSRI = lst[i].LR;
                 mspring.bAdjJoint = (lst[i].joints == 0) ? true : false;
-                mspring.nRefDisp = (uint)lst[i].IUST;
-                mspring.nDamping = (int)lst[i].IRYL;
+                mspring.nRefDisp = lst[i].IUST;
+                mspring.nDamping = lst[i].IRYL;
                 mspring.dA = lst[i].alpae;
                 mspring.dB = lst[i].betae;
                 mspring.bInitShear = (lst[i].IGKSW == 0) ? true : false;
-                mspring.nTmpMethod = (int)lst[i].ITMP3;
+                mspring.nTmpMethod = lst[i].ITMP3;
                 mspring.nIterationCalc = lst[i].ITEMRD;
                 mspring.dTolerance = lst[i].STOL;
                 mspring.dSus = lst[i].SUS;
@@ -1306,8 +1306,8 @@ namespace CymeVio
             lplane.nGauss = data.L;
             lplane.nSRI = data.LR;
             lplane.bAdjJoint = (data.joints == 0) ? true : false;
-            lplane.nRefDisp = (uint)data.IUST;
-            lplane.nDamping = (int)data.IRYL;
+            lplane.nRefDisp = data.IUST;
+            lplane.nDamping = data.IRYL;
             lplane.dA = data.alpae;
             lplane.dB = data.betae;
         }
@@ -1337,8 +1337,8 @@ namespace CymeVio
                 lplane.nGauss = lst[i].L;
                 lplane.nSRI = lst[i].LR;
                 lplane.bAdjJoint = (lst[i].joints == 0) ? true : false;
-                lplane.nRefDisp = (uint)lst[i].IUST;
-                lplane.nDamping = (int)lst[i].IRYL;
+                lplane.nRefDisp = lst[i].IUST;
+                lplane.nDamping = lst[i].IRYL;
                 lplane.dA = lst[i].alpae;
                 lplane.dB = lst[i].betae;
 
@@ -1399,8 +1399,8 @@ namespace CymeVio
             ctglass.nGauss = data.L;
             ctglass.nSRI = data.LR;
             ctglass.bAdjJoint = (data.joints == 0) ? true : false;
-            ctglass.nRefDisp = (uint)data.IUST;
-            ctglass.nDamping = (int)data.IRYL;
+            ctglass.nRefDisp = data.IUST;
+            ctglass.nDamping = data.IRYL;
             ctglass.dA = data.alphae;
             ctglass.dB = data.betae;
             // Inverted flag, matching the read side: IDLSW 0 means bEtcParam true, and any nonzero
@@ -1471,8 +1471,8 @@ namespace CymeVio
                 ctglass.nGauss = lst[i].L;
                 ctglass.nSRI = lst[i].LR;
                 ctglass.bAdjJoint = (lst[i].joints == 0) ? true : false;
-                ctglass.nRefDisp = (uint)lst[i].IUST;
-                ctglass.nDamping = (int)lst[i].IRYL;
+                ctglass.nRefDisp = lst[i].IUST;
+                ctglass.nDamping = lst[i].IRYL;
                 ctglass.dA = lst[i].alphae;
                 ctglass.dB = lst[i].betae;
                 ctglass.bEtcParam = (lst[i].IDLSW == 0) ? true : false;
@@ -1523,8 +1523,8 @@ namespace CymeVio
             beam.dMpM = data.RM2N2;
             beam.nGauss = data.L;
             beam.dWidth = data.WIDTH;
-            beam.nRefDisp = (uint)data.IUST;
-            beam.nReyleigh = (int)data.IRYL;
+            beam.nRefDisp = data.IUST;
+            beam.nReyleigh = data.IRYL;
             beam.dA = data.alpae;
             beam.dB = data.betae;
 
@@ -1569,8 +1569,8 @@ namespace CymeVio
 
                 beam.nGauss = lst[i].L;
                 beam.dWidth = lst[i].WIDTH;
-                beam.nRefDisp = (uint)lst[i].IUST;
-                beam.nReyleigh = (int)lst[i].IRYL;
+                beam.nRefDisp = lst[i].IUST;
+                beam.nReyleigh = lst[i].IRYL;
                 beam.dA = lst[i].alpae;
                 beam.dB = lst[i].betae;
 
@@ -1606,9 +1606,9 @@ namespace CymeVio
             beam.dPoi = data.v;
             beam.dDensity = data.y;
             beam.nGauss = data.L;
-            beam.nRefDisp = (uint)data.IUST;
+            beam.nRefDisp = data.IUST;
             beam.dWidth = data.WIDTH;
-            beam.nReyleigh = (int)data.IRYL;
+            beam.nReyleigh = data.IRYL;
             beam.dA = data.alpae;
             beam.dB = data.betae;
             // A linear beam always saves with the FORMULA1 curve and bNonLinear false; the
@@ -1646,9 +1646,9 @@ namespace CymeVio
                 beam.dPoi = lst[i].v;
                 beam.dDensity = lst[i].y;
                 beam.nGauss = lst[i].L;
-                beam.nRefDisp = (uint)lst[i].IUST;
+                beam.nRefDisp = lst[i].IUST;
                 beam.dWidth = lst[i].WIDTH;
-                beam.nReyleigh = (int)lst[i].IRYL;
+                beam.nReyleigh = lst[i].IRYL;
                 beam.dA = lst[i].alpae;
                 beam.dB = lst[i].betae;
                 beam.nMPCurve = (uint)D_MP_CURVE.FORMULA1;
@@ -1673,7 +1673,7 @@ namespace CymeVio
             spring.dX = data.Kx;
             spring.dZ = data.Ky;
             spring.dRY = data.Kr;
-            spring.nReyleigh = (int)data.IRYL;
+            spring.nReyleigh = data.IRYL;
             spring.dA = data.alpae;
             spring.dB = data.betae;
             spring.dRefX = data.IUSTX;
@@ -1703,7 +1703,7 @@ namespace CymeVio
                 spring.dX = lst[i].Kx;
                 spring.dZ = lst[i].Ky;
                 spring.dRY = lst[i].Kr;
-                spring.nReyleigh = (int)lst[i].IRYL;
+                spring.nReyleigh = lst[i].IRYL;
                 spring.dA = lst[i].alpae;
                 spring.dB = lst[i].betae;
                 spring.dRefX = lst[i].IUSTX;
@@ -1730,13 +1730,13 @@ namespace CymeVio
             gpile.dPileDiameter = data.PILEDM;
             gpile.dInterval = data.SPACNG;
             gpile.dSpringFactor = data.PFACT;
-            gpile.nRefDisp = (uint)data.IUST;
-            gpile.nReyleigh = (uint)data.IRYL;
+            gpile.nRefDisp = data.IUST;
+            gpile.nReyleigh = data.IRYL;
             gpile.dA = data.alpae;
             gpile.dB = data.betae;
             gpile.dFluidDensity = data.EFRHO;
             // A negative KILL wraps to a large unsigned value through the uint cast.
-            gpile.nKill = (uint)data.KILL;
+            gpile.nKill = data.KILL;
         }
 
         /// <summary>
@@ -1761,12 +1761,12 @@ namespace CymeVio
                 gpile.dPileDiameter = lst[i].PILEDM;
                 gpile.dInterval = lst[i].SPACNG;
                 gpile.dSpringFactor = lst[i].PFACT;
-                gpile.nRefDisp = (uint)lst[i].IUST;
-                gpile.nReyleigh = (uint)lst[i].IRYL;
+                gpile.nRefDisp = lst[i].IUST;
+                gpile.nReyleigh = lst[i].IRYL;
                 gpile.dA = lst[i].alpae;
                 gpile.dB = lst[i].betae;
                 gpile.dFluidDensity = lst[i].EFRHO;
-                gpile.nKill = (uint)lst[i].KILL;
+                gpile.nKill = lst[i].KILL;
                 lstGPile.Add(gpile);
             }
         }
