@@ -269,27 +269,27 @@ namespace CymeVio
             {
                 // Keys are read from the target tree's children, in their order of display. A
                 // missing root simply adds nothing for that kind.
-                MTreeNode node = (MTreeNode)treeTgtSet.FindNode2((uint)MTreeACItemType._AC_MESHSET_ROOT, 0);
+                MTreeNode node = treeTgtSet.FindNode2((uint)MTreeACItemType._AC_MESHSET_ROOT, 0);
                 if (node != null)
                     foreach (MTreeNode child in node.Nodes)
                         _acasD.aActiveMeshK.Add(child.NKey);
-                node = (MTreeNode)treeTgtSet.FindNode2((uint)MTreeACItemType._AC_BNDRSET_ROOT, 0);
+                node = treeTgtSet.FindNode2((uint)MTreeACItemType._AC_BNDRSET_ROOT, 0);
                 if (node != null)
                     foreach (MTreeNode child in node.Nodes)
                         _acasD.aActiveBsetK.Add(child.NKey);
-                node = (MTreeNode)treeTgtSet.FindNode2((uint)MTreeACItemType._AC_LOADSET_ROOT, 0);
+                node = treeTgtSet.FindNode2((uint)MTreeACItemType._AC_LOADSET_ROOT, 0);
                 if (node != null)
                     foreach (MTreeNode child in node.Nodes)
                         _acasD.aActiveLsetK.Add(child.NKey);
-                node = (MTreeNode)treeTgtSet.FindNode2((uint)MTreeACItemType._AC_THLSET_ROOT, 0);
+                node = treeTgtSet.FindNode2((uint)MTreeACItemType._AC_THLSET_ROOT, 0);
                 if (node != null)
                     foreach (MTreeNode child in node.Nodes)
                         _acasD.aActiveThlcK.Add(child.NKey);
-                node = (MTreeNode)treeTgtSet.FindNode2((uint)MTreeACItemType._AC_NODESET_ROOT, 0);
+                node = treeTgtSet.FindNode2((uint)MTreeACItemType._AC_NODESET_ROOT, 0);
                 if (node != null)
                     foreach (MTreeNode child in node.Nodes)
                         _acasD.aActiveNoutK.Add(child.NKey);
-                node = (MTreeNode)treeTgtSet.FindNode2((uint)MTreeACItemType._AC_ELEMSET_ROOT, 0);
+                node = treeTgtSet.FindNode2((uint)MTreeACItemType._AC_ELEMSET_ROOT, 0);
                 if (node != null)
                     foreach (MTreeNode child in node.Nodes)
                         _acasD.aActiveEoutK.Add(child.NKey);
@@ -589,7 +589,7 @@ namespace CymeVio
         /// </summary>
         private void AddNode(MTreeNode AddNode, MTreeView tree, MTreeACItemType pType, MTreeACItemType AddType)
         {
-            MTreeNode root = (MTreeNode)tree.FindNode2((uint)pType, 0);
+            MTreeNode root = tree.FindNode2((uint)pType, 0);
             if (root == null)
                 return;
             // 이미 등록된 Item을 추가는 불가능
@@ -640,7 +640,7 @@ namespace CymeVio
                 nCount = db.meshAdapter.GetMeshKeyList(out keyList);
                 if (nCount < 1) return;
 
-                MTreeNode RootNode = (MTreeNode)treeTgtSet.FindNode2((uint)MTreeACItemType._AC_MESHSET_ROOT, 0);
+                MTreeNode RootNode = treeTgtSet.FindNode2((uint)MTreeACItemType._AC_MESHSET_ROOT, 0);
                 if (RootNode == null)
                     return;
                 MTreeNode child = null;
@@ -660,7 +660,7 @@ namespace CymeVio
                 nCount = db.bndrAdapter.GetBsetKeyList(out keyList);
                 if (nCount < 1) return;
 
-                MTreeNode RootNode = (MTreeNode)treeTgtSet.FindNode2((uint)MTreeACItemType._AC_BNDRSET_ROOT, 0);
+                MTreeNode RootNode = treeTgtSet.FindNode2((uint)MTreeACItemType._AC_BNDRSET_ROOT, 0);
                 if (RootNode == null)
                     return;
                 MTreeNode child = null;
@@ -678,7 +678,7 @@ namespace CymeVio
             else if ( nSetType == 2 )   // 하중
             {
                 MTreeNode child = null;
-                MTreeNode RootNode = (MTreeNode)treeTgtSet.FindNode2((uint)MTreeACItemType._AC_LOADSET_ROOT, 0);
+                MTreeNode RootNode = treeTgtSet.FindNode2((uint)MTreeACItemType._AC_LOADSET_ROOT, 0);
                 if (RootNode == null)
                     return;
                 RootNode.Nodes.Clear();
@@ -701,7 +701,7 @@ namespace CymeVio
                 nCount = db.stagAdapter.GetNoutKeyList(out keyList);
                 if (nCount < 1) return;
 
-                MTreeNode RootNode = (MTreeNode)treeTgtSet.FindNode2((uint)MTreeACItemType._AC_NODESET_ROOT, 0);
+                MTreeNode RootNode = treeTgtSet.FindNode2((uint)MTreeACItemType._AC_NODESET_ROOT, 0);
                 if (RootNode == null)
                     return;
                 MTreeNode child = null;
@@ -721,7 +721,7 @@ namespace CymeVio
                 nCount = db.stagAdapter.GetEoutKeyList(out keyList);
                 if (nCount < 1) return;
 
-                MTreeNode RootNode = (MTreeNode)treeTgtSet.FindNode2((uint)MTreeACItemType._AC_ELEMSET_ROOT, 0);
+                MTreeNode RootNode = treeTgtSet.FindNode2((uint)MTreeACItemType._AC_ELEMSET_ROOT, 0);
                 if (RootNode == null)
                     return;
                 MTreeNode child = null;
@@ -739,7 +739,7 @@ namespace CymeVio
             else if (nSetType == 5)     // 지반가속도
             {
                 MTreeNode child = null;
-                MTreeNode RootNode = (MTreeNode)treeTgtSet.FindNode2((uint)MTreeACItemType._AC_THLSET_ROOT, 0);
+                MTreeNode RootNode = treeTgtSet.FindNode2((uint)MTreeACItemType._AC_THLSET_ROOT, 0);
                 if (RootNode == null)
                     return;
                 RootNode.Nodes.Clear();
@@ -771,7 +771,7 @@ namespace CymeVio
         /// </summary>
         private void RemoveSetNode(MTreeView tree, MTreeACItemType pType)
         {
-            MTreeNode root = (MTreeNode)tree.FindNode2((uint)pType, 0);
+            MTreeNode root = tree.FindNode2((uint)pType, 0);
             if (root == null)
                 return;
             root.Nodes.Clear();
@@ -783,7 +783,7 @@ namespace CymeVio
         /// </summary>
         private void RemoveNode(MTreeView tree, MTreeACItemType pType, uint key)
         {
-            MTreeNode root = (MTreeNode)tree.FindNode2((uint)pType, 0);
+            MTreeNode root = tree.FindNode2((uint)pType, 0);
             if (root == null)
                 return;
             for (int iNode = 0; iNode < root.Nodes.Count; iNode++)
