@@ -189,7 +189,7 @@ namespace CymeVio
             {
                 // The radio for a slot is chosen from the stored case's analysis type, and only
                 // the matching combo is positioned on the key.
-                gdbAdapter.D_ANAL_TYPE eAT = (gdbAdapter.D_ANAL_TYPE)docp.stagAdapter.GetAnalType(_data.aData[0].AcasK);
+                gdbAdapter.D_ANAL_TYPE eAT = docp.stagAdapter.GetAnalType(_data.aData[0].AcasK);
                 rdoStatic.Checked = eAT == gdbAdapter.D_ANAL_TYPE.ANAL_STC_FLIP;
                 if (rdoStatic.Checked)
                 {
@@ -211,7 +211,7 @@ namespace CymeVio
                 chkInitDisp1.Checked = _data.aData[1].bInitDisp;
                 // Restart slots have no stage option. A stored restart case of stage type leaves
                 // both restart radios unchecked.
-                gdbAdapter.D_ANAL_TYPE eAT1 = (gdbAdapter.D_ANAL_TYPE)docp.stagAdapter.GetAnalType(_data.aData[1].AcasK);
+                gdbAdapter.D_ANAL_TYPE eAT1 = docp.stagAdapter.GetAnalType(_data.aData[1].AcasK);
                 rdoStatic1.Checked = eAT1 == gdbAdapter.D_ANAL_TYPE.ANAL_STC_FLIP;
                 if (rdoStatic1.Checked)
                 {
@@ -227,7 +227,7 @@ namespace CymeVio
             if (_data.aData.Count > 2)
             {
                 chkInitDisp2.Checked = _data.aData[2].bInitDisp;
-                gdbAdapter.D_ANAL_TYPE eAT2 = (gdbAdapter.D_ANAL_TYPE)docp.stagAdapter.GetAnalType(_data.aData[2].AcasK);
+                gdbAdapter.D_ANAL_TYPE eAT2 = docp.stagAdapter.GetAnalType(_data.aData[2].AcasK);
                 rdoStatic2.Checked = eAT2 == gdbAdapter.D_ANAL_TYPE.ANAL_STC_FLIP;
                 if (rdoStatic2.Checked)
                 {
@@ -243,7 +243,7 @@ namespace CymeVio
             if (_data.aData.Count > 3)
             {
                 chkInitDisp3.Checked = _data.aData[3].bInitDisp;
-                gdbAdapter.D_ANAL_TYPE eAT3 = (gdbAdapter.D_ANAL_TYPE)docp.stagAdapter.GetAnalType(_data.aData[3].AcasK);
+                gdbAdapter.D_ANAL_TYPE eAT3 = docp.stagAdapter.GetAnalType(_data.aData[3].AcasK);
                 rdoStatic3.Checked = eAT3 == gdbAdapter.D_ANAL_TYPE.ANAL_STC_FLIP;
                 if (rdoStatic3.Checked)
                 {
@@ -409,7 +409,7 @@ namespace CymeVio
         public void notifyUpdate(int lHint, int nDBID, int nCMD, bool bDirectDrawLabel)
         {
             // Only the post-buffer notification is handled. Every other hint is ignored.
-            if (lHint != (int)gdbAdapter.D_UPDATE._BUFFER_AFTER) return;
+            if (lHint != gdbAdapter.D_UPDATE._BUFFER_AFTER) return;
             UpdateBuffer();
         }
 
@@ -431,22 +431,22 @@ namespace CymeVio
             {
                 int nCmd = docp.UpdateCommand[i];
                 nKey = (uint)docp.UpdateKey[i];
-                if (nCmd == (int)gdbAdapter.D_CMD.ASET_ADD)
+                if (nCmd == gdbAdapter.D_CMD.ASET_ADD)
                 {
                     InsertItem(nKey);
                 }
-                else if (nCmd == (int)gdbAdapter.D_CMD.ASET_DEL)
+                else if (nCmd == gdbAdapter.D_CMD.ASET_DEL)
                 {
                     DeleteItem(nKey);
                 }
-                else if (nCmd == (int)gdbAdapter.D_CMD.ASET_MFS)
+                else if (nCmd == gdbAdapter.D_CMD.ASET_MFS)
                 {
                     // nKey here is the old key, and nTempKey is the key recorded by the preceding
                     // ASET_MFD.
                     ModifyItem(nKey, nTempKey);
                     nTempKey = 0;
                 }
-                else if (nCmd == (int)gdbAdapter.D_CMD.ASET_MFD)
+                else if (nCmd == gdbAdapter.D_CMD.ASET_MFD)
                 {
                     nTempKey = nKey;
                 }
