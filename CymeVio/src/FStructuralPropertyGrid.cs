@@ -1413,9 +1413,9 @@ namespace CymeVio
             {
                 int cmd = pDB.UpdateCommand[i];
 
-                if (cmd == (int)D_CMD.ASFT_ADD || cmd == (int)D_CMD.ASFT_MFD || cmd == (int)D_CMD.ASFT_MFS || cmd == (int)D_CMD.ASFT_DEL ||
-                    cmd == (int)D_CMD.SSFT_ADD || cmd == (int)D_CMD.SSFT_MFD || cmd == (int)D_CMD.SSFT_MFS || cmd == (int)D_CMD.SSFT_DEL ||
-                    cmd == (int)D_CMD.RSFT_ADD || cmd == (int)D_CMD.RSFT_MFD || cmd == (int)D_CMD.RSFT_MFS || cmd == (int)D_CMD.RSFT_DEL)
+                if (cmd == D_CMD.ASFT_ADD || cmd == D_CMD.ASFT_MFD || cmd == D_CMD.ASFT_MFS || cmd == D_CMD.ASFT_DEL ||
+                    cmd == D_CMD.SSFT_ADD || cmd == D_CMD.SSFT_MFD || cmd == D_CMD.SSFT_MFS || cmd == D_CMD.SSFT_DEL ||
+                    cmd == D_CMD.RSFT_ADD || cmd == D_CMD.RSFT_MFD || cmd == D_CMD.RSFT_MFS || cmd == D_CMD.RSFT_DEL)
                 {
                     bFlag = true;
                 }
