@@ -937,7 +937,7 @@ namespace CymeVio
                     GridManager.SetRowHeight(RowFirstIndex, nRowHeight);
                     // RowFirstIndex is not advanced here, so the lines below style the same row 4
                     // that holds the checkbox, the combo and the "..." button.
-                    GridStyleHelper.SetDataValueInNonTypeRow(ref GridManager, RowFirstIndex, ColFirstIndex, eqlnGmat.bStrainProperty ? "1" : "0", (eqlnGmat.StcoK == 0) ? (uint)nHasProperty : eqlnGmat.StcoK);
+                    GridStyleHelper.SetDataValueInNonTypeRow(ref GridManager, RowFirstIndex, ColFirstIndex, eqlnGmat.bStrainProperty ? "1" : "0", (eqlnGmat.StcoK == 0) ? nHasProperty : eqlnGmat.StcoK);
                     bool bSelSTCO = ((gdbAdapter.T_GMAT_MODEL_EQLN_CS)Model).bStrainProperty;
                     // The combo and the button follow the checkbox. Both are disabled and not
                     // clickable while bStrainProperty is false.
@@ -1614,7 +1614,7 @@ namespace CymeVio
         public void notifyUpdate(int lHint, int nDBID, int nCMD, bool bDirectDrawLabel)
         {
             // Only the after-buffer notification is handled. Every other hint is ignored.
-            if( lHint != Convert.ToInt32(D_UPDATE._BUFFER_AFTER) ) return;
+            if( lHint != D_UPDATE._BUFFER_AFTER ) return;
 
             DBAdapter pDBAdapter = DBAdapter.GetDocPoint();
 
@@ -1637,30 +1637,30 @@ namespace CymeVio
             {
                 int nCMDValue = pDBAdapter.UpdateCommand[iCMD];
 
-                if (nCMDValue == (int)D_CMD.ANFC_ADD ||
-                    nCMDValue == (int)D_CMD.ANFC_MFD ||
-                    nCMDValue == (int)D_CMD.ANFC_MFS ||
-                    nCMDValue == (int)D_CMD.ANFC_DEL ||
-                    nCMDValue == (int)D_CMD.NLFC_ADD ||
-                    nCMDValue == (int)D_CMD.NLFC_MFD ||
-                    nCMDValue == (int)D_CMD.NLFC_MFS ||
-                    nCMDValue == (int)D_CMD.NLFC_DEL ||
-                    nCMDValue == (int)D_CMD.EPFC_ADD ||
-                    nCMDValue == (int)D_CMD.EPFC_MFD ||
-                    nCMDValue == (int)D_CMD.EPFC_MFS ||
-                    nCMDValue == (int)D_CMD.EPFC_DEL ||
-                    nCMDValue == (int)D_CMD.MPFC_ADD ||
-                    nCMDValue == (int)D_CMD.MPFC_MFD ||
-                    nCMDValue == (int)D_CMD.MPFC_MFS ||
-                    nCMDValue == (int)D_CMD.MPFC_DEL ||
-                    nCMDValue == (int)D_CMD.CPFC_ADD ||
-                    nCMDValue == (int)D_CMD.CPFC_MFD ||
-                    nCMDValue == (int)D_CMD.CPFC_MFS ||
-                    nCMDValue == (int)D_CMD.CPFC_DEL ||
-                    nCMDValue == (int)D_CMD.STCO_ADD ||
-                    nCMDValue == (int)D_CMD.STCO_MFD ||
-                    nCMDValue == (int)D_CMD.STCO_MFS ||
-                    nCMDValue == (int)D_CMD.STCO_DEL)
+                if (nCMDValue == D_CMD.ANFC_ADD ||
+                    nCMDValue == D_CMD.ANFC_MFD ||
+                    nCMDValue == D_CMD.ANFC_MFS ||
+                    nCMDValue == D_CMD.ANFC_DEL ||
+                    nCMDValue == D_CMD.NLFC_ADD ||
+                    nCMDValue == D_CMD.NLFC_MFD ||
+                    nCMDValue == D_CMD.NLFC_MFS ||
+                    nCMDValue == D_CMD.NLFC_DEL ||
+                    nCMDValue == D_CMD.EPFC_ADD ||
+                    nCMDValue == D_CMD.EPFC_MFD ||
+                    nCMDValue == D_CMD.EPFC_MFS ||
+                    nCMDValue == D_CMD.EPFC_DEL ||
+                    nCMDValue == D_CMD.MPFC_ADD ||
+                    nCMDValue == D_CMD.MPFC_MFD ||
+                    nCMDValue == D_CMD.MPFC_MFS ||
+                    nCMDValue == D_CMD.MPFC_DEL ||
+                    nCMDValue == D_CMD.CPFC_ADD ||
+                    nCMDValue == D_CMD.CPFC_MFD ||
+                    nCMDValue == D_CMD.CPFC_MFS ||
+                    nCMDValue == D_CMD.CPFC_DEL ||
+                    nCMDValue == D_CMD.STCO_ADD ||
+                    nCMDValue == D_CMD.STCO_MFD ||
+                    nCMDValue == D_CMD.STCO_MFS ||
+                    nCMDValue == D_CMD.STCO_DEL)
                 {
                     bCMDR = true;
                 }
