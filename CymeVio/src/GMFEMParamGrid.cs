@@ -1036,193 +1036,193 @@ namespace CymeVio
 
                         if (bIsGTSModule)
                         {
-                            oData = (object)GridManager.GetDataValue(RowFirstIndex + 2, ColFirstIndex - 1);
+                            oData = GridManager.GetDataValue(RowFirstIndex + 2, ColFirstIndex - 1);
                             // Checkbox cells hold the strings "1" and "0". Any other non-null
                             // string counts as false.
                             if (oData != System.DBNull.Value) _parentForm._elastGmat.bSafetyFactor = ((string)oData == "1" ? true : false);
 
-                            oData = (object)GridManager.GetDataValue(RowFirstIndex + 3, ColFirstIndex);
+                            oData = GridManager.GetDataValue(RowFirstIndex + 3, ColFirstIndex);
                             if (oData != System.DBNull.Value) _parentForm._elastGmat.dCohesion = (double)oData;
 
-                            oData = (object)GridManager.GetDataValue(RowFirstIndex + 4, ColFirstIndex);
+                            oData = GridManager.GetDataValue(RowFirstIndex + 4, ColFirstIndex);
                             if (oData != System.DBNull.Value) _parentForm._elastGmat.dFrictionAngle = (double)oData;
 
                         }
 
-                        return (Object)_parentForm._elastGmat;
+                        return _parentForm._elastGmat;
                     }
 
                 case D_GMAT_MODEL._DRUCK:
                     {
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._druckGmat.dIncElasticity = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 1, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 1, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._druckGmat.dIncCohesion = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 2, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 2, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._druckGmat.dRefHeight = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 3, ColFirstIndex - 1);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 3, ColFirstIndex - 1);
                         if (oData != System.DBNull.Value) _parentForm._druckGmat.bDilatancyAngle = ((string)oData == "1" ? true : false);
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 3, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 3, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._druckGmat.dDilatancyAngle = (double)oData;
 
                         if (bIsGTSModule)
                         {
-                            oData = (object)GridManager.GetDataValue(RowFirstIndex + 4, ColFirstIndex - 1);
+                            oData = GridManager.GetDataValue(RowFirstIndex + 4, ColFirstIndex - 1);
                             if (oData != System.DBNull.Value) _parentForm._druckGmat.bSafetyFactor = ((string)oData == "1" ? true : false);
 
-                            oData = (object)GridManager.GetDataValue(RowFirstIndex + 5, ColFirstIndex);
+                            oData = GridManager.GetDataValue(RowFirstIndex + 5, ColFirstIndex);
                             if (oData != System.DBNull.Value) _parentForm._druckGmat.dCohesion = (double)oData;
 
-                            oData = (object)GridManager.GetDataValue(RowFirstIndex + 6, ColFirstIndex);
+                            oData = GridManager.GetDataValue(RowFirstIndex + 6, ColFirstIndex);
                             if (oData != System.DBNull.Value) _parentForm._druckGmat.dFrictionAngle = (double)oData;
                         }
 
-                        return (Object)_parentForm._druckGmat;
+                        return _parentForm._druckGmat;
                     }
 
                 case D_GMAT_MODEL._MOHRC:
                     {
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._mohrcGmat.dIncElasticity = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 1, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 1, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._mohrcGmat.dIncCohesion = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 2, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 2, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._mohrcGmat.dRefHeight = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 3, ColFirstIndex - 1);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 3, ColFirstIndex - 1);
                         if (oData != System.DBNull.Value) _parentForm._mohrcGmat.bDilatancyAngle = ((string)oData == "1" ? true : false);
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 3, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 3, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._mohrcGmat.dDilatancyAngle = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 4, ColFirstIndex - 1);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 4, ColFirstIndex - 1);
                         if (oData != System.DBNull.Value) _parentForm._mohrcGmat.bTensileStrength = ((string)oData == "1" ? true : false);
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 4, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 4, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._mohrcGmat.dTensileStrength = (double)oData;
 
                         if (bIsGTSModule)
                         {
-                            oData = (object)GridManager.GetDataValue(RowFirstIndex + 5, ColFirstIndex - 1);
+                            oData = GridManager.GetDataValue(RowFirstIndex + 5, ColFirstIndex - 1);
                             if (oData != System.DBNull.Value) _parentForm._mohrcGmat.bSafetyFactor = ((string)oData == "1" ? true : false);
 
-                            oData = (object)GridManager.GetDataValue(RowFirstIndex + 6, ColFirstIndex);
+                            oData = GridManager.GetDataValue(RowFirstIndex + 6, ColFirstIndex);
                             if (oData != System.DBNull.Value) _parentForm._mohrcGmat.dCohesion = (double)oData;
 
-                            oData = (object)GridManager.GetDataValue(RowFirstIndex + 7, ColFirstIndex);
+                            oData = GridManager.GetDataValue(RowFirstIndex + 7, ColFirstIndex);
                             if (oData != System.DBNull.Value) _parentForm._mohrcGmat.dFrictionAngle = (double)oData;
                         }
 
                         // Each case edits and returns the parent form's own record for that model,
                         // so the caller receives the same instance the form holds.
-                        return (Object)_parentForm._mohrcGmat;
+                        return _parentForm._mohrcGmat;
                     }
 
                 // MIESE is read with the same row offsets as TRESC, because Initialize and
                 // SetTableData build the same rows for both.
                 case D_GMAT_MODEL._MIESE:
                     {
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._mieseGmat.dTensileStrength = (double)oData;
 
                         if (bIsGTSModule)
                         {
-                            oData = (object)GridManager.GetDataValue(RowFirstIndex + 1, ColFirstIndex - 1);
+                            oData = GridManager.GetDataValue(RowFirstIndex + 1, ColFirstIndex - 1);
                             if (oData != System.DBNull.Value) _parentForm._mieseGmat.bSafetyFactor = ((string)oData == "1" ? true : false);
 
-                            oData = (object)GridManager.GetDataValue(RowFirstIndex + 2, ColFirstIndex);
+                            oData = GridManager.GetDataValue(RowFirstIndex + 2, ColFirstIndex);
                             if (oData != System.DBNull.Value) _parentForm._mieseGmat.dCohesion = (double)oData;
 
-                            oData = (object)GridManager.GetDataValue(RowFirstIndex + 3, ColFirstIndex);
+                            oData = GridManager.GetDataValue(RowFirstIndex + 3, ColFirstIndex);
                             if (oData != System.DBNull.Value) _parentForm._mieseGmat.dFrictionAngle = (double)oData;
                         }
 
-                        return (Object)_parentForm._mieseGmat;
+                        return _parentForm._mieseGmat;
                     }
 
                 case D_GMAT_MODEL._TRESC:
                     {
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._trescGmat.dTensileStrength = (double)oData;
 
                         if (bIsGTSModule)
                         {
-                            oData = (object)GridManager.GetDataValue(RowFirstIndex + 1, ColFirstIndex - 1);
+                            oData = GridManager.GetDataValue(RowFirstIndex + 1, ColFirstIndex - 1);
                             if (oData != System.DBNull.Value) _parentForm._trescGmat.bSafetyFactor = ((string)oData == "1" ? true : false);
 
-                            oData = (object)GridManager.GetDataValue(RowFirstIndex + 2, ColFirstIndex);
+                            oData = GridManager.GetDataValue(RowFirstIndex + 2, ColFirstIndex);
                             if (oData != System.DBNull.Value) _parentForm._trescGmat.dCohesion = (double)oData;
 
-                            oData = (object)GridManager.GetDataValue(RowFirstIndex + 3, ColFirstIndex);
+                            oData = GridManager.GetDataValue(RowFirstIndex + 3, ColFirstIndex);
                             if (oData != System.DBNull.Value) _parentForm._trescGmat.dFrictionAngle = (double)oData;
                         }
 
-                        return (Object)_parentForm._trescGmat;
+                        return _parentForm._trescGmat;
                     }
 
                 case D_GMAT_MODEL._HSOIL:
                     {
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._hoekbGmat.dInitial_m = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 1, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 1, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._hoekbGmat.dInitial_s = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 2, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 2, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._hoekbGmat.dResidual_m = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 3, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 3, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._hoekbGmat.dResidual_s = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 4, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 4, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._hoekbGmat.dCompStrength = (double)oData;
 
                         if (bIsGTSModule)
                         {
-                            oData = (object)GridManager.GetDataValue(RowFirstIndex + 5, ColFirstIndex - 1);
+                            oData = GridManager.GetDataValue(RowFirstIndex + 5, ColFirstIndex - 1);
                             if (oData != System.DBNull.Value) _parentForm._hoekbGmat.bSafetyFactor = ((string)oData == "1" ? true : false);
 
-                            oData = (object)GridManager.GetDataValue(RowFirstIndex + 6, ColFirstIndex);
+                            oData = GridManager.GetDataValue(RowFirstIndex + 6, ColFirstIndex);
                             if (oData != System.DBNull.Value) _parentForm._hoekbGmat.dCohesion = (double)oData;
 
-                            oData = (object)GridManager.GetDataValue(RowFirstIndex + 7, ColFirstIndex);
+                            oData = GridManager.GetDataValue(RowFirstIndex + 7, ColFirstIndex);
                             if (oData != System.DBNull.Value) _parentForm._hoekbGmat.dFrictionAngle = (double)oData;
                         }
 
-                        return (Object)_parentForm._hoekbGmat;
+                        return _parentForm._hoekbGmat;
                     }
 
                 case D_GMAT_MODEL._CCLAY:
                     {
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._cclayGmat.dOverConsolRatio = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 1, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 1, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._cclayGmat.dSlopConsolLine = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 2, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 2, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._cclayGmat.dSlopConsolOver = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 3, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 3, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._cclayGmat.dCriticalStateVol = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 4, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 4, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._cclayGmat.dSlopCriticalLine = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 5, ColFirstIndex - 1);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 5, ColFirstIndex - 1);
                         if (oData != System.DBNull.Value) _parentForm._cclayGmat.bUserPc = ((string)oData == "1" ? true : false);
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 5, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 5, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._cclayGmat.dPc = (double)oData;
 
-                        return (Object)_parentForm._cclayGmat;
+                        return _parentForm._cclayGmat;
                     }
                 case D_GMAT_MODEL._MCLAY:
                     _parentForm._mclayGmat = GridDHelperMCLAY.GetFEMGridSaveData(ref GridManager, ref RowFirstIndex, ref ColFirstIndex);
-                    return (Object)_parentForm._mclayGmat;
+                    return _parentForm._mclayGmat;
 
                 case D_GMAT_MODEL._SOHTA:
                     // SOHTA and SOHTP share the single _sohtGmat record. It is created on first
@@ -1230,135 +1230,135 @@ namespace CymeVio
                     if (_parentForm._sohtGmat == null)
                         _parentForm._sohtGmat = new T_GMAT_MODEL_SOHTA_CS();
                     _parentForm._sohtGmat.Set(GridDHelperSOHTA.GetFEMGridSaveData(ref GridManager));
-                    return (Object)_parentForm._sohtGmat;
+                    return _parentForm._sohtGmat;
 
                 case D_GMAT_MODEL._SOHTP:
                     if (_parentForm._sohtGmat == null)
                         _parentForm._sohtGmat = new T_GMAT_MODEL_SOHTA_CS();
                     _parentForm._sohtGmat.Set(GridDHelperSOHTP.GetFEMGridSaveData(ref GridManager));
-                    return (Object)_parentForm._sohtGmat;
+                    return _parentForm._sohtGmat;
 
                 case D_GMAT_MODEL._HYPBC:
                     {
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._hypbcGmat.dInitBulkModul = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 1, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 1, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._hypbcGmat.dExponent_n = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 2, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 2, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._hypbcGmat.dFailureRatio = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 3, ColFirstIndex - 1);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 3, ColFirstIndex - 1);
                         if (oData != System.DBNull.Value) _parentForm._hypbcGmat.bUserKur = ((string)oData == "1" ? true : false);
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 3, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 3, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._hypbcGmat.dKur = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 4, ColFirstIndex - 1);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 4, ColFirstIndex - 1);
                         if (oData != System.DBNull.Value) _parentForm._hypbcGmat.bUserKb = ((string)oData == "1" ? true : false);
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 4, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 4, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._hypbcGmat.dKb = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 5, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 5, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._hypbcGmat.dExponent_m = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 6, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 6, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._hypbcGmat.dMinTangentModulus = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 7, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 7, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._hypbcGmat.dMinConfStress = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 8, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 8, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._hypbcGmat.dAtmPressure = (double)oData;
 
                         if (bIsGTSModule)
                         {
-                            oData = (object)GridManager.GetDataValue(RowFirstIndex + 9, ColFirstIndex - 1);
+                            oData = GridManager.GetDataValue(RowFirstIndex + 9, ColFirstIndex - 1);
                             if (oData != System.DBNull.Value) _parentForm._hypbcGmat.bSafetyFactor = ((string)oData == "1" ? true : false);
 
-                            oData = (object)GridManager.GetDataValue(RowFirstIndex + 10, ColFirstIndex);
+                            oData = GridManager.GetDataValue(RowFirstIndex + 10, ColFirstIndex);
                             if (oData != System.DBNull.Value) _parentForm._hypbcGmat.dCohesion = (double)oData;
 
-                            oData = (object)GridManager.GetDataValue(RowFirstIndex + 11, ColFirstIndex);
+                            oData = GridManager.GetDataValue(RowFirstIndex + 11, ColFirstIndex);
                             if (oData != System.DBNull.Value) _parentForm._hypbcGmat.dFrictionAngle = (double)oData;
                         }
 
-                        return (Object)_parentForm._hypbcGmat;
+                        return _parentForm._hypbcGmat;
                     }
 
                 case D_GMAT_MODEL._MODMH:
                     _parentForm._modmhGmat = GridDHelperMODMH.GetFEMGridSaveData(ref GridManager, ref RowFirstIndex, ref ColFirstIndex);
-                    return (Object)_parentForm._modmhGmat;
+                    return _parentForm._modmhGmat;
 
                 case D_GMAT_MODEL._D_MIN:
                     {
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._dminGmat.dInitModulusDeform = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 1, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 1, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._dminGmat.dCritcalModulusDeform = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 2, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 2, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._dminGmat.dNonlinearPropM = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 3, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 3, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._dminGmat.dInitPoissRatio = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 4, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 4, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._dminGmat.dCritcalPoissRatio = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 5, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 5, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._dminGmat.dNonlinearPropRn = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 6, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 6, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._dminGmat.dShearStrength = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 7, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 7, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._dminGmat.dTensileStrength = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 8, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 8, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._dminGmat.dMohrEnParam = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex + 9, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex + 9, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._dminGmat.dRelaxFactor = (double)oData;
 
                         if (bIsGTSModule)
                         {
-                            oData = (object)GridManager.GetDataValue(RowFirstIndex + 10, ColFirstIndex - 1);
+                            oData = GridManager.GetDataValue(RowFirstIndex + 10, ColFirstIndex - 1);
                             if (oData != System.DBNull.Value) _parentForm._dminGmat.bSafetyFactor = ((string)oData == "1" ? true : false);
 
-                            oData = (object)GridManager.GetDataValue(RowFirstIndex + 11, ColFirstIndex);
+                            oData = GridManager.GetDataValue(RowFirstIndex + 11, ColFirstIndex);
                             if (oData != System.DBNull.Value) _parentForm._dminGmat.dCohesion = (double)oData;
 
-                            oData = (object)GridManager.GetDataValue(RowFirstIndex + 12, ColFirstIndex);
+                            oData = GridManager.GetDataValue(RowFirstIndex + 12, ColFirstIndex);
                             if (oData != System.DBNull.Value) _parentForm._dminGmat.dFrictionAngle = (double)oData;
                         }
 
-                        return (Object)_parentForm._dminGmat;
+                        return _parentForm._dminGmat;
                     }
 
                 case D_GMAT_MODEL._LEMMC:
                     _parentForm._lemmcGmat = GridDHelperLEMMC.GetFEMGridSaveData(ref GridManager, ref RowFirstIndex, ref ColFirstIndex);
-                    return (Object)_parentForm._lemmcGmat;
+                    return _parentForm._lemmcGmat;
 
                 case D_GMAT_MODEL._LEMHB:
                     _parentForm._lemhbGmat = GridDHelperLEMHB.GetFEMGridSaveData(ref GridManager, ref RowFirstIndex, ref ColFirstIndex);
-                    return (Object)_parentForm._lemhbGmat;
+                    return _parentForm._lemhbGmat;
 
                 case D_GMAT_MODEL._LEMSP:
                     _parentForm._lemspGmat = GridDHelperLEMSP.GetFEMGridSaveData(ref GridManager, ref RowFirstIndex, ref ColFirstIndex);
-                    return (Object)_parentForm._lemspGmat;
+                    return _parentForm._lemspGmat;
 
                 // CSLEK has no editable rows, so the stored record is returned unchanged. CSLEL
                 // has no case and falls through to return null.
                 case D_GMAT_MODEL._CSLEK:
-                    return (Object)_parentForm._cslekGmat;
+                    return _parentForm._cslekGmat;
 
                 case D_GMAT_MODEL._CSLSN:
-                    oData = (object)GridManager.GetDataValue(RowFirstIndex++, ColFirstIndex);
+                    oData = GridManager.GetDataValue(RowFirstIndex++, ColFirstIndex);
                     if (oData != System.DBNull.Value) _parentForm._cslsnGmat.dSPTNValue = (double)oData;
 
-                    oData = (object)GridManager.GetDataValue(RowFirstIndex, ColFirstIndex);
+                    oData = GridManager.GetDataValue(RowFirstIndex, ColFirstIndex);
                     // A non-numeric combo value makes the whole save return null rather than a
                     // partly updated record.
                     if (oData != System.DBNull.Value && false == UInt32.TryParse(oData.ToString(), out _parentForm._cslsnGmat.nCalcMethod)) return null;
@@ -1367,29 +1367,29 @@ namespace CymeVio
 
                 case D_GMAT_MODEL._CSLCL:
                     _parentForm._cslclGmat = GridDHelperCSLCL.GetFEMGridSaveData(ref GridManager, ref RowFirstIndex, ref ColFirstIndex);
-                    return (Object)_parentForm._cslclGmat;
+                    return _parentForm._cslclGmat;
 
                 case D_GMAT_MODEL._EQLN:
                     {
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex++, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex++, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._eqlnGmat.dShearModulus = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex++, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex++, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._eqlnGmat.dPoissonRatio = (double)oData;
 
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex++, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex++, ColFirstIndex);
                         if (oData != System.DBNull.Value) _parentForm._eqlnGmat.dDampingRatio = (double)oData;
 
                         // RowFirstIndex already points at row 4 after the three increments, so the
                         // checkbox and the combo are read from the same row.
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex, ColFirstIndex - 1);
+                        oData = GridManager.GetDataValue(RowFirstIndex, ColFirstIndex - 1);
                         if (oData != System.DBNull.Value) _parentForm._eqlnGmat.bStrainProperty = ((string)oData == "1" ? true : false);
-                        oData = (object)GridManager.GetDataValue(RowFirstIndex, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex, ColFirstIndex);
                         // As with CSLSN, a StcoK that does not parse as UInt32 aborts the save
                         // with null.
                         if (oData != System.DBNull.Value && false == UInt32.TryParse(oData.ToString(), out _parentForm._eqlnGmat.StcoK)) return null;
 
-                        return (Object)_parentForm._eqlnGmat;
+                        return _parentForm._eqlnGmat;
                     }
 
                 case D_GMAT_MODEL._P_LSAND:
@@ -1400,34 +1400,34 @@ namespace CymeVio
                     // This skips the bold "p-y analysis" header row, which holds no value.
                     RowFirstIndex++;
 
-                    oData = (object)GridManager.GetDataValue(RowFirstIndex++, ColFirstIndex);
+                    oData = GridManager.GetDataValue(RowFirstIndex++, ColFirstIndex);
                     // The combo column is typed uint in Initialize, so the value is unboxed as
                     // uint, not int.
                     if (oData != System.DBNull.Value) _parentForm._plprmGmat.nSoilType = (uint)oData;
 
-                    oData = (object)GridManager.GetDataValue(RowFirstIndex++, ColFirstIndex);
+                    oData = GridManager.GetDataValue(RowFirstIndex++, ColFirstIndex);
                     if (oData != System.DBNull.Value) _parentForm._plprmGmat.dInitKh = (double)oData;
 
-                    oData = (object)GridManager.GetDataValue(RowFirstIndex++, ColFirstIndex);
+                    oData = GridManager.GetDataValue(RowFirstIndex++, ColFirstIndex);
                     if (oData != System.DBNull.Value) _parentForm._plprmGmat.dStrain50 = (double)oData;
 
-                    oData = (object)GridManager.GetDataValue(RowFirstIndex++, ColFirstIndex);
+                    oData = GridManager.GetDataValue(RowFirstIndex++, ColFirstIndex);
                     if (oData != System.DBNull.Value) _parentForm._plprmGmat.dUSideFriction = (double)oData;
 
-                    oData = (object)GridManager.GetDataValue(RowFirstIndex++, ColFirstIndex);
+                    oData = GridManager.GetDataValue(RowFirstIndex++, ColFirstIndex);
                     if (oData != System.DBNull.Value) _parentForm._plprmGmat.dUTipResistance = (double)oData;
 
-                    oData = (object)GridManager.GetDataValue(RowFirstIndex++, ColFirstIndex);
+                    oData = GridManager.GetDataValue(RowFirstIndex++, ColFirstIndex);
                     if (oData != System.DBNull.Value) _parentForm._plprmGmat.dRQD = (double)oData;
 
                     // This skips the bold "elasticity analysis" header row (row 8) before the
                     // final Kh value.
                     RowFirstIndex++;
 
-                    oData = (object)GridManager.GetDataValue(RowFirstIndex++, ColFirstIndex);
+                    oData = GridManager.GetDataValue(RowFirstIndex++, ColFirstIndex);
                     if (oData != System.DBNull.Value) _parentForm._plprmGmat.dMeanKh = (double)oData;
 
-                    return (Object)_parentForm._plprmGmat;
+                    return _parentForm._plprmGmat;
                 default:
                     break;
             }
