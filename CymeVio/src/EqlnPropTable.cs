@@ -568,7 +568,7 @@ namespace CymeVio
 
             if (key == 0)
             {
-                key = (uint)DB.attrAdapter.GetGMatNewKey();
+                key = DB.attrAdapter.GetGMatNewKey();
             }
             else
             {

@@ -189,7 +189,7 @@ namespace CymeVio
             // instance.
             foreach (var meshK in keyAry)
             {
-                isVisiable = db.mainAdapter.GetLabelInfo(D_LABELINFO._MESH, meshK, (uint)D_CMD.MESH_CMD, (uint)D_LABELKIND._IMG);
+                isVisiable = db.mainAdapter.GetLabelInfo(D_LABELINFO._MESH, meshK, (uint)D_CMD.MESH_CMD, D_LABELKIND._IMG);
                 _dicOriginMesh.Add(meshK, isVisiable);
             }
 

@@ -458,7 +458,7 @@ namespace CymeVio
             // the batch is enough to trigger a single rebuild.
             for (int index = 0; index < db.UpdateCommand.Count; index++)
             {
-                nCMD = (int)db.UpdateCommand[index];
+                nCMD = db.UpdateCommand[index];
                 if (nCMD == D_CMD.USPF_ADD
                     || nCMD == D_CMD.USPF_MFD
                     || nCMD == D_CMD.USPF_MFS

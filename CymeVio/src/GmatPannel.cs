@@ -707,7 +707,7 @@ namespace CymeVio
             SetDerivedRuAndFlb(SLFK);
             
             uint uiID = 0;
-            SLFK.ID = (uint)docData.attrAdapter.GetGMatNewKey();
+            SLFK.ID = docData.attrAdapter.GetGMatNewKey();
 
             T_GMAT_BASE_CS gmat = new T_GMAT_BASE_CS();
             T_GMAT_MODEL_SOLIFLUK_CS slfk = new T_GMAT_MODEL_SOLIFLUK_CS();

@@ -72,7 +72,7 @@ namespace CymeVio
         public static void SetSeepageGridEnableStyle(ref GridModel seepageGridModel)
         {
             GridStyleHelper.SetRowEnableDefaultStyle(ref seepageGridModel, (int)CELL_ID.HEADER, (int)CELL_ID.HEADER, true);
-            GridStyleHelper.SetRowEnableDefaultStyle(ref seepageGridModel, (int)(int)CELL_ID.VALUE, (int)CELL_ID.HEADER, true);
+            GridStyleHelper.SetRowEnableDefaultStyle(ref seepageGridModel, (int)CELL_ID.VALUE, (int)CELL_ID.HEADER, true);
             for (int nrow = 3; nrow < 7; nrow++)
             {
                 GridStyleHelper.SetRowEnableDefaultStyle(ref seepageGridModel, nrow, (int)CELL_ID.HEADER, false);
