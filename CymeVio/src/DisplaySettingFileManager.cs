@@ -600,8 +600,7 @@ namespace CymeVio
             // The high byte is kept as alpha by FromArgb but dropped from the text, so only R, G
             // and B survive a save and reload.
             System.Drawing.Color color = System.Drawing.Color.FromArgb((int)nColor);
-            string value = string.Format("rgb({0},{1},{2})", color.R, color.G, color.B);
-            return value;
+            return string.Format("rgb({0},{1},{2})", color.R, color.G, color.B);
         }
 
         private uint StringColorToUintColor(string strColor)
@@ -634,15 +633,12 @@ namespace CymeVio
                 string hexstr = strColor.Substring(1, 6);
 
                 // "#RRGGBB" gives 0x00RRGGBB with no alpha, which differs from the rgb branch.
-                uint value = Convert.ToUInt32(hexstr, 16);
-
-                return value;
+                return Convert.ToUInt32(hexstr, 16);
             }
             else
             {
                 // An unknown colour name gives an empty Color, which is stored as 0.
-                uint value = (uint)System.Drawing.Color.FromName(strColor).ToArgb();
-                return value;
+                return (uint)System.Drawing.Color.FromName(strColor).ToArgb();
             }
         }
         #endregion public methods
