@@ -118,7 +118,7 @@ namespace CymeVio
             string hea_LENGTH2 = "WIDTH" + "\n" + UnitForm(cAdapter.GetUnitSystem(D_UNITSYS._LENGTH));
 
             // The header order must match the MSPRING column order.
-            List<String> lstHeader = new List<string> {
+            return new List<string> {
                 "ID",
                 "Name",
                 hea_DENSITY,	// y
@@ -165,8 +165,6 @@ namespace CymeVio
                 "STOL",	        // STOL
                 "SUS",	        // SUS
             };
-
-            return lstHeader;
         }
 
         /// <summary>
@@ -180,7 +178,7 @@ namespace CymeVio
             string hea_LENGTH = "WIDTH" + "\n" + UnitForm(cAdapter.GetUnitSystem(D_UNITSYS._LENGTH));
 
             // The header order must match the LPLANE column order.
-            List<String> lstHeader = new List<string> {
+            return new List<string> {
                 "ID",
                 "Name",
                 hea_ELAST,	// E
@@ -195,8 +193,6 @@ namespace CymeVio
                 "alphae",	// alphae
                 "betae",	// betae
             };
-
-            return lstHeader;
         }
 
         /// <summary>
@@ -220,7 +216,7 @@ namespace CymeVio
             string hea_LENGTH2 = "WIDTH" + "\n" + UnitForm(cAdapter.GetUnitSystem(D_UNITSYS._LENGTH));
 
             // The header order must match the CTGLASS column order.
-            List<String> lstHeader = new List<string> {
+            return new List<string> {
                 "ID",
                 "Name",
                 "ν",	// v
@@ -273,8 +269,6 @@ namespace CymeVio
                 "rmtmp",	// rmtmp
                 "I865SW",	// I865SW
             };
-
-            return lstHeader;
         }
 
         /// <summary>
@@ -299,7 +293,7 @@ namespace CymeVio
             string flip_Type = GTS2D_adp.TM._LS("IDS_SWX_FLIP_EI_TYPE"); // 折れ線の入力タイプ
 
             // The header order must match the NBEAM column order.
-            List<String> lstHeader = new List<string> {
+            return new List<string> {
                 "ID",
                 "Name",
                 hea_ELAST,      // G
@@ -323,8 +317,6 @@ namespace CymeVio
                 "alpae",        // alpae
                 "betae"         // betae
             };
-
-            return lstHeader;
         }
 
         /// <summary>
@@ -339,7 +331,7 @@ namespace CymeVio
             string hea_STIF = "RIN" + "\n" + UnitForm(cAdapter.GetUnitSystem(D_UNITSYS._STIF));
             string hea_LENGTH = "WIDTH" + "\n" + UnitForm(cAdapter.GetUnitSystem(D_UNITSYS._LENGTH));
 
-            List<String> lstHeader = new List<string> {
+            return new List<string> {
                 "ID",
                 "Name",
                 hea_ELAST,  // G
@@ -355,8 +347,6 @@ namespace CymeVio
                 "alpae",    // alpae
                 "betae",    // betae
             };
-
-            return lstHeader;
         }
 
         /// <summary>
@@ -369,7 +359,7 @@ namespace CymeVio
             string hea_UNITSPRING2 = "Ky" + "\n" + UnitForm(cAdapter.GetUnitSystem(D_UNITSYS._UNITSPRING));
             string hea_UNITSPRING3 = "Kr" + "\n" + UnitForm(cAdapter.GetUnitSystem(D_UNITSYS._CPSPRING));
 
-            List<String> lstHeader = new List<string> {
+            return new List<string> {
                 "ID",
                 "Name",
                 hea_UNITSPRING1, // Kx
@@ -382,8 +372,6 @@ namespace CymeVio
                 "IUSTY",        // IUSTY
                 "IUSTR"         // IUSTR
             };
-
-            return lstHeader;
         }
 
         /// <summary>
@@ -395,7 +383,7 @@ namespace CymeVio
             string hea_LENGTH = "PILEDM" + "\n" + UnitForm(cAdapter.GetUnitSystem(D_UNITSYS._LENGTH));
             string hea_DENSITY = "EFRHO" + "\n" + UnitForm(cAdapter.GetUnitSystem(D_UNITSYS._DENSITY));
 
-            List<String> lstHeader = new List<string> {
+            return new List<string> {
                 "ID",
                 "Name",
                 hea_LENGTH,     // PILEDM
@@ -408,8 +396,6 @@ namespace CymeVio
                 hea_DENSITY,    // EFRHO
                 "KILL",         // KILL
             };
-
-            return lstHeader;
         }
 
         /// <summary>
@@ -426,7 +412,7 @@ namespace CymeVio
             T_GMAT_MODEL_FLIP_MSPRING_CS mspringData = new T_GMAT_MODEL_FLIP_MSPRING_CS();
             mspringData.Initialize();
 
-            MSPRING data = new MSPRING
+            return new MSPRING
             {
                 Name = baseData.strName,
                 y = mspringData.dRho,
@@ -473,8 +459,6 @@ namespace CymeVio
                 STOL = mspringData.dTolerance,
                 SUS = mspringData.dSus,
             };
-
-            return data;
         }
 
         /// <summary>
@@ -489,7 +473,7 @@ namespace CymeVio
             T_GMAT_MODEL_FLIP_LPLANE_CS lplaneData = new T_GMAT_MODEL_FLIP_LPLANE_CS();
             lplaneData.Initialize();
 
-            LPLANE data = new LPLANE
+            return new LPLANE
             {
                 Name = baseData.strName,
                 E = lplaneData.dElasticF,
@@ -504,8 +488,6 @@ namespace CymeVio
                 alpae = lplaneData.dA,
                 betae = lplaneData.dB,
             };
-
-            return data;
         }
 
         /// <summary>
@@ -520,7 +502,7 @@ namespace CymeVio
             T_GMAT_MODEL_FLIP_CTGLASS_CS ctglassData = new T_GMAT_MODEL_FLIP_CTGLASS_CS();
             ctglassData.Initialize();
 
-            CTGLASS data = new CTGLASS
+            return new CTGLASS
             {
                 Name = baseData.strName,
                 v = ctglassData.dPoi,
@@ -573,8 +555,6 @@ namespace CymeVio
                 Kx = ctglassData.dKx,
                 Ky = ctglassData.dKy
             };
-
-            return data;
         }
 
         /// <summary>
@@ -593,7 +573,7 @@ namespace CymeVio
             T_SPRO_FLIP_BEAM_CS beamData = new T_SPRO_FLIP_BEAM_CS();
             beamData.Initialize();
 
-            NBEAM data = new NBEAM
+            return new NBEAM
             {
                 Name = baseData.strName,
                 G = beamData.dShearE,
@@ -624,7 +604,6 @@ namespace CymeVio
                 IHT = (beamData.nMPCurve == (uint)D_MP_CURVE.ELASTIC_PLASTIC ||
                         beamData.nMPCurve == (uint)D_MP_CURVE.FORMULA1) ? 2 : 3,
             };
-            return data;
         }
 
         /// <summary>
@@ -641,7 +620,7 @@ namespace CymeVio
             T_SPRO_FLIP_BEAM_CS beamData = new T_SPRO_FLIP_BEAM_CS();
             beamData.Initialize();
 
-            LBEAM data = new LBEAM
+            return new LBEAM
             {
                 Name = baseData.strName,
                 G = beamData.dShearE,
@@ -657,7 +636,6 @@ namespace CymeVio
                 alpae = beamData.dA,
                 betae = beamData.dB,
             };
-            return data;
         }
 
         /// <summary>
@@ -674,7 +652,7 @@ namespace CymeVio
             T_SPRO_FLIP_LSPRING_CS springData = new T_SPRO_FLIP_LSPRING_CS();
             springData.Initialize();
 
-            LSPRING data = new LSPRING
+            return new LSPRING
             {
                 Name = baseData.strName,
                 Kx = springData.dX,
@@ -687,7 +665,6 @@ namespace CymeVio
                 IUSTY = springData.dRefZ,
                 IUSTR = springData.dRefRY,
             };
-            return data;
         }
 
         /// <summary>
@@ -704,7 +681,7 @@ namespace CymeVio
             T_SPRO_FLIP_GPILE_CS gpileData = new T_SPRO_FLIP_GPILE_CS();
             gpileData.Initialize();
 
-            GPILE data = new GPILE
+            return new GPILE
             {
                 Name = baseData.strName,
                 PILEDM = gpileData.dPileDiameter,
@@ -717,7 +694,6 @@ namespace CymeVio
                 EFRHO = gpileData.dFluidDensity,
                 KILL = gpileData.nKill,
             };
-            return data;
         }
 
         /// <summary>
