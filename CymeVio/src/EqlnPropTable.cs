@@ -260,7 +260,7 @@ namespace CymeVio
             string strHeaderForce = "G" + "\n" + "(" + cAdapter.GetUnitSystem(D_UNITSYS._PRESSURE) + ")";
             string strHeaderDensity = "γ" + "\n" + "(" + cAdapter.GetUnitSystem(D_UNITSYS._DENSITY) + ")";
 
-            List<string> list = new List<string>()
+            return new List<string>()
             {
             "ID",
             "Name",
@@ -270,8 +270,6 @@ namespace CymeVio
             "h",
             "SDP"
             };
-
-            return list;
         }
 
         // SDP ComboBox 데이터 소스 구축 (DB 레코드별 행, value=Key, display=이름)
