@@ -62,14 +62,12 @@ namespace CymeVio
                 tagV = "NODERENUMBERING";
             }
 
-            //GTSNX-7340 2022.12.12 start
             if (tagV == "RUNANALYSISREPORT" || tagV == "RUNANALYSIS" || tagV == "RUNREPORT")
             {
                 // The three run commands share one window name, so invoking any of them while it
                 // is open switches the run type instead of opening a second window.
                 tagV = "RUNANALYSISREPORT";
             }
-            //GTSNX-7340 2022.12.12 end
 
             MFormBase form = MFormBase.FindFormByName(tagV);
             // Forms that are found reused must carry the same Name they were looked up by. Cases
@@ -78,14 +76,12 @@ namespace CymeVio
             {
 
                 case "INITIALPARAMETER":
-                    // GTSNX-3978 2022/5/6 amend start 
                     InitialParameterFLIP initParam = new InitialParameterFLIP();
                     // Modal dialogs get Name = tag too, but since ShowDialog blocks, the lookup
                     // above never reuses them.
                     initParam.Name = tag;
                     initParam.SetInitPos(MFormBaseInitPos.CENTER, 0, 0);
                     using (initParam) return initParam.ShowDialog(Caller);
-                // GTSNX-3978 2022/5/6 amend end 
 
                 case "PROJECTINFORMATION":
                     ProjectInformation prjInfo = new ProjectInformation();
@@ -633,7 +629,7 @@ namespace CymeVio
                     // without showing anything.
                     if (module == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_MOD_GRD)
                     {
-                        if (type == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_TYP_3CLAY)  //GTSNX-1805
+                        if (type == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_TYP_3CLAY)
                         {
                             FGroundMaterial ckDlg_Fpd = new FGroundMaterial();
                             ckDlg_Fpd.Name = tag;
@@ -686,7 +682,6 @@ namespace CymeVio
                     {
                         if (type == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_TYP_3CLAY)
                         {
-                            // GTSNX-3978 2022.5.4 amend start
                             FStructuralProperty frmSection_Fpd = new FStructuralProperty();
                             frmSection_Fpd.Name = tag;
                             if (key != null)
@@ -702,9 +697,8 @@ namespace CymeVio
 
                             frmSection_Fpd.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
                             using (frmSection_Fpd) return frmSection_Fpd.ShowDialog(Caller);   //단면정보 대화상자
-                        // GTSNX-3978 2022.5.4 amend end
                         }
-                        else if (type == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_TYP_3LIQCA)    //GTSNX-1805
+                        else if (type == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_TYP_3LIQCA)
                         {
                             StructuralPropertyLiqcaForm frmSection_lq = new StructuralPropertyLiqcaForm();
                             frmSection_lq.Name = tag;
@@ -842,7 +836,7 @@ namespace CymeVio
                     // covers every other module.
                     if (module == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_MOD_GRD)
                     {
-                        if (type == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_TYP_3CLAY)  //GTSNX-1805
+                        if (type == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_TYP_3CLAY)
                         {
                             if (form == null)
                             {
@@ -1379,7 +1373,7 @@ namespace CymeVio
                         // Every module except foundation uses the Liqca water-level window. The
                         // foundation window loads the key through Data2Dlg after positioning, not
                         // through a property.
-                        if (module != (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_MOD_FDN)    //GTSNX-1805
+                        if (module != (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_MOD_FDN)
                         {
                             WaterLevelLiqca waterLevelFrm = new WaterLevelLiqca();
                             waterLevelFrm.Name = tag;
@@ -1503,7 +1497,7 @@ namespace CymeVio
                     {
                         // Both ground types open the same stage form; the separate branches only
                         // repeat it.
-                        if (type == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_TYP_3CLAY)   //GTSNX-1805
+                        if (type == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_TYP_3CLAY)
                         {
                             FlipStageForm g25 = new FlipStageForm();
                             g25.Name = tag;
@@ -1688,8 +1682,7 @@ namespace CymeVio
                     gv.SetInitPos(MFormBaseInitPos.CENTER, 0, 0);
                     using (gv) return gv.ShowDialog(Caller);
 
-                //2022.12.7 start
-                case "RUNANALYSISREPORT":      //GTSNX-7340
+                case "RUNANALYSISREPORT":
                 case "RUNANALYSIS":     //해석 수행                           
                 case "RUNREPORT":       //설계 수행                            
                 case "RUNREPORTMODS":   //보강재 설계                          
@@ -1709,7 +1702,7 @@ namespace CymeVio
                     {
                         runType = RunType.AnalysisAndDesign;
                     }
-                    else if (tag == "RUNANALYSISREPORT")    //GTSNX-7340
+                    else if (tag == "RUNANALYSISREPORT")
                     {
                         runType = RunType.AnalysisAndDesign;
                         // For the combined run, the report is limited to the MOD block only when
@@ -1760,7 +1753,6 @@ namespace CymeVio
                         ((PerformAnalysisForm)form).ChangeRunType(runType);
                     }
                     break;
-                //2022.12.7 end
 
                 case "RUNANALYSISFLIP":
                     FlipAnalSetForm flipAnal = new FlipAnalSetForm();
