@@ -581,10 +581,10 @@ namespace CymeVio
                 case "SURFACE":
                     if (form == null)
                     {
-                        MakeSurface surYou = new MakeSurface();
-                        surYou.Name = tag;
-                        surYou.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                        surYou.Show(Caller);
+                        MakeSurface makeSurface = new MakeSurface();
+                        makeSurface.Name = tag;
+                        makeSurface.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
+                        makeSurface.Show(Caller);
                     }
                     else
                     {
@@ -606,10 +606,10 @@ namespace CymeVio
                     break;
 
                 case "UNITSYSTEM":
-                    UnitSystem dg0 = new UnitSystem();
-                    dg0.Name = tag;
-                    dg0.SetInitPos(MFormBaseInitPos.CENTER, 0, 0);
-                    using (dg0) return dg0.ShowDialog(Caller);
+                    UnitSystem unitSystem = new UnitSystem();
+                    unitSystem.Name = tag;
+                    unitSystem.SetInitPos(MFormBaseInitPos.CENTER, 0, 0);
+                    using (unitSystem) return unitSystem.ShowDialog(Caller);
 
                 case "LANGUAGE":
                     LanguageSelect lanSe = new LanguageSelect();
@@ -1246,24 +1246,24 @@ namespace CymeVio
                 case "STRAINCOMPFUNCTION":
                     if (form == null)
                     {
-                        StrainCompFuncForm g1 = new StrainCompFuncForm();
-                        g1.Name = tag;
+                        StrainCompFuncForm strainCompFuncForm = new StrainCompFuncForm();
+                        strainCompFuncForm.Name = tag;
                         if (key != null)
                         {
-                            g1.CurKey = (UInt32)key;
+                            strainCompFuncForm.CurKey = (UInt32)key;
                         }
 
-                        g1.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                        g1.Show(Caller);
+                        strainCompFuncForm.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
+                        strainCompFuncForm.Show(Caller);
                     }
                     else
                     {
-                        StrainCompFuncForm g2 = form as StrainCompFuncForm;
+                        StrainCompFuncForm openStrainCompFuncForm = form as StrainCompFuncForm;
                         // Only a positive key selects a function in the already open window; null
                         // or 0 just brings the window forward.
-                        if (g2 != null && key != null && (UInt32)key > 0)
+                        if (openStrainCompFuncForm != null && key != null && (UInt32)key > 0)
                         {
-                            g2.SelectFunction((UInt32)key);
+                            openStrainCompFuncForm.SelectFunction((UInt32)key);
                         }
 
                         form.Activate();
@@ -1271,30 +1271,30 @@ namespace CymeVio
                     break;
 
                 case "PREANALYSIS":
-                    PreAnalysis pre1 = new PreAnalysis();
-                    pre1.Name = tag;
-                    pre1.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                    using (pre1) return pre1.ShowDialog(Caller);
+                    PreAnalysis preAnalysis = new PreAnalysis();
+                    preAnalysis.Name = tag;
+                    preAnalysis.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
+                    using (preAnalysis) return preAnalysis.ShowDialog(Caller);
 
                 case "SEEPAGEFUNCTION":
-                    SeepageFunction g2_2 = new SeepageFunction();
-                    g2_2.Name = tag;
+                    SeepageFunction seepageFunction = new SeepageFunction();
+                    seepageFunction.Name = tag;
                     if (key != null)
                     {
-                        g2_2.CurKey = (UInt32)key;
+                        seepageFunction.CurKey = (UInt32)key;
                     }
-                    g2_2.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                    using (g2_2) return g2_2.ShowDialog(Caller);
+                    seepageFunction.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
+                    using (seepageFunction) return seepageFunction.ShowDialog(Caller);
 
                 case "SEEPAGERATEFUNCTION":
-                    SeepageRateFunction g2_3 = new SeepageRateFunction();
-                    g2_3.Name = tag;
+                    SeepageRateFunction seepageRateFunction = new SeepageRateFunction();
+                    seepageRateFunction.Name = tag;
                     if (key != null)
                     {
-                        g2_3.CurKey = (UInt32)key;
+                        seepageRateFunction.CurKey = (UInt32)key;
                     }
-                    g2_3.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                    using (g2_3) return g2_3.ShowDialog(Caller);
+                    seepageRateFunction.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
+                    using (seepageRateFunction) return seepageRateFunction.ShowDialog(Caller);
 
                 case "UNSATURATEDPROPFUNCLIST":
                     {
@@ -1316,54 +1316,54 @@ namespace CymeVio
                     }
 
                 case "ANISOTROPYFUNCTION":
-                    AnisotropyFunction g2_4 = new AnisotropyFunction();
-                    g2_4.Name = tag;
+                    AnisotropyFunction anisotropyFunction = new AnisotropyFunction();
+                    anisotropyFunction.Name = tag;
                     if (key != null)
                     {
-                        g2_4.CurKey = (UInt32)key;
+                        anisotropyFunction.CurKey = (UInt32)key;
                     }
-                    g2_4.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                    using (g2_4) return g2_4.ShowDialog(Caller);
+                    anisotropyFunction.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
+                    using (anisotropyFunction) return anisotropyFunction.ShowDialog(Caller);
 
                 case "NONLINEARFUNCTION":
-                    NonLinearFunction g2_5 = new NonLinearFunction();
-                    g2_5.Name = tag;
+                    NonLinearFunction nonLinearFunction = new NonLinearFunction();
+                    nonLinearFunction.Name = tag;
                     if (key != null)
                     {
-                        g2_5.CurKey = (UInt32)key;
+                        nonLinearFunction.CurKey = (UInt32)key;
                     }
-                    g2_5.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                    using (g2_5) return g2_5.ShowDialog(Caller);
+                    nonLinearFunction.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
+                    using (nonLinearFunction) return nonLinearFunction.ShowDialog(Caller);
 
                 case "ELOGPFUNCTION":
-                    ELogPFunction g2_6 = new ELogPFunction();
-                    g2_6.Name = tag;
+                    ELogPFunction eLogPFunction = new ELogPFunction();
+                    eLogPFunction.Name = tag;
                     if (key != null)
                     {
-                        g2_6.CurKey = (UInt32)key;
+                        eLogPFunction.CurKey = (UInt32)key;
                     }
-                    g2_6.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                    using (g2_6) return g2_6.ShowDialog(Caller);
+                    eLogPFunction.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
+                    using (eLogPFunction) return eLogPFunction.ShowDialog(Caller);
 
                 case "MVLOGPFUNCTION":
-                    MVLogPFunction g2_7 = new MVLogPFunction();
-                    g2_7.Name = tag;
+                    MVLogPFunction mvLogPFunction = new MVLogPFunction();
+                    mvLogPFunction.Name = tag;
                     if (key != null)
                     {
-                        g2_7.CurKey = (UInt32)key;
+                        mvLogPFunction.CurKey = (UInt32)key;
                     }
-                    g2_7.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                    using (g2_7) return g2_7.ShowDialog(Caller);
+                    mvLogPFunction.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
+                    using (mvLogPFunction) return mvLogPFunction.ShowDialog(Caller);
 
                 case "CVLOGPFUNCTION":
-                    CVLogPFunction g2_8 = new CVLogPFunction();
-                    g2_8.Name = tag;
+                    CVLogPFunction cvLogPFunction = new CVLogPFunction();
+                    cvLogPFunction.Name = tag;
                     if (key != null)
                     {
-                        g2_8.CurKey = (UInt32)key;
+                        cvLogPFunction.CurKey = (UInt32)key;
                     }
-                    g2_8.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                    using (g2_8) return g2_8.ShowDialog(Caller);
+                    cvLogPFunction.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
+                    using (cvLogPFunction) return cvLogPFunction.ShowDialog(Caller);
 
                 case "WATERLEVEL":
                     // 해안, 방조제주변의 굴착(465134)
@@ -1499,25 +1499,25 @@ namespace CymeVio
                         // repeat it.
                         if (type == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_TYP_3CLAY)
                         {
-                            FlipStageForm g25 = new FlipStageForm();
-                            g25.Name = tag;
+                            FlipStageForm flipStageForm = new FlipStageForm();
+                            flipStageForm.Name = tag;
                             if (key != null)
                             {
-                                g25.SelKey = (UInt32)key;
+                                flipStageForm.SelKey = (UInt32)key;
                             }
-                            g25.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                            using (g25) return g25.ShowDialog(Caller);
+                            flipStageForm.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
+                            using (flipStageForm) return flipStageForm.ShowDialog(Caller);
                         }
                         else if (type == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_TYP_3LIQCA)
                         {
-                            FlipStageForm g25 = new FlipStageForm();
-                            g25.Name = tag;
+                            FlipStageForm flipStageForm = new FlipStageForm();
+                            flipStageForm.Name = tag;
                             if (key != null)
                             {
-                                g25.SelKey = (UInt32)key;
+                                flipStageForm.SelKey = (UInt32)key;
                             }
-                            g25.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                            using (g25) return g25.ShowDialog(Caller);
+                            flipStageForm.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
+                            using (flipStageForm) return flipStageForm.ShowDialog(Caller);
                         }
                     }
                     else
@@ -1617,14 +1617,14 @@ namespace CymeVio
                     break;
 
                 case "FUNCTION":
-                    BaseFunction cs = new BaseFunction();
-                    cs.Name = tag;
+                    BaseFunction baseFunction = new BaseFunction();
+                    baseFunction.Name = tag;
                     if (key != null)
                     {
-                        cs.CurKey = (UInt32)key;
+                        baseFunction.CurKey = (UInt32)key;
                     }
-                    cs.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                    using (cs) return cs.ShowDialog(Caller);
+                    baseFunction.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
+                    using (baseFunction) return baseFunction.ShowDialog(Caller);
 
                 case "ANALYSISCASE":
                     AnalysisCase vacase = new AnalysisCase();
@@ -1677,10 +1677,10 @@ namespace CymeVio
                     break;
 
                 case "DISPLAYSETTING":
-                    DisplaySetting gv = new DisplaySetting();
-                    gv.Name = tag;
-                    gv.SetInitPos(MFormBaseInitPos.CENTER, 0, 0);
-                    using (gv) return gv.ShowDialog(Caller);
+                    DisplaySetting displaySetting = new DisplaySetting();
+                    displaySetting.Name = tag;
+                    displaySetting.SetInitPos(MFormBaseInitPos.CENTER, 0, 0);
+                    using (displaySetting) return displaySetting.ShowDialog(Caller);
 
                 case "RUNANALYSISREPORT":
                 case "RUNANALYSIS":     //해석 수행                           
@@ -1934,10 +1934,10 @@ namespace CymeVio
                 case "BEAMENDRELEASE":
                     if (form == null)
                     {
-                        CymeVio.BeamEndUnion crpru = new CymeVio.BeamEndUnion();
-                        crpru.Name = tag;
-                        crpru.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
-                        crpru.Show(Caller);
+                        CymeVio.BeamEndUnion beamEndUnion = new CymeVio.BeamEndUnion();
+                        beamEndUnion.Name = tag;
+                        beamEndUnion.SetInitPos(MFormBaseInitPos.PARENT_RIGHT, -SystemInformation.FrameBorderSize.Width, MENU_HIGHT, true);
+                        beamEndUnion.Show(Caller);
                     }
                     else
                     {
@@ -2413,23 +2413,23 @@ namespace CymeVio
                     {
                         if (type == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_TYP_3CLAY)
                         {
-                            FlipStageForm g25 = new FlipStageForm();
+                            FlipStageForm flipStageForm = new FlipStageForm();
                             if (key != null)
                             {
-                                g25.SelKey = (UInt32)key;
+                                flipStageForm.SelKey = (UInt32)key;
                             }
-                            g25.SetInitPos(pos, 0, 0);
-                            using (g25) return g25.ShowDialog(Caller);
+                            flipStageForm.SetInitPos(pos, 0, 0);
+                            using (flipStageForm) return flipStageForm.ShowDialog(Caller);
                         }
                         else if (type == (UInt32)MALResultDbInfo.MAL_INF_USE_PROJ_TYP_3LIQCA)
                         {
-                            FlipStageForm g25 = new FlipStageForm();
+                            FlipStageForm flipStageForm = new FlipStageForm();
                             if (key != null)
                             {
-                                g25.SelKey = (UInt32)key;
+                                flipStageForm.SelKey = (UInt32)key;
                             }
-                            g25.SetInitPos(pos, 0, 0);
-                            using (g25) return g25.ShowDialog(Caller);
+                            flipStageForm.SetInitPos(pos, 0, 0);
+                            using (flipStageForm) return flipStageForm.ShowDialog(Caller);
                         }
                     }
                     else
