@@ -392,15 +392,15 @@ namespace CymeVio
         /// </summary>
         private System.Drawing.Point Mapping(DPoint point)
         {
-            bool x1 = ((point.X < 0) && (point.Y > 0));
-            bool x2 = ((point.X > 0) && (point.Y > 0));
-            bool x3 = ((point.X < 0) && (point.Y < 0));
-            bool x4 = ((point.X > 0) && (point.Y < 0));
+            bool upperLeft = ((point.X < 0) && (point.Y > 0));
+            bool upperRight = ((point.X > 0) && (point.Y > 0));
+            bool lowerLeft = ((point.X < 0) && (point.Y < 0));
+            bool lowerRight = ((point.X > 0) && (point.Y < 0));
 
             double dX = 0, dY = 0;
-            double xx = 0, yy = 0;
+            double screenX = 0, screenY = 0;
 
-            if (x1)
+            if (upperLeft)
             {
                 dX = System.Math.Abs(point.X) / System.Math.Abs(_xmin);
                 dY = System.Math.Abs(point.Y) / System.Math.Abs(_ymax);
@@ -408,10 +408,10 @@ namespace CymeVio
                 dX *= System.Math.Abs(_xmin) / _dDistmaxX;
                 dY *= System.Math.Abs(_ymax) / _dDistmaxY;
 
-                xx = _center.X - (dX * _width / 2);
-                yy = _center.Y - (dY * _height / 2);
+                screenX = _center.X - (dX * _width / 2);
+                screenY = _center.Y - (dY * _height / 2);
             }
-            else if (x2)
+            else if (upperRight)
             {
                 dX = System.Math.Abs(point.X) / System.Math.Abs(_xmax);
                 dY = System.Math.Abs(point.Y) / System.Math.Abs(_ymax);
@@ -419,10 +419,10 @@ namespace CymeVio
                 dX *= System.Math.Abs(_xmax) / _dDistmaxX;
                 dY *= System.Math.Abs(_ymax) / _dDistmaxY;
 
-                xx = _center.X + (dX * _width / 2);
-                yy = _center.Y - (dY * _height / 2);
+                screenX = _center.X + (dX * _width / 2);
+                screenY = _center.Y - (dY * _height / 2);
             }
-            else if (x3)
+            else if (lowerLeft)
             {
                 dX = System.Math.Abs(point.X) / System.Math.Abs(_xmin);
                 dY = System.Math.Abs(point.Y) / System.Math.Abs(_ymin);
@@ -430,10 +430,10 @@ namespace CymeVio
                 dX *= System.Math.Abs(_xmin) / _dDistmaxX;
                 dY *= System.Math.Abs(_ymin) / _dDistmaxY;
 
-                xx = _center.X - (dX * _width / 2);
-                yy = _center.Y + (dY * _height / 2);
+                screenX = _center.X - (dX * _width / 2);
+                screenY = _center.Y + (dY * _height / 2);
             }
-            else if (x4)
+            else if (lowerRight)
             {
                 dX = System.Math.Abs(point.X) / System.Math.Abs(_xmax);
                 dY = System.Math.Abs(point.Y) / System.Math.Abs(_ymin);
@@ -441,17 +441,17 @@ namespace CymeVio
                 dX *= System.Math.Abs(_xmax) / _dDistmaxX;
                 dY *= System.Math.Abs(_ymin) / _dDistmaxY;
 
-                xx = _center.X + (dX * _width / 2);
-                yy = _center.Y + (dY * _height / 2);
+                screenX = _center.X + (dX * _width / 2);
+                screenY = _center.Y + (dY * _height / 2);
             }
             else
             {
                 // A point with X or Y exactly 0 fits no quadrant, so it is placed at the origin.
-                xx = _center.X;
-                yy = _center.Y;
+                screenX = _center.X;
+                screenY = _center.Y;
             }
             // The cast truncates toward zero.
-            return new System.Drawing.Point((int)xx, (int)yy);
+            return new System.Drawing.Point((int)screenX, (int)screenY);
         }
 
         /// <summary>
