@@ -666,32 +666,32 @@ namespace CymeVio
 
                 // When the start case is a stage analysis, every initial displacement/time box is
                 // disabled.
-                bool bTemp0 = rdoStage.Checked;
-                bool bTemp = chkRestart1.Checked;
-                chkInitDisp1.Enabled = bTemp && !bTemp0;
-                rdoStatic1.Enabled = bTemp;
-                cmbStcAcas1.Enabled = bTemp && rdoStatic1.Checked;
-                rdoDyna1.Enabled = bTemp;
-                cmbDynAcas1.Enabled = bTemp && rdoDyna1.Checked;
+                bool bStageStart = rdoStage.Checked;
+                bool bRestartOn = chkRestart1.Checked;
+                chkInitDisp1.Enabled = bRestartOn && !bStageStart;
+                rdoStatic1.Enabled = bRestartOn;
+                cmbStcAcas1.Enabled = bRestartOn && rdoStatic1.Checked;
+                rdoDyna1.Enabled = bRestartOn;
+                cmbDynAcas1.Enabled = bRestartOn && rdoDyna1.Checked;
 
                 chkRestart2.Enabled = chkRestart1.Checked;
                 if (!chkRestart1.Checked) chkRestart2.Checked = false;
-                bTemp = chkRestart1.Checked && chkRestart2.Checked;
-                chkInitDisp2.Enabled = bTemp && !bTemp0;
-                rdoStatic2.Enabled = bTemp;
-                cmbStcAcas2.Enabled = bTemp && rdoStatic2.Checked;
-                rdoDyna2.Enabled = bTemp;
-                cmbDynAcas2.Enabled = bTemp && rdoDyna2.Checked;
+                bRestartOn = chkRestart1.Checked && chkRestart2.Checked;
+                chkInitDisp2.Enabled = bRestartOn && !bStageStart;
+                rdoStatic2.Enabled = bRestartOn;
+                cmbStcAcas2.Enabled = bRestartOn && rdoStatic2.Checked;
+                rdoDyna2.Enabled = bRestartOn;
+                cmbDynAcas2.Enabled = bRestartOn && rdoDyna2.Checked;
 
                 chkRestart3.Enabled = chkRestart1.Checked && chkRestart2.Checked;
                 if (!chkRestart1.Checked || !chkRestart2.Checked) chkRestart3.Checked = false;
 
-                bTemp = chkRestart1.Checked && chkRestart2.Checked && chkRestart3.Checked;
-                chkInitDisp3.Enabled = bTemp && !bTemp0;
-                rdoStatic3.Enabled = bTemp;
-                cmbStcAcas3.Enabled = bTemp && rdoStatic3.Checked;
-                rdoDyna3.Enabled = bTemp;
-                cmbDynAcas3.Enabled = bTemp && rdoDyna3.Checked;
+                bRestartOn = chkRestart1.Checked && chkRestart2.Checked && chkRestart3.Checked;
+                chkInitDisp3.Enabled = bRestartOn && !bStageStart;
+                rdoStatic3.Enabled = bRestartOn;
+                cmbStcAcas3.Enabled = bRestartOn && rdoStatic3.Checked;
+                rdoDyna3.Enabled = bRestartOn;
+                cmbDynAcas3.Enabled = bRestartOn && rdoDyna3.Checked;
             }
         }
 
