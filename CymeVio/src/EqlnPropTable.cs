@@ -731,10 +731,10 @@ namespace CymeVio
 
                     uint key = 0;
                     string strName = string.Empty;
-                    double d1 = 0.0;
-                    double d2 = 0.0;
-                    double d3 = 0.0;
-                    double d4 = 0.0;
+                    double dG = 0.0;
+                    double dV = 0.0;
+                    double dY = 0.0;
+                    double dH = 0.0;
                     uint stcoK = 0;
 
                     for (int j = 0; j < copyColCount; j++)
@@ -757,19 +757,19 @@ namespace CymeVio
                         }
                         else if (index == (int)HEADER.G)
                         {
-                            if (!double.TryParse(value.ToString(), out d1)) { return false; }
+                            if (!double.TryParse(value.ToString(), out dG)) { return false; }
                         }
                         else if (index == (int)HEADER.v)
                         {
-                            if (!double.TryParse(value.ToString(), out d2)) { return false; }
+                            if (!double.TryParse(value.ToString(), out dV)) { return false; }
                         }
                         else if (index == (int)HEADER.y) //단위체계 변경되더라도 , 입력값이 단위체계대로 입력되므로 real double 만 저장.
                         {
-                            if (!double.TryParse(value.ToString(), out d3)) { return false; }
+                            if (!double.TryParse(value.ToString(), out dY)) { return false; }
                         }
                         else if (index == (int)HEADER.h)
                         {
-                            if (!double.TryParse(value.ToString(), out d4)) { return false; }
+                            if (!double.TryParse(value.ToString(), out dH)) { return false; }
                         }
                         else if (index == (int)HEADER.SDP)
                         {
@@ -802,7 +802,7 @@ namespace CymeVio
 
                     T_GMAT_BASE_CS     gmat = new T_GMAT_BASE_CS();
                     T_GMAT_MODEL_EQLN_CS eqln = new T_GMAT_MODEL_EQLN_CS();
-                    MakeData(strName, d1, d2, d3, d4, stcoK, ref gmat, ref eqln);
+                    MakeData(strName, dG, dV, dY, dH, stcoK, ref gmat, ref eqln);
 
                     keys.Add(key);
                     gmats.Add(gmat);
