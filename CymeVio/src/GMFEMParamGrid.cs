@@ -78,7 +78,7 @@ namespace CymeVio
                 return;
             }
 
-            if (uiModule == 4)
+            if (uiModule == (uint)D_PGM_MODULE_TYPE._SEEPAGE)
             {
                 return;
             }
@@ -532,7 +532,7 @@ namespace CymeVio
                 return;
             }
 
-            if (uiModule == 16)
+            if (uiModule == (uint)D_PGM_MODULE_TYPE._PILE)
             {
                 EN_NATION_CODE code = DBAdapter.GetNationCode();
                 if (code == EN_NATION_CODE.NATION_KOR || code == EN_NATION_CODE.NATION_USA || code == EN_NATION_CODE.NATION_IND)
@@ -546,7 +546,7 @@ namespace CymeVio
 
                 return;
             }
-            else if (uiModule == 1)
+            else if (uiModule == (uint)D_PGM_MODULE_TYPE._TUNNEL)
             {
                 // Module 1 is the only module whose safety-factor rows SaveData reads back
                 // (bIsGTSModule). So this module keeps them visible, and every other module falls
@@ -1020,7 +1020,7 @@ namespace CymeVio
             // UpdateCurModule). In other modules those rows are hidden, and the stored values are
             // kept unchanged.
             bool bIsGTSModule = false;
-            if (uiModule == 1)
+            if (uiModule == (uint)D_PGM_MODULE_TYPE._TUNNEL)
             {
                 bIsGTSModule = true;
             }

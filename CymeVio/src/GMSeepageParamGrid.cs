@@ -199,7 +199,7 @@ namespace CymeVio
 
             // Rows 5 and 6 and the enabling by function type are filled only in this module. In
             // any other module those rows keep whatever Initialize set.
-            if (_module == 4)
+            if (_module == (uint)D_PGM_MODULE_TYPE._SEEPAGE)
             {
                 gridModel[4, 2].Enabled = gridModel[4, 3].Clickable = gBase.bUnsaturatedProp;
                 gridModel[4, 2].BackColor = GetBackColor(gBase.bUnsaturatedProp);
@@ -312,7 +312,7 @@ namespace CymeVio
         void EnableGrid_ByFuncType( ref GridModel gridModel, bool bChkFunc, bool bSaturationFunc )
         {
             // Module 4 is the same value SetTableData checks before filling rows 5 and 6.
-            bool bEnable = (gridModel[4, 1].Enabled && _module == 4);// GMat Only
+            bool bEnable = (gridModel[4, 1].Enabled && _module == (uint)D_PGM_MODULE_TYPE._SEEPAGE);// GMat Only
             bool bNonChkFunc = (bEnable && (!bChkFunc));
             gridModel[3, 2].Enabled = bNonChkFunc;
             gridModel[3, 2].BackColor = bNonChkFunc ? System.Drawing.Color.White : System.Drawing.SystemColors.Control;
