@@ -133,24 +133,24 @@ namespace CymeVio
                 return false;
             }
 
-            int idxRadio = cmbSeedingMethod.SelectedIndex;
+            int idxMethod = cmbSeedingMethod.SelectedIndex;
 
             bool result = false;
-            if (idxRadio == 0)
+            if (idxMethod == 0)
             {
                 result = db.meshAdapter.AddSeed1(kList, txtInterval.GetValue(), txtName.Text);
             }
-            else if (idxRadio == 1)
+            else if (idxMethod == 1)
             {
                 // For the division count mode txtInterval holds the count, and the value is
                 // truncated to int.
                 result = db.meshAdapter.AddSeed2(kList, (int)txtInterval.GetValue(), txtName.Text);
             }
-            else if (idxRadio == 2)
+            else if (idxMethod == 2)
             {
                 result = db.meshAdapter.AddSeed3(kList, txtSLen.GetValue(), txtELen.GetValue(), (int)txtDiv.GetValue(), chkSymmetric.Checked, txtName.Text);
             }
-            else if (idxRadio == 3)
+            else if (idxMethod == 3)
             {
                 double dRatio = 0.0;
                 // The ratio field accepts either "a/b" or a plain number. "3/2" gives 1.5; a part
@@ -192,22 +192,22 @@ namespace CymeVio
             // Combo indices 0 to 3 match the item order set in ApplyLanguage: interval length,
             // division count, linear length, linear ratio. An index outside that range passes with
             // no checks.
-            int idxRadio = cmbSeedingMethod.SelectedIndex;
-            if (idxRadio == 0) // 1
+            int idxMethod = cmbSeedingMethod.SelectedIndex;
+            if (idxMethod == 0) // 1
             {
                 if (txtInterval.GetValue() <= 0)
                 {
                     return false;
                 }
             }
-            else if (idxRadio == 1)  // 2
+            else if (idxMethod == 1)  // 2
             {
                 if (txtInterval.GetValue() <= 0)
                 {
                     return false;
                 }
             }
-            else if (idxRadio == 2) // 3
+            else if (idxMethod == 2) // 3
             {
                 if (txtSLen.GetValue() <= 0)
                 {
@@ -222,7 +222,7 @@ namespace CymeVio
                     return false;
                 }
             }
-            else if (idxRadio == 3) // 4
+            else if (idxMethod == 3) // 4
             {
                 if (txtDiv.GetValue() <= 0)
                 {
@@ -297,24 +297,24 @@ namespace CymeVio
                 return false;
             }
 
-            int idxRadio = cmbSeedingMethod.SelectedIndex;
+            int idxMethod = cmbSeedingMethod.SelectedIndex;
 
             bool result = false;
-            if (idxRadio == 0)
+            if (idxMethod == 0)
             {
                 result = db.meshAdapter.AddPreviewSeed1(kList, txtInterval.GetValue(), txtName.Text);
             }
-            else if (idxRadio == 1)
+            else if (idxMethod == 1)
             {
                 // For the division count mode txtInterval holds the count, truncated to int, the
                 // same as in Dlg2Data.
                 result = db.meshAdapter.AddPreviewSeed2(kList, (int)txtInterval.GetValue(), txtName.Text);
             }
-            else if (idxRadio == 2)
+            else if (idxMethod == 2)
             {
                 result = db.meshAdapter.AddPreviewSeed3(kList, txtSLen.GetValue(), txtELen.GetValue(), (int)txtDiv.GetValue(), chkSymmetric.Checked, txtName.Text);
             }
-            else if (idxRadio == 3)
+            else if (idxMethod == 3)
             {
                 double dRatio = 0.0;
                 // Same ratio parsing as in CheckData and Dlg2Data; all three copies must stay in
@@ -410,11 +410,11 @@ namespace CymeVio
         {
             // Shows the inputs for the selected mode. Only interval length keeps the length unit;
             // division count switches txtInterval to a unitless integer field.
-            int idxRadio = cmbSeedingMethod.SelectedIndex;
+            int idxMethod = cmbSeedingMethod.SelectedIndex;
             bool typeLength = false;
             bool valueTypeDouble = true;
 
-            switch (idxRadio)
+            switch (idxMethod)
             {
                 case 0:
                     typeLength = true;
