@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using gdbAdapter;
 using GTS2D_adp;
-using GTS2D_adp;
 
 namespace CymeVio
 {

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using GTS2D_adp;
-
-using GTS2D_adp;
 using gdbAdapter;
 
 namespace CymeVio
