@@ -624,12 +624,12 @@ namespace CymeVio
         }
 
         /// <summary>
-        /// Sets the derived values of a row: RU from FL through SetCalcRu, and bFLB true unless FLB
+        /// Sets the derived values of a row: RU from FL through CalcRu, and bFLB true unless FLB
         /// and FL differ by less than 1e-10 (FL 1.0 and FLB 1.00000000001 count as equal).
         /// </summary>
         private void SetDerivedRuAndFlb(SLFKDGNProperty slfk)
         {
-            slfk.RU = SetCalcRu(slfk.FL);
+            slfk.RU = CalcRu(slfk.FL);
             slfk.bFLB = !(slfk.FLB > slfk.FL - 1.0e-10 && slfk.FLB < slfk.FL + 1.0e-10);
         }
 
@@ -638,7 +638,7 @@ namespace CymeVio
         /// or more gives FL to the power -7. Example: FL 0.5 gives 1, FL 1 gives 1, and FL 2 gives
         /// 1/128 = 0.0078125, so the value is continuous at 1 and falls fast after it.
         /// </summary>
-        private double SetCalcRu(double dFL)
+        private double CalcRu(double dFL)
         {
             double dRU = 0.0;
             if (dFL > 0)
@@ -703,7 +703,7 @@ namespace CymeVio
             if (!GetDataValue(rowIndex, ref SLFK))  { return false; }
 
             // Whatever RU the row holds is replaced; the stored RU always follows FL through
-            // SetCalcRu.
+            // CalcRu.
             SetDerivedRuAndFlb(SLFK);
             
             uint uiID = 0;
