@@ -100,7 +100,7 @@ namespace CymeVio
 
         private void OnDefault(object sender, EventArgs e)
         {
-            _data.GetDefaultData();
+            _data.SetDefaultData();
             Refill();
         }
 

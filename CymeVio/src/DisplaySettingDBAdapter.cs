@@ -88,7 +88,7 @@ namespace CymeVio
             return true;
         }
 
-        public void GetDefaultData()
+        public void SetDefaultData()
         {
             _data.Initialize();
         }
