@@ -966,13 +966,13 @@ namespace CymeVio
                     if(!docData.attrAdapter.GetGmatSoliFluk(SLFK.ID, gmat, slfk)) { return false; }
                 }
 
-                SLFKDGNProperty temp;
+                SLFKDGNProperty rowData;
                 T_GMAT_BASE_CS gmat_db; T_GMAT_MODEL_SOLIFLUK_CS slfk_db;
                 // Second pass lays the pasted cells over each row's current values, using the same
                 // column mapping as the add path but now also handling ID.
                 for (int i = 0; i < rowCnt; i++)
                 {
-                    temp = lSLFK[i];
+                    rowData = lSLFK[i];
 
                     gmat_db = new T_GMAT_BASE_CS();
                     slfk_db = new T_GMAT_MODEL_SOLIFLUK_CS();
@@ -984,74 +984,74 @@ namespace CymeVio
 
                         if (col == (int)HEADER.ID)
                         {
-                            if (!uint.TryParse(o.ToString(), out temp.ID)) { return false; }
+                            if (!uint.TryParse(o.ToString(), out rowData.ID)) { return false; }
                         }
                         else if (col == (int)HEADER.NAME)
                         {
                             if (o.ToString() == "") { return false; }
-                            temp.NAME = o.ToString();
+                            rowData.NAME = o.ToString();
                         }
                         else if (col == (int)HEADER.YT)
                         {
-                            if (!double.TryParse(o.ToString(), out temp.YT)) { return false; }
+                            if (!double.TryParse(o.ToString(), out rowData.YT)) { return false; }
                         }
                         else if (col == (int)HEADER.YSAT)
                         {
-                            if (!double.TryParse(o.ToString(), out temp.YSAT)) { return false; }
+                            if (!double.TryParse(o.ToString(), out rowData.YSAT)) { return false; }
                         }
                         else if (col == (int)HEADER.N0)
                         {
-                            if(!double.TryParse(o.ToString(), out temp.N0)) { return false; }
+                            if(!double.TryParse(o.ToString(), out rowData.N0)) { return false; }
                         }
                         else if (col == (int)HEADER.FC)
                         {
-                            if (!double.TryParse(o.ToString(), out temp.FC)) { return false; }
+                            if (!double.TryParse(o.ToString(), out rowData.FC)) { return false; }
                         }
                         else if (col == (int)HEADER.C)
                         {
-                            if (!double.TryParse(o.ToString(), out temp.C)) { return false; }
+                            if (!double.TryParse(o.ToString(), out rowData.C)) { return false; }
                         }
                         else if (col == (int)HEADER.PI)
                         {
-                            if (!double.TryParse(o.ToString(), out temp.PI)) { return false; }
+                            if (!double.TryParse(o.ToString(), out rowData.PI)) { return false; }
                         }
                         else if (col == (int)HEADER.K0)
                         {
-                            if (!double.TryParse(o.ToString(), out temp.K0)) { return false; }
+                            if (!double.TryParse(o.ToString(), out rowData.K0)) { return false; }
                         }
                         else if (col == (int)HEADER.E0)
                         {
-                            if (!double.TryParse(o.ToString(), out temp.E0)) { return false; }
+                            if (!double.TryParse(o.ToString(), out rowData.E0)) { return false; }
                         }
                         else if (col == (int)HEADER.FL)
                         {
-                            if (!double.TryParse(o.ToString(), out temp.FL)) { return false; }
+                            if (!double.TryParse(o.ToString(), out rowData.FL)) { return false; }
                         }
                         else if (col == (int)HEADER.FLB)
                         {
-                            if (!double.TryParse(o.ToString(), out temp.FLB)) { return false; }
+                            if (!double.TryParse(o.ToString(), out rowData.FLB)) { return false; }
                         }
                         else if (col == (int)HEADER.RU)
                         {
-                            if (!double.TryParse(o.ToString(), out temp.RU)) { return false; }
+                            if (!double.TryParse(o.ToString(), out rowData.RU)) { return false; }
                         }
                         else if (col == (int)HEADER.ALPHA)
                         {
-                            if (!int.TryParse(o.ToString(), out temp.ALPHA)) { return false; }
+                            if (!int.TryParse(o.ToString(), out rowData.ALPHA)) { return false; }
                         }
                         else if (col == (int)HEADER.POISSON)
                         {
-                            if (!double.TryParse(o.ToString(), out temp.POISSON)) { return false; }
+                            if (!double.TryParse(o.ToString(), out rowData.POISSON)) { return false; }
                         }
                     } 
 
-                    SetDerivedRuAndFlb(temp);
+                    SetDerivedRuAndFlb(rowData);
 
-                    if (temp.ALPHA != 2 && temp.ALPHA != 8) { return false; }
+                    if (rowData.ALPHA != 2 && rowData.ALPHA != 8) { return false; }
 
-                    temp.Convert2DB(ref uiID, ref gmat_db, ref slfk_db);
+                    rowData.Convert2DB(ref uiID, ref gmat_db, ref slfk_db);
 
-                    lSLFK[i] = temp; lSLFK.Add(temp);
+                    lSLFK[i] = rowData; lSLFK.Add(rowData);
 
                     lGmat.Add(gmat_db); 
                     lSLFK_db.Add(slfk_db);
