@@ -218,7 +218,7 @@ namespace CymeVio
             // Active meshes of the stages before SelKey. The preview shows them together with the
             // current stage's meshes.
             List<uint> preMeshKList = new List<uint>();
-            var tmp = new T_STGM_D_CS();
+            var earlierStag = new T_STGM_D_CS();
             if (SelKey > 0)
             {
                 var db = DBAdapter.GetDocPoint();
@@ -245,11 +245,11 @@ namespace CymeVio
                     }
                     else
                     {
-                        // tmp is reused for every earlier stage, so it must be cleared before each
+                        // earlierStag is reused for every earlier stage, so it must be cleared before each
                         // read.
-                        tmp.Initialize();
-                        db.stagAdapter.GetStag4Flip(n, tmp, _sctlD); // 일부 Set 정보 읽기
-                        foreach (var meshD in tmp.aActiveMeshD)
+                        earlierStag.Initialize();
+                        db.stagAdapter.GetStag4Flip(n, earlierStag, _sctlD); // 일부 Set 정보 읽기
+                        foreach (var meshD in earlierStag.aActiveMeshD)
                         {
                             preMeshKList.Add(meshD.MeshK);
                         }
