@@ -408,15 +408,15 @@ namespace CymeVio
 
             List<int> delIndex = new List<int>();
 
-            uint temp = 0;
+            uint itemKey = 0;
 
             for (int i = 0; i < lstFunction.Items.Count; i++)
             {
                 // Rows whose key text does not parse as uint are skipped, never matched.
-                if (UInt32.TryParse(lstFunction.Items[i].SubItems[1].Text, out temp) == false)
+                if (UInt32.TryParse(lstFunction.Items[i].SubItems[1].Text, out itemKey) == false)
                     continue;
 
-                if (key == temp)
+                if (key == itemKey)
                 {
                     delIndex.Add(i);
                 }
