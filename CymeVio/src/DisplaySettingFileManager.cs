@@ -184,14 +184,14 @@ namespace CymeVio
                             // Only the text before the first '=' is the key and only the text
                             // between the first and second '=' is the value, so a value containing
                             // '=' is cut short.
-                            string[] temp = s.Split(strAssign.ToCharArray());
+                            string[] keyValue = s.Split(strAssign.ToCharArray());
                             // Old-format keys are bare member names, so the section name and '_'
                             // are prefixed here to match the "Section_Member" keys of the current
                             // format.
-                            identification = DISP_ID.INSTANCE[datatableCountIndex] + "_" + temp[0].Trim();
+                            identification = DISP_ID.INSTANCE[datatableCountIndex] + "_" + keyValue[0].Trim();
                             // Dictionary.Add throws on a repeated key, so a file that defines the
                             // same entry twice fails to load.
-                            _dicDisplaySetting.Add(identification, temp[1].Trim());
+                            _dicDisplaySetting.Add(identification, keyValue[1].Trim());
 
                         }
                     }
@@ -202,9 +202,9 @@ namespace CymeVio
                     {
                         if (s != string.Empty && s.Contains(strAssign))
                         {
-                            string[] temp = s.Split(strAssign.ToCharArray());
-                            identification = temp[0].Trim();
-                            _dicDisplaySetting.Add(identification, temp[1].Trim());
+                            string[] keyValue = s.Split(strAssign.ToCharArray());
+                            identification = keyValue[0].Trim();
+                            _dicDisplaySetting.Add(identification, keyValue[1].Trim());
 
                         }
                     }
