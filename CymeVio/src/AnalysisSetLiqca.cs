@@ -1,5 +1,5 @@
 namespace CymeVio
 {
-    /// <summary>RUNANALYSISLIQCA: the LIQCA analysis-set dialog of the first commit, AnalysisSetDalbetec.</summary>
+    /// <summary>RUNANALYSISLIQCA: the LIQCA analysis-set dialog, which is AnalysisSetDalbetec unchanged.</summary>
     public class AnalysisSetLiqca : AnalysisSetDalbetec { }
 }
