@@ -649,7 +649,7 @@ namespace CymeVio
 
             foreach (int iItem in anTypeList)
             {
-                this.cmbAnalCase.AddItem((uint)iItem, CStagAdapter.GetAcasType((int)iItem));
+                this.cmbAnalCase.AddItem((uint)iItem, CStagAdapter.GetAcasType(iItem));
             }
 
             // If DYNS is missing from the list, nSelIdx stays 0 and the first method is selected.

@@ -323,7 +323,7 @@ namespace CymeVio {
 
 			aDelIndexesList.Sort();
 			// Removes from the highest index down, so lower indexes stay valid while items shift.
-			for( int i = (int)aDelIndexesList.Count - 1 ; i >= 0 ; i-- ) {
+			for( int i = aDelIndexesList.Count - 1 ; i >= 0 ; i-- ) {
 				this.lstAset.Items.RemoveAt( aDelIndexesList[i] );
 			}
 			this.lstAset.Update();

@@ -573,7 +573,7 @@ namespace CymeVio
 			uint key = 0;
 			for (int i1 = 0; i1 < docP.NCurrentBufferSize; i1++)
 			{
-				int nCmd = (int)docP.UpdateCommand[i1];
+				int nCmd = docP.UpdateCommand[i1];
 				key = (uint)docP.UpdateKey[i1];
 				if (nCmd == D_CMD.FUNT_ADD)
 				{

@@ -113,7 +113,7 @@ namespace CymeVio
                 }
 
                 // Unknown names read as a boxed int -1. Writes with unknown names do nothing.
-                return (int)(-1);
+                return -1;
             }
             set
             {
@@ -265,7 +265,7 @@ namespace CymeVio
                 }
 
                 // Unknown names read as a boxed int -1, and writes with unknown names are ignored.
-                return (int)(-1);
+                return -1;
             }
             set
             {

@@ -867,7 +867,7 @@ namespace CymeVio
             if (!DBAdapter.GetDocPoint().isConnectDB()) return false;
             // The key is requested only after the row has been read and the connection checked, so
             // no key is taken for a row that fails validation.
-            ctglass_new.ID = (uint)DBAdapter.GetDocPoint().attrAdapter.GetGMatNewKey();
+            ctglass_new.ID = DBAdapter.GetDocPoint().attrAdapter.GetGMatNewKey();
 
             gdbAdapter.T_GMAT_BASE_CS base_ = new gdbAdapter.T_GMAT_BASE_CS();
             gdbAdapter.T_GMAT_MODEL_FLIP_CTGLASS_CS data_ = new gdbAdapter.T_GMAT_MODEL_FLIP_CTGLASS_CS();

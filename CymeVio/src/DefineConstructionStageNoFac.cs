@@ -142,7 +142,7 @@ namespace CymeVio
 
             // The first type returned for the module becomes the default selection. This relies on
             // GetStagTypeListByModule returning at least one entry.
-            cmbType.SetCurrentSelByKey((uint)anStagType[0]);
+            cmbType.SetCurrentSelByKey(anStagType[0]);
             UpdateByCombo();
 
             // Define Tree image
