@@ -430,7 +430,7 @@ namespace CymeVio
             if (!Visible)
                 return;
 
-            if (lHint != (int)N.D_UPDATE._BUFFER_AFTER)
+            if (lHint != N.D_UPDATE._BUFFER_AFTER)
                 return;
 
             if (_ignoreNotify)

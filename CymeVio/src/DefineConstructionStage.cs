@@ -1236,21 +1236,21 @@ namespace CymeVio
         public void notifyUpdate(int lHint, int nDBID, int nCMD, bool bDirectDrawLabel)
         {
             bool bInsertHistory = false;
-            if (lHint != (int)(D_UPDATE._BUFFER_AFTER)) return;
+            if (lHint != D_UPDATE._BUFFER_AFTER) return;
             int nSize = _DB.NCurrentBufferSize;
             if (nSize < 1) return;
             for (int i = 0; i < _DB.UpdateCommand.Count; i++)
             {
                 int iCmd = _DB.UpdateCommand[i];
-                if (iCmd == (int)D_CMD.STAG_ADD)
+                if (iCmd == D_CMD.STAG_ADD)
                 {
                     bInsertHistory = true;
                 }
-                else if (iCmd == (int)D_CMD.STAG_MFD)
+                else if (iCmd == D_CMD.STAG_MFD)
                 {
                     bInsertHistory = true;
                 }
-                else if (iCmd == (int)D_CMD.STAG_DEL)
+                else if (iCmd == D_CMD.STAG_DEL)
                 {
                     bInsertHistory = true;
                 }
