@@ -669,8 +669,8 @@ namespace CymeVio
         uint[] arrStag = null;
         if (db.stagAdapter.GetStagKeyList(out arrStag) > 0)
         {
-            bool bSRM = false;
-            bool bSAM = false;
+            bool bTGRF = false;
+            bool bSSRM = false;
             bool bCON = false;
 
             // One record object is reused for every key. Its fields are only read right after a
@@ -680,25 +680,25 @@ namespace CymeVio
             {
                 if (db.stagAdapter.GetStag(stag_key, stag))
                 {
-                    // The flag named bSRM is set by transient seepage stages, and bSAM by
-                    // strength-reduction (SSR) stages. Callers rely on the codes as returned, so
-                    // keep that in mind before remapping the names.
+                    // bTGRF marks a transient seepage stage, bSSRM a strength-reduction (SSR)
+                    // stage and bCON a staged-construction stage. Callers rely on the codes as
+                    // returned.
                     if (stag.nType == (uint)D_STAG_TYPE._TGRF)
-                        bSRM = true;
+                        bTGRF = true;
                     if (stag.nType == (uint)D_STAG_TYPE._SSRM)
-                        bSAM = true;
+                        bSSRM = true;
                     if (stag.nType == (uint)D_STAG_TYPE._CONS)
                         bCON = true;
                 }
             }
 
-            if (bSRM)
+            if (bTGRF)
             {
                 if (!bCON)
                     return 0;
                 return 1;
             }
-            else if (bSAM)
+            else if (bSSRM)
             {
                 if (!bCON)
                     return 2;
