@@ -383,9 +383,9 @@ namespace CymeVio {
 			// Both radio buttons share this handler, so one switch runs it twice: once for the
 			// button losing its check and once for the button gaining it. Either way, the value is
 			// reset to 1 length unit or 1 division.
-			bool bEnualbe = rdoElementSize.Checked;
+			bool bElementSize = rdoElementSize.Checked;
 
-			if (bEnualbe) {
+			if (bElementSize) {
 				this.txtElementSize.SetUnitType(D_UNITSYS._LENGTH);
 				this.txtElementSize.SetValueType(true);
 				this.ulbElementSize.Show();

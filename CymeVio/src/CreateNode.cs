@@ -151,10 +151,10 @@ namespace CymeVio
 
             for (int i=0; i < count; ++i)
             {
-                gdbAdapter.T_MESH_CS csatrbut = new gdbAdapter.T_MESH_CS();
-                docPoint.meshAdapter.GetMesh(aKey[i], csatrbut);
+                gdbAdapter.T_MESH_CS mesh = new gdbAdapter.T_MESH_CS();
+                docPoint.meshAdapter.GetMesh(aKey[i], mesh);
 
-                cmbMeshSet.Items.Add(csatrbut.strName);
+                cmbMeshSet.Items.Add(mesh.strName);
             }
         }
 

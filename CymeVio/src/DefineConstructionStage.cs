@@ -1548,12 +1548,12 @@ namespace CymeVio
             if (trvStage.GetSelectNodeList(ref aList) == 0)
                 return;
 
-            List<uint> aUage = new List<uint>();
+            List<uint> aSelectedKey = new List<uint>();
             foreach (MTreeNode temp in aList)
             {
-                aUage.Add(temp.NKey);
+                aSelectedKey.Add(temp.NKey);
             }
-            AfterSelectEnableCtrl(ref aUage);
+            AfterSelectEnableCtrl(ref aSelectedKey);
             Data2Dlg();
         }
 
