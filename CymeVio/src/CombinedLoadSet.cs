@@ -191,7 +191,7 @@ namespace CymeVio
         private CombinedLoadSetSpreadSheetForm _unfactoredSpreadSheetForm = new CombinedLoadSetSpreadSheetForm(D_LSET_CASE_UFLM);
 
         /// <summary>
-        /// This is never set in the code shown, so the check in notifyUpdate never filters anything
+        /// Nothing sets this, so the check in notifyUpdate never filters anything
         /// by itself. Per-view suppression comes from the static IgnoreNotify flags on the two form
         /// classes.
         /// </summary>

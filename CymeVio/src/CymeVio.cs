@@ -149,13 +149,13 @@ namespace CymeVio
         string Name { get; set; }
 
         /// <summary>
-        /// Reads or writes a member by its name; the shown contract does not define what happens
+        /// Reads or writes a member by its name; the interface does not define what happens
         /// for an unknown name.
         /// </summary>
         object this[string strMember] { get; set; }
 
         /// <summary>
-        /// Read-only lookup from a position to a member name, with positions presumably running
+        /// Read-only lookup from a position to a member name; callers walk the positions
         /// from 0 to MemberCount minus 1.
         /// </summary>
         string this[int nIndex] { get; }
