@@ -9,10 +9,6 @@ using gdbAdapter;
 using GTS2D_adp;
 
 using MLib;
-using MLib;
-using MLib;
-using MLib;
-using MLib;
 
 using gdbAdapter;
 

@@ -1,5 +1,4 @@
 using GTS2D_adp;
-using GTS2D_adp;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -8,7 +7,6 @@ using System.Windows.Forms;
 using MLib;
 using GTS2D_adp;
 using GTS2D_db;
-using GTS2D_adp;
 using GTS2D_adp;
 using MAF.UI.Forms;
 using gdbAdapter;

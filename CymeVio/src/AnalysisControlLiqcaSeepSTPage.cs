@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using GTS2D_adp;
-using GTS2D_adp;
 using gdbAdapter;
 using CymeVio;
 using MAF.UI;
