@@ -246,7 +246,7 @@ namespace CymeVio
             // Both combos must be filled before Data2Dlg selects the stored keys. InitCtrl fills
             // cmbStlp and Initialize fills cmbInitWL.
             InitCtrl();
-            this.ACTL.nActlType = 9;
+            this.ACTL.nActlType = (uint)gdbAdapter.D_ACTL_TYPE._CN1D;
 
             this.txtInitWL.SetUnitType(gdbAdapter.D_UNITSYS._LENGTH);
             this.untInitWL.SetUnitType(gdbAdapter.D_UNITSYS._LENGTH);

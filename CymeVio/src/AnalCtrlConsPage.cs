@@ -327,7 +327,7 @@ namespace CymeVio
         /// </summary>
         private void OnLoadForm(object sender, EventArgs e)
         {
-            ACTL.nActlType = 2;
+            ACTL.nActlType = (uint)D_ACTL_TYPE._CONS;
             
             txtEnergyNorm.SetUnitType(D_UNITSYS._NONE);
             txtDisplNorm.SetUnitType(D_UNITSYS._NONE);

@@ -682,7 +682,7 @@ namespace CymeVio
 
 		private void OnLoadForm(object sender, EventArgs e)
 		{
-			ACTL.nActlType = 8;
+			ACTL.nActlType = (uint)D_ACTL_TYPE._CSOL;
 			// unit
 			this.txtEnergyNorm.SetUnitType(D_UNITSYS._NONE);
 			this.txtDisplNorm.SetUnitType(D_UNITSYS._NONE);

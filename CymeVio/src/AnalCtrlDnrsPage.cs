@@ -78,7 +78,7 @@ namespace CymeVio
         {
             // Set on every load, before the stored combination type is pushed to the radio
             // buttons.
-            ACTL.nActlType = 11;
+            ACTL.nActlType = (uint)gdbAdapter.D_ACTL_TYPE._RS;
             Data2Dlg();
         }
     }

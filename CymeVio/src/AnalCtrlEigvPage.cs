@@ -123,8 +123,8 @@ namespace CymeVio
       edtSubDim.SetUnitType(D_UNITSYS._NONE);
       edtConvTol.SetUnitType(D_UNITSYS._NONE);
       // Runs on every load, before Data2Dlg, so showing this page stamps the control data with
-      // type 10 even if Dlg2Data is never called.
-      ACTL.nActlType = 10;
+      // type _EIGV even if Dlg2Data is never called.
+      ACTL.nActlType = (uint)D_ACTL_TYPE._EIGV;
 
       Data2Dlg(); 
     }

@@ -694,7 +694,7 @@ namespace CymeVio
 		#region OnLoadForm
 		void OnLoadForm(object sender, System.EventArgs e)
 		{
-			ACTL.nActlType = 1;
+			ACTL.nActlType = (uint)D_ACTL_TYPE._NONL;
 			
 			txtEnergyNorm.SetUnitType(gdbAdapter.D_UNITSYS._NOT_USED);
 			txtDisplNorm.SetUnitType(gdbAdapter.D_UNITSYS._NOT_USED);

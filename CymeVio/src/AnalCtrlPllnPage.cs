@@ -66,7 +66,7 @@ namespace CymeVio
 
         private void OnLoadForm(object sender, EventArgs e)
         {
-            ACTL.nActlType = 15;
+            ACTL.nActlType = (uint)gdbAdapter.D_ACTL_TYPE._PLLN;
             // Controls are filled on Load rather than in the constructor, after the editor's unit
             // type is set to none.
             edtDivideNum.SetUnitType(gdbAdapter.D_UNITSYS._NONE);

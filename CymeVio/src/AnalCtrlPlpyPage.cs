@@ -351,7 +351,7 @@ namespace CymeVio
         {
             // Writes the type onto the shared base record each time the page loads, before the
             // fields are filled.
-            ACTL.nActlType = 14u;
+            ACTL.nActlType = (uint)D_ACTL_TYPE._PLPY;
 
             edtDisplNorm.SetUnitType(D_UNITSYS._NONE);
             edtDivideNum.SetUnitType(D_UNITSYS._NONE);

@@ -223,7 +223,7 @@ namespace CymeVio
         #region > Event Handler <
         private void OnLoadForm(object sender, EventArgs e)
         {
-            ACTL.nActlType = 19u;
+            ACTL.nActlType = (uint)D_ACTL_TYPE._SNEW;
 
             ((UnitText)this.txtSFTol).SetUnitType(D_UNITSYS._NONE);
             ((UnitText)this.txtMinSlipThick).SetUnitType(D_UNITSYS._LENGTH);

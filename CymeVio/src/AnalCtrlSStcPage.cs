@@ -91,7 +91,7 @@ namespace CymeVio
 
         private void OnLoadForm(object sender, EventArgs e)
         {
-            ACTL.nActlType = 21u;
+            ACTL.nActlType = (uint)D_ACTL_TYPE._SSTC;
             txtSampleNum.SetUnitType(D_UNITSYS._NONE);
             txtSamplingDist.SetUnitType(D_UNITSYS._LENGTH);
             untSamplingDist.SetUnitType(D_UNITSYS._LENGTH);

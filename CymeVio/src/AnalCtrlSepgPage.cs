@@ -152,13 +152,13 @@ namespace CymeVio
         {
             if (this.TYPE == 0)
             {
-                // Steady runs use type 3 and need no time steps.
-                this.ACTL.nActlType = 3u;
+                // Steady runs use the steady-seepage type and need no time steps.
+                this.ACTL.nActlType = (uint)gdbAdapter.D_ACTL_TYPE._SSGF;
                 btnTimeStep.Hide();
             }
             else
             {
-                this.ACTL.nActlType = 4u;
+                this.ACTL.nActlType = (uint)gdbAdapter.D_ACTL_TYPE._TGRF;
                 btnTimeStep.Show();
 
             }

@@ -763,7 +763,7 @@ namespace CymeVio
 
         private void OnLoadForm(object sender, EventArgs e)
         {
-            ACTL.nActlType = 7;
+            ACTL.nActlType = (uint)D_ACTL_TYPE._SLEM;
 
             txtSFTol.SetUnitType(gdbAdapter.D_UNITSYS._NONE);
             txtMinSlipThick.SetUnitType(gdbAdapter.D_UNITSYS._LENGTH);

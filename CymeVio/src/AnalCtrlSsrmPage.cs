@@ -137,7 +137,7 @@ namespace CymeVio
         {
             // Every load overwrites the analysis type in ACTL, so ACTL must be set before the page
             // is shown.
-            ACTL.nActlType = 5;
+            ACTL.nActlType = (uint)D_ACTL_TYPE._SSRM;
 
             txtInitSF.SetUnitType(gdbAdapter.D_UNITSYS._NONE);
             txtIncSF.SetUnitType(gdbAdapter.D_UNITSYS._NONE);
