@@ -58,14 +58,14 @@ namespace CymeVio
 
             InitializeTable();
 
-            // When _analType is 19 the check box is only greyed out: Data2Dlg still sets its
+            // When _analType is _LIQC_STC the check box is only greyed out: Data2Dlg still sets its
             // Checked state from the data, and Dlg2Data still writes that state back.
-            if(_analType == 19u) chkAfterDyna.Enabled = false;
+            if(_analType == (uint)D_ANAL_TYPE._LIQC_STC) chkAfterDyna.Enabled = false;
             else chkAfterDyna.Enabled = true;
-            // Type 28 shows the edtWPZ input with its unit label, and every other type shows
+            // _LIQC_DYN_SEEP shows the edtWPZ input with its unit label, and every other type shows
             // cmbWlfc instead. The two sit at almost the same spot in grpInitWL, so only one of
             // them is visible, but Dlg2Data reads both either way.
-            if(_analType != 28u)
+            if(_analType != (uint)D_ANAL_TYPE._LIQC_DYN_SEEP)
             {
                 edtWPZ.Hide();
                 untWPZ.Hide();

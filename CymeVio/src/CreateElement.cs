@@ -95,9 +95,10 @@ namespace CymeVio
 				UInt32 module_detail = 0;
 				if (!dba.mainAdapter.GetCurProjModule(ref pro_module, ref module_detail))
 					return;
-				// Module 32 offers no GGRD; module 64 offers only the flip or line-load beam plus
-				// triangle and quad, and any other module_detail under 64 adds no items at all.
-				if (pro_module == 32u)
+				// The dynamic module offers no GGRD; the nonlinear dynamic module offers only the flip
+				// or line-load beam plus triangle and quad, and any other module_detail under it adds
+				// no items at all.
+				if (pro_module == (uint)D_PGM_MODULE_TYPE._DYNAMIC)
 				{
 					this.cmbElementType.AddItem((uint)EN_ELEM_TYPE._BEAM, TM._LS("IDS_CMD_CREATELEM_BEAM"));
 					this.cmbElementType.AddItem((uint)EN_ELEM_TYPE._TRUS, TM._LS("IDS_CMD_CREATELEM_TRUSS"));
@@ -107,10 +108,10 @@ namespace CymeVio
 					selected_type = EN_ELEM_TYPE._BEAM;
 					_sproType.Add(D_SPRO_TYPE._D_SPRO_TYPE__1DMESH_BAR);
 				}
-				else if(pro_module == 64u)
+				else if(pro_module == (uint)D_PGM_MODULE_TYPE._NDYNA)
 				{
 					// angle inverted line and ligh surcharge
-					if (module_detail == 1u)
+					if (module_detail == (uint)D_SUBPMDL_NDYN._FLIP)
 					{
 						this.cmbElementType.AddItem((uint)EN_ELEM_TYPE._FLIP_BEAM, TM._LS("IDS_CMD_CREATELEM_BEAM"));
 						this.cmbElementType.AddItem((uint)EN_ELEM_TYPE._2TRI, TM._LS("IDS_CMD_CREATELEM_TRIANGLE"));
@@ -119,7 +120,7 @@ namespace CymeVio
 						_sproType.Add(D_SPRO_TYPE._D_SPRO_TYPE__1DMESH_FLIP_BAR);
 					}
 					// line surcharge
-					else if (module_detail == 3u)
+					else if (module_detail == (uint)D_SUBPMDL_NDYN._LIQC)
 					{
 						this.cmbElementType.AddItem((uint)EN_ELEM_TYPE._LIQC_BEAM, TM._LS("IDS_CMD_CREATELEM_LBEAM"));
 						this.cmbElementType.AddItem((uint)EN_ELEM_TYPE._2TRI, TM._LS("IDS_CMD_CREATELEM_TRIANGLE"));

@@ -116,14 +116,14 @@ namespace CymeVio
             if (!doc.mainAdapter.GetCurProjModule(ref nowModule, ref nowModuleDtlCode))
                 return;
 
-            // Module code 4 turns off load distribution factors, displacement clearing and the
-            // undrained option. Module code 8 only forces the undrained option off.
-            if (nowModule == 4u)
+            // The seepage module turns off load distribution factors, displacement clearing and the
+            // undrained option. The consolidation module only forces the undrained option off.
+            if (nowModule == (uint)D_PGM_MODULE_TYPE._SEEPAGE)
             {
                 this.chkLDF.Enabled = this.btnLDF.Enabled = false;
                 this.chkClearDisp.Enabled = this.chkUndrained.Enabled = false;
             }
-            else if (nowModule == 8u)
+            else if (nowModule == (uint)D_PGM_MODULE_TYPE._CONSOLIDATION)
             {
                 this.chkUndrained.Checked = false;
                 this.chkUndrained.Enabled = false;
@@ -389,9 +389,9 @@ namespace CymeVio
                         grpLoadStep.Hide();
                         grpTimeStep.Hide();
                         chkStageWaterLevel.Enabled = false;
-                        // Under module 4 these controls are left as InitCtrls disabled them, so
+                        // Under the seepage module these controls are left as InitCtrls disabled them, so
                         // choosing this type cannot re-enable them.
-                        if (nowModule != 4u)
+                        if (nowModule != (uint)D_PGM_MODULE_TYPE._SEEPAGE)
                         {
                             chkLDF.Enabled = btnLDF.Enabled = true;
                             chkClearDisp.Enabled = chkUndrained.Enabled = true;
@@ -406,9 +406,9 @@ namespace CymeVio
                         grpTimeStep.Hide();
 
                         chkStageWaterLevel.Enabled = false;
-                        if (nowModule != 4u)
+                        if (nowModule != (uint)D_PGM_MODULE_TYPE._SEEPAGE)
                             chkLDF.Enabled = btnLDF.Enabled = true;
-                        if (nowModule != 4u)
+                        if (nowModule != (uint)D_PGM_MODULE_TYPE._SEEPAGE)
                             chkClearDisp.Enabled = chkUndrained.Enabled = true;
                     }
                     break;
