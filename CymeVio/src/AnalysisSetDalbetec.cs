@@ -78,16 +78,16 @@ namespace CymeVio {
 			doc.mainAdapter.GetPreference( this._PreferData );
 
 			List<D_ANAL_TYPE> aAS = new List<D_ANAL_TYPE>();
-			aAS.Add( (D_ANAL_TYPE)D_ANAL_TYPE._STATIC_ANALYSIS );
+			aAS.Add( D_ANAL_TYPE._STATIC_ANALYSIS );
 			this.cmbStcAcas.ChangeAnalType( aAS, true );
 
 			List<D_ANAL_TYPE> aTRS = new List<D_ANAL_TYPE>();
-			aTRS.Add( (D_ANAL_TYPE)D_ANAL_TYPE._TRANSIENT_RESPONSE_ANALYSIS );
-			aTRS.Add( (D_ANAL_TYPE)D_ANAL_TYPE._STATIC_TO_SEEP_ANALYSIS );
+			aTRS.Add( D_ANAL_TYPE._TRANSIENT_RESPONSE_ANALYSIS );
+			aTRS.Add( D_ANAL_TYPE._STATIC_TO_SEEP_ANALYSIS );
 			this.cmbDynAcas.ChangeAnalType( aTRS, true );
 			// Restart 2 and 3 lists default to the transient-response filter until a restart 1
 			// case is chosen.
-			this.SetCtrlAcasCmb( (D_ANAL_TYPE)D_ANAL_TYPE._TRANSIENT_RESPONSE_ANALYSIS );
+			this.SetCtrlAcasCmb( D_ANAL_TYPE._TRANSIENT_RESPONSE_ANALYSIS );
 
 			InitList();
 		}
@@ -587,11 +587,11 @@ namespace CymeVio {
 		private void SetCtrlAcasCmb( D_ANAL_TYPE nAcas ) {
 			List<D_ANAL_TYPE> aCase = new List<D_ANAL_TYPE>();
 			if( nAcas == D_ANAL_TYPE._TRANSIENT_RESPONSE_ANALYSIS ) {
-				aCase.Add( (D_ANAL_TYPE)D_ANAL_TYPE._TRANSIENT_RESPONSE_ANALYSIS );
+				aCase.Add( D_ANAL_TYPE._TRANSIENT_RESPONSE_ANALYSIS );
 				this.cmbDynAcas1.ChangeAnalType( aCase, true );
 				this.cmbDynAcas2.ChangeAnalType( aCase, true );
 			} else if( nAcas == D_ANAL_TYPE._STATIC_TO_SEEP_ANALYSIS ) {
-				aCase.Add( (D_ANAL_TYPE)D_ANAL_TYPE._SEEP_TRANSIENT_RESPONSE_ANALYSIS );
+				aCase.Add( D_ANAL_TYPE._SEEP_TRANSIENT_RESPONSE_ANALYSIS );
 				this.cmbDynAcas1.ChangeAnalType( aCase, true );
 				this.cmbDynAcas2.ChangeAnalType( aCase, true );
 			}
