@@ -354,7 +354,7 @@ namespace CymeVio
 
             uint[] objKey = null;
             // Holds the first stored table key when at least one exists, otherwise 0.
-            uint initKey = (uint)((DocPoint.attrAdapter.GetHbfcKeyList(ref objKey) > 0) ? objKey[0] : 0);
+            uint initKey = (DocPoint.attrAdapter.GetHbfcKeyList(ref objKey) > 0) ? objKey[0] : 0;
             // A stored key of 0 counts as "none chosen" and shows initKey instead. With any keys
             // present, that is the first stored key.
             GridManager.SetDataValue(rowIndex, colIndex + 1, (HelperModel.GsiTableK == 0) ? initKey : HelperModel.GsiTableK);
