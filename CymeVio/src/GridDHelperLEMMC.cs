@@ -55,7 +55,7 @@ namespace CymeVio
                 if (i >= ((int)TABLE_ROW._R_NONE_WATERLEVEL) && i <= ((int)TABLE_ROW._R_QS))
                     bEnable = true;
 
-                GridStyleHelper.SetRowEnableDefaultStyle(ref comGridModel, (int)i, Param.i_FEM_GRID_COLUMN_POS_1, bEnable);
+                GridStyleHelper.SetRowEnableDefaultStyle(ref comGridModel, i, Param.i_FEM_GRID_COLUMN_POS_1, bEnable);
             }
 
         }
@@ -71,7 +71,7 @@ namespace CymeVio
             GridStyleHelper.SetRowEnableDefaultStyle(ref seepageGridModel, (int)TABLE_ROW._R_ANISOT, Param.i_FEM_GRID_COLUMN_POS_1, true);
 
             for (int i = ((int)TABLE_ROW._R_NONLINEAR); i <= ((int)TABLE_ROW._R_NAIL_PILE_TITLE); i++)
-                GridStyleHelper.SetRowEnableDefaultStyle(ref seepageGridModel, (int)i, Param.i_FEM_GRID_COLUMN_POS_1, false);
+                GridStyleHelper.SetRowEnableDefaultStyle(ref seepageGridModel, i, Param.i_FEM_GRID_COLUMN_POS_1, false);
 
             GridStyleHelper.SetClickable(ref seepageGridModel, (int)TABLE_ROW._R_NONE_WATERLEVEL , Param.i_FEM_GRID_COLUMN_POS_3, false);
             
