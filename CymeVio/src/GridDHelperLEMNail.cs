@@ -291,7 +291,7 @@ namespace CymeVio
         public static void OnCellChanged(ref MAF.UI.Forms.Grid.GridEditManager GridManager, ref int nBeforeMethod,
             int rowIndex, int colIndex, object dataValue, string activeText)
         {
-            if ((int)rowIndex == (int)TABLE_ROW._R_TENSILE_SHEAR_METHOD && (int)colIndex == (int)TABLE_COL._3)
+            if (rowIndex == (int)TABLE_ROW._R_TENSILE_SHEAR_METHOD && colIndex == (int)TABLE_COL._3)
             {
                 // The dropdown stores the value column as an int, so the cast gives the enum
                 // directly. An int outside 0–2 matches no case, but nBeforeMethod is still
@@ -372,7 +372,7 @@ namespace CymeVio
         public static void OnCellEditingComplete(ref MAF.UI.Forms.Grid.GridEditManager GridManager, ref T_SPRO_LEM_CS SproLEMD, int rowIndex, int colIndex)
         {
             TABLE_ROW index = (TABLE_ROW)rowIndex;
-            object tempData = GridManager.GetDataValue((int)rowIndex, (int)colIndex);
+            object tempData = GridManager.GetDataValue(rowIndex, colIndex);
             switch (index)
             {
                 case TABLE_ROW._R_SPACING:
@@ -437,7 +437,7 @@ namespace CymeVio
                 int nCurTensMethod = (int)GridManager.GetDataValue(8, 3);
                 if (nCurTensMethod == (int)TENS_SHEAR_APPMETHOD._PILE) return;
                 if (nCurTensMethod == (int)TENS_SHEAR_APPMETHOD._NAIL_PILE) return;
-                string value = GridManager.GetDataValue((int)rowIndex, (int)colIndex).ToString();
+                string value = GridManager.GetDataValue(rowIndex, colIndex).ToString();
                 // The value read is treated as the state before the click, so the stored flag and
                 // the styling use its opposite. For example, reading "0" stores true and enables
                 // the equivalent radius cell.
