@@ -876,7 +876,7 @@ namespace CymeVio
 
                 // Each row gets its own fresh key from the adapter, and each row is added by its
                 // own call, not as one batch.
-                nKey = (uint)pDocPoint.attrAdapter.GetGMatNewKey();
+                nKey = pDocPoint.attrAdapter.GetGMatNewKey();
 
                 pDocPoint.attrAdapter.AddGmatModmh(nKey, sBase, sSub);
             }
@@ -910,7 +910,7 @@ namespace CymeVio
                 sBase.dThermalCoef = 1e-006;
 
 
-                nKey = (uint)pDocPoint.attrAdapter.GetGMatNewKey();
+                nKey = pDocPoint.attrAdapter.GetGMatNewKey();
 
                 pDocPoint.attrAdapter.AddGmatPyprm(nKey, sBase, sSub);
             }
@@ -944,7 +944,7 @@ namespace CymeVio
                 sBase.dThermalCoef = 1e-006;
 
 
-                nKey = (uint)pDocPoint.attrAdapter.GetGMatNewKey();
+                nKey = pDocPoint.attrAdapter.GetGMatNewKey();
 
                 pDocPoint.attrAdapter.AddGmatLemmc(nKey, sBase, sSub);
             }
@@ -978,7 +978,7 @@ namespace CymeVio
                 sBase.dThermalCoef = 1e-006;
 
 
-                nKey = (uint)pDocPoint.attrAdapter.GetGMatNewKey();
+                nKey = pDocPoint.attrAdapter.GetGMatNewKey();
 
                 pDocPoint.attrAdapter.AddGmatLemhb(nKey, sBase, sSub);
             }
@@ -1012,7 +1012,7 @@ namespace CymeVio
                 sBase.dThermalCoef = 1e-006;
 
 
-                nKey = (uint)pDocPoint.attrAdapter.GetGMatNewKey();
+                nKey = pDocPoint.attrAdapter.GetGMatNewKey();
 
                 pDocPoint.attrAdapter.AddGmatLemsp(nKey, sBase, sSub);
             }
@@ -1046,7 +1046,7 @@ namespace CymeVio
                 sBase.dThermalCoef      = 1e-006;
 
 
-                nKey = (uint)pDocPoint.attrAdapter.GetGMatNewKey();
+                nKey = pDocPoint.attrAdapter.GetGMatNewKey();
 
                 pDocPoint.attrAdapter.AddGmatCslek(nKey, sBase, sSub);
             }
@@ -1080,7 +1080,7 @@ namespace CymeVio
                 sBase.dThermalCoef = 1e-006;
 
 
-                nKey = (uint)pDocPoint.attrAdapter.GetGMatNewKey();
+                nKey = pDocPoint.attrAdapter.GetGMatNewKey();
 
                 pDocPoint.attrAdapter.AddGmatCslsn(nKey, sBase, sSub);
             }
@@ -1165,7 +1165,7 @@ namespace CymeVio
                 sBase.dThermalCoef = 1e-006;
 
 
-                nKey = (uint)pDocPoint.attrAdapter.GetGMatNewKey();
+                nKey = pDocPoint.attrAdapter.GetGMatNewKey();
 
                 pDocPoint.attrAdapter.AddGmatCslcl(nKey, sBase, sSub);
             }
@@ -1198,7 +1198,7 @@ namespace CymeVio
                 sBase.dK0 = 1.0f;
                 sBase.dThermalCoef = 1e-006;
 
-                nKey = (uint)pDocPoint.attrAdapter.GetGMatNewKey();
+                nKey = pDocPoint.attrAdapter.GetGMatNewKey();
 
                 pDocPoint.attrAdapter.AddGmatEqln(nKey, sBase, sSub);
             }
