@@ -801,8 +801,8 @@ namespace CymeVio
                         // Refrash Grid Data
                         if (nIndex > 0)
                         {
-                            GManager.SetDataValue(nIndex, strCorrelationChk, (object)src.bCorrelatation);
-                            GManager.SetDataValue(nIndex, strCorrelation, (object)src.dCorrelatation);
+                            GManager.SetDataValue(nIndex, strCorrelationChk, src.bCorrelatation);
+                            GManager.SetDataValue(nIndex, strCorrelation, src.dCorrelatation);
                         }
                     }
                 }
@@ -859,7 +859,7 @@ namespace CymeVio
         }
         private void SetClickable(ref GridModel gridModel, int nRowIndex, int nColIndex, bool IsClickable)
         {
-            gridModel[(int)nRowIndex, (int)nColIndex].Clickable = IsClickable;
+            gridModel[nRowIndex, nColIndex].Clickable = IsClickable;
         }
         /// <summary>
         /// Uniform only: the mean is set to the midpoint of the row's bounds and written to both
@@ -1339,7 +1339,7 @@ namespace CymeVio
             // The new key is written to the row only after a successful add, so later edits of the
             // row find the stored record.
             if (bRtn)
-                GManager.SetDataValue(rowIndex, strKey, (object)newKey);
+                GManager.SetDataValue(rowIndex, strKey, newKey);
             #endregion Refrash Grid Data
 
 
@@ -1578,7 +1578,7 @@ namespace CymeVio
             }
             #region Refrash Grid Data
             if (bRtn)
-                GManager.SetDataValue(rowIndex, strKey, (object)newKey);
+                GManager.SetDataValue(rowIndex, strKey, newKey);
             #endregion Refrash Grid Data
            
             return bRtn;
@@ -1853,7 +1853,7 @@ namespace CymeVio
                 {
                     // Suppression is keyed to this record and the delete command only, and it is
                     // released even when the delete throws.
-                    LockIgnore(uKey, (int)D_CMD.GMAP_DEL);
+                    LockIgnore(uKey, D_CMD.GMAP_DEL);
                     bRtn = db.attrAdapter.DelGmap(uKey);
                 }
                 finally
@@ -2597,7 +2597,7 @@ namespace CymeVio
             // The row's derived record becomes the shared record that the insert, modify and
             // button paths read next.
             GmapD = data2;
-            GManager.SetDataValue(rowIndex, strKey, (object)uKey);
+            GManager.SetDataValue(rowIndex, strKey, uKey);
 
         }
 
