@@ -997,7 +997,7 @@ namespace CymeVio
         {
           // The lock names this key and the delete command, so only that notification is filtered
           // while DelGmas runs.
-          LockIgnore(groundK, (int)gdbAdapter.D_CMD.GMAS_DEL);
+          LockIgnore(groundK, gdbAdapter.D_CMD.GMAS_DEL);
           retValue = docPoint.attrAdapter.DelGmas(groundK);
         }
         finally
