@@ -731,7 +731,7 @@ namespace CymeVio
                     // Grid rows start at 1 and table rows at 0; for example, pasting three values
                     // at grid row 2 writes table rows 1, 2 and 3.
                     if (rowIndex - 1 + i >= table.Rows.Count) break;
-                    table.Rows[rowIndex - 1 + i][0] = (object)dt.Rows[i][0];
+                    table.Rows[rowIndex - 1 + i][0] = dt.Rows[i][0];
                 }
 
                 GManager.EndUpdate();
