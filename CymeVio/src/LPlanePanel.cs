@@ -410,7 +410,7 @@ namespace CymeVio
 
             // The ID is assigned before conversion so that both converted records carry the new
             // key.
-            lplane.ID = (uint)dbAdapater.attrAdapter.GetGMatNewKey();
+            lplane.ID = dbAdapater.attrAdapter.GetGMatNewKey();
 
             gdbAdapter.T_GMAT_BASE_CS tGmatBase = new gdbAdapter.T_GMAT_BASE_CS();
             gdbAdapter.T_GMAT_MODEL_FLIP_LPLANE_CS tGmatFlipLPlane = new gdbAdapter.T_GMAT_MODEL_FLIP_LPLANE_CS();
@@ -600,7 +600,7 @@ namespace CymeVio
                     // Keys follow the current largest key. For example, if the largest key is 20
                     // and three lines are pasted, the keys are 21, 22 and 23, and all of them are
                     // added in one call.
-                    uint key = (uint)dbAdapater.attrAdapter.GetGMatLargeKey() + (uint)(i + 1);
+                    uint key = dbAdapater.attrAdapter.GetGMatLargeKey() + (uint)(i + 1);
                     keyL.Add(key);
                 }
 
