@@ -944,7 +944,7 @@ namespace CymeVio
 
             // The key is requested after validation and the connection check, so a rejected row
             // never asks for one.
-            data.ID = (uint)docPoint.attrAdapter.GetGMatNewKey();
+            data.ID = docPoint.attrAdapter.GetGMatNewKey();
 
             T_GMAT_BASE_CS CS_GMAT_BASE = new T_GMAT_BASE_CS();
             T_GMAT_MODEL_FLIP_MSPRING_CS CS_GMAT_MSPRING = new T_GMAT_MODEL_FLIP_MSPRING_CS();
