@@ -743,12 +743,12 @@ namespace CymeVio
             GridManager.SetDataValue(nRow++, 1, data.bRayLeigh ? "1" : "0");
             // The two α rows below are hidden when Rayleigh is off. They are still filled, so they
             // show the stored values if the box is checked later.
-            Check_Rayleigh(nRow - 1, Convert.ToBoolean(data.bRayLeigh));
+            Check_Rayleigh(nRow - 1, data.bRayLeigh);
             GridStyleHelper.SetDataValueInNonTypeRow(ref GridManager, nRow++, 1, TM._LS("Reyleigh 감쇠 α0", "IDS_SWX_LIQCA_GMAT_A0"), data.dAlpha0);
             GridStyleHelper.SetDataValueInNonTypeRow(ref GridManager, nRow++, 1, TM._LS("Reyleigh 감쇠 α1", "IDS_SWX_LIQCA_GMAT_A1"), data.dAlpha1);
             GridManager.SetDataValue(nRow++, 1, data.bMacro ? "1" : "0");
             // The three drain rows below show only when the macro element option is checked.
-            Check_MacroElement(nRow - 1, Convert.ToBoolean(data.bMacro));
+            Check_MacroElement(nRow - 1, data.bMacro);
             GridStyleHelper.SetDataValueInUnitTypeRow(ref GridManager, nRow++, 1, TM._LS("Drain 반경", "IDS_SWX_LIQCA_GMAT_DRAINR"), data.dDrain, D_UNITSYS._LENGTH);
             GridStyleHelper.SetDataValueInUnitTypeRow(ref GridManager, nRow++, 1, TM._LS("Drain 유효 반경", "IDS_SWX_LIQCA_GMAT_DRIANER"), data.dDrainEff, D_UNITSYS._LENGTH);
             GridStyleHelper.SetDataValueInNonTypeRow(ref GridManager, nRow++, 1, TM._LS("Well Resistance 계수", "IDS_SWX_LIQCA_GMAT_WELL"), data.dWellR);
@@ -788,11 +788,11 @@ namespace CymeVio
             GridStyleHelper.SetDataValueInUnitTypeRow(ref GridManager, nRow++, 1, TM._LS("S파 속도(Vs)", "IDS_SWX_LIQCA_GMAT_VS"), data.dVelS, D_UNITSYS._VELOCITY);
             GridStyleHelper.SetDataValueInUnitTypeRow(ref GridManager, nRow++, 1, TM._LS("P파 속도(Vp)", "IDS_SWX_LIQCA_GMAT_VP"), data.dVelP, D_UNITSYS._VELOCITY);
             GridManager.SetDataValue(nRow++, 1, data.bRayLeigh ? "1" : "0");
-            Check_Rayleigh(nRow - 1, Convert.ToBoolean(data.bRayLeigh));
+            Check_Rayleigh(nRow - 1, data.bRayLeigh);
             GridStyleHelper.SetDataValueInNonTypeRow(ref GridManager, nRow++, 1, TM._LS("Reyleigh 감쇠 α0", "IDS_SWX_LIQCA_GMAT_A0"), data.dAlpha0);
             GridStyleHelper.SetDataValueInNonTypeRow(ref GridManager, nRow++, 1, TM._LS("Reyleigh 감쇠 α1", "IDS_SWX_LIQCA_GMAT_A1"), data.dAlpha1);
             GridManager.SetDataValue(nRow++, 1, data.bMacro ? "1" : "0");
-            Check_MacroElement(nRow - 1, Convert.ToBoolean(data.bMacro));
+            Check_MacroElement(nRow - 1, data.bMacro);
             GridStyleHelper.SetDataValueInUnitTypeRow(ref GridManager, nRow++, 1, TM._LS("Drain 반경", "IDS_SWX_LIQCA_GMAT_DRAINR"), data.dDrain, D_UNITSYS._LENGTH);
             GridStyleHelper.SetDataValueInUnitTypeRow(ref GridManager, nRow++, 1, TM._LS("Drain 유효 반경", "IDS_SWX_LIQCA_GMAT_DRIANER"), data.dDrainEff, D_UNITSYS._LENGTH);
             GridStyleHelper.SetDataValueInNonTypeRow(ref GridManager, nRow++, 1, TM._LS("Well Resistance 계수", "IDS_SWX_LIQCA_GMAT_WELL"), data.dWellR);
@@ -831,12 +831,12 @@ namespace CymeVio
             GridStyleHelper.SetDataValueInUnitTypeRow(ref GridManager, nRow++, 1, TM._LS("S파 속도(Vs)", "IDS_SWX_LIQCA_GMAT_VS"), data.dVelS, D_UNITSYS._VELOCITY);
             GridStyleHelper.SetDataValueInUnitTypeRow(ref GridManager, nRow++, 1, TM._LS("P파 속도(Vp)", "IDS_SWX_LIQCA_GMAT_VP"), data.dVelP, D_UNITSYS._VELOCITY);
             GridManager.SetDataValue(nRow++, 1, data.bRayleigh ? "1" : "0");
-            Check_Rayleigh(nRow - 1, Convert.ToBoolean(data.bRayleigh));
+            Check_Rayleigh(nRow - 1, data.bRayleigh);
 
             GridStyleHelper.SetDataValueInNonTypeRow(ref GridManager, nRow++, 1, TM._LS("Reyleigh 감쇠 α0", "IDS_SWX_LIQCA_GMAT_A0"), data.dAlpha0);
             GridStyleHelper.SetDataValueInNonTypeRow(ref GridManager, nRow++, 1, TM._LS("Reyleigh 감쇠 α1", "IDS_SWX_LIQCA_GMAT_A1"), data.dAlpha1);
             GridManager.SetDataValue(nRow++, 1, data.bMacro ? "1" : "0");
-            Check_MacroElement(nRow - 1, Convert.ToBoolean(data.bMacro));
+            Check_MacroElement(nRow - 1, data.bMacro);
             GridStyleHelper.SetDataValueInUnitTypeRow(ref GridManager, nRow++, 1, TM._LS("Drain 반경", "IDS_SWX_LIQCA_GMAT_DRAINR"), data.dDrain, D_UNITSYS._LENGTH);
             GridStyleHelper.SetDataValueInUnitTypeRow(ref GridManager, nRow++, 1, TM._LS("Drain 유효 반경", "IDS_SWX_LIQCA_GMAT_DRIANER"), data.dDrainEff, D_UNITSYS._LENGTH);
             GridStyleHelper.SetDataValueInNonTypeRow(ref GridManager, nRow++, 1, TM._LS("Well Resistance 계수", "IDS_SWX_LIQCA_GMAT_WELL"), data.dWellR);
@@ -884,11 +884,11 @@ namespace CymeVio
             GridStyleHelper.SetDataValueInUnitTypeRow(ref GridManager, nRow++, 1, TM._LS("S파 속도(Vs)", "IDS_SWX_LIQCA_GMAT_VS"), data.dVelS, D_UNITSYS._VELOCITY);
             GridStyleHelper.SetDataValueInUnitTypeRow(ref GridManager, nRow++, 1, TM._LS("P파 속도(Vp)", "IDS_SWX_LIQCA_GMAT_VP"), data.dVelP, D_UNITSYS._VELOCITY);
             GridManager.SetDataValue(nRow++, 1, data.bRayLeigh ? "1" : "0");
-            Check_Rayleigh(nRow - 1, Convert.ToBoolean(data.bRayLeigh));
+            Check_Rayleigh(nRow - 1, data.bRayLeigh);
             GridStyleHelper.SetDataValueInNonTypeRow(ref GridManager, nRow++, 1, TM._LS("Reyleigh 감쇠 α0", "IDS_SWX_LIQCA_GMAT_A0"), data.dAlpha0);
             GridStyleHelper.SetDataValueInNonTypeRow(ref GridManager, nRow++, 1, TM._LS("Reyleigh 감쇠 α1", "IDS_SWX_LIQCA_GMAT_A1"), data.dAlpha1);
             GridManager.SetDataValue(nRow++, 1, data.bMacro ? "1" : "0");
-            Check_MacroElement(nRow - 1, Convert.ToBoolean(data.bMacro));
+            Check_MacroElement(nRow - 1, data.bMacro);
 
             GridStyleHelper.SetDataValueInUnitTypeRow(ref GridManager, nRow++, 1, TM._LS("Drain 반경", "IDS_SWX_LIQCA_GMAT_DRAINR"), data.dDrain, D_UNITSYS._LENGTH);
             GridStyleHelper.SetDataValueInUnitTypeRow(ref GridManager, nRow++, 1, TM._LS("Drain 유효 반경", "IDS_SWX_LIQCA_GMAT_DRIANER"), data.dDrainEff, D_UNITSYS._LENGTH);
@@ -926,11 +926,11 @@ namespace CymeVio
             GridStyleHelper.SetDataValueInUnitTypeRow(ref GridManager, nRow++, 1, TM._LS("S파 속도(Vs)", "IDS_SWX_LIQCA_GMAT_VS"), data.dVelS, D_UNITSYS._VELOCITY);
             GridStyleHelper.SetDataValueInUnitTypeRow(ref GridManager, nRow++, 1, TM._LS("P파 속도(Vp)", "IDS_SWX_LIQCA_GMAT_VP"), data.dVelP, D_UNITSYS._VELOCITY);
             GridManager.SetDataValue(nRow++, 1, data.bRayLeigh ? "1" : "0");
-            Check_Rayleigh(nRow - 1, Convert.ToBoolean(data.bRayLeigh));
+            Check_Rayleigh(nRow - 1, data.bRayLeigh);
             GridStyleHelper.SetDataValueInNonTypeRow(ref GridManager, nRow++, 1, TM._LS("Reyleigh 감쇠 α0", "IDS_SWX_LIQCA_GMAT_A0"), data.dAlpha0);
             GridStyleHelper.SetDataValueInNonTypeRow(ref GridManager, nRow++, 1, TM._LS("Reyleigh 감쇠 α1", "IDS_SWX_LIQCA_GMAT_A1"), data.dAlpha1);
             GridManager.SetDataValue(nRow++, 1, data.bMacro ? "1" : "0");
-            Check_MacroElement(nRow - 1, Convert.ToBoolean(data.bMacro));
+            Check_MacroElement(nRow - 1, data.bMacro);
             GridStyleHelper.SetDataValueInUnitTypeRow(ref GridManager, nRow++, 1, TM._LS("Drain 반경", "IDS_SWX_LIQCA_GMAT_DRAINR"), data.dDrain, D_UNITSYS._LENGTH);
             GridStyleHelper.SetDataValueInUnitTypeRow(ref GridManager, nRow++, 1, TM._LS("Drain 유효 반경", "IDS_SWX_LIQCA_GMAT_DRIANER"), data.dDrainEff, D_UNITSYS._LENGTH);
             GridStyleHelper.SetDataValueInNonTypeRow(ref GridManager, nRow++, 1, TM._LS("Well Resistance 계수", "IDS_SWX_LIQCA_GMAT_WELL"), data.dWellR);
