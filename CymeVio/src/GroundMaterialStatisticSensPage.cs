@@ -731,70 +731,70 @@ namespace CymeVio
       uint newKey = 0;
 
       int refKey = 0;
-      object strName = GManager.GetDataValue(rowIndex, strMaterial);
-      if (DBNull.Value.Equals(strName))
+      object cellValue = GManager.GetDataValue(rowIndex, strMaterial);
+      if (DBNull.Value.Equals(cellValue))
       {
         EmptyDataErrorMessage(strMaterial);
         return false;
       }
-      if (!int.TryParse(strName.ToString(), out refKey))
+      if (!int.TryParse(cellValue.ToString(), out refKey))
         return false;
       // The Material cell is a combo index into _refGmatKList.
       GmasD.GmatK = _refGmatKList[refKey];
 
-      strName = GManager.GetDataValue(rowIndex, strParameter);
-      if (DBNull.Value.Equals(strName))
+      cellValue = GManager.GetDataValue(rowIndex, strParameter);
+      if (DBNull.Value.Equals(cellValue))
       {
         EmptyDataErrorMessage(strParameter);
         return false;
       }
-      if (!int.TryParse(strName.ToString(), out refKey))
+      if (!int.TryParse(cellValue.ToString(), out refKey))
         return false;
       GmasD.nParameter = refKey;
 
-      strName = GManager.GetDataValue(rowIndex, strMean);
-      if (DBNull.Value.Equals(strName))
+      cellValue = GManager.GetDataValue(rowIndex, strMean);
+      if (DBNull.Value.Equals(cellValue))
       {
         EmptyDataErrorMessage(strMean);
         return false;
       }
-      if (!double.TryParse(strName.ToString(), out GmasD.dMean))
+      if (!double.TryParse(cellValue.ToString(), out GmasD.dMean))
         return false;
 
-      strName = GManager.GetDataValue(rowIndex, strDelta);
-      if (DBNull.Value.Equals(strName))
+      cellValue = GManager.GetDataValue(rowIndex, strDelta);
+      if (DBNull.Value.Equals(cellValue))
       {
         EmptyDataErrorMessage(strDelta);
         return false;
       }
-      if (!double.TryParse(strName.ToString(), out GmasD.dDelta))
+      if (!double.TryParse(cellValue.ToString(), out GmasD.dDelta))
         return false;
 
-      strName = GManager.GetDataValue(rowIndex, strStep);
-      if (DBNull.Value.Equals(strName))
+      cellValue = GManager.GetDataValue(rowIndex, strStep);
+      if (DBNull.Value.Equals(cellValue))
       {
         EmptyDataErrorMessage(strStep);
         return false;
       }
-      if (!int.TryParse(strName.ToString(), out GmasD.nStep))
+      if (!int.TryParse(cellValue.ToString(), out GmasD.nStep))
         return false;
 
-      strName = GManager.GetDataValue(rowIndex, strMin);
-      if (DBNull.Value.Equals(strName))
+      cellValue = GManager.GetDataValue(rowIndex, strMin);
+      if (DBNull.Value.Equals(cellValue))
       {
         EmptyDataErrorMessage(strMin);
         return false;
       }
-      if (!double.TryParse(strName.ToString(), out GmasD.dMin))
+      if (!double.TryParse(cellValue.ToString(), out GmasD.dMin))
         return false;
 
-      strName = GManager.GetDataValue(rowIndex, strMax);
-      if (DBNull.Value.Equals(strName))
+      cellValue = GManager.GetDataValue(rowIndex, strMax);
+      if (DBNull.Value.Equals(cellValue))
       {
         EmptyDataErrorMessage(strMax);
         return false;
       }
-      if (!double.TryParse(strName.ToString(), out GmasD.dMax))
+      if (!double.TryParse(cellValue.ToString(), out GmasD.dMax))
         return false;
       
 
@@ -868,69 +868,69 @@ namespace CymeVio
       OnCellEditingCompleted(rowIndex, curCol);
 
       int refKey = 0;
-      object strName = GManager.GetDataValue(rowIndex, strMaterial);
-      if (DBNull.Value.Equals(strName))
+      object cellValue = GManager.GetDataValue(rowIndex, strMaterial);
+      if (DBNull.Value.Equals(cellValue))
       {
         EmptyDataErrorMessage(strMaterial);
         return false;
       }
-      if (!int.TryParse(strName.ToString(), out refKey))
+      if (!int.TryParse(cellValue.ToString(), out refKey))
         return false;
       GmasD.GmatK = _refGmatKList[refKey];
 
-      strName = GManager.GetDataValue(rowIndex, strParameter);
-      if (DBNull.Value.Equals(strName))
+      cellValue = GManager.GetDataValue(rowIndex, strParameter);
+      if (DBNull.Value.Equals(cellValue))
       {
         EmptyDataErrorMessage(strParameter);
         return false;
       }
-      if (!int.TryParse(strName.ToString(), out refKey))
+      if (!int.TryParse(cellValue.ToString(), out refKey))
         return false;
       GmasD.nParameter = refKey;
 
-      strName = GManager.GetDataValue(rowIndex, strMean);
-      if (DBNull.Value.Equals(strName))
+      cellValue = GManager.GetDataValue(rowIndex, strMean);
+      if (DBNull.Value.Equals(cellValue))
       {
         EmptyDataErrorMessage(strMean);
         return false;
       }
-      if (!double.TryParse(strName.ToString(), out GmasD.dMean))
+      if (!double.TryParse(cellValue.ToString(), out GmasD.dMean))
         return false;
 
-      strName = GManager.GetDataValue(rowIndex, strDelta);
-      if (DBNull.Value.Equals(strName))
+      cellValue = GManager.GetDataValue(rowIndex, strDelta);
+      if (DBNull.Value.Equals(cellValue))
       {
         EmptyDataErrorMessage(strDelta);
         return false;
       }
-      if (!double.TryParse(strName.ToString(), out GmasD.dDelta))
+      if (!double.TryParse(cellValue.ToString(), out GmasD.dDelta))
         return false;
 
-      strName = GManager.GetDataValue(rowIndex, strStep);
-      if (DBNull.Value.Equals(strName))
+      cellValue = GManager.GetDataValue(rowIndex, strStep);
+      if (DBNull.Value.Equals(cellValue))
       {
         EmptyDataErrorMessage(strStep);
         return false;
       }
-      if (!int.TryParse(strName.ToString(), out GmasD.nStep))
+      if (!int.TryParse(cellValue.ToString(), out GmasD.nStep))
         return false;
 
-      strName = GManager.GetDataValue(rowIndex, strMin);
-      if (DBNull.Value.Equals(strName))
+      cellValue = GManager.GetDataValue(rowIndex, strMin);
+      if (DBNull.Value.Equals(cellValue))
       {
         EmptyDataErrorMessage(strMin);
         return false;
       }
-      if (!double.TryParse(strName.ToString(), out GmasD.dMin))
+      if (!double.TryParse(cellValue.ToString(), out GmasD.dMin))
         return false;
 
-      strName = GManager.GetDataValue(rowIndex, strMax);
-      if (DBNull.Value.Equals(strName))
+      cellValue = GManager.GetDataValue(rowIndex, strMax);
+      if (DBNull.Value.Equals(cellValue))
       {
         EmptyDataErrorMessage(strMax);
         return false;
       }
-      if (!double.TryParse(strName.ToString(), out GmasD.dMax))
+      if (!double.TryParse(cellValue.ToString(), out GmasD.dMax))
         return false;      
 
 
@@ -941,10 +941,10 @@ namespace CymeVio
 
         uint newKey = 0;
         // The key comes straight from the row; unlike GetKeybyRow, no fresh key is issued here.
-        strName = GManager.GetDataValue(rowIndex, strKey);
-        if (DBNull.Value.Equals(strName))
+        cellValue = GManager.GetDataValue(rowIndex, strKey);
+        if (DBNull.Value.Equals(cellValue))
           retValue = false;
-        if (!uint.TryParse(strName.ToString(), out newKey))
+        if (!uint.TryParse(cellValue.ToString(), out newKey))
           retValue = false;
 
         DBAdapter docPoint = DBAdapter.GetDocPoint();
@@ -1335,12 +1335,12 @@ namespace CymeVio
         double delta = 0.0;
         int step = 0;
 
-        object strName = GManager.GetDataValue(rowIndex, strMean);
-        double.TryParse(strName.ToString(), out mean);
-        strName = GManager.GetDataValue(rowIndex, strDelta);
-        double.TryParse(strName.ToString(), out delta);
-        strName = GManager.GetDataValue(rowIndex, strStep);
-        int.TryParse(strName.ToString(), out step);
+        object cellValue = GManager.GetDataValue(rowIndex, strMean);
+        double.TryParse(cellValue.ToString(), out mean);
+        cellValue = GManager.GetDataValue(rowIndex, strDelta);
+        double.TryParse(cellValue.ToString(), out delta);
+        cellValue = GManager.GetDataValue(rowIndex, strStep);
+        int.TryParse(cellValue.ToString(), out step);
        
         double min = mean - delta * step;
         double max = mean + delta * step;
