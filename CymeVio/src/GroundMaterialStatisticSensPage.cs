@@ -1345,9 +1345,8 @@ namespace CymeVio
         double min = mean - delta * step;
         double max = mean + delta * step;
 
-        int irow = rowIndex;
-        GManager.SetDataValue(irow, strMin, min); 
-        GManager.SetDataValue(irow, strMax, max);       
+        GManager.SetDataValue(rowIndex, strMin, min); 
+        GManager.SetDataValue(rowIndex, strMax, max);       
       }
     }
 
