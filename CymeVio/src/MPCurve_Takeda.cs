@@ -137,8 +137,8 @@ namespace CymeVio
             // _curType then stay as they were.
             switch (beamD.nMQCurve)
             {
-                case 0: Data2Dlg_SYM(); _curType = MPTAKEDATYPE.SYMMETRY; rdoSymmetry.Checked = true; rdoAsymmetric.Checked = false; break;
-                case 1: Data2Dlg_ASYM(); _curType = MPTAKEDATYPE.ASYMMETRY; rdoSymmetry.Checked = false; rdoAsymmetric.Checked = true; break;
+                case (int)MPTAKEDATYPE.SYMMETRY: Data2Dlg_SYM(); _curType = MPTAKEDATYPE.SYMMETRY; rdoSymmetry.Checked = true; rdoAsymmetric.Checked = false; break;
+                case (int)MPTAKEDATYPE.ASYMMETRY: Data2Dlg_ASYM(); _curType = MPTAKEDATYPE.ASYMMETRY; rdoSymmetry.Checked = false; rdoAsymmetric.Checked = true; break;
             }
 
             txtMyP.SetValue(this._mpData.dMy0);
