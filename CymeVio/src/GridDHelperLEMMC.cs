@@ -361,12 +361,12 @@ namespace CymeVio
 
 			// The value cell is unlocked here. Whether it can be edited depends on the Enabled
 			// flag set next.
-			gridModel[rowIndex, 2].ReadOnly = false;
+			gridModel[rowIndex, Param.i_FEM_GRID_COLUMN_POS_2].ReadOnly = false;
             // If the water level is ignored, the value stays disabled even when bPPCoeff is set.
-            GridStyleHelper.SetEnable(ref gridModel, rowIndex, 2, model_cs.bNotWaterLevel ? false : bFlag);
-            GridStyleHelper.SetEnableBackColor(ref gridModel, rowIndex, 2, model_cs.bNotWaterLevel ? false : bFlag);
-            GridStyleHelper.SetEnableTextColor(ref gridModel, rowIndex, 2, !(model_cs.bNotWaterLevel));
-            GridManager.SetDataValue(rowIndex++, 2, model_cs.dPPCoeff);
+            GridStyleHelper.SetEnable(ref gridModel, rowIndex, Param.i_FEM_GRID_COLUMN_POS_2, model_cs.bNotWaterLevel ? false : bFlag);
+            GridStyleHelper.SetEnableBackColor(ref gridModel, rowIndex, Param.i_FEM_GRID_COLUMN_POS_2, model_cs.bNotWaterLevel ? false : bFlag);
+            GridStyleHelper.SetEnableTextColor(ref gridModel, rowIndex, Param.i_FEM_GRID_COLUMN_POS_2, !(model_cs.bNotWaterLevel));
+            GridManager.SetDataValue(rowIndex++, Param.i_FEM_GRID_COLUMN_POS_2, model_cs.dPPCoeff);
 
 
 			// NAIL/PILE
