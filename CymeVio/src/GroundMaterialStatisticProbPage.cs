@@ -2532,7 +2532,6 @@ namespace CymeVio
         /// </summary>
         void OnCellEditingCompleted(int rowIndex, int colIndex)
         {
-            T_GMAP_CS data = new T_GMAP_CS();
             T_GMAP_CS data2 = new T_GMAP_CS();
             DBAdapter db = DBAdapter.GetDocPoint();
             uint uKey = GetKeybyRow(rowIndex);
