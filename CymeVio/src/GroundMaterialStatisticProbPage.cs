@@ -628,12 +628,12 @@ namespace CymeVio
             DBAdapter db = DBAdapter.GetDocPoint();
             db.isConnectDB();
 
-            T_GMAT_BASE_CS obj1 = new T_GMAT_BASE_CS();
-            T_GMAT_MODEL_LEMMC_CS obj2 = new T_GMAT_MODEL_LEMMC_CS();
-            db.attrAdapter.GetGmatLemmc(gmapD.GmatK, obj1, obj2);
+            T_GMAT_BASE_CS gmatBase = new T_GMAT_BASE_CS();
+            T_GMAT_MODEL_LEMMC_CS lemmcModel = new T_GMAT_MODEL_LEMMC_CS();
+            db.attrAdapter.GetGmatLemmc(gmapD.GmatK, gmatBase, lemmcModel);
 
-            T_GMAT_MODEL_LEMHB_CS obj3 = new T_GMAT_MODEL_LEMHB_CS();
-            db.attrAdapter.GetGmatLemhb(gmapD.GmatK, obj1, obj3);
+            T_GMAT_MODEL_LEMHB_CS lemhbModel = new T_GMAT_MODEL_LEMHB_CS();
+            db.attrAdapter.GetGmatLemhb(gmapD.GmatK, gmatBase, lemhbModel);
 
             // Tolerance used only by the Rayleigh branch to treat the shift parameter as equal to
             // Min.
