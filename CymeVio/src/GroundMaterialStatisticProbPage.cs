@@ -2532,70 +2532,70 @@ namespace CymeVio
         /// </summary>
         void OnCellEditingCompleted(int rowIndex, int colIndex)
         {
-            T_GMAP_CS data2 = new T_GMAP_CS();
+            T_GMAP_CS rowData = new T_GMAP_CS();
             DBAdapter db = DBAdapter.GetDocPoint();
             uint uKey = GetKeybyRow(rowIndex);
 
 
             db.isConnectDB();
-            GetRowData(rowIndex, data2);
+            GetRowData(rowIndex, rowData);
 
 
 
             // The grid has no cells for the extra parameters, so they come from GmapD, which holds
             // the last derived or loaded set.
-            data2.dgamma_Expo = GmapD.dgamma_Expo;
-            data2.da_Expo = GmapD.da_Expo;
+            rowData.dgamma_Expo = GmapD.dgamma_Expo;
+            rowData.da_Expo = GmapD.da_Expo;
 
-            data2.dalpha_Rayl = GmapD.dalpha_Rayl;
-            data2.da_Rayl = GmapD.da_Rayl;
+            rowData.dalpha_Rayl = GmapD.dalpha_Rayl;
+            rowData.da_Rayl = GmapD.da_Rayl;
 
-            data2.dalpha_Gamm = GmapD.dalpha_Gamm;
-            data2.dbeta_Gamm = GmapD.dbeta_Gamm;
+            rowData.dalpha_Gamm = GmapD.dalpha_Gamm;
+            rowData.dbeta_Gamm = GmapD.dbeta_Gamm;
 
-            data2.dalpha_Beta = GmapD.dalpha_Beta;
-            data2.dbeta_Beta = GmapD.dbeta_Beta;
+            rowData.dalpha_Beta = GmapD.dalpha_Beta;
+            rowData.dbeta_Beta = GmapD.dbeta_Beta;
 
-            data2.dmode_Tri = GmapD.dmode_Tri;
+            rowData.dmode_Tri = GmapD.dmode_Tri;
 
             // Triangular sets bounds first, then the mode from mean and bounds, and only then the
             // deviation, because its deviation formula uses the mode.
-            if ( data2.nDistribution == 7 )
+            if ( rowData.nDistribution == 7 )
             {
-                SetMaxMinValue( rowIndex, colIndex, data2 );
-                SetAdvancedValue( rowIndex, colIndex, data2 );
-                SetDevValue( rowIndex, colIndex, data2 );
+                SetMaxMinValue( rowIndex, colIndex, rowData );
+                SetAdvancedValue( rowIndex, colIndex, rowData );
+                SetDevValue( rowIndex, colIndex, rowData );
             }
             else
             {
                 // An empty distribution cell stops everything here, before any other value is
                 // derived.
-                if ( SetDevValue( rowIndex, colIndex, data2 ) == false )
+                if ( SetDevValue( rowIndex, colIndex, rowData ) == false )
                     return;
 
-                if ( data2.nDistribution == 3 )
+                if ( rowData.nDistribution == 3 )
                 {
-                    SetMeanValue( rowIndex, colIndex, data2 );
+                    SetMeanValue( rowIndex, colIndex, rowData );
                 }
-                else if ( data2.nDistribution == 6 )
+                else if ( rowData.nDistribution == 6 )
                 {
                     // Beta needs its bounds before its shape parameters, because both α and β are
                     // computed from min and max.
-                    SetMaxMinValue( rowIndex, colIndex, data2 );
-                    SetAdvancedValue( rowIndex, colIndex, data2 );
+                    SetMaxMinValue( rowIndex, colIndex, rowData );
+                    SetAdvancedValue( rowIndex, colIndex, rowData );
                 }
                 else
                 {
                     // Exponential and Rayleigh bounds are built from their shift and scale, so the
                     // extra parameters must be derived before the bounds.
-                    SetAdvancedValue( rowIndex, colIndex, data2 );
-                    SetMaxMinValue( rowIndex, colIndex, data2 );
+                    SetAdvancedValue( rowIndex, colIndex, rowData );
+                    SetMaxMinValue( rowIndex, colIndex, rowData );
                 }
             }
 
             // The row's derived record becomes the shared record that the insert, modify and
             // button paths read next.
-            GmapD = data2;
+            GmapD = rowData;
             GManager.SetDataValue(rowIndex, strKey, uKey);
 
         }
