@@ -315,7 +315,7 @@ namespace CymeVio
             CoveredRangeinfo[nCoveredCount] = GridRangeInfo.Cells(14, 1, 14, 3);
             param.m_aCoveredRangeInfo.Add(CoveredRangeinfo[nCoveredCount++]);
 
-            // 20150909 : Rayleigh 조건 체크박스 형태 수정.
+            // The Rayleigh damping switch is a check box cell.
             GridStyleHelper.MakeCheckCellType_NumTypeValue(out styles[nStyleCount], GridRangeInfo.Cell(17, 1));
             //셀 스타일 - 설명 값 변경
             styles[nStyleCount].StyleInfo.Description = TM._LS("Rayleigh 감쇠 사용", "IDS_SWX_LIQCA_GMAT_RAY_USED");
@@ -324,7 +324,7 @@ namespace CymeVio
             CoveredRangeinfo[nCoveredCount] = GridRangeInfo.Cells(17, 1, 17, 3);
             param.m_aCoveredRangeInfo.Add(CoveredRangeinfo[nCoveredCount++]);
 
-            // 20150910 : 미얀마 33차 개발, macro 추가
+            // The macro element switch is a check box cell.
             GridStyleHelper.MakeCheckCellType_NumTypeValue(out styles[nStyleCount], GridRangeInfo.Cell(20, 1));
             //셀 스타일 - 설명 값 변경
             styles[nStyleCount].StyleInfo.Description = TM._LS("Macro Element로서 취급", "IDS_SWX_LIQCA_GMAT_MACRO");
@@ -369,7 +369,7 @@ namespace CymeVio
             CoveredRangeinfo[nCoveredCount] = GridRangeInfo.Cells(18, 1, 18, 3);
             param.m_aCoveredRangeInfo.Add(CoveredRangeinfo[nCoveredCount++]);
 
-            // 20150909 : Rayleigh 조건 체크박스 형태 수정.
+            // The Rayleigh damping switch is a check box cell.
             GridStyleHelper.MakeCheckCellType_NumTypeValue(out styles[nStyleCount], GridRangeInfo.Cell(21, 1));
             //셀 스타일 - 설명 값 변경
             styles[nStyleCount].StyleInfo.Description = TM._LS("Rayleigh 감쇠 사용", "IDS_SWX_LIQCA_GMAT_RAY_USED");
@@ -378,7 +378,7 @@ namespace CymeVio
             CoveredRangeinfo[nCoveredCount] = GridRangeInfo.Cells(21, 1, 21, 3);
             param.m_aCoveredRangeInfo.Add(CoveredRangeinfo[nCoveredCount++]);
 
-            // 20150910 : 미얀마 33차 개발, macro 추가
+            // The macro element switch is a check box cell.
             GridStyleHelper.MakeCheckCellType_NumTypeValue(out styles[nStyleCount], GridRangeInfo.Cell(24, 1));
             //셀 스타일 - 설명 값 변경
             styles[nStyleCount].StyleInfo.Description = TM._LS("Macro Element로서 취급", "IDS_SWX_LIQCA_GMAT_MACRO");
@@ -423,7 +423,7 @@ namespace CymeVio
             CoveredRangeinfo[nCoveredCount] = GridRangeInfo.Cells(18, 1, 18, 3);
             param.m_aCoveredRangeInfo.Add(CoveredRangeinfo[nCoveredCount++]);
 
-            // 20150909 : Rayleigh 조건 체크박스 형태 수정.
+            // The Rayleigh damping switch is a check box cell.
             GridStyleHelper.MakeCheckCellType_NumTypeValue(out styles[nStyleCount], GridRangeInfo.Cell(21, 1));
             //셀 스타일 - 설명 값 변경
             styles[nStyleCount].StyleInfo.Description = TM._LS("Rayleigh 감쇠 사용", "IDS_SWX_LIQCA_GMAT_RAY_USED");
@@ -432,7 +432,7 @@ namespace CymeVio
             CoveredRangeinfo[nCoveredCount] = GridRangeInfo.Cells(21, 1, 21, 3);
             param.m_aCoveredRangeInfo.Add(CoveredRangeinfo[nCoveredCount++]);
 
-            // 20150910 : 미얀마 33차 개발, macro 추가
+            // The macro element switch is a check box cell.
             GridStyleHelper.MakeCheckCellType_NumTypeValue(out styles[nStyleCount], GridRangeInfo.Cell(24, 1));
             //셀 스타일 - 설명 값 변경
             styles[nStyleCount].StyleInfo.Description = TM._LS("Macro Element로서 취급", "IDS_SWX_LIQCA_GMAT_MACRO");
@@ -497,7 +497,7 @@ namespace CymeVio
             CoveredRangeinfo[nCoveredCount] = GridRangeInfo.Cells(22, 1, 22, 3);
             param.m_aCoveredRangeInfo.Add(CoveredRangeinfo[nCoveredCount++]);
 
-            // 20150909 : Rayleigh 조건 체크박스 형태 수정.
+            // The Rayleigh damping switch is a check box cell.
             GridStyleHelper.MakeCheckCellType_NumTypeValue(out styles[nStyleCount], GridRangeInfo.Cell(25, 1));
             //셀 스타일 - 설명 값 변경
             styles[nStyleCount].StyleInfo.Description = TM._LS("Rayleigh 감쇠 사용", "IDS_SWX_LIQCA_GMAT_RAY_USED");
@@ -506,7 +506,7 @@ namespace CymeVio
             CoveredRangeinfo[nCoveredCount] = GridRangeInfo.Cells(25, 1, 25, 3);
             param.m_aCoveredRangeInfo.Add(CoveredRangeinfo[nCoveredCount++]);
 
-            // 20150910 : 미얀마 33차 개발, macro 추가
+            // The macro element switch is a check box cell.
             GridStyleHelper.MakeCheckCellType_NumTypeValue(out styles[nStyleCount], GridRangeInfo.Cell(28, 1));
             //셀 스타일 - 설명 값 변경
             styles[nStyleCount].StyleInfo.Description = TM._LS("Macro Element로서 취급", "IDS_SWX_LIQCA_GMAT_MACRO");
@@ -550,7 +550,7 @@ namespace CymeVio
             CoveredRangeinfo[nCoveredCount] = GridRangeInfo.Cells(16, 1, 16, 3);
             param.m_aCoveredRangeInfo.Add(CoveredRangeinfo[nCoveredCount++]);
 
-            // 20150909 : Rayleigh 조건 체크박스 형태 수정.
+            // The Rayleigh damping switch is a check box cell.
             GridStyleHelper.MakeCheckCellType_NumTypeValue(out styles[nStyleCount], GridRangeInfo.Cell(19, 1));
             //셀 스타일 - 설명 값 변경
             styles[nStyleCount].StyleInfo.Description = TM._LS("Rayleigh 감쇠 사용", "IDS_SWX_LIQCA_GMAT_RAY_USED");
@@ -559,7 +559,7 @@ namespace CymeVio
             CoveredRangeinfo[nCoveredCount] = GridRangeInfo.Cells(19, 1, 19, 3);
             param.m_aCoveredRangeInfo.Add(CoveredRangeinfo[nCoveredCount++]);
 
-            // 20150910 : 미얀마 33차 개발, macro 추가
+            // The macro element switch is a check box cell.
             GridStyleHelper.MakeCheckCellType_NumTypeValue(out styles[nStyleCount], GridRangeInfo.Cell(22, 1));
             //셀 스타일 - 설명 값 변경
             styles[nStyleCount].StyleInfo.Description = TM._LS("Macro Element로서 취급", "IDS_SWX_LIQCA_GMAT_MACRO");
@@ -1436,14 +1436,14 @@ namespace CymeVio
             }
         }
 
-        // 20150909 : Rayleigh 조건 체크박스 형태 수정.
+        // Shows or hides the two Rayleigh α rows that follow the check box row.
         private void Check_Rayleigh(int nRow, bool bCheck)
         {
             GridManager.ShowHideRow(nRow + 1, bCheck);
             GridManager.ShowHideRow(nRow + 2, bCheck);
         }
 
-        // 20150910 : 미얀마 33차 개발, macro 추가
+        // Shows or hides the three drain rows that follow the macro element check box row.
         private void Check_MacroElement(int nRow, bool bCheck)
         {
             GridManager.ShowHideRow(nRow + 1, bCheck);
@@ -1465,7 +1465,7 @@ namespace CymeVio
                 bool bchecked = ((string)(gridModel[rowIndex, colIndex].CellValue)) == "1";
                 Check_Rayleigh(rowIndex, bchecked);
             }
-            // 20150910 : 미얀마 33차 개발, macro 추가
+            // The macro element check box shows or hides its drain rows.
             else if (colIndex == 1 && rowIndex == 20)
             {
                 bool bchecked = ((string)(gridModel[rowIndex, colIndex].CellValue)) == "1";
@@ -1489,7 +1489,7 @@ namespace CymeVio
                 bool bchecked = ((string)(gridModel[rowIndex, colIndex].CellValue)) == "1";
                 Check_Rayleigh(rowIndex, bchecked);
             }
-            // 20150910 : 미얀마 33차 개발, macro 추가
+            // The macro element check box shows or hides its drain rows.
             else if (colIndex == 1 && rowIndex == 24)
             {
                 bool bchecked = ((string)(gridModel[rowIndex, colIndex].CellValue)) == "1";
@@ -1509,7 +1509,7 @@ namespace CymeVio
                 bool bchecked = ((string)(gridModel[rowIndex, colIndex].CellValue)) == "1";
                 Check_Rayleigh(rowIndex, bchecked);
             }
-            // 20150910 : 미얀마 33차 개발, macro 추가
+            // The macro element check box shows or hides its drain rows.
             else if (colIndex == 1 && rowIndex == 24)
             {
                 bool bchecked = ((string)(gridModel[rowIndex, colIndex].CellValue)) == "1";
@@ -1543,7 +1543,7 @@ namespace CymeVio
                 bool bchecked = ((string)(gridModel[rowIndex, colIndex].CellValue)) == "1";
                 Check_Rayleigh(rowIndex, bchecked);
             }
-            // 20150910 : 미얀마 33차 개발, macro 추가
+            // The macro element check box shows or hides its drain rows.
             else if (colIndex == 1 && rowIndex == 28)
             {
                 bool bchecked = ((string)(gridModel[rowIndex, colIndex].CellValue)) == "1";
@@ -1566,7 +1566,7 @@ namespace CymeVio
                 bool bchecked = ((string)(gridModel[rowIndex, colIndex].CellValue)) == "1";
                 Check_Rayleigh(rowIndex, bchecked);
             }
-            // 20150910 : 미얀마 33차 개발, macro 추가
+            // The macro element check box shows or hides its drain rows.
             else if (colIndex == 1 && rowIndex == 22)
             {
                 bool bchecked = ((string)(gridModel[rowIndex, colIndex].CellValue)) == "1";
