@@ -889,7 +889,7 @@ namespace CymeVio
                     valData = _ecmdlGmat;
                     this.SetSizeDlg(0);
                     break;
-                case D_GMAT_MODEL.LIQ_CA_REP_S://v2.4 동적 치환부
+                case D_GMAT_MODEL.LIQ_CA_REP_S://동적 치환부
                     if (null == _rep_sdmdlGmat)
                         _rep_sdmdlGmat = new T_GMAT_MODEL_REP_LSDMDL_CS();
 
@@ -1127,7 +1127,7 @@ namespace CymeVio
 
                     GridCtrl.Initialize(nType, _ecmdlGmat);
                     break;
-                case D_GMAT_MODEL.LIQ_CA_REP_S://v2.4 동적 치환부
+                case D_GMAT_MODEL.LIQ_CA_REP_S://동적 치환부
                     this.SetSizeDlg(2);
 
                     if (null == _rep_sdmdlGmat)
@@ -1317,7 +1317,7 @@ namespace CymeVio
 
                     bStarus = db.attrAdapter.AddGmatLiqcaEcmdl(key, _baseGmat, _ecmdlGmat);
                     break;
-                case D_GMAT_MODEL.LIQ_CA_REP_S://v2.4 동적 치환부
+                case D_GMAT_MODEL.LIQ_CA_REP_S://동적 치환부
                     if (null == _rep_sdmdlGmat)
                         _rep_sdmdlGmat = new T_GMAT_MODEL_REP_LSDMDL_CS();
 
@@ -1459,7 +1459,7 @@ namespace CymeVio
                         return;
                     db.attrAdapter.ModifyGmatLiqcaEcmdl(nSelKey, key, _baseGmat, _ecmdlGmat);
                     break;
-                case D_GMAT_MODEL.LIQ_CA_REP_S://v2.4 동적 치환부
+                case D_GMAT_MODEL.LIQ_CA_REP_S://동적 치환부
                     if (null == _rep_sdmdlGmat)
                         _rep_sdmdlGmat = new T_GMAT_MODEL_REP_LSDMDL_CS();
 
