@@ -14,7 +14,6 @@ using System.Data.Common;
 
 using System.Data.SqlClient;
 using GTS2D_adp;
-using GTS2D_adp;
 
 namespace CymeVio
 {

@@ -6,7 +6,6 @@ using System.Data;
 using System.Collections.Generic;
 using GTS2D_adp;
 using Syncfusion.Windows.Forms.Grid;
-using Syncfusion.Windows.Forms.Grid;
 using Syncfusion.Windows.Forms.Chart;
 using gdbAdapter;
 using GTS2D_adp;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using gdbAdapter;
 using MLib;
-using MLib;
 
 using GTS2D_adp;
 
