@@ -240,9 +240,9 @@ namespace CymeVio
 
                 foreach (uint gKey in aryKey)
                 {
-                    // Only materials whose base record loads and reports model 17 are listed. Each
+                    // Only materials whose base record loads and reports model _LEMMC are listed. Each
                     // entry reads "key:name", so key 3 named Clay shows as "3:Clay".
-                    if (db.attrAdapter.GetGmatBase(gKey, _baseGmat) && _baseGmat.nModel == 17)
+                    if (db.attrAdapter.GetGmatBase(gKey, _baseGmat) && _baseGmat.nModel == (uint)D_GMAT_MODEL._LEMMC)
                     {
                         string name;
                         name = gKey.ToString() + ":" + _baseGmat.strName;

@@ -181,7 +181,7 @@ namespace CymeVio
 
     /// <summary>
     /// Builds both combo sources. A material is listed only when its base data loads and its nModel
-    /// equals 17u; each entry is "key:name", so key 4 named Sand gives "4:Sand".
+    /// is _LEMMC; each entry is "key:name", so key 4 named Sand gives "4:Sand".
     /// </summary>
     private void InitializeComboData()
     {
@@ -204,7 +204,7 @@ namespace CymeVio
         foreach (uint i in aryKey)
         {
           if (docPoint.attrAdapter.GetGmatBase(i, _baseGmat))
-            if (_baseGmat.nModel == 17u)
+            if (_baseGmat.nModel == (uint)gdbAdapter.D_GMAT_MODEL._LEMMC)
             {
               string s = i.ToString() + ":" + _baseGmat.strName;
               _MatNameList.Add(s);            
