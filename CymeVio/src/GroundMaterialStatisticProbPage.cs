@@ -1280,7 +1280,7 @@ namespace CymeVio
         /// key. OnCellChanged uses it for rows with no stored record. The finally block releases
         /// the lock on every exit, including the early returns for empty cells.
         /// </summary>
-        private bool OnInsertRecordLocal2(int rowIndex, int colIndex)
+        private bool OnInsertPartialRecord(int rowIndex, int colIndex)
         {
             uint newKey = 0;
             bool bRtn = true;
@@ -1565,7 +1565,7 @@ namespace CymeVio
                 }
                 else
                 {
-                    // A refused row leaves no record: the partial one OnInsertRecordLocal2 stored for it goes.
+                    // A refused row leaves no record: the partial one OnInsertPartialRecord stored for it goes.
                     if ( !bAdd )
                         db.attrAdapter.DelGmap( newKey );
                     bRtn = false;
@@ -2392,7 +2392,7 @@ namespace CymeVio
                 }
                 else
                 {
-                    OnInsertRecordLocal2(rowIndex, colIndex);
+                    OnInsertPartialRecord(rowIndex, colIndex);
                 }
             }
             GManager.EndUpdate();

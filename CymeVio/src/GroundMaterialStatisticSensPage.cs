@@ -639,7 +639,7 @@ namespace CymeVio
     /// chosen in the combo; the other fields keep their Initialize values. The new key is written
     /// to the row's key column, so later edits find the record and go through OnModifyRecord.
     /// </summary>
-    private bool OnInsertRecordLocal2(int rowIndex)
+    private bool OnInsertPartialRecord(int rowIndex)
     {
       uint gmassK = 0;
       bool retValue = true;
@@ -838,7 +838,7 @@ namespace CymeVio
         }
         else
         {
-          // A refused row leaves no record: the placeholder OnInsertRecordLocal2 stored for it goes.
+          // A refused row leaves no record: the placeholder OnInsertPartialRecord stored for it goes.
           if (!firstData)
             docPoint.attrAdapter.DelGmas(newKey);
           retValue = false;
@@ -1298,7 +1298,7 @@ namespace CymeVio
 
     /// <summary>
     /// Only a Material or Parameter change is written at once: an existing record is modified,
-    /// otherwise a placeholder record is created through OnInsertRecordLocal2. Changes to other
+    /// otherwise a placeholder record is created through OnInsertPartialRecord. Changes to other
     /// columns only cause a refresh.
     /// </summary>
     private void OnCellChanged(int rowIndex, int colIndex, object dataValue, string activeText)
@@ -1315,7 +1315,7 @@ namespace CymeVio
         if (docPoint.attrAdapter.GetGmas(bgK, regsm))
           OnModifyRecord(rowIndex, null);
         else
-          OnInsertRecordLocal2(rowIndex);
+          OnInsertPartialRecord(rowIndex);
       }
 
       GManager.EndUpdate();
