@@ -199,13 +199,13 @@ namespace CymeVio
                 // The name is taken after the last backslash and before its first dot, so
                 // "a.b.stb" gives "a". The extension comes from the last dot of the whole path,
                 // upper-cased, and must match the prefix built in MakeResultInfoList.
-                string[] astrTemp0 = _SWXFileLocation.Split('\\');
-                _CurSWXFileName = astrTemp0[astrTemp0.Length - 1];
-                string[] astrTemp1 = _CurSWXFileName.Split('.');
-                _CurSWXFileName = astrTemp1[0];
-                string[] astrTemp2 = _SWXFileLocation.Split('.');
+                string[] astrPathParts = _SWXFileLocation.Split('\\');
+                _CurSWXFileName = astrPathParts[astrPathParts.Length - 1];
+                string[] astrNameParts = _CurSWXFileName.Split('.');
+                _CurSWXFileName = astrNameParts[0];
+                string[] astrDotParts = _SWXFileLocation.Split('.');
 
-                _CurSWXFileExt = astrTemp2[astrTemp2.Length - 1];
+                _CurSWXFileExt = astrDotParts[astrDotParts.Length - 1];
                 _CurSWXFileExt = _CurSWXFileExt.ToUpper();
             }
         }
