@@ -479,7 +479,7 @@ namespace CymeVio
         // row 배경색 처리
         private void OnPrepareViewStyleInfo(Syncfusion.Windows.Forms.Grid.GridPrepareViewStyleInfoEventArgs e)
         {
-            string tmpStr = this.GManager.GetCellText(e.RowIndex, "ID");
+            string strLayrKey = this.GManager.GetCellText(e.RowIndex, "ID");
 
             // Row 0 is the header and GetRowCount is an exclusive upper bound, so only data rows
             // are styled.
@@ -487,9 +487,9 @@ namespace CymeVio
             {
                 // The append row has no key yet, so an empty ID is skipped before Convert.ToUInt32
                 // would throw on it.
-                if (tmpStr != String.Empty)
+                if (strLayrKey != String.Empty)
                 {
-                    uint nLayrKey = Convert.ToUInt32(tmpStr);
+                    uint nLayrKey = Convert.ToUInt32(strLayrKey);
                     // Only the name cell of the current layer is highlighted. The current layer is
                     // read from the adapter on every paint, so a change made elsewhere shows up on
                     // the next redraw.
