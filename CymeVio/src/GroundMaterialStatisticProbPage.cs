@@ -2256,8 +2256,8 @@ namespace CymeVio
         /// </summary>
         void OnGridButtonClicked(int rowIndex, int colIndex)
         {
-            int tmpCnt = GManager.GetRowCount();
-            if (rowIndex >= tmpCnt)
+            int nRowCount = GManager.GetRowCount();
+            if (rowIndex >= nRowCount)
             {
                 return;
             }
