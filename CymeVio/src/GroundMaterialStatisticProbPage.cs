@@ -1070,7 +1070,7 @@ namespace CymeVio
                 //a     = MEAN-STDV*SQRT(pi)/SQRT(4-pi) 
                 double	mean      = data.dMean;
                 double	dv        = data.dStdDev;
-                double	v180      = 3.141592653589793;
+                double	v180      = System.Math.PI;
                 double	dalpha_Rayl = 0;
                 double	da_Rayl   = 0;
 
@@ -1168,7 +1168,7 @@ namespace CymeVio
         private double Log_E(double dVal)
         {
             double dRtn = 0.0f;
-            double dE = 2.718281828459045;
+            double dE = System.Math.E;
             dRtn = System.Math.Log(dVal, dE);
 
             return dRtn;
@@ -1237,7 +1237,7 @@ namespace CymeVio
             }
             else if (nDistribution == 4)
             {
-                double PI = 3.141592653589793;
+                double PI = System.Math.PI;
                 double dTmp = (4 - PI) / PI;
                 // Rayleigh defaults to mean·√((4 - π)/π) ≈ 0.5227·mean, so mean 10 with deviation
                 // 0 gets about 5.227.
