@@ -1070,17 +1070,17 @@ namespace CymeVio
                 //a     = MEAN-STDV*SQRT(pi)/SQRT(4-pi) 
                 double	mean      = data.dMean;
                 double	dv        = data.dStdDev;
-                double	v180      = System.Math.PI;
+                double	pi        = System.Math.PI;
                 double	dalpha_Rayl = 0;
                 double	da_Rayl   = 0;
 
-                double	a_tmp      = mean/System.Math.Sqrt(v180/2);
-                double	b_tmp      = dv/System.Math.Sqrt(2-v180/2);
+                double	a_tmp      = mean/System.Math.Sqrt(pi/2);
+                double	b_tmp      = dv/System.Math.Sqrt(2-pi/2);
                 // Mean 10 with deviation 2 gives α = 2/√(2 - π/2) ≈ 3.053 and a = 10 - 2·√π/√(4 -
                 // π) ≈ 6.174. A negative shift is clamped to 0, and the stored shift is rounded to
                 // 8 decimals.
-                dalpha_Rayl = dv/System.Math.Sqrt(2-v180/2);
-                da_Rayl     = mean-dv*System.Math.Sqrt(v180)/ System.Math.Sqrt(4-v180);
+                dalpha_Rayl = dv/System.Math.Sqrt(2-pi/2);
+                da_Rayl     = mean-dv*System.Math.Sqrt(pi)/ System.Math.Sqrt(4-pi);
                 if ( 0 > da_Rayl )
                     da_Rayl = 0;
 
