@@ -1167,11 +1167,7 @@ namespace CymeVio
         /// </summary>
         private double Log_E(double dVal)
         {
-            double dRtn = 0.0f;
-            double dE = System.Math.E;
-            dRtn = System.Math.Log(dVal, dE);
-
-            return dRtn;
+            return System.Math.Log(dVal, System.Math.E);
         }
         /// <summary>
         /// Copies mean and deviation from data into the grid; the bounds are left untouched.
