@@ -98,13 +98,10 @@ namespace CymeVio
                 MessageBox.Show(TM._LS("IDS_CMD_EDGESEED_ERR_MORE_THAN_ZERO"), GTS2D_adp.DBAdapter.GetProductName());
                 return false;
             }
-            bool bRes = false;
 
             // The adapter's result decides the outcome; on false, OK keeps the dialog open and the
             // selection is kept.
-            bRes = docPoint.meshAdapter.AutoMakeSurface2(key, intervalValue, isMakeLayerEach, IntersectType);
-
-            return bRes;
+            return docPoint.meshAdapter.AutoMakeSurface2(key, intervalValue, isMakeLayerEach, IntersectType);
         }
         void InitHandler()
         {
