@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace CymeVio
 {
     /******************************************************************************************
-     * Win7 radiobutton double-click event를 받아보도록 수정. 
+     * A radio button that also raises the Win7 double-click event. 
      */ 
     public class MRadioButtonDoubleClick : RadioButton 
     {
