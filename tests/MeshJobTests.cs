@@ -488,6 +488,36 @@ namespace GTS2D.Tests
         }
 
         [Fact]
+        public void RenameWithALetterAsStartNumberSaysTheStartNumberIsInvalid()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            Quads(db, 1, 1);
+            uint[] meshes;
+            db.meshAdapter.GetMeshKeyList(out meshes);
+            var shown = new List<string>();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "RENAME");
+                Find<SelectButton>(dlg, "btnSelection").Checked = true;
+                main.CommandLine.Execute(string.Join(" ", meshes));
+                Find<Control>(dlg, "txtStartNum").Text = "x";
+                // Mono's message box keeps its text in msgbox_text.
+                Answering(f =>
+                {
+                    if (f.GetType().Name != "MessageBoxForm") return false;
+                    shown.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                    f.Close();
+                    return true;
+                }, Find<Button>(dlg, "btnApply").PerformClick);
+                dlg.Close();
+            }
+            Assert.Equal(new[] { "Rename Start Number is invalid." }, shown);
+            Assert.NotNull(MeshNamed(db, "Soil"));   // not renamed
+        }
+
+        [Fact]
         public void CreateElementOffersTheModuleElementTypesAndHandsTheViewTheTypedProperty()
         {
             Assert.True(Program.OpenProject("SLOPE"));

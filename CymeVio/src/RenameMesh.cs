@@ -88,7 +88,7 @@ namespace CymeVio
                 return false;
             }
 
-            string strMsg = "";
+            string strMsg = string.Format(GTS2D_adp.TM._LS("IDS_ERROR_INVALID_"), lbStartNum.Text);
             if (txtStartNum.CheckValue(strMsg) == false)
             {
                 MessageBox.Show(strMsg, GTS2D_adp.DBAdapter.GetProductName());
