@@ -377,7 +377,7 @@ namespace CymeVio
                 if(keyList_QuarterElements.Count < 1)
                 {
                     MessageBox.Show(GTS2D_adp.TM._LS("IDS_CMD_ERR_SELECT_EDGE"),GTS2D_adp.DBAdapter.GetProductName());
-                   
+                    return false;
                 }
                 keyList_Objects = keyList_QuarterElements;
             }
@@ -515,7 +515,7 @@ namespace CymeVio
                 if(!bNoMsg && keyList_QuarterElements.Count < 1)
                 {
                     MessageBox.Show(GTS2D_adp.TM._LS("IDS_CMD_ERR_SELECT_EDGE"),GTS2D_adp.DBAdapter.GetProductName());
-                    
+                    return;
                 }
                 keyList_Objects = keyList_QuarterElements;
             }
