@@ -242,6 +242,29 @@ namespace GTS2D.Tests
         }
 
         [Fact]
+        public void SoilLoadAppliedThenAcceptedIsStoredOnce()
+        {
+            Assert.True(Program.OpenProject("SOILDESIGN"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "SOLILOAD");
+                Find<Control>(dlg, "cmbLoadSet").Text = "Compaction";
+                Find<ComboBox>(dlg, "cmbType").SelectedIndex = 0;
+                Find<Control>(dlg, "txtN1").Text = "3";
+                Find<Button>(dlg, "btnModify").PerformClick();
+                Find<Control>(dlg, "txtN1").Text = "4";
+                Accept(Find<Button>(dlg, "btnAdd"));
+            }
+            var keys = new System.Collections.Generic.List<uint>();
+            db.loadAdapter.GetKeyByLsetSlod(Stored(LoadSetKey(db, "Compaction")), keys);
+            var d = new gdbAdapter.T_SLOD_CS();
+            Assert.True(db.loadAdapter.GetSlod(keys.Single(), d));
+            Assert.Equal(4, d.dN1, 6);
+        }
+
+        [Fact]
         public void NodalTemperatureWithoutALoadSetStoresNothingAndStaysOpen()
         {
             Assert.True(Program.OpenProject("CONSOLIDATION"));

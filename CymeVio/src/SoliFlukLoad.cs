@@ -162,7 +162,13 @@ namespace CymeVio
             else
             {
                 if (pAdapter.loadAdapter.AddSlod(cmbLoadSet.Text, _Slod))
+                {
+                    // The added load is the newest of its set; a later Apply or OK modifies it.
+                    List<uint> keys = new List<uint>();
+                    pAdapter.loadAdapter.GetKeyByLsetSlod(_Slod.LsetK, keys);
+                    SelKey = keys[keys.Count - 1];
                     return true;
+                }
                 else return false;
             }
         }
