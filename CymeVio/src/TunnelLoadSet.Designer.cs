@@ -684,8 +684,9 @@ namespace CymeVio
             for (i = top; i < bottom + 1; i++)
             {
                 value = GridManager.GetDataValue(i, STR_KEY);
+                // A row without a key was never saved; it is skipped and the others are deleted.
                 if (value == DBNull.Value)
-                    return true;
+                    continue;
 
                 if (!uint.TryParse(value.ToString(), out KeyArray[i - top]))
                     return false;
@@ -696,7 +697,7 @@ namespace CymeVio
             try
             {
                 LockIgnore();
-                bResult = docDB.loadAdapter.DelLset(KeyArray);
+                bResult = docDB.loadAdapter.DelLset(Array.FindAll(KeyArray, k => k != 0));
             }
             finally
             {
