@@ -601,7 +601,7 @@ namespace CymeVio
 						// against the type of that column.
 						if (colIndex + j == 1)
 						{
-							if (!uint.TryParse(value.ToString(), out uValue))
+							if (!double.TryParse(value.ToString(), out dValue))
 							{
 								return false;
 							}
