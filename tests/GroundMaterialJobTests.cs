@@ -64,6 +64,26 @@ namespace GTS2D.Tests
             Assert.Equal(4.5, d.dRefHeight, 6);
         }
 
+        // GROUNDMATERIAL (CONSOLIDATION): ticking the user pc box of a Cam-clay material (row 6) opens its pc cell
+        // for typing, and the pc typed there is stored.
+        [Fact]
+        public void GroundMaterialCamClayTakesThePcOnceItsBoxIsTicked()
+        {
+            Run<GroundMaterial>("CONSOLIDATION", "GROUNDMATERIAL", dlg =>
+            {
+                All<TextBox>(dlg)[1].Text = "Clay";
+                All<ComboBox>(dlg).Single(c => c.Items.Contains(CAttrAdapter.GetGmatType((int)D_GMAT_MODEL._CCLAY))).SelectedItem = CAttrAdapter.GetGmatType((int)D_GMAT_MODEL._CCLAY);
+                var grid = All<GMFEMParamGrid>(dlg).Single();
+                GridInputJobTests.Press(grid, 6, 1, Keys.Space); // user pc
+                TypeCell(grid, 6, 2, "150");
+                Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
+            });
+            var d = new T_GMAT_MODEL_CCLAY_CS();
+            Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetGmatModel(1, new T_GMAT_BASE_CS(), d));
+            Assert.True(d.bUserPc);
+            Assert.Equal(150, d.dPc, 6);
+        }
+
         // GROUNDMATERIAL (SLOPE, lengths in cm): the Karibe SOHTP auto-calculation takes the drainage length typed in cm
         // as it is, so H = 200 cm gives the initial volume strain ratio of H = 2 m.
         [Fact]

@@ -1882,6 +1882,14 @@ namespace CymeVio
                     iter.Enabled = iter.Enabled = bSafetyCalc;
                     iter.BackColor = iter.BackColor = bSafetyCalc ? Color.White : SystemColors.Control;
                 }
+                else if (_gmatModel == D_GMAT_MODEL._CCLAY)
+                {
+                    // For CCLAY, row 6 is the user pc checkbox; its pc value cell sits to the right.
+                    GridStyleInfo iter = GridManager.GetCellStyleInfo(rowIndex, colIndex + 1);
+                    bool bUserPc = (string)dataValue == "1";
+                    iter.Enabled = bUserPc;
+                    iter.BackColor = bUserPc ? Color.White : SystemColors.Control;
+                }
             }
             else if (rowIndex == 10 && colIndex == 1)
             {
