@@ -222,7 +222,7 @@ namespace CymeVio
             // uses.
             SetCellData(iStartRow++, iStartCol + 2, "200~1000" + _strKNMM, GridHorizontalAlignment.Right);
             SetCellData(iStartRow, iStartCol + 1, TM._LS("IDS_SOLI_SPRO_POWDER_METHOD"), GridHorizontalAlignment.Center);
-            SetCellData(iStartRow++, iStartCol + 2, "100~100" + _strKNMM, GridHorizontalAlignment.Right);
+            SetCellData(iStartRow++, iStartCol + 2, "100~1000" + _strKNMM, GridHorizontalAlignment.Right);
             SetCellData(iStartRow, iStartCol + 1, TM._LS("IDS_SOLI_SPRO_SINGLE_PIPE_METHOD"), GridHorizontalAlignment.Center);
             SetCellData(iStartRow, iStartCol + 2, "300~1000" + _strKNMM, GridHorizontalAlignment.Right);
             SetCellData(iStartRow++, iStartCol + 3, TM._LS("IDS_SOLI_SPRO_SANDY_SOIL"), GridHorizontalAlignment.Center);
