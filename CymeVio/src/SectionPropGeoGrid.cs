@@ -123,7 +123,7 @@ namespace CymeVio
 
 			GridStyleHelper.SetDataValueInUnitTypeRow( ref GridManager, nRow++, nCol, TM._LS( "IDS_CMD_GMAT_ELASTICITY_COFF" ), data.dElasticity, gdbAdapter.D_UNITSYS._ELAST );
 			GridStyleHelper.SetDataValueInNonTypeRow( ref GridManager, nRow++, nCol, TM._LS( "IDS_CMD_GMAT_POISSONRATIO" ), data.dPoissonRatio );
-			GridStyleHelper.SetDataValueInUnitTypeRow( ref GridManager, nRow++, nCol, TM._LS( "IDS_CMD_SPRO_UNIT_WEIGHT" ), data.dWeightDensity, gdbAdapter.D_UNITSYS._ELAST );
+			GridStyleHelper.SetDataValueInUnitTypeRow( ref GridManager, nRow++, nCol, TM._LS( "IDS_CMD_SPRO_UNIT_WEIGHT" ), data.dWeightDensity, gdbAdapter.D_UNITSYS._DENSITY );
 			GridStyleHelper.SetDataValueInNonTypeRow( ref GridManager, nRow++, nCol, TM._LS( "IDS_CMD_SPRO_HEAT_ELASTIC_COFF" ), data.dThermalCoeff );
 		}
 
