@@ -66,7 +66,8 @@ namespace CymeVio
 
 			this.ApplyLanguage();
 			InitSectionPropGrid();
-			UpdateStiffnessUI(_parentForm.CurSproData.nElemType, _parentForm.CurSproData.Sect.nShape, _parentForm.CurSproData.Sect.Prop1.strDBName);
+			if (_parentForm != null)
+				UpdateStiffnessUI(_parentForm.CurSproData.nElemType, _parentForm.CurSproData.Sect.nShape, _parentForm.CurSproData.Sect.Prop1.strDBName);
 		} //////////////////////////////////////////////////////////////////////	
 		public StructuralPropertyStifPage(StructuralPropertyForm parent)
 		{
@@ -531,8 +532,8 @@ namespace CymeVio
 
 			// 프로젝트 종류 
 			DBAdapter dbAdapter = DBAdapter.GetDocPoint();
-			// The module type is read after the constructor has already set the button state. The
-			// button is not re-evaluated here, so it changes only on the next message.
+			// The module type is read after the constructor has already set the button state, so the
+			// button is re-evaluated for the checked section once the module is known.
 			dbAdapter.isConnectDB();
 
 			uint nModuleType = 0;
@@ -540,7 +541,10 @@ namespace CymeVio
 			// If the query fails, _ModuleType stays 0 and the stiffness button can never be
 			// enabled.
 			if (dbAdapter.mainAdapter.GetCurProjModule(ref nModuleType, ref nCodeType) == true)
+			{
 				this._ModuleType = nModuleType;
+				UpdateStiffnessUI(_parentForm.CurSproData.nElemType, _parentForm.CurSproData.Sect.nShape, this.rdoSize1.Checked ? _parentForm.CurSproData.Sect.Prop1.strDBName : _parentForm.CurSproData.Sect.Prop2.strDBName);
+			}
 		} //////////////////////////////////////////////////////////////////////
 
 
