@@ -150,6 +150,8 @@ namespace GTS2D.Tests
                         method.SelectedIndex = Array.IndexOf(names, name);
                         Driver.WhileOpen<CymeVio.SLFKPropertyForm>(() => Find<Button>(prev, "btnSpro").PerformClick(), dlg =>
                         {
+                            if (name == "Drain")   // the consolidation guide: powder method strength
+                                Assert.StartsWith("100~1000", All<CymeVio.MatlGuideGrid>(dlg).Single().GridManager.GetCellText(3, 3));
                             Find<Control>(dlg, "txtName").Text = name;
                             Find<Button>(dlg, "btnAdd").PerformClick();
                         });
@@ -171,6 +173,7 @@ namespace GTS2D.Tests
                 Assert.True(type.SetCurrentSelByKey((uint)D_SPRO_TYPE._BEAM));
                 Assert.Contains("KS", std.Items.Cast<object>().Select(std.GetItemText));
                 Assert.True(type.SetCurrentSelByKey((uint)D_SPRO_TYPE._GGRD));
+                Assert.Equal(cAdapter.GetUnitSystem(D_UNITSYS._DENSITY), All<CymeVio.SectionPropGeoGrid>(dlg).Single().GridManager.GetCellText(5, 3));   // unit weight
                 Find<TextBox>(dlg, "txtName").Text = "Grid";
                 Find<Button>(dlg, "btnAdd").PerformClick();
             });
@@ -215,6 +218,24 @@ namespace GTS2D.Tests
                 Driver.WhileOpen<CymeVio.StructuralPropertyStiffnessSelForm>(stiffness.PerformClick, sel =>
                     Assert.Equal(0, Find<ComboBox>(sel, "cmbStiffness").Items.Count));
             });
+        }
+
+        [Fact]
+        public void StructuralPropertyOpenedOnAUserSectionOffersItsStiffnessChoice()
+        {
+            Assert.True(Program.OpenProject("TUNNEL"));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Driver.WhileOpen<CymeVio.StructuralPropertyForm>(() => main.ExecuteCommand("STRUCTURALPROPERTY"), dlg =>
+                {
+                    Assert.True(Find<MComboBoxStrNData>(dlg, "cmbShape").SetCurrentSelByKey((uint)D_SHAPE._USER));
+                    Find<TextBox>(dlg, "txtName").Text = "Beam";
+                    Find<Button>(dlg, "btnAdd").PerformClick();
+                });
+                Driver.WhileOpen<CymeVio.StructuralPropertyForm>(() => main.ExecuteCommand("STRUCTURALPROPERTY 1"), dlg =>
+                    Assert.True(Find<Button>(dlg, "btnStiffness").Enabled));
+            }
         }
 
         [Fact]
