@@ -658,6 +658,33 @@ namespace GTS2D.Tests
         }
 
         [Fact]
+        public void StrainCompatibleFunctionFromTheSandTableFallsWithStrain()
+        {
+            Assert.True(Program.OpenProject("DYNAMIC"));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "STRAINCOMPFUNCTION");
+                Find<TextBox>(dlg, "txtName").Text = "Sand";
+                Driver.WhileOpen<CymeVio.StrainCompEqForm>(() => Find<Button>(dlg, "btnEq").PerformClick(), eq =>
+                {
+                    Find<ComboBox>(eq, "cmbType").SelectedIndex = 4; // the clay and sand tables
+                    Find<RadioButton>(All<CymeVio.StrainCompEqJL1457Page>(eq).Single(), "rdoSand").PerformClick();
+                    Find<Button>(eq, "btnOK").PerformClick();
+                    Assert.Equal(DialogResult.OK, eq.DialogResult);
+                });
+                Assert.False(PressExpectingMessage(Find<Button>(dlg, "btnAdd")));
+                dlg.Close();
+            }
+            DBAdapter dba = DBAdapter.GetDocPoint();
+            var d = new T_STCO_CS();
+            Assert.True(dba.attrAdapter.GetStco(dba.attrAdapter.GetStcoKey("Sand"), d));
+            Assert.Equal(37, d.aStiff.Count);
+            for (int i = 1; i < d.aStiff.Count; i++)
+                Assert.True(d.aStiff[i] <= d.aStiff[i - 1], "the stiffness rises at strain " + d.aShear1[i]);
+        }
+
+        [Fact]
         public void UnsaturatedFunctionOfAPressureTypeOpensWithTheStoredLogAxis()
         {
             Run<CymeVio.UspfListForm>("SEEPAGE", "UNSATURATEDPROPFUNCLIST", list =>
