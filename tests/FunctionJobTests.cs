@@ -685,6 +685,24 @@ namespace GTS2D.Tests
         }
 
         [Fact]
+        public void StrainCompatibleFunctionTakesALogAxisClickBeforeAnyPoint()
+        {
+            Assert.True(Program.OpenProject("DYNAMIC"));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "STRAINCOMPFUNCTION");
+                FlipSoilJobTests.Tick(Find<CheckBox>(dlg, "chkXLog"));
+                FlipSoilJobTests.Tick(Find<CheckBox>(dlg, "chkYLog"));
+                TypeRows(Find<MIDASGridPreComponent>(dlg, "StiffGrid"), new[] { 0.0001, 1.0 }, new[] { 0.01, 0.5 });
+                var chart = Find<MAF.UI.Forms.Chart.MIDASChartComponent>(dlg, "chtFunc");
+                Assert.Equal(Syncfusion.Windows.Forms.Chart.ChartValueType.Double, chart.PrimaryXAxis.ValueType); // unticked again
+                Assert.Equal(Syncfusion.Windows.Forms.Chart.ChartValueType.Logarithmic, chart.PrimaryYAxis.ValueType);
+                dlg.Close();
+            }
+        }
+
+        [Fact]
         public void UnsaturatedFunctionOfAPressureTypeOpensWithTheStoredLogAxis()
         {
             Run<CymeVio.UspfListForm>("SEEPAGE", "UNSATURATEDPROPFUNCLIST", list =>

@@ -1330,10 +1330,15 @@ namespace CymeVio
         }
         /// <summary>
         /// Switches only the X scale, reusing the range from the last ChartRedraw. It then
-        /// reattaches the damping series to secYAxis, as ChartRedraw does at its end.
+        /// reattaches the damping series to secYAxis, as ChartRedraw does at its end. Before the
+        /// first ChartRedraw there is no series; that redraw takes the box as it is.
         /// </summary>
         private void OnChangeXLog(object sender, EventArgs e)
         {
+            if (_initChart)
+            {
+                return;
+            }
             if (chkXLog.Checked)
             {
                 ChtManager.SetPrimaryXAxisValueType(MAF.UI.Forms.Chart.MAFChartValueType.LOG10, _chtMinMaxInfoX);
@@ -1346,10 +1351,15 @@ namespace CymeVio
         }
         /// <summary>
         /// Switches both Y scales using the ranges and intervals from the last ChartRedraw, then
-        /// reattaches the damping series to its own axis.
+        /// reattaches the damping series to its own axis. Before the first ChartRedraw there is
+        /// no series; that redraw takes the box as it is.
         /// </summary>
         private void OnChangeYLog(object sender, EventArgs e)
         {
+            if (_initChart)
+            {
+                return;
+            }
             if (chkYLog.Checked)
             {
                 ChtManager.SetPrimaryYAxisValueType(_PrimaryYAxixseries, MAF.UI.Forms.Chart.MAFChartValueType.LOG10, _chtMinMaxInfoY);
