@@ -100,6 +100,7 @@ namespace CymeVio
 			base.Dispose(disposing);
 			if (disposing)
 			{
+				GTS2D_adp.NotifyCtrl.disconnect(this);
 				if (_titleFont != null) _titleFont.Dispose();
 				if (_valueFont != null) _valueFont.Dispose();
 			}
