@@ -100,6 +100,24 @@ namespace GTS2D.Tests
         }
 
         [Fact]
+        public void DisplaySettingGreysTheUserBackgroundColoursAgainWhenAFixedBackgroundIsPicked()
+        {
+            Run<DisplaySetting>("SLOPE", "DISPLAYSETTING", dlg =>
+            {
+                MIDASGridEditComponent grid = Pick(dlg, DisplaySettingNodeID.VIEW_DISPLAY);
+                // black, white or gray after User: the user colour rows are off again, as on reopening
+                foreach (string mode in new[] { TM._LS("Black", "IDS_CMD_DISPSETTING_BLACK"), TM._LS("White", "IDS_CMD_DISPSETTING_WHITE"), TM._LS("Gray", "IDS_CMD_DISPSETTING_GRAY") })
+                {
+                    TypeCell(grid, 1, Data, TM._LS("User", "IDS_SWX_COMM_USER"));
+                    Assert.True(grid.Model[2, Data].Enabled);
+                    TypeCell(grid, 1, Data, mode);
+                    Assert.False(grid.Model[2, Data].Enabled);
+                    Assert.False(grid.Model[3, Data].Clickable);
+                }
+            });
+        }
+
+        [Fact]
         public void DisplaySettingAnswersATextFileInsteadOfHanging()
         {
             string file = Path.Combine(Path.GetTempPath(), "notes" + System.Guid.NewGuid().ToString("N") + ".txt");

@@ -536,7 +536,7 @@ namespace CymeVio
                     model[nRow, colIndex - 1].TextColor = model[nRow, colIndex].TextColor = Color.Black;
                 }
             }
-            else if (activeText == "Black" || activeText == "White" || activeText == "Gray")
+            else if (activeText == TM._LS("Black", "IDS_CMD_DISPSETTING_BLACK") || activeText == TM._LS("White", "IDS_CMD_DISPSETTING_WHITE") || activeText == TM._LS("Gray", "IDS_CMD_DISPSETTING_GRAY"))
             {
                 var model = _gridManager.GetGridModel();
                 for (int nRow = rowIndex + 1; nRow < _gridManager.GetRowCount() - AlwaysEnabledTailRowCount; nRow++)
