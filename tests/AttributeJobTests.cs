@@ -106,6 +106,36 @@ namespace GTS2D.Tests
         }
 
         [Fact]
+        public void InterfaceWizardRefusesATextThicknessAndKeepsTheLastOne()
+        {
+            Assert.True(Program.OpenProject("SLOPE"));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "INTERFACEELEMENT");
+                try
+                {
+                    Button wizard = Find<Button>(dlg, "btnDefineWizardData");
+                    Driver.WhileOpen<CymeVio.AttribureWizardData>(wizard.PerformClick, wiz =>
+                    {
+                        Find<TextBox>(wiz, "txtVitualThickness").Text = "2.5";
+                        Find<Button>(wiz, "btnOk").PerformClick();
+                    });
+                    Driver.WhileOpen<CymeVio.AttribureWizardData>(wizard.PerformClick, wiz =>
+                    {
+                        Find<TextBox>(wiz, "txtVitualThickness").Text = "abc";
+                        Assert.True(PressExpectingMessage(Find<Button>(wiz, "btnOk")));
+                        Assert.True(wiz.Visible);
+                        Find<Button>(wiz, "btnClose").PerformClick();
+                    });
+                    Driver.WhileOpen<CymeVio.AttribureWizardData>(wizard.PerformClick, wiz =>
+                        Assert.Equal(2.5.ToString(), Find<TextBox>(wiz, "txtVitualThickness").Text));
+                }
+                finally { dlg.Close(); }
+            }
+        }
+
+        [Fact]
         public void UnitSystemChangesTheCurrentUnits()
         {
             Run<CymeVio.UnitSystem>("SLOPE", "UNITSYSTEM", dlg =>

@@ -114,10 +114,16 @@ namespace CymeVio
         /// </summary>
         public override bool Dlg2Data()
         {
-            // TryParse writes 0 to the field when the text is not a number, so bad input silently
-            // stores 0 and Dlg2Data still returns true.
-            double.TryParse(txtVitualThickness.Text, out _intfOpt.dTv);
-            double.TryParse(txtStrengthReduction.Text, out _intfOpt.dR);
+            // Text that is not a number is refused before anything is stored, so the dialog stays
+            // open and the options keep their values.
+            double dTv, dR;
+            if (!double.TryParse(txtVitualThickness.Text, out dTv) || !double.TryParse(txtStrengthReduction.Text, out dR))
+            {
+                MessageBox.Show(TM._LS("IDS_CMD_ERR_INVALID_VALUE"), DBAdapter.GetProductName());
+                return false;
+            }
+            _intfOpt.dTv = dTv;
+            _intfOpt.dR = dR;
             _intfOpt.bAng = chkDilatancyAngle.Checked;
             // Values are read even from disabled controls, so the stored angle, tensile strength
             // and shear stiffness keep whatever the boxes show regardless of the checkboxes.
