@@ -219,6 +219,52 @@ namespace GTS2D.Tests
         }
 
         [Fact]
+        public void DefineStageDragAboveAnotherStageStoresTheNewOrder()
+        {
+            Run<CymeVio.DefineConstructionStageNoFac>("CONSOLIDATION", "DEFINESTAGE", dlg =>
+            {
+                foreach (string name in new[] { "Fill", "Wait", "Cut" })
+                {
+                    Find<TextBox>(dlg, "txtName").Text = name;
+                    Find<Button>(dlg, "btnAdd").PerformClick();
+                }
+                var tree = Find<MLib.MTreeView>(dlg, "trvStage");
+                var cut = (MLib.MTreeNode)tree.Nodes[2];
+                tree.SelectedNode = cut;
+                DragAbove(tree, cut, (MLib.MTreeNode)tree.Nodes[0]);
+                Assert.Equal(new[] { "Cut", "Fill", "Wait" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+            });
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint[] keys;
+            db.stagAdapter.GetStagKeyList(out keys);
+            Assert.Equal(new[] { "Cut", "Fill", "Wait" }, keys.Select(k => { var s = new T_STAG_D_CS(); Assert.True(db.stagAdapter.GetStag(k, s)); return s.strName; }).ToArray());
+        }
+
+        // A user's drag of a stage onto the upper edge of another stage of the same tree: the drag starts on the node
+        // (the tree's own DoDragDrop loop runs); while it runs, the tree gets the drag over and the drop at that point,
+        // then Escape ends the loop.
+        private static void DragAbove(MLib.MTreeView tree, MLib.MTreeNode node, MLib.MTreeNode target)
+        {
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    timer.Stop();
+                    var at = tree.PointToScreen(new System.Drawing.Point(target.Bounds.Left + 2, target.Bounds.Top));
+                    var args = new DragEventArgs(new DataObject(node), 1, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move);
+                    typeof(Control).GetMethod("OnDragOver", flags).Invoke(tree, new object[] { args });
+                    typeof(Control).GetMethod("OnDragDrop", flags).Invoke(tree, new object[] { args });
+                    Type msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+                    typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI").GetMethod("PostMessage", flags, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null)
+                        .Invoke(null, new object[] { tree.Handle, Enum.ToObject(msg, 0x100), (IntPtr)27, IntPtr.Zero });
+                };
+                timer.Start();
+                typeof(TreeView).GetMethod("OnItemDrag", flags).Invoke(tree, new object[] { new ItemDragEventArgs(MouseButtons.Left, node) });
+            }
+        }
+
+        [Fact]
         public void DefineStageModifyStoresTheEditOfTheChosenStage()
         {
             Run<CymeVio.DefineConstructionStage>("SLOPE", "DEFINESTAGE", dlg =>

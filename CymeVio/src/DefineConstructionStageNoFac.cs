@@ -577,6 +577,18 @@ namespace CymeVio
                         destinationNode.Expand();
                         break;
                 }
+                // Above or below another stage, the stored stage order follows: the dragged stage
+                // steps up or down until it sits just above or just below the target stage.
+                DBAdapter gDoc = DBAdapter.GetDocPoint();
+                if (dropPosition != TreeViewDropPositions.OnNode && gDoc.isConnectDB())
+                {
+                    uint[] aKeys = new uint[] { sourceNode.NKey };
+                    int nBelow = (dropPosition == TreeViewDropPositions.BelowNode) ? 1 : 0;
+                    while (gDoc.stagAdapter.GetStagSeqID(sourceNode.NKey) > gDoc.stagAdapter.GetStagSeqID(destinationNode.NKey) + nBelow
+                        && gDoc.stagAdapter.MoveUpStag(aKeys)) { }
+                    while (gDoc.stagAdapter.GetStagSeqID(sourceNode.NKey) < gDoc.stagAdapter.GetStagSeqID(destinationNode.NKey) + nBelow - 1
+                        && gDoc.stagAdapter.MoveDownStag(aKeys)) { }
+                }
             }
             tv.SelectedNode = sourceNode;
         }
