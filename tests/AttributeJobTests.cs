@@ -240,6 +240,24 @@ namespace GTS2D.Tests
             Assert.Equal(new[] { "Cut", "Fill", "Wait" }, keys.Select(k => { var s = new T_STAG_D_CS(); Assert.True(db.stagAdapter.GetStag(k, s)); return s.strName; }).ToArray());
         }
 
+        [Fact]
+        public void DefineStageUpShowsTheStageMovedUp()
+        {
+            Run<CymeVio.DefineConstructionStageNoFac>("CONSOLIDATION", "DEFINESTAGE", dlg =>
+            {
+                foreach (string name in new[] { "Fill", "Wait", "Cut" })
+                {
+                    Find<TextBox>(dlg, "txtName").Text = name;
+                    Find<Button>(dlg, "btnAdd").PerformClick();
+                }
+                var tree = Find<MLib.MTreeView>(dlg, "trvStage");
+                tree.SelectedNode = (MLib.MTreeNode)tree.Nodes[2];
+                Find<Button>(dlg, "btnUP").PerformClick();
+                Assert.Equal(new[] { "Fill", "Cut", "Wait" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+                Assert.Equal("Cut", tree.SelectedNode.Text);
+            });
+        }
+
         // A user's drag of a stage onto the upper edge of another stage of the same tree: the drag starts on the node
         // (the tree's own DoDragDrop loop runs); while it runs, the tree gets the drag over and the drop at that point,
         // then Escape ends the loop.

@@ -590,7 +590,8 @@ namespace CymeVio
                         && gDoc.stagAdapter.MoveDownStag(aKeys)) { }
                 }
             }
-            tv.SelectedNode = sourceNode;
+            // A stored move rebuilds the tree, so the dragged stage is selected again by its key.
+            tv.SelectedNode = trvStage.FindNode2(0, sourceNode.NKey);
         }
         private void trvStage_QueryContinueDrag(object sender, QueryContinueDragEventArgs e)
         {

@@ -146,7 +146,7 @@ namespace GTS2D_adp
             if (dir < 0 ? idx.Min() == 0 : idx.Max() == o.Count - 1) return false;
             foreach (int i in idx) { uint t = o[i]; o[i] = o[i + dir]; o[i + dir] = t; }
             SetOrder(o);
-            foreach (uint k in keys) DB.PostUpdate(D_CMD.STAG_MFS, k);
+            foreach (uint k in keys) { DB.PostUpdate(D_CMD.STAG_MFD, k); DB.PostUpdate(D_CMD.STAG_MFS, k); }
             return true;
         }
 
