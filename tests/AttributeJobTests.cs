@@ -258,6 +258,45 @@ namespace GTS2D.Tests
             });
         }
 
+        [Fact]
+        public void DefineStageStoresAndShowsTheChosenWaterLevelByItsKey()
+        {
+            Assert.True(Program.OpenProject("CONSOLIDATION"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                uint first = Line(main, "0,-1", "10,-1").Single(), second = Line(main, "0,-2", "10,-2").Single();
+                Form level = Open<CymeVio.WaterLevelLiqca>(main, "WATERLEVEL");
+                foreach (uint curve in new[] { first, second })
+                {
+                    All<SelectButton>(level).Single().Checked = true;
+                    main.CommandLine.Execute(curve.ToString());
+                    ButtonByText(level, "IDS_ADD").PerformClick();
+                }
+                level.Controls.OfType<ListView>().Single().Items[0].Selected = true;
+                ButtonByText(level, "IDS_DELETE").PerformClick();
+                level.Close();
+                Driver.WhileOpen<CymeVio.DefineConstructionStageNoFac>(() => main.ExecuteCommand("DEFINESTAGE"), dlg =>
+                {
+                    Find<TextBox>(dlg, "txtName").Text = "Drawdown";
+                    Find<CheckBox>(dlg, "chkStageWaterLevel").Checked = true;
+                    var combo = Find<WlfcComboBox>(dlg, "cmbWaterLevel");
+                    combo.SelectedIndex = 1;
+                    Find<Button>(dlg, "btnAdd").PerformClick();
+                    var tree = Find<MLib.MTreeView>(dlg, "trvStage");
+                    tree.SelectedNode = (MLib.MTreeNode)tree.Nodes[0];
+                    Assert.Equal(1, combo.SelectedIndex);
+                });
+            }
+            uint[] levels, stages;
+            db.bndrAdapter.GetWlfcKeyList(out levels);
+            db.stagAdapter.GetStagKeyList(out stages);
+            var s = new T_STAG_D_CS();
+            Assert.True(db.stagAdapter.GetStag(stages.Single(), s));
+            Assert.Equal(levels.Single(), s.WlfcK);
+        }
+
         // A user's drag of a stage onto the upper edge of another stage of the same tree: the drag starts on the node
         // (the tree's own DoDragDrop loop runs); while it runs, the tree gets the drag over and the drop at that point,
         // then Escape ends the loop.

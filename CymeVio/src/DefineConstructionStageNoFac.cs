@@ -209,10 +209,10 @@ namespace CymeVio
             _stagD.bStagWL = chkStageWaterLevel.Checked;
             _stagD.dStagWL = txtWaterLevel.GetValue();
 
-            _stagD.WlfcK = (uint)cmbWaterLevel.SelectedIndex;
+            _stagD.WlfcK = cmbWaterLevel.GetCurSelKey();
             // A nonzero WlfcK means the level comes from the selected combo entry, so the typed
-            // elevation is stored as 0. Index 0 is the only choice that keeps the value from
-            // txtWaterLevel.
+            // elevation is stored as 0. The first entry (user defined, key 0) is the only choice
+            // that keeps the value from txtWaterLevel.
             if (_stagD.WlfcK != 0) _stagD.dStagWL = 0;
 
             _stagD.bClearDisp = chkClearDisp.Checked;
@@ -266,9 +266,8 @@ namespace CymeVio
             txtComp.SetValue(_stagD.dLeavPer);
             chkStageWaterLevel.Checked = grpStageWaterLevel.Enabled = _stagD.bStagWL;
             txtWaterLevel.SetValue(_stagD.dStagWL);
-            // WlfcK is stored as the combo's SelectedIndex. The entry order of cmbWaterLevel must
-            // therefore stay stable between save and load.
-            cmbWaterLevel.SelectedIndex = (int)_stagD.WlfcK;
+            // WlfcK is the key of the chosen water level, so the entry is found by its key.
+            cmbWaterLevel.SetCurrentSelByKey(_stagD.WlfcK);
             chkClearDisp.Checked = _stagD.bClearDisp;
             chkUndrained.Checked = _stagD.bUndrained;
             chkLDF.Checked = btnLDF.Enabled = _stagD.bLDF;
