@@ -221,7 +221,19 @@ namespace GTS2D.Tests
         [Fact]
         public void DefineStageDragAboveAnotherStageStoresTheNewOrder()
         {
-            Run<CymeVio.DefineConstructionStageNoFac>("CONSOLIDATION", "DEFINESTAGE", dlg =>
+            DragCutAboveFillStoresTheNewOrder<CymeVio.DefineConstructionStageNoFac>("CONSOLIDATION");
+        }
+
+        [Fact]
+        public void DefineStageWithFactorsDragAboveAnotherStageStoresTheNewOrder()
+        {
+            DragCutAboveFillStoresTheNewOrder<CymeVio.DefineConstructionStage>("SLOPE");
+        }
+
+        // Stages Fill, Wait and Cut added in the module's stage dialog; Cut dragged above Fill.
+        private static void DragCutAboveFillStoresTheNewOrder<T>(string module) where T : Form
+        {
+            Run<T>(module, "DEFINESTAGE", dlg =>
             {
                 foreach (string name in new[] { "Fill", "Wait", "Cut" })
                 {

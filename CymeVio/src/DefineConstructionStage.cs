@@ -1215,8 +1215,28 @@ namespace CymeVio
                     default:
                         break;
                 }
+                // Above or below another stage, the stored stage order follows: the dragged stage,
+                // with its sub-stage, steps up or down until it sits just above the target stage or
+                // just below the target's sub-stage.
+                if (dragDropPosition != TreeViewDropPositions.OnNode && _DB.isConnectDB())
+                {
+                    uint srcEndKey = _dicSubStagKey.ContainsKey(srcNode.NKey) ? _dicSubStagKey[srcNode.NKey] : srcNode.NKey;
+                    uint tarEndKey = _dicSubStagKey.ContainsKey(tarNode.NKey) ? _dicSubStagKey[tarNode.NKey] : tarNode.NKey;
+                    uint[] aKeys = srcEndKey == srcNode.NKey ? new uint[] { srcNode.NKey } : new uint[] { srcNode.NKey, srcEndKey };
+                    if (dragDropPosition == TreeViewDropPositions.AboveNode)
+                    {
+                        while (_DB.stagAdapter.GetStagSeqID(srcNode.NKey) > _DB.stagAdapter.GetStagSeqID(tarNode.NKey) && _DB.stagAdapter.MoveUpStag(aKeys)) { }
+                        while (_DB.stagAdapter.GetStagSeqID(srcEndKey) < _DB.stagAdapter.GetStagSeqID(tarNode.NKey) - 1 && _DB.stagAdapter.MoveDownStag(aKeys)) { }
+                    }
+                    else
+                    {
+                        while (_DB.stagAdapter.GetStagSeqID(srcNode.NKey) > _DB.stagAdapter.GetStagSeqID(tarEndKey) + 1 && _DB.stagAdapter.MoveUpStag(aKeys)) { }
+                        while (_DB.stagAdapter.GetStagSeqID(srcNode.NKey) < _DB.stagAdapter.GetStagSeqID(tarEndKey) && _DB.stagAdapter.MoveDownStag(aKeys)) { }
+                    }
+                }
             }
-            tempTreeView.SelectedNode = srcNode;
+            // A stored move rebuilds the tree, so the dragged stage is selected again by its key.
+            tempTreeView.SelectedNode = trvStage.FindNode2(srcNode.NEnumType, srcNode.NKey);
         }
 
         void trvStage_QueryContinueDrag(object sender, System.Windows.Forms.QueryContinueDragEventArgs e)
