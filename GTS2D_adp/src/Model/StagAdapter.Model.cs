@@ -145,8 +145,13 @@ namespace GTS2D_adp
             if (idx.Count == 0) return false;
             if (dir < 0 ? idx.Min() == 0 : idx.Max() == o.Count - 1) return false;
             foreach (int i in idx) { uint t = o[i]; o[i] = o[i + dir]; o[i + dir] = t; }
-            SetOrder(o);
-            foreach (uint k in keys) { DB.PostUpdate(D_CMD.STAG_MFD, k); DB.PostUpdate(D_CMD.STAG_MFS, k); }
+            DB.BeginUpdate();
+            try
+            {
+                SetOrder(o);
+                foreach (uint k in keys) { DB.PostUpdate(D_CMD.STAG_MFD, k); DB.PostUpdate(D_CMD.STAG_MFS, k); }
+            }
+            finally { DB.EndUpdate(); }
             return true;
         }
 
