@@ -495,7 +495,7 @@ namespace GTS2D.Tests
             Quads(db, 1, 1);
             uint[] meshes;
             db.meshAdapter.GetMeshKeyList(out meshes);
-            var shown = new List<string>();
+            List<string> shown;
             using (var main = new MainWindow())
             {
                 main.Show();
@@ -503,14 +503,7 @@ namespace GTS2D.Tests
                 Find<SelectButton>(dlg, "btnSelection").Checked = true;
                 main.CommandLine.Execute(string.Join(" ", meshes));
                 Find<Control>(dlg, "txtStartNum").Text = "x";
-                // Mono's message box keeps its text in msgbox_text.
-                Answering(f =>
-                {
-                    if (f.GetType().Name != "MessageBoxForm") return false;
-                    shown.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
-                    f.Close();
-                    return true;
-                }, Find<Button>(dlg, "btnApply").PerformClick);
+                shown = MessageTextJobTests.Messages(Find<Button>(dlg, "btnApply").PerformClick);
                 dlg.Close();
             }
             Assert.Equal(new[] { "Rename Start Number is invalid." }, shown);

@@ -13,7 +13,7 @@ namespace GTS2D.Tests
     public class MessageTextJobTests
     {
         // Runs act; the texts of the message boxes it raises (each closed and disposed; Mono's box keeps its text in msgbox_text).
-        private static List<string> Messages(Action act)
+        internal static List<string> Messages(Action act)
         {
             var texts = new List<string>();
             var boxes = new List<Form>();
