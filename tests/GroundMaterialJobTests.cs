@@ -64,6 +64,32 @@ namespace GTS2D.Tests
             Assert.Equal(4.5, d.dRefHeight, 6);
         }
 
+        // GROUNDMATERIAL (SLOPE): an elastic material added with its E increment cell or its reference height cell
+        // cleared is stored, with the other value as typed.
+        [Fact]
+        public void GroundMaterialElasticAddsWithAClearedIncrementOrReferenceHeight()
+        {
+            string[][] cells = { new[] { "", "4.5" }, new[] { "150", "" } };
+            Run<GroundMaterial>("SLOPE", "GROUNDMATERIAL", dlg =>
+            {
+                for (int m = 0; m < 2; m++)
+                {
+                    All<TextBox>(dlg)[0].Text = (m + 1).ToString();
+                    All<TextBox>(dlg)[1].Text = "Clay" + (m + 1);
+                    All<ComboBox>(dlg).Single(c => c.Items.Contains(CAttrAdapter.GetGmatType((int)D_GMAT_MODEL._ELAST))).SelectedItem = CAttrAdapter.GetGmatType((int)D_GMAT_MODEL._ELAST);
+                    var grid = All<GMFEMParamGrid>(dlg).Single();
+                    TypeCell(grid, 1, 2, cells[m][0]); // increment of E with depth
+                    TypeCell(grid, 2, 2, cells[m][1]); // reference height
+                    Assert.False(PressExpectingMessage(ButtonByText(dlg, "IDS_ADD")));
+                }
+            });
+            var d = new T_GMAT_MODEL_ELAST_CS();
+            Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetGmatModel(1, new T_GMAT_BASE_CS(), d));
+            Assert.Equal(4.5, d.dRefHeight, 6);
+            Assert.True(DBAdapter.GetDocPoint().attrAdapter.GetGmatModel(2, new T_GMAT_BASE_CS(), d));
+            Assert.Equal(150, d.dIncElasticity, 6);
+        }
+
         // GROUNDMATERIAL (CONSOLIDATION): ticking the user pc box of a Cam-clay material (row 6) opens its pc cell
         // for typing, and the pc typed there is stored.
         [Fact]

@@ -1029,10 +1029,11 @@ namespace CymeVio
             {
                 case D_GMAT_MODEL._ELAST:
                     {
-                        // These two reads have no DBNull check, unlike the other models, so an
-                        // empty cell throws an invalid-cast exception.
-                        _parentForm._elastGmat.dIncElasticity = (double)GridManager.GetDataValue(RowFirstIndex, ColFirstIndex);
-                        _parentForm._elastGmat.dRefHeight = (double)GridManager.GetDataValue(RowFirstIndex + 1, ColFirstIndex);
+                        oData = GridManager.GetDataValue(RowFirstIndex, ColFirstIndex);
+                        if (oData != System.DBNull.Value) _parentForm._elastGmat.dIncElasticity = (double)oData;
+
+                        oData = GridManager.GetDataValue(RowFirstIndex + 1, ColFirstIndex);
+                        if (oData != System.DBNull.Value) _parentForm._elastGmat.dRefHeight = (double)oData;
 
                         if (bIsGTSModule)
                         {
