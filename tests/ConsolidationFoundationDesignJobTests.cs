@@ -85,6 +85,37 @@ namespace GTS2D.Tests
             Assert.Equal(new[] { 1.0, 2.0, 5.0 }, b.aStep.Select(s => s.dTime).ToArray());
         }
 
+        // The user time steps that a log-scale generation over the duration in the count stores.
+        private static double[] LogScaleUserTimeSteps(string duration, int count)
+        {
+            Assert.True(Program.OpenProject("CONSOLIDATION"));
+            DBAdapter db = DBAdapter.GetDocPoint();
+            uint acas;
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                acas = ConsolidationCase(main, ctl =>
+                    Driver.WhileOpen<TimeStep>(() => FlipSoilJobTests.Tick(Find<CheckBox>(ctl, "chkUserLoadStep")), dlg =>
+                    {
+                        Find<RadioButton>(dlg, "rdoAuto").Checked = true;
+                        Find<Control>(dlg, "txtDuration").Text = duration;
+                        Find<NumericUpDown>(dlg, "txtStepNumber").Value = count;
+                        Find<CheckBox>(dlg, "chkLogscale").Checked = true;
+                        Find<Button>(dlg, "btnGenerateStep").PerformClick();
+                        Find<Button>(dlg, "btnOK").PerformClick();
+                    }));
+            }
+            var b = new T_ACTL_BASE_CS();
+            Assert.True(db.stagAdapter.GetActlBase(acas, b, null, null));
+            return b.aStep.Select(s => s.dTime).ToArray();
+        }
+
+        [Fact]
+        public void LogScaleUserTimeStepsRoundToTheNearestThousandthAndEndAtTheDuration()
+        {
+            Assert.Equal(new[] { 1.111, 4.444, 10.0 }, LogScaleUserTimeSteps("10", 2));
+        }
+
         [Fact]
         public void StageModelBeforeAnyStageIsDefinedAppliesNothingAndStaysOpen()
         {

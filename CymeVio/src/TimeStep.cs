@@ -833,7 +833,6 @@ namespace CymeVio
 						T_STAG_STEP_CS aStep = new T_STAG_STEP_CS();
 						time = loadFactor * Math.Pow(i,2);
 						time *= 1000;
-						time += 0.5;
 						time = Convert.ToInt32(time);
 						time /= 1000;
 
