@@ -117,6 +117,12 @@ namespace GTS2D.Tests
         }
 
         [Fact]
+        public void LogScaleUserTimeStepsOverAMonthInSecondsAreGenerated()
+        {
+            Assert.Equal(new[] { 297600.0, 1190400.0, 2678400.0 }, LogScaleUserTimeSteps("2678400", 2));
+        }
+
+        [Fact]
         public void StageModelBeforeAnyStageIsDefinedAppliesNothingAndStaysOpen()
         {
             Run<StageActiveData>("CONSOLIDATION", "STAGEMODEL", dlg =>

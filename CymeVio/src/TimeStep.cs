@@ -833,7 +833,7 @@ namespace CymeVio
 						T_STAG_STEP_CS aStep = new T_STAG_STEP_CS();
 						time = loadFactor * Math.Pow(i,2);
 						time *= 1000;
-						time = Convert.ToInt32(time);
+						time = Math.Round(time);
 						time /= 1000;
 
 						aStep.dTime = time;
