@@ -703,6 +703,23 @@ namespace GTS2D.Tests
         }
 
         [Fact]
+        public void StrainCompatibleFunctionChartsOneCurveOnAxesThatRunUpward()
+        {
+            Assert.True(Program.OpenProject("DYNAMIC"));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "STRAINCOMPFUNCTION");
+                var chart = Find<MAF.UI.Forms.Chart.MIDASChartComponent>(dlg, "chtFunc");
+                TypeRows(Find<MIDASGridPreComponent>(dlg, "StiffGrid"), new[] { 0.0001, 1.0 }, new[] { 0.01, 0.5 });
+                var damping = chart.Series[1].YAxis.Range; // no damping row yet
+                Assert.True(damping.Min < damping.Max, "damping axis " + damping);
+                Assert.True(damping.Interval > 0, "damping axis " + damping);
+                dlg.Close();
+            }
+        }
+
+        [Fact]
         public void UnsaturatedFunctionOfAPressureTypeOpensWithTheStoredLogAxis()
         {
             Run<CymeVio.UspfListForm>("SEEPAGE", "UNSATURATEDPROPFUNCLIST", list =>

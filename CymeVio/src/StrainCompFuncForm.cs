@@ -881,8 +881,23 @@ namespace CymeVio
                 return false;
             }
 
-            // If every row of a grid was skipped, its range keeps the sentinel extremes set at the
-            // top of this method.
+            // If every row of a grid was skipped, its range still holds the sentinel extremes set at
+            // the top of this method, so its axis spans 0 to 1 instead.
+            if (minShear1 > maxShear1)
+            {
+                minShear1 = 0;
+                maxShear1 = 1;
+            }
+            if (minStiff > maxStiff)
+            {
+                minStiff = 0;
+                maxStiff = 1;
+            }
+            if (dMinD > dMaxD)
+            {
+                dMinD = 0;
+                dMaxD = 1;
+            }
             _chtMinMaxInfoX.Min = minShear1;
             _chtMinMaxInfoX.Max = maxShear1;
 
