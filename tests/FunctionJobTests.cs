@@ -720,6 +720,36 @@ namespace GTS2D.Tests
         }
 
         [Fact]
+        public void StrainCompatibleFunctionTakesPastesThatOverrunTheGrids()
+        {
+            Assert.True(Program.OpenProject("DYNAMIC"));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "STRAINCOMPFUNCTION");
+                foreach (string name in new[] { "StiffGrid", "DampGrid" })
+                {
+                    var grid = Find<MIDASGridPreComponent>(dlg, name);
+                    TypeRows(grid, new[] { 0.0001, 1.0 }, new[] { 0.01, 0.5 });
+                    // Two columns from the value column, two rows from the last one: what lies outside is dropped.
+                    Clipboard.SetText("0.4\t9\n0.3\t8");
+                    Assert.True(grid.CurrentCell.MoveTo(2, 2));
+                    grid.PasteFromClipboard();
+                    Assert.Equal(0.4, (double)grid.GridManager.GetDataValue(2, 2));
+                    // Three columns into the new-record row, the value left blank: refused like a two-column one.
+                    Clipboard.SetText("0.05\t\t0.1");
+                    Assert.True(grid.CurrentCell.MoveTo(3, 1));
+                    grid.PasteFromClipboard();
+                    Assert.Equal(2, grid.GridManager.GetDataTable().Rows.Count);
+                    TypeCell(grid, 3, 1, "0.1"); // not left locked
+                    TypeCell(grid, 3, 2, "0.2");
+                    Assert.Equal(0.2, (double)grid.GridManager.GetDataValue(3, 2));
+                }
+                dlg.Close();
+            }
+        }
+
+        [Fact]
         public void UnsaturatedFunctionOfAPressureTypeOpensWithTheStoredLogAxis()
         {
             Run<CymeVio.UspfListForm>("SEEPAGE", "UNSATURATEDPROPFUNCLIST", list =>

@@ -1103,8 +1103,8 @@ namespace CymeVio
                     }
 
                     // A one-column block carries strain only. The stiffness of the new rows then
-                    // comes from the column default, 0.0.
-                    if (2 == pastedColCount)
+                    // comes from the column default, 0.0. Columns past the second are not inserted.
+                    if (2 <= pastedColCount)
                     {
                         compData = dt.Rows[i][1];
                         if (!Double.TryParse(compData.ToString(), out compValue))
@@ -1235,7 +1235,7 @@ namespace CymeVio
                         return false;
                     }
 
-                    if (2 == pastedColCount)
+                    if (2 <= pastedColCount)
                     {
                         compData = dt.Rows[i][1];
                         if (!Double.TryParse(compData.ToString(), out compValue))
