@@ -801,5 +801,35 @@ namespace GTS2D.Tests
             Assert.True(DBAdapter.GetDocPoint().stagAdapter.GetUlfc(DBAdapter.GetDocPoint().stagAdapter.GetUlfcKey("T1"), d));
             Assert.Equal(new[] { 0.4, 1.0, 1.0, 0.0 }, d.aYValue);
         }
+
+        [Fact]
+        public void AxialSpringFunctionDrawsAPointOnAnAxisAlongThatAxis()
+        {
+            Assert.True(Program.OpenProject("FLIP"));
+            using (var main = new MainWindow())
+            {
+                main.Show();
+                Form dlg = Open(main, "AXIALSPRINGFUNCTION");
+                Find<ComboBox>(dlg, "cmbType").SelectedIndex = 2; // a table of points
+                System.Action settle = () => { for (int k = 0; k < 20; k++) { Application.DoEvents(); System.Threading.Thread.Sleep(25); } };
+                settle(); // the chart draws straight onto the screen, so it must be showing first
+                TypeRows(Find<MIDASGridPreComponent>(dlg, "SpringGrid"), new[] { 0.0, 0.0 }, new[] { 5.0, 0.0 }, new[] { 10.0, 10.0 });
+                settle();
+                var box = All<CymeVio.GraphBox>(dlg).Single();
+                using (var shot = new System.Drawing.Bitmap(box.Parent.Width, box.Parent.Height))
+                {
+                    using (var g = System.Drawing.Graphics.FromImage(shot))
+                        g.CopyFromScreen(box.PointToScreen(System.Drawing.Point.Empty), System.Drawing.Point.Empty, shot.Size);
+                    // Limits 0..10 on both axes about the centre, in a frame 20 px inside the chart.
+                    int cx = shot.Width / 2, cy = shot.Height / 2, w = shot.Width - 40, h = shot.Height - 40;
+                    System.Func<int, int, bool> red = (x, y) => Enumerable.Range(-2, 5).Any(dx => Enumerable.Range(-2, 5).Any(dy =>
+                    { var c = shot.GetPixel(x + dx, y + dy); return c.R > 200 && c.G < 80 && c.B < 80; }));
+                    Assert.True(red(cx + w / 8, cy), "no curve along the X axis to (5,0)");
+                    Assert.True(red(cx + 3 * w / 8, cy - h / 4), "no curve from (5,0) to (10,10)");
+                    Assert.False(red(cx + w / 4, cy - h / 4), "the curve runs from the origin to (10,10)");
+                }
+                dlg.Close();
+            }
+        }
     }
 }

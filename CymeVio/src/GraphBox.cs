@@ -446,9 +446,11 @@ namespace CymeVio
             }
             else
             {
-                // A point with X or Y exactly 0 fits no quadrant, so it is placed at the origin.
-                screenX = _center.X;
-                screenY = _center.Y;
+                // A point with X or Y exactly 0 fits no quadrant and lies on an axis: the other value
+                // is placed along that axis by the same value / span scale. A zero stays on the origin
+                // without dividing, so a collapsed span gives no 0/0.
+                screenX = _center.X + (point.X == 0 ? 0 : point.X / _dDistmaxX * _width / 2);
+                screenY = _center.Y - (point.Y == 0 ? 0 : point.Y / _dDistmaxY * _height / 2);
             }
             // The cast truncates toward zero.
             return new System.Drawing.Point((int)screenX, (int)screenY);
