@@ -136,5 +136,28 @@ namespace GTS2D.Tests
             });
             File.Delete(file);
         }
+
+        [Fact]
+        public void DisplaySettingAnswersAnOldFileItCannotReadAndKeepsTheOptions()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "old" + System.Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            // old files (no version line): one naming an entry twice, one with its sections out of order
+            string twice = Path.Combine(dir, "twice.txt"), order = Path.Combine(dir, "order.txt");
+            File.WriteAllText(twice, "[View Display]\r\nRuler = True\r\nRuler = False\r\n");
+            File.WriteAllText(order, "[Node Display]\r\nSize = 15\r\n[View Display]\r\nRuler = True\r\n");
+            Run<DisplaySetting>("SLOPE", "DISPLAYSETTING", dlg =>
+            {
+                TypeCell(Pick(dlg, DisplaySettingNodeID.NODE_DISPLAY), 3, Data, "20");
+                foreach (string file in new[] { twice, order })
+                {
+                    Assert.Equal(1, ChooseFile(ButtonByText(dlg, "IDS_OPEN"), file));
+                    Assert.True(dlg.Visible);
+                    Assert.Equal("20", Pick(dlg, DisplaySettingNodeID.NODE_DISPLAY).Model[3, Data].CellValue);
+                }
+                ButtonByText(dlg, "IDS_CANCEL").PerformClick();
+            });
+            Directory.Delete(dir, true);
+        }
     }
 }

@@ -254,7 +254,6 @@ namespace CymeVio
         private bool OpenOldVersion(string input, gdbAdapter.T_DISP_OPT_CS data)
         {
             Dictionary<string, string> _dicDisplaySetting = new Dictionary<string, string>();
-            MakeColorFileDictionary(ref _dicDisplaySetting, input, true);
 
             DisplaySettingGridRow[] gridRows;
             int curIndex = 0;
@@ -262,6 +261,8 @@ namespace CymeVio
 
             try
             {
+                MakeColorFileDictionary(ref _dicDisplaySetting, input, true);
+
                 int tableNum = 0;
                 identification = DISP_ID.INSTANCE[tableNum++] + "_";
 
