@@ -66,27 +66,11 @@ namespace GTS2D.Tests
         [Fact]
         public void ConsolidationControlKeepsTheTypedUserTimeSteps()
         {
-            Assert.True(Program.OpenProject("CONSOLIDATION"));
-            DBAdapter db = DBAdapter.GetDocPoint();
-            uint acas;
-            using (var main = new MainWindow())
-            {
-                main.Show();
-                acas = ConsolidationCase(main, ctl =>
-                    Driver.WhileOpen<TimeStep>(() => FlipSoilJobTests.Tick(Find<CheckBox>(ctl, "chkUserLoadStep")), dlg =>
-                    {
-                        Find<Control>(dlg, "txtTime").Text = "1,2,5";
-                        Find<Button>(dlg, "btnGenerateStep").PerformClick();
-                        Find<Button>(dlg, "btnOK").PerformClick();
-                    }));
-            }
-            var b = new T_ACTL_BASE_CS();
-            Assert.True(db.stagAdapter.GetActlBase(acas, b, null, null));
-            Assert.Equal(new[] { 1.0, 2.0, 5.0 }, b.aStep.Select(s => s.dTime).ToArray());
+            Assert.Equal(new[] { 1.0, 2.0, 5.0 }, StoredUserTimeSteps(dlg => Find<Control>(dlg, "txtTime").Text = "1,2,5"));
         }
 
-        // The user time steps that a log-scale generation over the duration in the count stores.
-        private static double[] LogScaleUserTimeSteps(string duration, int count)
+        // The user time steps stored once the steps typed by type are generated and accepted in a consolidation control.
+        private static double[] StoredUserTimeSteps(Action<TimeStep> type)
         {
             Assert.True(Program.OpenProject("CONSOLIDATION"));
             DBAdapter db = DBAdapter.GetDocPoint();
@@ -97,10 +81,7 @@ namespace GTS2D.Tests
                 acas = ConsolidationCase(main, ctl =>
                     Driver.WhileOpen<TimeStep>(() => FlipSoilJobTests.Tick(Find<CheckBox>(ctl, "chkUserLoadStep")), dlg =>
                     {
-                        Find<RadioButton>(dlg, "rdoAuto").Checked = true;
-                        Find<Control>(dlg, "txtDuration").Text = duration;
-                        Find<NumericUpDown>(dlg, "txtStepNumber").Value = count;
-                        Find<CheckBox>(dlg, "chkLogscale").Checked = true;
+                        type(dlg);
                         Find<Button>(dlg, "btnGenerateStep").PerformClick();
                         Find<Button>(dlg, "btnOK").PerformClick();
                     }));
@@ -108,6 +89,18 @@ namespace GTS2D.Tests
             var b = new T_ACTL_BASE_CS();
             Assert.True(db.stagAdapter.GetActlBase(acas, b, null, null));
             return b.aStep.Select(s => s.dTime).ToArray();
+        }
+
+        // The user time steps that a log-scale generation over the duration in the count stores.
+        private static double[] LogScaleUserTimeSteps(string duration, int count)
+        {
+            return StoredUserTimeSteps(dlg =>
+            {
+                Find<RadioButton>(dlg, "rdoAuto").Checked = true;
+                Find<Control>(dlg, "txtDuration").Text = duration;
+                Find<NumericUpDown>(dlg, "txtStepNumber").Value = count;
+                Find<CheckBox>(dlg, "chkLogscale").Checked = true;
+            });
         }
 
         [Fact]
